@@ -1,0 +1,141 @@
+using System;
+using System.Text;
+
+namespace PlayerRecords
+{
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    [System.ComponentModel.Browsable(false)]
+    internal sealed class PlayerRecord : IyPO2wT3MuJMZHeEyq.IPlayerRecord
+    {
+        internal PlayerRecord()
+        {
+        }
+
+        /// <summary>
+        /// Four bytes at offset 0. PC reads them in BitConverter's native order; XBOX reverses
+        /// them, so 5 is 05 00 00 00 on PC and 00 00 00 05 on XBOX. Other platforms read -1 and
+        /// ignore writes.
+        /// </summary>
+        public int Index
+        {
+            get
+            {
+                switch (c3H2MCwNg)
+                {
+                    case "PC":
+                        return (BitConverter.ToInt32(yxRQwE4PH, 0));
+
+                    case "XBOX":
+                        byte[] bytes = new byte[4];
+
+                        Buffer.BlockCopy(yxRQwE4PH, 0, bytes, 3, 1);
+                        Buffer.BlockCopy(yxRQwE4PH, 1, bytes, 2, 1);
+                        Buffer.BlockCopy(yxRQwE4PH, 2, bytes, 1, 1);
+                        Buffer.BlockCopy(yxRQwE4PH, 3, bytes, 0, 1);
+
+                        return (BitConverter.ToInt32(bytes, 0));
+
+                    default:
+                        return (-1);
+                }
+            }
+            set
+            {
+                switch (c3H2MCwNg)
+                {
+                    case "PC":
+                        Buffer.BlockCopy(BitConverter.GetBytes(value), 0, yxRQwE4PH, 0, 4);
+                        break;
+
+                    case "XBOX":
+                        byte[] bytes = new byte[4];
+                        Buffer.BlockCopy(BitConverter.GetBytes(value), 0, bytes, 0, 4);
+
+                        Buffer.BlockCopy(bytes, 0, yxRQwE4PH, 3, 1);
+                        Buffer.BlockCopy(bytes, 1, yxRQwE4PH, 2, 1);
+                        Buffer.BlockCopy(bytes, 2, yxRQwE4PH, 1, 1);
+                        Buffer.BlockCopy(bytes, 3, yxRQwE4PH, 0, 1);
+
+                        break;
+                }
+            }
+        }
+
+        // Additional Info
+        public string PlayerType { get { return ("Default"); } }
+
+        // Player Name
+        public string PlayerName
+        {
+            // Name bytes 50–95 are zero-padded; the read stops at the first zero byte.
+            get { return (new System.Text.UTF8Encoding().GetString(yxRQwE4PH, 50, 46).Split(new char[] { '\0' })[0]); }
+            set
+            {
+                // A "<unnamed_" placeholder is stored as empty only while the shirt name is empty
+                // too.
+                if (value.Trim().ToLower().StartsWith("<unnamed_") && string.IsNullOrEmpty(ShirtName))
+                    value = string.Empty;
+
+                // The whole field is cleared first so a shorter name leaves no old bytes behind.
+                for (int k = 50; k <= 95; k++)
+                    yxRQwE4PH[k] = 0x00;
+                System.Text.Encoding.UTF8.GetBytes(value, 0, value.Length, yxRQwE4PH, 50);
+            }
+        }
+
+        // Commentary Name
+        public int Commentary
+        {
+            get { return (BitConverter.ToInt16(yxRQwE4PH, 112)); }
+            // Writes only the first two bytes of the int. On little-endian, 40000 reads back as a
+            // negative short.
+            set { Buffer.BlockCopy(BitConverter.GetBytes(value), 0, yxRQwE4PH, 112, 2); }
+        }
+
+        // Shirt Name
+        public string ShirtName
+        {
+            // Bytes 96–111; the read also trims surrounding spaces.
+            get { return (new System.Text.UTF8Encoding().GetString(yxRQwE4PH, 96, 16).Split(new char[] { '\0' })[0].Trim(new char[] { ' ' })); }
+            set
+            {
+                for (int k = 96; k <= 111; k++)
+                    yxRQwE4PH[k] = 0x00;
+                System.Text.Encoding.UTF8.GetBytes(value, 0, value.Length, yxRQwE4PH, 96);
+            }
+        }
+
+        // Spacing
+        public int Spacing
+        {
+            get
+            {
+                switch (c3H2MCwNg)
+                {
+                    case "PC":
+                        // The byte holds the value minus one: stored 2 reads as 3, stored 0 as 1.
+                        return ((int)(yxRQwE4PH[0x72] + 1));
+
+                    case "XBOX":
+                        return (0);
+
+                    default:
+                        return (0);
+                }
+            }
+            set
+            {
+                switch (c3H2MCwNg)
+                {
+                    case "PC":
+                        // Unchecked cast: 0 is stored as 255. XBOX reads 0 and keeps nothing.
+                        yxRQwE4PH[0x72] = (byte)(value - 1);
+                        break;
+
+                    case "XBOX":
+                        break;
+                }
+            }
+        }
+    }
+}

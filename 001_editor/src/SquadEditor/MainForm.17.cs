@@ -1,0 +1,457 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Windows.Forms;
+namespace SquadEditor
+{
+    internal partial class MainForm : Form
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ImportCsvClick(object sender, EventArgs e)
+        {
+            if (this.OfTeamList.FocusedItem == null)
+            {
+                MessageBox.Show("Select team first!", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+            {
+                Hseq1bAPWN9gqvadyS team = MainForm.TynedE9OiM[this.OfTeamList.FocusedItem.Index];
+                this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+                Forms2.ProgressDialog progress = new Forms2.ProgressDialog();
+                progress.Owner = this;
+                progress.bw3huAEDK.Visible = true;
+                progress.bw3huAEDK.Value = (progress.bw3huAEDK.Minimum = 0);
+                // The bar counts one step per squad slot, but the loop below does not advance it,
+                // so it stays at its minimum throughout.
+                progress.bw3huAEDK.Maximum = team.DPT9xWNuo.Length;
+                progress.AqPieyPa6.Text = "Importing from CSV file ...";
+                progress.Show();
+                System.Windows.Forms.Application.DoEvents();
+                int importedCount = 0;
+                string report = "[OF] player name;club (international); << == ;[CSV];club (international)\n";
+                for (int slot = 0; slot < team.DPT9xWNuo.Length; slot++)
+                {
+                    // A zero id marks the end of the filled slots; every slot after the first
+                    // empty one is skipped, so a gap ends the squad.
+                    if (team.DPT9xWNuo[slot] == 0L)
+                    {
+                        break;
+                    }
+                    // Every player whose id equals the slot id gets a report line and a CSV
+                    // lookup, so duplicate ids produce duplicate lines.
+                    for (int playerIndex = 0; playerIndex < MainForm.Players.Count; playerIndex++)
+                    {
+                        PlayerRecord player = MainForm.Players[playerIndex];
+                        if (player.n0ZbAgHaR == team.DPT9xWNuo[slot])
+                        {
+                            report = report
+                                + player.Bdx3EBMCM
+                                + ";"
+                                + player.lr.ToLower()
+                                + " (" + player.f7cbscx1ow.ToLower() + "); << == ;";
+                            for (int csvIndex = 0; csvIndex < MainForm.KitexHfC8i.Count; csvIndex++)
+                            {
+                                // A CSV row matches when the names agree after lower-casing and
+                                // passing through We2SGmJGK, ZmPGK7y4G is equal, and EZGCpMcmD
+                                // differs by at most one; a row holding 1990 matches a player
+                                // holding 1989, 1990 or 1991.
+                                if (this.We2SGmJGK(player.Bdx3EBMCM.ToLower()) == this.We2SGmJGK(MainForm.KitexHfC8i[csvIndex].Bdx3EBMCM.ToLower())
+                                    && player.ZmPGK7y4G == MainForm.KitexHfC8i[csvIndex].ZmPGK7y4G
+                                    && (player.EZGCpMcmD == MainForm.KitexHfC8i[csvIndex].EZGCpMcmD
+                                    || player.EZGCpMcmD == MainForm.KitexHfC8i[csvIndex].EZGCpMcmD - 1
+                                    || player.EZGCpMcmD == MainForm.KitexHfC8i[csvIndex].EZGCpMcmD + 1))
+                                {
+                                    // With MatchByLeague set, a mismatch on lj ends the whole CSV
+                                    // search for this player instead of moving on to the next row,
+                                    // so a later row that would match is never tried.
+                                    if (MainForm.MatchByLeague && player.lj != MainForm.KitexHfC8i[csvIndex].lj)
+                                    {
+                                        break;
+                                    }
+                                    PlayerRecord source = MainForm.KitexHfC8i[csvIndex];
+                                    // Every field below is overwritten from the first matching CSV
+                                    // row; the player keeps only n0ZbAgHaR, Bdx3EBMCM, ZmPGK7y4G,
+                                    // EZGCpMcmD and the club and national-team strings.
+                                    player.DPT9xWNuo = source.DPT9xWNuo.ToUpper();
+                                    player.cw4Igc9N8 = source.cw4Igc9N8;
+                                    player.li = source.li;
+                                    player.io7g7bErd = source.io7g7bErd;
+                                    player.pifE94FIB = source.pifE94FIB;
+                                    player.KfMUVjhFS = source.KfMUVjhFS;
+                                    player.le = source.le;
+                                    player.qfeowSa7W = source.qfeowSa7W;
+                                    player.BfbP8dsN8 = source.BfbP8dsN8;
+                                    player.lj = source.lj;
+                                    player.lf = source.lf;
+                                    player.V3FD7g7LA = source.V3FD7g7LA;
+                                    player.lg = source.lg;
+                                    player.pjbVKQLgO = source.pjbVKQLgO;
+                                    player.lh = source.lh;
+                                    player.gSOJTyU9l = source.gSOJTyU9l;
+                                    player.KDXrT1AjC = source.KDXrT1AjC;
+                                    player.JmlehK9jG = source.JmlehK9jG;
+                                    player.Uwd2kZYRV = source.Uwd2kZYRV;
+                                    player.fisp8UJlQ = source.fisp8UJlQ;
+                                    player.Kqua0cGx3 = source.Kqua0cGx3;
+                                    player.smO7x7DVL = source.smO7x7DVL;
+                                    player.t4cWe3779 = source.t4cWe3779;
+                                    player.eUKSNb2Fo = source.eUKSNb2Fo;
+                                    player.lb = source.lb;
+                                    player.xHud3HPIp = source.xHud3HPIp;
+                                    player.IGL0RWFKj = source.IGL0RWFKj;
+                                    player.myZXeHC2a = source.myZXeHC2a;
+                                    player.VpjTqLHD6 = source.VpjTqLHD6;
+                                    player.pI5LQbRvk = source.pI5LQbRvk;
+                                    player.Fp8fKfbcI = source.Fp8fKfbcI;
+                                    player.M5Es3isBM = source.M5Es3isBM;
+                                    player.boUvfoDBE = source.boUvfoDBE;
+                                    player.LUOMOSy5C = source.LUOMOSy5C;
+                                    player.LZwHRI1Cp = source.LZwHRI1Cp;
+                                    player.QdXRpeMdJ = source.QdXRpeMdJ;
+                                    player.xeelndhEE = source.xeelndhEE;
+                                    player.PrqF8abmW = source.PrqF8abmW;
+                                    player.STSKmkH4T = source.STSKmkH4T;
+                                    player.lc = source.lc;
+                                    player.UU6Y413i5 = source.UU6Y413i5;
+                                    player.t27h7Oe18 = source.t27h7Oe18;
+                                    player.xtwZXddZV = source.xtwZXddZV;
+                                    player.IRvur7Npr = source.IRvur7Npr;
+                                    player.uZ3xK9kbx = source.uZ3xK9kbx;
+                                    player.ld = source.ld;
+                                    player.PumqFHOGd = source.PumqFHOGd;
+                                    player.VlZNPVWGZ = source.VlZNPVWGZ;
+                                    player.I7Bb5ecNTv = source.I7Bb5ecNTv;
+                                    player.KfF4eXcpb = source.KfF4eXcpb;
+                                    player.jxWb1I6Pln = source.jxWb1I6Pln;
+                                    player.sp9bC5QoFK = source.sp9bC5QoFK;
+                                    player.DKfbjyLCfa = source.DKfbjyLCfa;
+                                    player.v3WzFt1Gd = source.v3WzFt1Gd;
+                                    player.K6ybwbde8C = source.K6ybwbde8C;
+                                    player.lNwbbLdJXG = source.lNwbbLdJXG;
+                                    player.ll = source.ll;
+                                    player.lk = source.lk;
+                                    player.OnxbeRW3mE = source.OnxbeRW3mE;
+                                    player.S6Ob2NKllY = source.S6Ob2NKllY;
+                                    player.lv = source.lv;
+                                    player.Fpob73cn1r = source.Fpob73cn1r;
+                                    player.cIpba3b0D0 = source.cIpba3b0D0;
+                                    player.RkmbQOoNKV = source.RkmbQOoNKV;
+                                    player.UBrbnx2tWn = source.UBrbnx2tWn;
+                                    player.Lhtb4lNJ2p = source.Lhtb4lNJ2p;
+                                    player.YO7btZtaa5 = source.YO7btZtaa5;
+                                    player.CWlbzxyQOA = source.CWlbzxyQOA;
+                                    player.oMnwj00W05 = source.oMnwj00W05;
+                                    player.pGAwbVs9lW = source.pGAwbVs9lW;
+                                    player.M6bwwPP4ow = source.M6bwwPP4ow;
+                                    player.rhFw1UL244 = source.rhFw1UL244;
+                                    player.xuIwCcMyOs = source.xuIwCcMyOs;
+                                    player.lS7wG1V69T = source.lS7wG1V69T;
+                                    player.ZhNw5CKNda = source.ZhNw5CKNda;
+                                    player.SyJwiHHOfw = source.SyJwiHHOfw;
+                                    player.lw = source.lw;
+                                    player.KObw9D3Mbq = source.KObw9D3Mbq;
+                                    player.iNJw8pHIn3 = source.iNJw8pHIn3;
+                                    player.WxawPJMg8m = source.WxawPJMg8m;
+                                    player.lx = source.lx;
+                                    player.E44wEZm252 = source.E44wEZm252;
+                                    player.ARHwgvV4aj = source.ARHwgvV4aj;
+                                    player.lR2wWRGnwT = source.lR2wWRGnwT;
+                                    player.AJ9wkST41W = source.AJ9wkST41W;
+                                    player.LvGwSXqSne = source.LvGwSXqSne;
+                                    player.IRgwdvWAUk = source.IRgwdvWAUk;
+                                    player.pXjw0MNrR8 = source.pXjw0MNrR8;
+                                    player.qg4woY2LIc = source.qg4woY2LIc;
+                                    player.ly = source.ly;
+                                    player.N1SwTJdXAo = source.N1SwTJdXAo;
+                                    player.orIwLoAM1v = source.orIwLoAM1v;
+                                    player.vmZwf5dWBj = source.vmZwf5dWBj;
+                                    player.Nhawser0mV = source.Nhawser0mV;
+                                    player.I0HwvBvV9V = source.I0HwvBvV9V;
+                                    player.vJywMxYoei = source.vJywMxYoei;
+                                    player.xx1wHEmpSc = source.xx1wHEmpSc;
+                                    player.SrcwRkOvLI = source.SrcwRkOvLI;
+                                    player.tEIwl8hGDh = source.tEIwl8hGDh;
+                                    player.aySwFww9gI = source.aySwFww9gI;
+                                    importedCount++;
+                                    // Club and national team are written in the player's
+                                    // lower-cased form, with the same layout as the left-hand
+                                    // half.
+                                    report = report
+                                        + source.Bdx3EBMCM
+                                        + ";"
+                                        + source.lr.ToLower()
+                                        + " ("
+                                        + source.f7cbscx1ow.ToLower()
+                                        + ")\n";
+                                    // Only the first matching CSV row is applied.
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                    // A line still ending in the unfinished separator got no CSV half, so it is
+                    // closed as not found. If no player carries this slot id, nothing was written,
+                    // and the check instead tests the previous line or the header.
+                    if (report.EndsWith("); << == ;"))
+                    {
+                        report += "NOT FOUND\n";
+                    }
+                }
+                try
+                {
+                    // Removes the empty parentheses left when a player has no national team, so "x
+                    // ()" becomes "x".
+                    report = report.Replace(" ()", "");
+                    // The lists and both filter combos are rebuilt so the imported values show at
+                    // once.
+                    this.RebuildPlayerList(this.playerList2, e);
+                    this.W21ow1hvB(this.FirstFilterCombo, e);
+                    this.W21ow1hvB(this.FmTeamFilter, e);
+                    progress.Close();
+                    this.Cursor = System.Windows.Forms.Cursors.Default;
+                    // The file name is the team name passed through We2SGmJGK and upper-cased, so
+                    // importing the same team again overwrites the earlier report.
+                    this.hx(System.Windows.Forms.Application.StartupPath
+                        + "\\output\\CSV_import_" + this.We2SGmJGK(team.sLj5tXo3l).ToUpper() + ".csv", report,
+                        Encoding.Default);
+                    StatusBox.Text = importedCount
+                        + " player(s) reckognized and imported ...";
+                }
+                catch (Exception ex)
+                {
+                    // Any failure while refreshing or saving still closes the progress dialog and
+                    // restores the cursor before the message is shown.
+                    progress.Close();
+                    this.Cursor = System.Windows.Forms.Cursors.Default;
+                    MessageBox.Show(ex.Message);
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ExportMultiClubErrors(object sender, EventArgs e)
+        {
+            this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+            int errorCount = 0;
+            ArrayList lines = new ArrayList();
+            lines.Add("======================================================================");
+            lines.Add("=== MORE CLUBS =======================================================");
+            for (int i = 0; i < MainForm.Players.Count; i++)
+            {
+                // RefreshPlayerTeams joins several teams with " + ", so a plus sign in either
+                // string means the player sits in more than one team of that kind.
+                if (MainForm.Players[i].lr.Contains("+")
+                    || MainForm.Players[i].f7cbscx1ow.Contains("+"))
+                {
+                    errorCount++;
+                    ArrayList target = lines;
+                    string[] parts = new string[]
+                    {
+                        MainForm.Players[i].Bdx3EBMCM,
+                        ", ", MainForm.Players[i].lr,
+                        ", ", MainForm.Players[i].f7cbscx1ow
+                    };
+                    target.Add(string.Concat(parts));
+                }
+            }
+            lines.Add("======================================================================");
+            string[] output = new string[lines.Count];
+            for (int k = 0; k < lines.Count; k++)
+            {
+                output[k] = lines[k].ToString();
+            }
+            try
+            {
+                // The file is rewritten in full on each run, in UTF-16, and always includes the
+                // header and footer lines even when no player is listed.
+                System.IO.File.WriteAllLines(System.Windows.Forms.Application.StartupPath
+                    + "\\errors_OF.txt", output, Encoding.Unicode);
+                // The count and the text run together with no space between them.
+                this.StatusBox.Text = errorCount + "possible errors ...";
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            this.Cursor = System.Windows.Forms.Cursors.Default;
+        }
+
+        /// <summary>
+        /// Rebuilds each player's club (lr) and national team (f7cbscx1ow) from the squad slots of
+        /// every team in TynedE9OiM. The team list is split into three ranges: national teams
+        /// before ButtonWidth, clubs up to SesvMOeaiS + AwayListCount, then more national teams for
+        /// FooterOffset entries.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void RefreshPlayerTeams()
+        {
+            this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+            for (int i = 0; i < MainForm.Players.Count; i++)
+            {
+                // Keeps the window responding during the long scan over all players and teams.
+                System.Windows.Forms.Application.DoEvents();
+                PlayerRecord player = MainForm.Players[i];
+                // The flags and strings are reset first, so a player found in no team ends with
+                // empty strings and both flags false.
+                player.arJbTO1nju = (player.lq = false);
+                player.lr = (player.f7cbscx1ow = "");
+                // An id of zero marks an empty slot, so it is never looked up; matching it would
+                // tie the player to every team.
+                if (player.n0ZbAgHaR != 0L)
+                {
+                    // National teams are searched in the first MinAge slots only.
+                    for (int t = 0; t < MainForm.ButtonWidth; t++)
+                    {
+                        Hseq1bAPWN9gqvadyS team = MainForm.TynedE9OiM[t];
+                        for (int slot = 0; slot < MainForm.MinAge; slot++)
+                        {
+                            if (player.n0ZbAgHaR == team.DPT9xWNuo[slot])
+                            {
+                                // Only the first team found sets aaPbMAippX from the matching slot
+                                // in pZ08YAhrT; any further team is only appended to the name, as
+                                // in "A + B".
+                                if (player.f7cbscx1ow == "")
+                                {
+                                    player.f7cbscx1ow = team.sLj5tXo3l;
+                                    player.aaPbMAippX = team.pZ08YAhrT[slot];
+                                }
+                                else
+                                {
+                                    player.f7cbscx1ow = player.f7cbscx1ow + " + " + team.sLj5tXo3l;
+                                }
+                                player.arJbTO1nju = true;
+                                // One match per team is enough; the search moves on to the next
+                                // team.
+                                break;
+                            }
+                        }
+                    }
+                    for (int t = MainForm.ButtonWidth; t < MainForm.SesvMOeaiS + MainForm.AwayListCount; t++)
+                    {
+                        Hseq1bAPWN9gqvadyS club = MainForm.TynedE9OiM[t];
+                        // Clubs are searched in a fixed 32 slots, not MinAge.
+                        for (int slot = 0; slot < 32; slot++)
+                        {
+                            if (player.n0ZbAgHaR == club.DPT9xWNuo[slot])
+                            {
+                                if (player.lr == "")
+                                {
+                                    player.lr = club.sLj5tXo3l;
+                                    // The club slot value is kept from the first club found only.
+                                    player.YkCbvTcvLM = club.pZ08YAhrT[slot];
+                                }
+                                else
+                                {
+                                    player.lr = player.lr + " + " + club.sLj5tXo3l;
+                                }
+                                player.lq = true;
+                                break;
+                            }
+                        }
+                    }
+                    // The second national-team range feeds the same fields as the first, so a
+                    // player listed in both ranges also gets a joined name.
+                    for (int t = MainForm.SesvMOeaiS + MainForm.AwayListCount; t < MainForm.SesvMOeaiS + MainForm.AwayListCount + MainForm.FooterOffset; t++)
+                    {
+                        Hseq1bAPWN9gqvadyS team = MainForm.TynedE9OiM[t];
+                        for (int slot = 0; slot < MainForm.MinAge; slot++)
+                        {
+                            if (player.n0ZbAgHaR == team.DPT9xWNuo[slot])
+                            {
+                                if (player.f7cbscx1ow == "")
+                                {
+                                    player.f7cbscx1ow = team.sLj5tXo3l;
+                                    player.aaPbMAippX = team.pZ08YAhrT[slot];
+                                }
+                                else
+                                {
+                                    player.f7cbscx1ow = player.f7cbscx1ow + " + " + team.sLj5tXo3l;
+                                }
+                                player.arJbTO1nju = true;
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+            this.Cursor = System.Windows.Forms.Cursors.Default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool IsNonZero(int value)
+        {
+            if (value == 0)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private int BoolToInt(bool value)
+        {
+            if (value)
+            {
+                return 1;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Maps a position code to its number, from 0 for GK up to 11 for SS. Any other code,
+        /// including null, returns 12, and no code returns 1.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private int ParseLeagueCode(string code)
+        {
+            if (code == "GK")
+            {
+                return 0;
+            }
+            if (code == "SWP")
+            {
+                return 2;
+            }
+            if (code == "CB")
+            {
+                return 3;
+            }
+            if (code == "SB")
+            {
+                return 4;
+            }
+            if (code == "DMF")
+            {
+                return 5;
+            }
+            if (code == "WB")
+            {
+                return 6;
+            }
+            if (code == "CMF")
+            {
+                return 7;
+            }
+            if (code == "SMF")
+            {
+                return 8;
+            }
+            if (code == "AMF")
+            {
+                return 9;
+            }
+            if (code == "WF")
+            {
+                return 10;
+            }
+            if (code == "SS")
+            {
+                return 11;
+            }
+            return 12;
+        }
+
+    }
+}

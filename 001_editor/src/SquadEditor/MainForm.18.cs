@@ -1,0 +1,365 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+using System.Configuration;
+
+namespace SquadEditor
+{
+    internal partial class MainForm : Form
+    {
+
+        private Boolean ImportPlayer(Int32 index)
+        {
+            PlayerRecord player = Players[index];
+
+            // A slot whose number is zero is refused before any dialog opens. Importing needs a
+            // slot that already holds a player.
+            if (player.n0ZbAgHaR == 0)
+            {
+                MessageBox.Show("Use another player ...", "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
+            }
+
+            try
+            {
+                ImportDialog.Filter = Game.ToString() + " player export file|*." + FileExtension + "|All files (*.*)|*.*";
+                ImportDialog.Title = Game.ToString() + " player import";
+
+                if (ImportDialog.ShowDialog() == DialogResult.OK)
+                {
+
+                    byte[] fileBytes = new byte[ExpectedFileSize];
+
+                    System.IO.FileInfo aFileInfo = new System.IO.FileInfo(ImportDialog.FileName);
+
+                    // Only the exact byte count is checked, with no check of the content. Any file
+                    // of the right length is accepted and decoded as player data.
+                    if (aFileInfo.Length != ExpectedFileSize)
+                    {
+                        this.Cursor = Cursors.Default;
+                        MessageBox.Show("This is not " + Game.ToString() + " PC Player file or corrupted file ...", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    else
+                    {
+
+                        fileBytes = File.ReadAllBytes(ImportDialog.FileName);
+                        // Both source and destination start at offset 4, so the first four bytes
+                        // of the slot's existing data are kept and only the rest comes from the
+                        // file. The slot's buffer must hold at least ExpectedFileSize bytes, or
+                        // BlockCopy throws.
+                        Buffer.BlockCopy(fileBytes, 4, player.RILbmmy3kp, 4, ExpectedFileSize - 4);
+
+                        // This is set before the data is decoded. If a reader call below throws,
+                        // the flag stays set while the fields keep a mix of old and new values.
+                        player.qTObBEgIU9 = true;
+
+                        // Every field below is decoded from the bytes just copied, not from the
+                        // file buffer, so the four kept leading bytes are part of what the reader
+                        // sees.
+                        Encoding2.PlayerBundleReader reader = new Encoding2.PlayerBundleReader(player.RILbmmy3kp, Platform);
+
+                        player.la = doDbgg9W14(reader.gqWf8Q29B.aGPgrVbA9());
+                        // This replaces the slot's number with the one in the file. That new value
+                        // is what gets written out as bytes further down.
+                        player.n0ZbAgHaR = reader.gqWf8Q29B.KiTbqL8qX();
+
+                        // The playerNames app setting picks the name casing. Comparisons are exact
+                        // and case-sensitive, and a missing or unknown value keeps the name as
+                        // stored. In "FirstUp" the name is lowercased first and each word is then
+                        // passed to iJEIXwsPY.
+                        if (System.Configuration.ConfigurationManager.AppSettings["playerNames"] == "FirstUp")
+                        {
+                            player.Bdx3EBMCM = System.Text.RegularExpressions.Regex.Replace(
+                                reader.gqWf8Q29B.nw().ToLower(), @"\w+", new System.Text.RegularExpressions.MatchEvaluator(iJEIXwsPY));
+                        }
+                        else if (System.Configuration.ConfigurationManager.AppSettings["playerNames"] == "ToUpper")
+                        {
+                            player.Bdx3EBMCM = reader.gqWf8Q29B.nw().ToUpper();
+                        }
+                        else if (System.Configuration.ConfigurationManager.AppSettings["playerNames"] == "ToLower")
+                        {
+                            player.Bdx3EBMCM = reader.gqWf8Q29B.nw().ToLower();
+                        }
+                        else
+                        {
+                            player.Bdx3EBMCM = reader.gqWf8Q29B.nw();
+                        }
+
+                        player.DPT9xWNuo = reader.gqWf8Q29B.NXjPgnoDL();
+                        player.hdk1mMlKa = reader.gqWf8Q29B.UDR7uyq3F();
+                        player.EZGCpMcmD = reader.XyV3QSsK5.KiTbqL8qX();
+                        player.sLj5tXo3l = reader.XyV3QSsK5.LEaJuYCgD();
+                        player.BfbP8dsN8 = reader.XyV3QSsK5.gqWf8Q29B();
+                        player.ZmPGK7y4G = VQCbEqkFaZ(reader.XyV3QSsK5.TviKN34hR());
+                        player.cw4Igc9N8 = reader.XyV3QSsK5.OKsi8FF2F();
+                        player.t4cWe3779 = reader.OKsi8FF2F.og();
+                        player.lb = reader.OKsi8FF2F.HfQbFuIJKB();
+                        player.eUKSNb2Fo = reader.OKsi8FF2F.bLo9XFWr8();
+                        player.xHud3HPIp = reader.OKsi8FF2F.kZDb4Bhpa();
+                        player.IGL0RWFKj = reader.OKsi8FF2F.elJikCjZ4();
+                        player.myZXeHC2a = reader.OKsi8FF2F.XS2H83hBK();
+                        player.VpjTqLHD6 = reader.OKsi8FF2F.eGyprbAYM();
+                        player.pI5LQbRvk = reader.OKsi8FF2F.oi();
+                        player.Fp8fKfbcI = reader.OKsi8FF2F.nAnsAdwho();
+                        player.M5Es3isBM = reader.OKsi8FF2F.XGpbPwPbfy();
+                        player.boUvfoDBE = reader.OKsi8FF2F.ytTDSEv3V();
+                        player.LUOMOSy5C = reader.OKsi8FF2F.L9tz5ARsW();
+                        player.LZwHRI1Cp = reader.OKsi8FF2F.lkM5Zl93E();
+                        player.QdXRpeMdJ = reader.OKsi8FF2F.oj();
+                        player.xeelndhEE = reader.OKsi8FF2F.Fjeb3CAsre();
+                        player.PrqF8abmW = reader.OKsi8FF2F.jHuKtN1hq();
+                        player.STSKmkH4T = reader.OKsi8FF2F.hofWPkhhu();
+                        player.lc = reader.OKsi8FF2F.Fo7yTbKa0();
+                        player.UU6Y413i5 = reader.OKsi8FF2F.sMx7QyXIe();
+                        player.t27h7Oe18 = reader.OKsi8FF2F.elSedTr2v();
+                        player.xtwZXddZV = reader.OKsi8FF2F.C7ZhT5HEg();
+                        player.uZ3xK9kbx = reader.OKsi8FF2F.X7cgWi0tg();
+                        player.ld = reader.OKsi8FF2F.yYn4DcxZ4();
+                        player.PumqFHOGd = reader.OKsi8FF2F.om();
+                        player.VlZNPVWGZ = reader.OKsi8FF2F.bG8bwaliLQ();
+                        player.IRvur7Npr = reader.OKsi8FF2F.of();
+
+                        // This total is the plain sum of 26 of the attribute values read above. It
+                        // must be recomputed whenever one of those fields is added or removed.
+                        player.uLsBmRV17 = player.xHud3HPIp + player.myZXeHC2a + player.IGL0RWFKj + player.uZ3xK9kbx + player.IRvur7Npr + player.t4cWe3779 +
+                                player.PrqF8abmW + player.eUKSNb2Fo + player.VpjTqLHD6 + player.pI5LQbRvk + player.STSKmkH4T +
+                                player.lc + player.LZwHRI1Cp + player.QdXRpeMdJ + player.UU6Y413i5 + player.t27h7Oe18 + player.xtwZXddZV +
+                                player.Fp8fKfbcI + player.ld + player.boUvfoDBE + player.LUOMOSy5C + player.VlZNPVWGZ + player.lb + player.xeelndhEE + player.M5Es3isBM + player.PumqFHOGd;
+
+                        player.io7g7bErd = reader.aGPgrVbA9.KiTbqL8qX();
+                        player.pifE94FIB = reader.aGPgrVbA9.LEaJuYCgD();
+                        player.KfMUVjhFS = reader.OKsi8FF2F.xICbN0Kn5l();
+                        player.le = reader.OKsi8FF2F.sr5bLlkKbT();
+                        player.qfeowSa7W = reader.OKsi8FF2F.LoybYM3NgJ();
+                        player.lf = reader.NXjPgnoDL.LEaJuYCgD();
+                        player.V3FD7g7LA = reader.NXjPgnoDL.OKsi8FF2F();
+                        player.lg = reader.NXjPgnoDL.gqWf8Q29B();
+                        player.pjbVKQLgO = reader.NXjPgnoDL.TviKN34hR();
+                        player.lh = reader.NXjPgnoDL.XgeMBjNdg();
+                        player.gSOJTyU9l = reader.NXjPgnoDL.VpHHjNyq5();
+                        player.KDXrT1AjC = reader.NXjPgnoDL.mCgN6OfgT();
+                        player.JmlehK9jG = reader.NXjPgnoDL.aH5CW3IRa();
+                        player.Uwd2kZYRV = reader.NXjPgnoDL.z();
+                        player.fisp8UJlQ = reader.NXjPgnoDL.ab();
+                        player.Kqua0cGx3 = reader.NXjPgnoDL.n1EO0g3ye();
+                        player.smO7x7DVL = reader.NXjPgnoDL.W65dQfkZK();
+                        player.lj = reader.NXjPgnoDL.KiTbqL8qX();
+                        player.li = reader.NXjPgnoDL.eYbkD2kAC();
+                        player.llkbiJx02u = reader.F8HZHiJod.KiTbqL8qX();
+                        player.lRMb3gravr = reader.F8HZHiJod.LEaJuYCgD();
+                        player.dQYb9xkKe6 = reader.F8HZHiJod.OKsi8FF2F();
+                        player.nWWb8Rot1N = reader.F8HZHiJod.gqWf8Q29B();
+                        player.lm = reader.F8HZHiJod.TviKN34hR();
+                        player.gF5bI8Il7s = reader.F8HZHiJod.VpHHjNyq5();
+                        player.q7qbgKXHZu = reader.TviKN34hR.kZDb4Bhpa();
+                        player.IakbEhGYLb = reader.LoRtWY8j4.HjebwDQ0U5();
+
+                        // The slot index is recorded on the record so lists can show it and map
+                        // rows back to Players.
+                        player.ln = false;
+                        player.rWObSbhXY4 = index;
+
+                        Int64 number = player.n0ZbAgHaR;
+
+                        // Negative numbers are rejected because the byte loop below only works for
+                        // non-negative values. The exception is caught below and shown as a
+                        // message, but the fields assigned above it stay changed.
+                        if (number < 0)
+                        {
+                            throw new FormatException("Cannot convert negative number to array of bytes.");
+                        }
+
+                        // Writes the number into four bytes, least significant first. Example: 300
+                        // gives 44, 1, 0, 0. Only the low 32 bits survive; anything above
+                        // 4,294,967,295 is silently dropped.
+                        for (Int32 i = 0; i < 4; i++)
+                        {
+                            player.AAabd5Kcsy[i] = (Byte)(number % 256);
+                            number = (number - player.AAabd5Kcsy[i]) / 256;
+                        }
+
+                        player.LtybHuNyVZ = reader.UDR7uyq3F.kZDb4Bhpa();
+                        // This field is always set to 1 on import, whatever the file contains.
+                        player.VXdbRoUkFP = 1;
+                        player.sFrbl1fCTd = reader.UDR7uyq3F.XS2H83hBK();
+                        player.ls = reader.UDR7uyq3F.OAxf7C5HU();
+                        player.ZEVbYfEIKQ = reader.UDR7uyq3F.uS0kUoE1M();
+                        player.fWmbZFUi07 = reader.UDR7uyq3F.mc();
+                        player.cg6bKBU1bX = reader.UDR7uyq3F.fwcmPHS2u();
+                        player.lt = reader.TviKN34hR.XS2H83hBK();
+                        player.KfF4eXcpb = reader.LoRtWY8j4.cQnbFKh7Fv();
+                        player.lk = reader.LoRtWY8j4.td();
+                        player.v3WzFt1Gd = reader.LoRtWY8j4.S3EbO6aTvJ();
+                        player.DKfbjyLCfa = reader.LoRtWY8j4.oHibJKcxP0();
+                        player.lNwbbLdJXG = reader.LoRtWY8j4.te();
+                        player.K6ybwbde8C = reader.LoRtWY8j4.USfb24QtI4();
+                        player.jxWb1I6Pln = reader.LoRtWY8j4.dmybvLxgm4();
+                        player.sp9bC5QoFK = reader.LoRtWY8j4.gWAbNg4gxH();
+                        player.ll = reader.LoRtWY8j4.lJJbkCGbgo();
+                        player.I7Bb5ecNTv = reader.LoRtWY8j4.tf();
+                        player.OnxbeRW3mE = reader.LoRtWY8j4.CQpb7SF68();
+                        player.S6Ob2NKllY = reader.LoRtWY8j4.SJ9Sf6ilc();
+                        player.lv = reader.LoRtWY8j4.ZtfhfLscs();
+                        player.Fpob73cn1r = reader.LoRtWY8j4.OIblCUVUv();
+                        player.cIpba3b0D0 = reader.LoRtWY8j4.rlD6s4ssl();
+                        player.RkmbQOoNKV = reader.LoRtWY8j4.NjNCaDAxt();
+                        player.UBrbnx2tWn = reader.LoRtWY8j4.IoGinHpXh();
+                        player.Lhtb4lNJ2p = reader.LoRtWY8j4.g42URLKja();
+                        player.YO7btZtaa5 = reader.LoRtWY8j4.tc();
+                        player.CWlbzxyQOA = reader.LoRtWY8j4.MjfEMfRRL();
+                        player.oMnwj00W05 = reader.LoRtWY8j4.Mpg75DokL();
+                        player.pGAwbVs9lW = reader.LoRtWY8j4.Rwps1S1H3();
+                        player.M6bwwPP4ow = reader.LoRtWY8j4.fAqQfiuVn();
+                        player.rhFw1UL244 = reader.LoRtWY8j4.x5joJMPMw();
+                        player.xuIwCcMyOs = reader.LoRtWY8j4.MwwdvULof();
+                        player.lS7wG1V69T = reader.LoRtWY8j4.HOcaJKwbA();
+                        player.ZhNw5CKNda = reader.LoRtWY8j4.uLDWf7Or3();
+                        player.SyJwiHHOfw = reader.LoRtWY8j4.KjCR4bWSc();
+                        player.lw = reader.LoRtWY8j4.liyyPsBuo();
+                        player.KObw9D3Mbq = reader.LoRtWY8j4.Smq4i1KUx();
+                        player.iNJw8pHIn3 = reader.LoRtWY8j4.qWVz7EOii();
+
+                        return true;
+
+                    }
+
+                }
+                // Reached when the dialog is cancelled or the size check fails; both cases return
+                // false so callers skip their refresh.
+                return false;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+        }
+
+        private void ShowFreeAgentDetails(object sender, EventArgs e)
+        {
+            if (ClubList.FocusedItem == null)
+            {
+                StatusBox.Text = "Select player first!";
+                return;
+            }
+            // Column 4 of this list holds the player's index into Players. Text that is not an
+            // integer throws FormatException, which is not caught here.
+            Int32 playerIndex = Convert.ToInt32(ClubList.FocusedItem.SubItems[4].Text);
+            q6LwtT8PiD(playerIndex);
+        }
+
+        private void ShowBenchPlayerDetails(object sender, EventArgs e)
+        {
+            if (BenchList.FocusedItem == null)
+            {
+                StatusBox.Text = "Select player first!";
+                return;
+            }
+            Int32 playerIndex = Convert.ToInt32(BenchList.FocusedItem.SubItems[4].Text);
+            q6LwtT8PiD(playerIndex);
+        }
+
+        private void ShowRosterPlayerDetails(object sender, EventArgs e)
+        {
+            if (playerList2.FocusedItem == null)
+            {
+                StatusBox.Text = "Select player first!";
+                return;
+            }
+            // In the roster list the index sits in column 2, not column 4 as in the club and bench
+            // lists.
+            Int32 playerIndex = Convert.ToInt32(playerList2.FocusedItem.SubItems[2].Text);
+            q6LwtT8PiD(playerIndex);
+        }
+
+        private void ImportFromBench(object sender, EventArgs e)
+        {
+            if (BenchList.FocusedItem == null)
+            {
+                StatusBox.Text = "Select player first!";
+                return;
+            }
+
+            // A row whose text is "..." marks an empty position, and no import is allowed into it.
+            if (BenchList.FocusedItem.Text == "...")
+            {
+                MessageBox.Show("Select player and not free position ...", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
+            Int32 playerIndex = Convert.ToInt32(BenchList.FocusedItem.SubItems[4].Text);
+
+            if (ImportPlayer(playerIndex))
+            {
+                MessageBox.Show("Player " + Players[playerIndex].Bdx3EBMCM + " imported.", "Import succesfull", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                // After a successful import both filters and the player list are refreshed so they
+                // show the new name and values.
+                W21ow1hvB(FirstFilterCombo, e);
+                W21ow1hvB(FmTeamFilter, e);
+                RebuildPlayerList(CategoryComboBox, e);
+            }
+
+        }
+
+        private void ImportFromFreeAgents(object sender, EventArgs e)
+        {
+            if (ClubList.FocusedItem == null)
+            {
+                StatusBox.Text = "Select player first!";
+                return;
+            }
+
+            if (ClubList.FocusedItem.Text == "...")
+            {
+                MessageBox.Show("Select player and not free position ...", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
+            Int32 playerIndex = Convert.ToInt32(ClubList.FocusedItem.SubItems[4].Text);
+
+            if (ImportPlayer(playerIndex))
+            {
+                MessageBox.Show("Player " + Players[playerIndex].Bdx3EBMCM + " imported.", "Import succesfull", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                W21ow1hvB(FirstFilterCombo, e);
+                W21ow1hvB(FmTeamFilter, e);
+                RebuildPlayerList(CategoryComboBox, e);
+            }
+        }
+
+        private void ImportFromRoster(object sender, EventArgs e)
+        {
+            if (playerList2.FocusedItem == null)
+            {
+                StatusBox.Text = "Select player first!";
+                return;
+            }
+
+            Int32 playerIndex = Convert.ToInt32(playerList2.FocusedItem.SubItems[2].Text);
+
+            if (ImportPlayer(playerIndex))
+            {
+                MessageBox.Show("Player " + Players[playerIndex].Bdx3EBMCM + " imported.", "Import succesfull", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                W21ow1hvB(FirstFilterCombo, e);
+                W21ow1hvB(FmTeamFilter, e);
+
+                // For these categories only the focused row is updated in place, keeping its
+                // position. Any other category gets a full rebuild, since the imported player may
+                // no longer belong in it.
+                if (CategoryComboBox.Text == "ALL PLAYERS"
+                    || CategoryComboBox.Text == "Free Agents" || CategoryComboBox.Text == "Free Players (with national)" || CategoryComboBox.Text == "ML Young")
+                {
+                    playerList2.FocusedItem.Text = Players[playerIndex].Bdx3EBMCM;
+                    playerList2.FocusedItem.SubItems[1].Text = Players[playerIndex].n0ZbAgHaR.ToString();
+                    // The index is padded to six digits to match how the column is filled, and the
+                    // column is parsed back to an int when the row is next used.
+                    playerList2.FocusedItem.SubItems[2].Text = Players[playerIndex].rWObSbhXY4.ToString("000000");
+                    playerList2.FocusedItem.SubItems[3].Text = Players[playerIndex].ZmPGK7y4G.ToString();
+                }
+                else
+                {
+                    RebuildPlayerList(CategoryComboBox, e);
+                }
+            }
+        }
+    }
+}

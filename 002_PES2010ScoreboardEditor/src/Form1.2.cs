@@ -1,0 +1,532 @@
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using System;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+using System.Xml.XPath;
+namespace PES2010_ScoreboardEditor
+{
+	public partial class Form1 : Form
+	{
+		/// <summary>
+		/// Reads the byte offsets that the save handler uses. Every offset is kept as text and only
+		/// parsed when saving, so a malformed value in Positions.xml causes no error until the user
+		/// saves.
+		/// </summary>
+		private void Form1_Load(object sender, EventArgs e)
+		{
+			XmlDocument xmlData = new XmlDocument();
+			// Positions.xml must sit in the application's startup folder. A missing file makes the
+			// first Read throw.
+			XmlTextReader xmlReader = new XmlTextReader(Application.StartupPath + "\\Positions.xml");
+			// With no resolver, the reader does not fetch any external DTD or entity that the XML
+			// refers to.
+			xmlReader.XmlResolver = null;
+			// Whitespace-only text between elements is skipped, so the loop sees only the nodes it
+			// cares about.
+			xmlReader.WhitespaceHandling = WhitespaceHandling.None;
+			while (xmlReader.Read())
+			{
+				// Only start tags carry an offset. Text, end tags and all other node types are
+				// skipped.
+				if (xmlReader.NodeType != XmlNodeType.Element)
+				{
+					continue;
+				}
+				string baseTag = xmlReader.Name;
+				// A comparison mode of false makes the match case-sensitive, so the tag names must
+				// match exactly. Elements with unknown names are ignored. If a tag appears more
+				// than once, the last value read is kept.
+				if (Operators.CompareString(baseTag, "UvMappingPointA", false) == 0)
+				{
+					// ReadString returns the element's text content, which is the offset written
+					// for this point's first coordinate.
+					OPointA = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "UvMappingPointB", false) == 0)
+				{
+					OPointB = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "UvMappingPointC", false) == 0)
+				{
+					OPointC = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "UvMappingPointD", false) == 0)
+				{
+					OPointD = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XScoreboard", false) == 0)
+				{
+					OXScoreboard = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YScoreboard", false) == 0)
+				{
+					OYScoreboard = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XMain", false) == 0)
+				{
+					OXMain = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YMain", false) == 0)
+				{
+					OYMain = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "PointATV", false) == 0)
+				{
+					OPointATV = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "PointBTV", false) == 0)
+				{
+					OPointBTV = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "PointCTV", false) == 0)
+				{
+					OPointCTV = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "PointDTV", false) == 0)
+				{
+					OPointDTV = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XTV", false) == 0)
+				{
+					OXTV = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YTV", false) == 0)
+				{
+					OYTV = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XDoppel", false) == 0)
+				{
+					OXDoppel = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YDoppel", false) == 0)
+				{
+					OYDoppel = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XMainScore", false) == 0)
+				{
+					OXMainScore = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YMainScore", false) == 0)
+				{
+					OYMainScore = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XScore1", false) == 0)
+				{
+					OXScore1 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YScore1", false) == 0)
+				{
+					OYScore1 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XScore2", false) == 0)
+				{
+					OXScore2 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YScore2", false) == 0)
+				{
+					OYScore2 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XScore3", false) == 0)
+				{
+					OXScore3 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YScore3", false) == 0)
+				{
+					OYScore3 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XScore4", false) == 0)
+				{
+					OXScore4 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YScore4", false) == 0)
+				{
+					OYScore4 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XScore5", false) == 0)
+				{
+					OXScore5 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YScore5", false) == 0)
+				{
+					OYScore5 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XScore6", false) == 0)
+				{
+					OXScore6 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YScore6", false) == 0)
+				{
+					OYScore6 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XFlagH", false) == 0)
+				{
+					OXFlagH = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YFlagH", false) == 0)
+				{
+					OYFlagH = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XFlagA", false) == 0)
+				{
+					OXFlagA = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YFlagA", false) == 0)
+				{
+					OYFlagA = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XTimeNT1", false) == 0)
+				{
+					OXTimeNT1 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YTimeNT1", false) == 0)
+				{
+					OYTimeNT1 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XTimeNT2", false) == 0)
+				{
+					OXTimeNT2 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YTimeNT2", false) == 0)
+				{
+					OYTimeNT2 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XTimeNT3", false) == 0)
+				{
+					OXTimeNT3 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YTimeNT3", false) == 0)
+				{
+					OYTimeNT3 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XTimeNT4", false) == 0)
+				{
+					OXTimeNT4 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YTimeNT4", false) == 0)
+				{
+					OYTimeNT4 = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XMainET", false) == 0)
+				{
+					OXMainET = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YMainET", false) == 0)
+				{
+					OYMainET = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XLPointA", false) == 0)
+				{
+					OXLPointA = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YLPointA", false) == 0)
+				{
+					OYLPointA = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XLPointB", false) == 0)
+				{
+					OXLPointB = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YLPointB", false) == 0)
+				{
+					OYLPointB = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XLPointC", false) == 0)
+				{
+					OXLPointC = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YLPointC", false) == 0)
+				{
+					OYLPointC = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XLPointD", false) == 0)
+				{
+					OXLPointD = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YLPointD", false) == 0)
+				{
+					OYLPointD = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "XLoss", false) == 0)
+				{
+					OXLoss = xmlReader.ReadString();
+				}
+				else if (Operators.CompareString(baseTag, "YLoss", false) == 0)
+				{
+					OYLoss = xmlReader.ReadString();
+				}
+			}
+			// The reader is closed only after the loop ends normally. An exception inside the loop
+			// skips this line.
+			xmlReader.Close();
+		}
+
+		private void SaveToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+			SaveFileDialog saveFileDialog = saveFileDialog1;
+			saveFileDialog.DefaultExt = "";
+			saveFileDialog.FileName = "*.BIN";
+			saveFileDialog.Filter = "Bin File (*.BIN)|*.BIN";
+			saveFileDialog.FilterIndex = 1;
+			saveFileDialog.OverwritePrompt = false;
+			saveFileDialog.Title = "Select the bin file to import";
+			saveFileDialog1.FileName = Pfad;
+			// The file at Pfad must already exist, because FileMode.Open never creates one. Each
+			// write below overwrites two bytes at its own offset, and every other byte of the file
+			// is left as it was.
+			BinaryWriter binWriter = new BinaryWriter(File.Open(Pfad, FileMode.Open));
+			// Mapping point values are stored as eighths, so the typed value is multiplied by 8
+			// before it is written. For example, 12.5 is stored as 100. A typed value above
+			// 8191.875 gives a result above 65535, and a negative value gives a result below zero;
+			// neither fits a ushort, so the conversion throws.
+			string s = Conversions.ToString(Conversions.ToDouble(PointA.Text) * 8.0);
+			// Every write first sets the stream position from its own offset, so the order of the
+			// writes matters only if two offsets overlap. In that case the later write wins.
+			binWriter.BaseStream.Position = Conversions.ToLong(OPointA);
+			ushort v = Conversions.ToUShort(s);
+			// BinaryWriter writes a ushort as two bytes in little-endian order, so 100 becomes the
+			// bytes 0x64, 0x00.
+			binWriter.Write(v);
+			s = Conversions.ToString(Conversions.ToDouble(PointA2.Text) * 8.0);
+			// The second coordinate of each mapping point is not given its own entry in
+			// Positions.xml. It sits two bytes after the first, so an offset of 4096 puts it at
+			// 4098. The offset text is parsed as a double and rounded back to a whole byte
+			// position.
+			binWriter.BaseStream.Position = checked((long)Math.Round(unchecked(Conversions.ToDouble(OPointA) + 2.0)));
+			ushort v2 = Conversions.ToUShort(s);
+			binWriter.Write(v2);
+			string s2 = Conversions.ToString(Conversions.ToDouble(PointB.Text) * 8.0);
+			binWriter.BaseStream.Position = Conversions.ToLong(OPointB);
+			ushort v3 = Conversions.ToUShort(s2);
+			binWriter.Write(v3);
+			s2 = Conversions.ToString(Conversions.ToDouble(PointB2.Text) * 8.0);
+			binWriter.BaseStream.Position = checked((long)Math.Round(unchecked(Conversions.ToDouble(OPointB) + 2.0)));
+			ushort v4 = Conversions.ToUShort(s2);
+			binWriter.Write(v4);
+			s2 = Conversions.ToString(Conversions.ToDouble(PointC.Text) * 8.0);
+			binWriter.BaseStream.Position = Conversions.ToLong(OPointC);
+			ushort v5 = Conversions.ToUShort(s2);
+			binWriter.Write(v5);
+			s2 = Conversions.ToString(Conversions.ToDouble(PointC2.Text) * 8.0);
+			binWriter.BaseStream.Position = checked((long)Math.Round(unchecked(Conversions.ToDouble(OPointC) + 2.0)));
+			ushort v6 = Conversions.ToUShort(s2);
+			binWriter.Write(v6);
+			s2 = Conversions.ToString(Conversions.ToDouble(PointD.Text) * 8.0);
+			binWriter.BaseStream.Position = Conversions.ToLong(OPointD);
+			ushort v7 = Conversions.ToUShort(s2);
+			binWriter.Write(v7);
+			s2 = Conversions.ToString(Conversions.ToDouble(PointD2.Text) * 8.0);
+			binWriter.BaseStream.Position = checked((long)Math.Round(unchecked(Conversions.ToDouble(OPointD) + 2.0)));
+			ushort v8 = Conversions.ToUShort(s2);
+			binWriter.Write(v8);
+			s2 = Conversions.ToString(Conversions.ToDouble(PointATV.Text) * 8.0);
+			binWriter.BaseStream.Position = Conversions.ToLong(OPointATV);
+			ushort v9 = Conversions.ToUShort(s2);
+			binWriter.Write(v9);
+			string s3 = Conversions.ToString(Conversions.ToDouble(PointATV2.Text) * 8.0);
+			binWriter.BaseStream.Position = checked((long)Math.Round(unchecked(Conversions.ToDouble(OPointATV) + 2.0)));
+			ushort v10 = Conversions.ToUShort(s3);
+			binWriter.Write(v10);
+			string s4 = Conversions.ToString(Conversions.ToDouble(PointBTV.Text) * 8.0);
+			binWriter.BaseStream.Position = Conversions.ToLong(OPointBTV);
+			ushort v11 = Conversions.ToUShort(s4);
+			binWriter.Write(v11);
+			s4 = Conversions.ToString(Conversions.ToDouble(PointBTV2.Text) * 8.0);
+			binWriter.BaseStream.Position = checked((long)Math.Round(unchecked(Conversions.ToDouble(OPointBTV) + 2.0)));
+			ushort v12 = Conversions.ToUShort(s4);
+			binWriter.Write(v12);
+			s4 = Conversions.ToString(Conversions.ToDouble(PointCTV.Text) * 8.0);
+			binWriter.BaseStream.Position = Conversions.ToLong(OPointCTV);
+			ushort v13 = Conversions.ToUShort(s4);
+			binWriter.Write(v13);
+			s4 = Conversions.ToString(Conversions.ToDouble(PointCTV2.Text) * 8.0);
+			binWriter.BaseStream.Position = checked((long)Math.Round(unchecked(Conversions.ToDouble(OPointCTV) + 2.0)));
+			ushort v14 = Conversions.ToUShort(s4);
+			binWriter.Write(v14);
+			s4 = Conversions.ToString(Conversions.ToDouble(PointDTV.Text) * 8.0);
+			binWriter.BaseStream.Position = Conversions.ToLong(OPointDTV);
+			ushort v15 = Conversions.ToUShort(s4);
+			binWriter.Write(v15);
+			s4 = Conversions.ToString(Conversions.ToDouble(PointDTV2.Text) * 8.0);
+			binWriter.BaseStream.Position = checked((long)Math.Round(unchecked(Conversions.ToDouble(OPointDTV) + 2.0)));
+			ushort v16 = Conversions.ToUShort(s4);
+			binWriter.Write(v16);
+			// Screen positions are written exactly as typed, with no scaling by 8. They must be
+			// whole numbers from 0 to 65535.
+			binWriter.BaseStream.Position = Conversions.ToLong(OXMain);
+			ushort v17 = Conversions.ToUShort(XMain.Text);
+			binWriter.Write(v17);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYMain);
+			ushort v18 = Conversions.ToUShort(YMain.Text);
+			binWriter.Write(v18);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXScoreboard);
+			ushort v19 = Conversions.ToUShort(XSBValue.Text);
+			binWriter.Write(v19);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYScoreboard);
+			ushort v20 = Conversions.ToUShort(YSBValue.Text);
+			binWriter.Write(v20);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXTV);
+			ushort v21 = Conversions.ToUShort(XTV.Text);
+			binWriter.Write(v21);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYTV);
+			ushort v22 = Conversions.ToUShort(YTV.Text);
+			binWriter.Write(v22);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXDoppel);
+			ushort v23 = Conversions.ToUShort(XDoppel.Text);
+			binWriter.Write(v23);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYDoppel);
+			ushort v24 = Conversions.ToUShort(YDoppel.Text);
+			binWriter.Write(v24);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXMainScore);
+			ushort v25 = Conversions.ToUShort(XMainScore.Text);
+			binWriter.Write(v25);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYMainScore);
+			ushort v26 = Conversions.ToUShort(YMainScore.Text);
+			binWriter.Write(v26);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXScore1);
+			ushort v27 = Conversions.ToUShort(XScore1.Text);
+			binWriter.Write(v27);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYScore1);
+			ushort v28 = Conversions.ToUShort(YScore1.Text);
+			binWriter.Write(v28);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXScore2);
+			ushort v29 = Conversions.ToUShort(XScore2.Text);
+			binWriter.Write(v29);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYScore2);
+			ushort v30 = Conversions.ToUShort(YScore2.Text);
+			binWriter.Write(v30);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXScore3);
+			ushort v31 = Conversions.ToUShort(XScore3.Text);
+			binWriter.Write(v31);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYScore3);
+			ushort v32 = Conversions.ToUShort(YScore3.Text);
+			binWriter.Write(v32);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXScore4);
+			ushort v33 = Conversions.ToUShort(XScore4.Text);
+			binWriter.Write(v33);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYScore4);
+			ushort v34 = Conversions.ToUShort(YScore4.Text);
+			binWriter.Write(v34);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXScore5);
+			ushort v35 = Conversions.ToUShort(XScore5.Text);
+			binWriter.Write(v35);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYScore5);
+			ushort v36 = Conversions.ToUShort(YScore5.Text);
+			binWriter.Write(v36);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXScore6);
+			ushort v37 = Conversions.ToUShort(XScore6.Text);
+			binWriter.Write(v37);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYScore6);
+			ushort v38 = Conversions.ToUShort(YScore6.Text);
+			binWriter.Write(v38);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXFlagH);
+			ushort v39 = Conversions.ToUShort(XFlagH.Text);
+			binWriter.Write(v39);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYFlagH);
+			ushort v40 = Conversions.ToUShort(YFlagH.Text);
+			binWriter.Write(v40);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXFlagA);
+			ushort v41 = Conversions.ToUShort(XFlagA.Text);
+			binWriter.Write(v41);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYFlagA);
+			ushort v42 = Conversions.ToUShort(YFlagA.Text);
+			binWriter.Write(v42);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXTimeNT1);
+			ushort v43 = Conversions.ToUShort(XTimeNT1.Text);
+			binWriter.Write(v43);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYTimeNT1);
+			ushort v44 = Conversions.ToUShort(YTimeNT1.Text);
+			binWriter.Write(v44);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXTimeNT2);
+			ushort v45 = Conversions.ToUShort(XTimeNT2.Text);
+			binWriter.Write(v45);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYTimeNT2);
+			ushort v46 = Conversions.ToUShort(YTimeNT2.Text);
+			binWriter.Write(v46);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXTimeNT3);
+			ushort v47 = Conversions.ToUShort(XTimeNT3.Text);
+			binWriter.Write(v47);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYTimeNT3);
+			ushort v48 = Conversions.ToUShort(YTimeNT3.Text);
+			binWriter.Write(v48);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXTimeNT4);
+			ushort v49 = Conversions.ToUShort(XTimeNT4.Text);
+			binWriter.Write(v49);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYTimeNT4);
+			ushort v50 = Conversions.ToUShort(YTimeNT4.Text);
+			binWriter.Write(v50);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXMainET);
+			ushort v51 = Conversions.ToUShort(XMainET.Text);
+			binWriter.Write(v51);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYMainET);
+			ushort v52 = Conversions.ToUShort(YMainET.Text);
+			binWriter.Write(v52);
+			// The loss marker points are scaled by 8 like the mapping points above. Unlike those
+			// points, their X and Y values each have their own offset in Positions.xml rather than
+			// sitting at offset plus 2.
+			string s5 = Conversions.ToString(Conversions.ToDouble(XLPointA.Text) * 8.0);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXLPointA);
+			ushort v53 = Conversions.ToUShort(s5);
+			binWriter.Write(v53);
+			s5 = Conversions.ToString(Conversions.ToDouble(YLPointA.Text) * 8.0);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYLPointA);
+			ushort v54 = Conversions.ToUShort(s5);
+			binWriter.Write(v54);
+			s5 = Conversions.ToString(Conversions.ToDouble(XLPointB.Text) * 8.0);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXLPointB);
+			ushort v55 = Conversions.ToUShort(s5);
+			binWriter.Write(v55);
+			s5 = Conversions.ToString(Conversions.ToDouble(YLPointB.Text) * 8.0);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYLPointB);
+			ushort v56 = Conversions.ToUShort(s5);
+			binWriter.Write(v56);
+			s5 = Conversions.ToString(Conversions.ToDouble(XLPointC.Text) * 8.0);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXLPointC);
+			ushort v57 = Conversions.ToUShort(s5);
+			binWriter.Write(v57);
+			s5 = Conversions.ToString(Conversions.ToDouble(YLPointC.Text) * 8.0);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYLPointC);
+			ushort v58 = Conversions.ToUShort(s5);
+			binWriter.Write(v58);
+			s5 = Conversions.ToString(Conversions.ToDouble(XLPointD.Text) * 8.0);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXLPointD);
+			ushort v59 = Conversions.ToUShort(s5);
+			binWriter.Write(v59);
+			s5 = Conversions.ToString(Conversions.ToDouble(YLPointD.Text) * 8.0);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYLPointD);
+			ushort v60 = Conversions.ToUShort(s5);
+			binWriter.Write(v60);
+			binWriter.BaseStream.Position = Conversions.ToLong(OXLoss);
+			ushort v61 = Conversions.ToUShort(XLoss.Text);
+			binWriter.Write(v61);
+			binWriter.BaseStream.Position = Conversions.ToLong(OYLoss);
+			ushort v62 = Conversions.ToUShort(YLoss.Text);
+			binWriter.Write(v62);
+			// Closing flushes the buffered writes to the file. If any conversion above throws,
+			// execution never reaches this line and the success message is not shown.
+			binWriter.Close();
+			// This message is reached only after all 62 values have been converted and written.
+			MessageBox.Show("Save succesfull! \r\n" + Pfad, "PES2010 ScoreboardEditor by Pitchside Modder", MessageBoxButtons.OK);
+			saveFileDialog = null;
+		}
+
+		/// <summary>
+		/// Sets the step for the main, scoreboard, TV and Doppel position boxes to 1. The other
+		/// position boxes keep their own step. CheckedChanged fires both when the button is checked
+		/// and when it is cleared, so the step is set to 1 in both cases.
+		/// </summary>
+		private void RadioButton1_CheckedChanged(object sender, EventArgs e)
+		{
+			XMain.Increment = decimal.One;
+			YMain.Increment = decimal.One;
+			XSBValue.Increment = decimal.One;
+			YSBValue.Increment = decimal.One;
+			XTV.Increment = decimal.One;
+			YTV.Increment = decimal.One;
+			XDoppel.Increment = decimal.One;
+			YDoppel.Increment = decimal.One;
+		}
+	}
+}

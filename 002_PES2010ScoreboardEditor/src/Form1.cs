@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
+#pragma warning disable 1591
+
+namespace PES2010_ScoreboardEditor
+{
+    public partial class Form1 : global::System.Windows.Forms.Form
+    {
+    }
+}

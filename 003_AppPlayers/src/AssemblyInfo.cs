@@ -1,0 +1,1 @@
+[assembly: App.Players.AssemblyInfo("PES Foundation")]

@@ -1,0 +1,187 @@
+namespace App.Players
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Collections.ObjectModel;
+    using System.Linq;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Markup;
+    using PESControlsWPF;
+
+    public sealed partial class LeagueEditorWindow : Window, IComponentConnector
+    {
+        private void cb_Leagues_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            int indx = LeagueCombo.SelectedIndex;
+
+            if (indx < 0 || indx >= Database.Leagues.Count)
+            {
+                return;
+            }
+
+            ObservableCollection<PageItem> col = new ObservableCollection<PageItem>();
+            for (int i = 0; i < Database.Leagues[indx].TeamIDs.Count; i++)
+            {
+                if (Database.Teams.Keys.Contains(Database.Leagues[indx].TeamIDs[i]))
+                {
+                    col.Add(new PageItem
+                    {
+                        TeamName = Database.Teams[Database.Leagues[indx].TeamIDs[i]].Names[LanguageIndex],
+                        TeamID = Database.Leagues[indx].TeamIDs[i],
+                        TeamCode = Database.Teams[Database.Leagues[indx].TeamIDs[i]].Code
+                    });
+                }
+                else
+                {
+                    // IDs with no entry in Database.Teams are still listed, so applying keeps them
+                    // in the league; their code is the ID as text and their name comes from the
+                    // string blob.
+                    col.Add(new PageItem
+                    {
+                        TeamID = Database.Leagues[indx].TeamIDs[i],
+                        TeamCode = Convert.ToString((object)Database.Leagues[indx].TeamIDs[i]),
+                        TeamName = StringBlob.ReadBlobString(21200)
+                    });
+                }
+            }
+            // Replacing the source drops any unapplied edits to the previous league's list.
+            StatsList.ItemsSource = col;
+        }
+
+        private void AddTeamFromLeague(object sender, RoutedEventArgs e)
+        {
+            if (LeagueCombo.SelectedItem == null || LeagueTree.SelectedItem == null || (LeagueTree.SelectedItem as TreeViewItem).Tag == null)
+            {
+                return;
+            }
+
+            // Convert.ToInt16 throws on a Tag that is not a numeric string.
+            short idx = Convert.ToInt16((LeagueTree.SelectedItem as TreeViewItem).Tag.ToString());
+            ObservableCollection<PageItem> ic = (StatsList.ItemsSource as ObservableCollection<PageItem>);
+            PageItem ti = new PageItem();
+
+            ti.TeamName = Database.Teams[idx].Names[LanguageIndex];
+            ti.TeamID = idx;
+            ti.TeamCode = Database.Teams[idx].Code;
+            // The team is appended at the end, and an ID already in the list is added again.
+            ic.Add(ti);
+        }
+
+        private void DeleteTeamFromLeague(object sender, RoutedEventArgs e)
+        {
+            if (StatsList.SelectedItem == null)
+            {
+                return;
+            }
+
+            (StatsList.ItemsSource as ObservableCollection<PageItem>).Remove(StatsList.SelectedItem as PageItem);
+        }
+
+        private void ApplyLeague(object sender, RoutedEventArgs e)
+        {
+            if (LeagueCombo.SelectedItem == null)
+            {
+                return;
+            }
+
+            int indx = LeagueCombo.SelectedIndex;
+            if (indx < 0 || indx >= Database.Leagues.Count)
+            {
+                return;
+            }
+
+            // The league's list is rebuilt from the grid, so the displayed order, including any
+            // sort, becomes the saved order. Adds, removes and sorts reach the league only here.
+            Database.Leagues[indx].TeamIDs.Clear();
+
+            for (int i = 0; i < StatsList.Items.Count; ++i)
+            {
+                Database.Leagues[indx].TeamIDs.Add((short)(StatsList.Items[i] as PageItem).TeamID);
+            }
+        }
+
+        private void SortAB(object sender, RoutedEventArgs e)
+        {
+            if (StatsList.Items.Count < 2)
+            {
+                return;
+            }
+
+            List<PageItem> ls1 = new List<PageItem>();
+            List<PageItem> ls2 = new List<PageItem>();
+            for (int i = 0; i < StatsList.Items.Count; i++)
+            {
+                if (!Database.Teams.Keys.Contains((short)(StatsList.Items[i] as PageItem).TeamID))
+                {
+                    ls1.Add(StatsList.Items[i] as PageItem);
+                }
+                else
+                {
+                    ls2.Add(StatsList.Items[i] as PageItem);
+                }
+            }
+            // Teams are sorted by name, and IDs with no team entry go to the end in their current
+            // order.
+            List<PageItem> tmp = ls2;
+            ls2 = tmp.OrderBy(n => n.TeamName).ToList();
+            ls2.AddRange(ls1);
+            // A new collection replaces ItemsSource, so later adds and removes act on the sorted
+            // list.
+            StatsList.ItemsSource = new ObservableCollection<PageItem>(ls2);
+        }
+
+        private void SortNAB(object sender, RoutedEventArgs e)
+        {
+            if (StatsList.Items.Count < 2)
+            {
+                return;
+            }
+
+            List<PageItem> ls = new List<PageItem>();
+            List<PageItem> nls = new List<PageItem>();
+            Dictionary<short, List<PageItem>> ds = new Dictionary<short, List<PageItem>>();
+            for (int i = 0; i < StatsList.Items.Count; i++)
+            {
+                short tid = (short)(StatsList.Items[i] as PageItem).TeamID;
+                if (!Database.Teams.Keys.Contains(tid))
+                {
+                    ls.Add(StatsList.Items[i] as PageItem);
+                }
+                else
+                {
+                    if (!ds.Keys.Contains(Database.Teams[tid].Nation))
+                    {
+                        ds.Add(Database.Teams[tid].Nation, new List<PageItem>());
+                    }
+                    ds[Database.Teams[tid].Nation].Add(StatsList.Items[i] as PageItem);
+                }
+            }
+            // Nation groups come out in Dictionary key order, which is not sorted by nation value.
+            // Only the names inside each group are sorted.
+            foreach (short nid in ds.Keys)
+            {
+                nls.AddRange(ds[nid].OrderBy(n => n.TeamName).ToList());
+            }
+            nls.AddRange(ls);
+            StatsList.ItemsSource = new ObservableCollection<PageItem>(nls);
+        }
+
+        private void PlayerIDTyped(object sender, TextChangedEventArgs e)
+        {
+            NumericalUpDown nu = (sender as NumericalUpDown);
+            // The field is cleared first so a stale rating never stays after an unknown ID.
+            ScoreText.Text = "";
+            if (Database == null)
+            {
+                return;
+            }
+
+            if (Database.Players.Keys.Contains((int)nu.Value))
+            {
+                // A null Eval shows as empty text.
+                ScoreText.Text = Database.Players[(int)nu.Value].Eval ?? "";
+            }
+        }
+    }
+}
