@@ -1,7 +1,16 @@
 namespace App.Players {
     public sealed class Crc32 {
 
-        public static readonly uint[] crcTable;
+        public static readonly uint[] crcTable = new uint[256];
+
+        static Crc32() {
+            for (uint n = 0; n < 256; n++) {
+                uint c = n;
+                for (int k = 0; k < 8; k++)
+                    c = (c & 1) != 0 ? 0xEDB88320u ^ c >> 1 : c >> 1;
+                crcTable[n] = c;
+            }
+        }
 
         public Crc32() {
         }
