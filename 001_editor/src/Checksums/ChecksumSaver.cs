@@ -108,17 +108,17 @@ namespace Checksums
                     // Only the PC layout can be saved. Every other platform value ends in an error
                     // box and returns false.
                     case "XBOX":
-                        PES2011.PesLibraryException XBOX =
-                            new PES2011.PesLibraryException("Save routine for XBOX version is not implemented yet!");
+                        editor.Framework.PesLibraryException XBOX =
+                            new editor.Framework.PesLibraryException("Save routine for XBOX version is not implemented yet!");
                         throw XBOX;
                     default:
-                        PES2011.PesLibraryException PesLibraryException =
-                            new PES2011.PesLibraryException("Platform to save was not defined!");
+                        editor.Framework.PesLibraryException PesLibraryException =
+                            new editor.Framework.PesLibraryException("Platform to save was not defined!");
                         throw PesLibraryException;
                 }
                 return true;
             }
-            catch (PES2011.PesLibraryException libraryException)
+            catch (editor.Framework.PesLibraryException libraryException)
             {
                 MessageBox.Show(
                     libraryException.PesLibraryMessage,

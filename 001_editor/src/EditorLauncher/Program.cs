@@ -29,7 +29,7 @@ namespace EditorLauncher
       // This catches only exceptions thrown on the UI thread. It must be attached before
       // Application.Run to take effect for the main window.
       Application.ThreadException+=new ThreadExceptionEventHandler(OnThreadException);
-      Application.Run(new hlavni_okno());
+      Application.Run(new MainWindow());
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

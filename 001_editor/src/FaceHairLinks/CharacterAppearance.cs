@@ -8,7 +8,7 @@ using PesTeamData.Core;
 namespace FaceHairLinks {
     /// <summary>
     /// Hidden from designers and IntelliSense; reads and writes appearance fields packed into bits
-    /// of RawData, and only the "PC" platform touches the bytes.
+    /// of Data, and only the "PC" platform touches the bytes.
     /// </summary>
     [Browsable(false)]
     [EditorBrowsable(EditorBrowsableState.Never)]
@@ -51,7 +51,7 @@ namespace FaceHairLinks {
                     case "PC":
                         // Skin colour sits in the top three bits; dividing by 32 and adding 1 maps
                         // 0..7 to 1..8, so byte 0x65 (101) gives 4.
-                        return RawData[offsets.SkinColorOffset] / (2 * 2 * 2 * 2 * 2) + 1;
+                        return Data[offsets.SkinColorOffset] / (2 * 2 * 2 * 2 * 2) + 1;
                     case "XBOX":
                         return 1;
                     default:
@@ -63,13 +63,13 @@ namespace FaceHairLinks {
                     case "PC":
                         // Keeps the low five bits that other fields share before writing the new
                         // colour above them.
-                        int hds = RawData[offsets.SkinColorOffset] % 32;
+                        int hds = Data[offsets.SkinColorOffset] % 32;
 
                         hds += (value - 1) * 32;
                         // Only the first byte of the int goes back; value 9 or more needs a fourth
                         // bit and wraps, and value 0 gives a negative int whose low byte sets the
                         // top bits.
-                        System.Buffer.BlockCopy(BitConverter.GetBytes(hds), 0, RawData, offsets.SkinColorOffset, 1);
+                        System.Buffer.BlockCopy(BitConverter.GetBytes(hds), 0, Data, offsets.SkinColorOffset, 1);
                         break;
                     case "XBOX":
                         break;
@@ -108,11 +108,11 @@ namespace FaceHairLinks {
                         if (FaceMode == ScanFaceMode) {
                             byte[] faceSlot = new byte[2];
 
-                            faceSlot[0] = RawData[offsets.FaceSlotLowOffset];
+                            faceSlot[0] = Data[offsets.FaceSlotLowOffset];
                             // Only the low three bits of the high byte belong to the slot, giving
                             // an 11-bit value of 0..2047; the rest of that byte holds other
                             // fields, including jaw width, which uses the same offset.
-                            faceSlot[1] = Convert.ToByte(RawData[offsets.FaceSlotHighOffset] % 8);
+                            faceSlot[1] = Convert.ToByte(Data[offsets.FaceSlotHighOffset] % 8);
 
                             // Low byte 10 with high bits 1 is 10 + 256 + 1 = 267.
                             return faceSlot[0] + (faceSlot[1] % 8) * 256 + ScanFaceSlotDefault;
@@ -120,8 +120,8 @@ namespace FaceHairLinks {
                         else {
                             byte[] faceSlot = new byte[2];
 
-                            faceSlot[0] = RawData[offsets.FaceSlotLowOffset];
-                            faceSlot[1] = Convert.ToByte(RawData[offsets.FaceSlotHighOffset] % 8);
+                            faceSlot[0] = Data[offsets.FaceSlotLowOffset];
+                            faceSlot[1] = Convert.ToByte(Data[offsets.FaceSlotHighOffset] % 8);
 
                             return faceSlot[0] + (faceSlot[1] % 8) * 256 + FaceSlotDefault;
                         }
@@ -139,7 +139,7 @@ namespace FaceHairLinks {
                     case "PC":
                         // Same 11-bit layout as the face slot; raw 0 becomes 3905, raw 300 becomes
                         // 4205.
-                        int hairSlot = BitConverter.ToUInt16(new byte[] { RawData[offsets.HairSlotLowOffset], Convert.ToByte(RawData[offsets.HairSlotHighOffset] % 8) }, 0) + HairSlotDefault;
+                        int hairSlot = BitConverter.ToUInt16(new byte[] { Data[offsets.HairSlotLowOffset], Convert.ToByte(Data[offsets.HairSlotHighOffset] % 8) }, 0) + HairSlotDefault;
                         return hairSlot;
                     case "XBOX":
                         return 1;
@@ -157,7 +157,7 @@ namespace FaceHairLinks {
                         // FaceSlotBase..FaceSlotBase+ExtraFaceCount and when the link flag byte is
                         // at most 121.
                         if (FaceSlot >= FaceSlotBase && FaceSlot <= FaceSlotBase + ExtraFaceCount) {
-                            byte WhichSlot = RawData[offsets.LinkFlagOffset];
+                            byte WhichSlot = Data[offsets.LinkFlagOffset];
                             if (WhichSlot >= 0 && WhichSlot <= 121)
                                 return IsSpecialFaceModeActivated;
                             else
@@ -177,7 +177,7 @@ namespace FaceHairLinks {
                 switch (Platform) {
                     case "PC":
                         if (HairSlot >= HairSlotBase && HairSlot <= HairSlotBase + ExtraFaceCount) {
-                            byte WhichSlot = RawData[offsets.LinkFlagOffset];
+                            byte WhichSlot = Data[offsets.LinkFlagOffset];
                             // Bit 6 (64) of the link flag marks linked hair; 64..121 combines it
                             // with the face-mode values in the low bits.
                             if (WhichSlot >= 64 && WhichSlot <= 121)
@@ -231,38 +231,38 @@ namespace FaceHairLinks {
             int modif = headID / 256;
             int hfds = headID % 256;
 
-            RawData[offsets.FaceSlotLowOffset] = (byte)hfds;
+            Data[offsets.FaceSlotLowOffset] = (byte)hfds;
             // Clears the three slot bits and adds the new ones; modif above 7 spills into the
             // upper bits of the shared byte.
-            RawData[offsets.FaceSlotHighOffset] -= Convert.ToByte(RawData[offsets.FaceSlotHighOffset] % 8);
-            RawData[offsets.FaceSlotHighOffset] += (byte)modif;
+            Data[offsets.FaceSlotHighOffset] -= Convert.ToByte(Data[offsets.FaceSlotHighOffset] % 8);
+            Data[offsets.FaceSlotHighOffset] += (byte)modif;
 
             // Stored as hairID minus 3905, so hairID 4205 writes low 44 and high 1; an ID below
             // 3905 gives a negative int whose high byte 255 overflows the add.
             byte[] hairId = BitConverter.GetBytes((hairID - HairSlotDefault));
-            RawData[offsets.HairSlotLowOffset] = hairId[0];
-            RawData[offsets.HairSlotHighOffset] -= Convert.ToByte(RawData[offsets.HairSlotHighOffset] % 8);
-            RawData[offsets.HairSlotHighOffset] += hairId[1];
+            Data[offsets.HairSlotLowOffset] = hairId[0];
+            Data[offsets.HairSlotHighOffset] -= Convert.ToByte(Data[offsets.HairSlotHighOffset] % 8);
+            Data[offsets.HairSlotHighOffset] += hairId[1];
         }
 
         private bool IsScanFaceModeActivated {
             // Bit 7 of the face-mode byte marks scan mode.
-            get { return (RawData[offsets.FaceModeOffset] / (2 * 2 * 2 * 2 * 2 * 2 * 2)) > 0; }
+            get { return (Data[offsets.FaceModeOffset] / (2 * 2 * 2 * 2 * 2 * 2 * 2)) > 0; }
         }
         private void ActivateScanFaceMode(bool ctx) {
             if (IsScanFaceModeActivated == false)
-                RawData[offsets.FaceModeOffset] = Convert.ToByte(RawData[offsets.FaceModeOffset] % (2 * 2 * 2 * 2) + 128);
+                Data[offsets.FaceModeOffset] = Convert.ToByte(Data[offsets.FaceModeOffset] % (2 * 2 * 2 * 2) + 128);
 
             UpdateHairLink(ctx);
         }
 
         private bool IsSpecialFaceModeActivated {
             // Bit 5 (value 32) marks special mode.
-            get { return (RawData[offsets.FaceModeOffset] % (2 * 2 * 2 * 2 * 2 * 2) / (2 * 2 * 2 * 2 * 2)) > 0; }
+            get { return (Data[offsets.FaceModeOffset] % (2 * 2 * 2 * 2 * 2 * 2) / (2 * 2 * 2 * 2 * 2)) > 0; }
         }
         private void ActivateSpecialFaceMode(bool ctx) {
             if (IsSpecialFaceModeActivated == false)
-                RawData[offsets.FaceModeOffset] = Convert.ToByte((RawData[offsets.FaceModeOffset] % (2 * 2 * 2 * 2) + (2 * 2 * 2 * 2 * 2)));
+                Data[offsets.FaceModeOffset] = Convert.ToByte((Data[offsets.FaceModeOffset] % (2 * 2 * 2 * 2) + (2 * 2 * 2 * 2 * 2)));
 
             UpdateHairLink(ctx);
         }
@@ -271,8 +271,8 @@ namespace FaceHairLinks {
             get {
                 // Default and Build are told apart by the link flag's low range: 0..9 is default,
                 // 16..25 or 80..89 is build.
-                if (RawData[offsets.FaceModeOffset] % (2 * 2 * 2 * 2 * 2 * 2) < (2 * 2 * 2 * 2 * 2))
-                    return (RawData[offsets.LinkFlagOffset] >= 0) && (RawData[offsets.LinkFlagOffset] <= 9);
+                if (Data[offsets.FaceModeOffset] % (2 * 2 * 2 * 2 * 2 * 2) < (2 * 2 * 2 * 2 * 2))
+                    return (Data[offsets.LinkFlagOffset] >= 0) && (Data[offsets.LinkFlagOffset] <= 9);
                 else
                     return false;
             }
@@ -280,10 +280,10 @@ namespace FaceHairLinks {
         private void ActivateDefaultFaceMode(bool ctx) {
             if (IsDefaultFaceModeActivated == false) {
                 // Dropping bits 5 to 7 leaves neither scan nor special set.
-                RawData[offsets.FaceModeOffset] = Convert.ToByte(RawData[offsets.FaceModeOffset] % (2 * 2 * 2 * 2 * 2));
+                Data[offsets.FaceModeOffset] = Convert.ToByte(Data[offsets.FaceModeOffset] % (2 * 2 * 2 * 2 * 2));
                 // Keeps only the low four bits, which also clears the hair link bit;
                 // UpdateHairLink sets it again when needed.
-                RawData[offsets.LinkFlagOffset] = Convert.ToByte(RawData[offsets.LinkFlagOffset] % (2 * 2 * 2 * 2));
+                Data[offsets.LinkFlagOffset] = Convert.ToByte(Data[offsets.LinkFlagOffset] % (2 * 2 * 2 * 2));
             }
 
             UpdateHairLink(ctx);
@@ -291,11 +291,11 @@ namespace FaceHairLinks {
 
         private bool IsBuildFaceModeActivated {
             get {
-                if (RawData[offsets.FaceModeOffset] % (2 * 2 * 2 * 2 * 2 * 2) < (2 * 2 * 2 * 2 * 2)) {
-                    if (RawData[offsets.LinkFlagOffset] >= 16 && RawData[offsets.LinkFlagOffset] <= 25)
+                if (Data[offsets.FaceModeOffset] % (2 * 2 * 2 * 2 * 2 * 2) < (2 * 2 * 2 * 2 * 2)) {
+                    if (Data[offsets.LinkFlagOffset] >= 16 && Data[offsets.LinkFlagOffset] <= 25)
                         return true;
                     else
-                        return (RawData[offsets.LinkFlagOffset] >= 80) && (RawData[offsets.LinkFlagOffset] <= 89);
+                        return (Data[offsets.LinkFlagOffset] >= 80) && (Data[offsets.LinkFlagOffset] <= 89);
                 }
                 else
                     return false;
@@ -303,9 +303,9 @@ namespace FaceHairLinks {
         }
         private void ActivateBuildFaceMode(bool ctx) {
             if (IsBuildFaceModeActivated == false) {
-                RawData[offsets.FaceModeOffset] = Convert.ToByte(RawData[offsets.FaceModeOffset] % (2 * 2 * 2 * 2 * 2));
+                Data[offsets.FaceModeOffset] = Convert.ToByte(Data[offsets.FaceModeOffset] % (2 * 2 * 2 * 2 * 2));
                 // Adds 16 on top of the low four bits, placing the flag in the 16..25 build range.
-                RawData[offsets.LinkFlagOffset] = Convert.ToByte(RawData[offsets.LinkFlagOffset] % (2 * 2 * 2 * 2) + (2 * 2 * 2 * 2));
+                Data[offsets.LinkFlagOffset] = Convert.ToByte(Data[offsets.LinkFlagOffset] % (2 * 2 * 2 * 2) + (2 * 2 * 2 * 2));
             }
 
             UpdateHairLink(ctx);
@@ -317,9 +317,9 @@ namespace FaceHairLinks {
         /// </summary>
         private void UpdateHairLink(bool ctx) {
             if (ctx == true && HasLinkedHair == false)
-                RawData[offsets.LinkFlagOffset] = (byte)(RawData[offsets.LinkFlagOffset] + (2 * 2 * 2 * 2 * 2 * 2));
+                Data[offsets.LinkFlagOffset] = (byte)(Data[offsets.LinkFlagOffset] + (2 * 2 * 2 * 2 * 2 * 2));
             else if (ctx == false && HasLinkedHair == true)
-                RawData[offsets.LinkFlagOffset] = Convert.ToByte(RawData[offsets.LinkFlagOffset] - (2 * 2 * 2 * 2 * 2 * 2));
+                Data[offsets.LinkFlagOffset] = Convert.ToByte(Data[offsets.LinkFlagOffset] - (2 * 2 * 2 * 2 * 2 * 2));
         }
 
         public int JawWidth {
@@ -328,11 +328,11 @@ namespace FaceHairLinks {
                     case "PC":
                         // Jaw width uses bits 4 to 7; the low four bits belong to other data and
                         // are kept on writes.
-                        int fctr = RawData[offsets.JawWidthOffset] % (2 * 2 * 2 * 2);
-                        if (RawData[offsets.JawWidthOffset] < (2 * 2 * 2 * 2 * 2 * 2 * 2))
-                            return Convert.ToSByte((Convert.ToSByte(RawData[offsets.JawWidthOffset]) - fctr) / (2 * 2 * 2 * 2));
+                        int fctr = Data[offsets.JawWidthOffset] % (2 * 2 * 2 * 2);
+                        if (Data[offsets.JawWidthOffset] < (2 * 2 * 2 * 2 * 2 * 2 * 2))
+                            return Convert.ToSByte((Convert.ToSByte(Data[offsets.JawWidthOffset]) - fctr) / (2 * 2 * 2 * 2));
                         // With bit 7 set the value is negative: byte 0xA5 gives -8 + 2 = -6.
-                        return -(2 * 2 * 2) + (RawData[offsets.JawWidthOffset] - fctr) % (2 * 2 * 2 * 2 * 2 * 2 * 2) / (2 * 2 * 2 * 2);
+                        return -(2 * 2 * 2) + (Data[offsets.JawWidthOffset] - fctr) % (2 * 2 * 2 * 2 * 2 * 2 * 2) / (2 * 2 * 2 * 2);
                     case "XBOX":
                         return 0;
                     default:
@@ -342,19 +342,19 @@ namespace FaceHairLinks {
             set {
                 switch (Platform) {
                     case "PC":
-                        int ctx = RawData[offsets.JawWidthOffset] % (2 * 2 * 2 * 2);
+                        int ctx = Data[offsets.JawWidthOffset] % (2 * 2 * 2 * 2);
 
                         if (value >= 0) {
                             if (value <= (2 * 2 * 2) - 1)
-                                RawData[offsets.JawWidthOffset] = Convert.ToByte(value * (2 * 2 * 2 * 2) + ctx);
+                                Data[offsets.JawWidthOffset] = Convert.ToByte(value * (2 * 2 * 2 * 2) + ctx);
                             else
-                                editor.Data.LOG.Warn($"{new PlayerDataRecord(RawData).stats.PlayerName} - JawWidth value can not be set to: {value}");
+                                editor.Data.LOG.Warn($"{new PlayerDataRecord(Data).stats.PlayerName} - JawWidth value can not be set to: {value}");
                         }
                         else {
                             if (value >= -((2 * 2 * 2) - 1))
-                                RawData[offsets.JawWidthOffset] = Convert.ToByte((2 * 2 * 2 * 2 * 2 * 2 * 2) + ((value + (2 * 2 * 2)) * (2 * 2 * 2 * 2)) + ctx);
+                                Data[offsets.JawWidthOffset] = Convert.ToByte((2 * 2 * 2 * 2 * 2 * 2 * 2) + ((value + (2 * 2 * 2)) * (2 * 2 * 2 * 2)) + ctx);
                             else
-                                editor.Data.LOG.Warn($"{new PlayerDataRecord(RawData).stats.PlayerName} - JawWidth value can not be set to: {value}");
+                                editor.Data.LOG.Warn($"{new PlayerDataRecord(Data).stats.PlayerName} - JawWidth value can not be set to: {value}");
                         }
                         break;
                     case "XBOX":
@@ -367,11 +367,11 @@ namespace FaceHairLinks {
             get {
                 switch (Platform) {
                     case "PC":
-                        int fctr = RawData[offsets.JawHeightOffset] % (2 * 2 * 2 * 2);
-                        if (RawData[offsets.JawHeightOffset] < (2 * 2 * 2 * 2 * 2 * 2 * 2))
-                            return -Convert.ToSByte(Convert.ToSByte(RawData[offsets.JawHeightOffset]) - fctr) / (2 * 2 * 2 * 2);
+                        int fctr = Data[offsets.JawHeightOffset] % (2 * 2 * 2 * 2);
+                        if (Data[offsets.JawHeightOffset] < (2 * 2 * 2 * 2 * 2 * 2 * 2))
+                            return -Convert.ToSByte(Convert.ToSByte(Data[offsets.JawHeightOffset]) - fctr) / (2 * 2 * 2 * 2);
                         // With bit 7 set, byte 0xA0 reads as -(-8 + 2) = 6.
-                        return -(-(2 * 2 * 2) + (RawData[offsets.JawHeightOffset] - fctr) % (2 * 2 * 2 * 2 * 2 * 2 * 2) / (2 * 2 * 2 * 2));
+                        return -(-(2 * 2 * 2) + (Data[offsets.JawHeightOffset] - fctr) % (2 * 2 * 2 * 2 * 2 * 2 * 2) / (2 * 2 * 2 * 2));
                     case "XBOX":
                         return 0;
                     default:
@@ -381,19 +381,19 @@ namespace FaceHairLinks {
             set {
                 switch (Platform) {
                     case "PC":
-                        int ctx = RawData[offsets.JawHeightOffset] % (2 * 2 * 2 * 2);
+                        int ctx = Data[offsets.JawHeightOffset] % (2 * 2 * 2 * 2);
 
                         if (value <= 0) {
                             if (value >= -((2 * 2 * 2) - 1))
-                                RawData[offsets.JawHeightOffset] = Convert.ToByte(-value * (2 * 2 * 2 * 2) + ctx);
+                                Data[offsets.JawHeightOffset] = Convert.ToByte(-value * (2 * 2 * 2 * 2) + ctx);
                             else
-                                editor.Data.LOG.Warn($"{new PlayerDataRecord(RawData).stats.PlayerName} - JawHeight value can not be set to: {value}");
+                                editor.Data.LOG.Warn($"{new PlayerDataRecord(Data).stats.PlayerName} - JawHeight value can not be set to: {value}");
                         }
                         else {
                             if (value <= (2 * 2 * 2) - 1)
-                                RawData[offsets.JawHeightOffset] = Convert.ToByte((2 * 2 * 2 * 2 * 2 * 2 * 2) + ((2 * 2 * 2) - value) * (2 * 2 * 2 * 2) + ctx);
+                                Data[offsets.JawHeightOffset] = Convert.ToByte((2 * 2 * 2 * 2 * 2 * 2 * 2) + ((2 * 2 * 2) - value) * (2 * 2 * 2 * 2) + ctx);
                             else
-                                editor.Data.LOG.Warn($"{new PlayerDataRecord(RawData).stats.PlayerName} - JawHeight value can not be set to: {value}");
+                                editor.Data.LOG.Warn($"{new PlayerDataRecord(Data).stats.PlayerName} - JawHeight value can not be set to: {value}");
                         }
                         break;
                     case "XBOX":
@@ -408,7 +408,7 @@ namespace FaceHairLinks {
                     case "PC":
                         // Darkness is bits 3 and 4; low bits 0..31 divided by 8 gives 0..3,
                         // returned as 1..4.
-                        int dlt = RawData[offsets.BrowsOffset] % (2 * 2 * 2 * 2 * 2);
+                        int dlt = Data[offsets.BrowsOffset] % (2 * 2 * 2 * 2 * 2);
                         dlt = dlt / (2 * 2 * 2);
                         return (dlt + 1);
                     case "XBOX":
@@ -425,7 +425,7 @@ namespace FaceHairLinks {
                         // so the other bits of the byte stay; values above 4 overflow into bit 5.
                         int distance = (hpci - 1) * (2 * 2 * 2);
 
-                        RawData[offsets.BrowsOffset] = (byte)(RawData[offsets.BrowsOffset] - distance + (value - 1) * (2 * 2 * 2));
+                        Data[offsets.BrowsOffset] = (byte)(Data[offsets.BrowsOffset] - distance + (value - 1) * (2 * 2 * 2));
                         break;
                     case "XBOX":
                         break;
@@ -434,7 +434,7 @@ namespace FaceHairLinks {
         }
 
         /// <summary>
-        /// Byte positions inside RawData; several share a byte, so jaw width and the face slot high
+        /// Byte positions inside Data; several share a byte, so jaw width and the face slot high
         /// bits, and jaw height and the hair slot high bits, must keep each other's bits.
         /// </summary>
         public class SlotOffsets {

@@ -72,6 +72,25 @@ namespace FormationEditor {
             }
         }
 
+        /// <summary>
+        /// Team style adjust: "=" sets every 0-100 slider to the chosen value, "+"/"-" add or take
+        /// it away and "+%"/"-%" change each slider by that many percent, kept within 0-100.
+        /// </summary>
+        private void AdjustTeamStyle(object sender, EventArgs e) {
+            int value = Convert.ToInt32(numericCount.Value);
+            foreach (TrackBar bar in new TrackBar[] { attackSlider, compactnessBar, defenseSlider, depthSlider, playerSupportBar, positionSwitchBar, supportRangeBar }) {
+                int newValue;
+                switch (((Button) sender).Text) {
+                    case "=": newValue = value; break;
+                    case "+": newValue = bar.Value + value; break;
+                    case "-": newValue = bar.Value - value; break;
+                    case "+%": newValue = bar.Value + bar.Value * value / 100; break;
+                    default: newValue = bar.Value - bar.Value * value / 100; break;
+                }
+                bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, newValue));
+            }
+        }
+
         private void AutoAssignPositionsClick(object sender, EventArgs e) {
           AutoAssignPositions(sender, e);
     }
@@ -116,10 +135,10 @@ namespace FormationEditor {
                     // The whole file is read only to see whether it ends with a newline. If it
                     // does not, a newline is prepended so the new record starts on its own line. A
                     // missing file throws here and reaches the error message.
-                    TextReader reader = new System.IO.StreamReader(Data.KonfiguracniSoubory.Formace, System.Text.Encoding.Default);
+                    TextReader reader = new System.IO.StreamReader(editor.Data.KonfiguracniSoubory.Formace, System.Text.Encoding.Default);
                     string content = reader.ReadToEnd();
                     reader.Close();
-                    TextWriter writer = new System.IO.StreamWriter(Data.KonfiguracniSoubory.Formace, true, System.Text.Encoding.Default);
+                    TextWriter writer = new System.IO.StreamWriter(editor.Data.KonfiguracniSoubory.Formace, true, System.Text.Encoding.Default);
                     if (content.EndsWith(System.Environment.NewLine)) line += writer.NewLine;
                     else line = writer.NewLine + line + writer.NewLine;
                     writer.Write(line);
@@ -222,10 +241,10 @@ namespace FormationEditor {
             // The editor opens only when the stored player's Id still matches column 1, so a list
             // out of step with the player table does nothing.
             if (player.Id.ToString() == ((ListView) sender).Items[((ListView) sender).FocusedItem.Index].SubItems[1].Text) {
-                editor.MainWindow.zapisHrace(player, playerForm);
+                editor.Forms.frmTests.zapisHrace(player, playerForm);
                 if (playerForm.ShowDialog() == DialogResult.OK) {
                     ((ListView) sender).FocusedItem.Text = playerForm.generalSettingsOfPlayer1.PlayerName + " (" + playerForm.playerPositions1.RegisteredPosition + ")";
-                    editor.MainWindow.ulozHrace(player, playerForm);
+                    editor.Forms.frmTests.ulozHrace(player, playerForm);
                 }
             }
         }

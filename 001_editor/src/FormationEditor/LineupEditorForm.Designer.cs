@@ -206,7 +206,7 @@ namespace FormationEditor {
             this.toolTip.SetToolTip(this.playerList, "Use drag & drop or right click ...");
             this.playerList.UseCompatibleStateImageBehavior = false;
             this.playerList.View = System.Windows.Forms.View.Details;
-            this.playerList.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.OnPlayerItemDrag);
+            this.playerList.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.OnPlayerListItemDrag);
             this.playerList.SelectedIndexChanged += new System.EventHandler(this.OnPlayerSelected);
             this.playerList.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnPlayerDragDrop);
             this.playerList.DragOver += new System.Windows.Forms.DragEventHandler(this.OnPlayerDragOver);
@@ -260,7 +260,7 @@ namespace FormationEditor {
             this.contextMenuItem1.Name = "autosortWholeTeamToolStripMenuItem";
             this.contextMenuItem1.Size = new System.Drawing.Size(238, 22);
             this.contextMenuItem1.Text = "Autosort";
-            this.contextMenuItem1.Click += new System.EventHandler(this.AutosortWholeTeam);
+            this.contextMenuItem1.Click += new System.EventHandler(this.AutoAssignPositionsClick);
             // 
             // contextMenuItem2
             // 

@@ -119,6 +119,15 @@ namespace FormationEditor
         private Label locationYLabel;
         private Label locationXLabel;
         private GroupBox lineupGroupA;
+        private ComboBox positionCombo;
+        private GroupBox formationsGroup;
+        private Panel panelBit32;
+        private Label shortFkLabel;
+        // The role combo, the 32 arrow panel and the variant 1 pressing value, read or written
+        // under these names in parts .4 and .5.
+        private ComboBox RAbfftHUfd { get { return positionCombo; } }
+        private Panel S5RfrnPlsu { get { return panelBit32; } }
+        private int h8C4THigi9 { get { return depthSliderValue1; } set { depthSliderValue1 = value; } }
         private ComboBox freeKickCombo;
         private Label lineupLabelA1;
         private ComboBox lineupComboA2;
@@ -382,7 +391,7 @@ namespace FormationEditor
                 this.LoadTeamData();
                 this.Text = "Edit formation: " + currentTeam.Names[Nastaveni._CFG_zvolenyJazyk];
                 ListView list = this.playerList;
-                if (this.currentTeam.TeamType == TeamPES.TeamKind.National)
+                if (this.currentTeam.TeamType == TeamType.National)
                 {
                     int playerIndex = 0;
                     int shirtNumber = 0;

@@ -26,7 +26,7 @@ namespace MoveFileDialogs
             this.InitializeComponent();
             // Applied after InitializeComponent so the appearance setting overrides any designer
             // default.
-            base.Opacity = Configuration.Appearance.FormOpacity;
+            base.Opacity = editor.Nastaveni._CFG_pruhlednost;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -8,26 +8,26 @@ namespace PesData
     /// </summary>
     internal sealed class PlayerDataRecord : PesTeamData.Core.TeamDataCore
     {
-        public PlayerAttributes4.PlayerRecord appearance;
+        public PesPlayerData2.PlayerRecord appearance;
         public PlayerAttributes.PlayerRecord skills;
-        public PlayerDataAccess.PlayerPhysique contract;
+        public editor.Model.InternalFile contract;
         public PlayerSlotEditing.PlayerRecord stats;
         public PlayerTraitsData.PlayerTraits traits;
         public PlayerBodyData.PlayerBody2 body;
         public PlayerProfile.ProfileFlags ratings;
-        public FaceHairLinks.CharacterAppearance faceHair;
+        public FaceHairLinks.CharacterAppearance face;
         public PlayerStyleEditing.PlayerAttributes4 kit;
 
         private void InitializeParts()
         {
-            this.appearance = new PlayerAttributes4.PlayerRecord();
+            this.appearance = new PesPlayerData2.PlayerRecord();
             this.body = new PlayerBodyData.PlayerBody2();
             this.stats = new PlayerSlotEditing.PlayerRecord();
             this.skills = new PlayerAttributes.PlayerRecord();
             this.traits = new PlayerTraitsData.PlayerTraits();
-            this.contract = new PlayerDataAccess.PlayerPhysique();
+            this.contract = new editor.Model.InternalFile();
             this.ratings = new PlayerProfile.ProfileFlags();
-            this.faceHair = new FaceHairLinks.CharacterAppearance();
+            this.face = new FaceHairLinks.CharacterAppearance();
             this.kit = new PlayerStyleEditing.PlayerAttributes4();
         }
 

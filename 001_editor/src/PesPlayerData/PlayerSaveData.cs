@@ -1,6 +1,5 @@
 using PlayerAttributes3;
 using PlayerProfiles;
-using PlayerBody;
 using PlayerData3;
 using PlayerPositionSettings;
 using Appearance;
@@ -20,7 +19,7 @@ namespace PesPlayerData
     {
         public PlayerSkills Stats;
         public PlayerFieldEditor Fitness;
-        public PlayerBodyEditor Contract;
+        public PlayerAttributes2.PlayerAttributePatch Contract;
         public PlayerRecord Career;
         public PlayerSettings Skills;
         public PlayerAppearance Abilities;
@@ -35,7 +34,7 @@ namespace PesPlayerData
             this.Career = new PlayerRecord();
             this.Fitness = new PlayerFieldEditor();
             this.Skills = new PlayerSettings();
-            this.Contract = new PlayerBodyEditor();
+            this.Contract = new PlayerAttributes2.PlayerAttributePatch();
             this.Roles = new PesKitPatch();
             this.Kit = new FaceData();
             this.Training = new PlayerStyleSettings();
@@ -99,9 +98,9 @@ namespace PesPlayerData
         /// </summary>
         internal bool ValidateDataLength(byte[] b)
         {
-            if (b.Length != PES2011.Main.PlayerDataLength)
+            if (b.Length != PES2011.Main.PlayerRecordSize)
             {
-                PES2011.PesLibraryException ex = new PES2011.PesLibraryException("Player's data have a wrong length!\n\nMust be: " + PES2011.Main.PlayerDataLength.ToString() + " bytes!");
+                editor.Framework.PesLibraryException ex = new editor.Framework.PesLibraryException("Player's data have a wrong length!\n\nMust be: " + PES2011.Main.PlayerRecordSize.ToString() + " bytes!");
                 throw ex;
             }
             else

@@ -161,13 +161,13 @@ namespace PesTeamData
         {
             get
             {
-                return PES2011.Main.skea0Ffgm[Offsets.ChantsOffset];
+                return PesTeamData.Core.TeamDataCore.sectionFive[Offsets.ChantsOffset];
             }
             set
             {
-                PES2011.Main.skea0Ffgm[Offsets.ChantsOffset] = (byte)value;
+                PesTeamData.Core.TeamDataCore.sectionFive[Offsets.ChantsOffset] = (byte)value;
                 // A following byte of 255 is reset to 0 whenever the chant value is written.
-                if (PES2011.Main.skea0Ffgm[Offsets.ChantsOffset + 1] == 255) PES2011.Main.skea0Ffgm[Offsets.ChantsOffset + 1] = 0;
+                if (PesTeamData.Core.TeamDataCore.sectionFive[Offsets.ChantsOffset + 1] == 255) PesTeamData.Core.TeamDataCore.sectionFive[Offsets.ChantsOffset + 1] = 0;
 
             }
         }

@@ -18,14 +18,14 @@ namespace PlayerAttributes {
                     // PC age uses the low 5 bits of the byte as age minus 15. This adds 15 and
                     // removes the top 3 bits: byte 71 gives 71 + 15 - 64 = 22. Readable ages are
                     // 15 to 46.
-                    return (((int)(RawData[this.Offsets.AgeOffset]))
-                        + (15 - ((((int)(RawData[this.Offsets.AgeOffset])) / 32) * 32)));
+                    return (((int)(Data[this.Offsets.AgeOffset]))
+                        + (15 - ((((int)(Data[this.Offsets.AgeOffset])) / 32) * 32)));
                 }
                 else {
                     if ((platform == "XBOX")) {
                         // On Xbox the top 5 bits of byte 214 hold age minus 15. Byte 176 gives 15
                         // + 22 = 37.
-                        return (15 + (((int)(RawData[214])) / 8));
+                        return (15 + (((int)(Data[214])) / 8));
                     }
                 }
                 // A platform other than PC or XBOX reads default values, and its writes are
@@ -37,16 +37,16 @@ namespace PlayerAttributes {
                 if ((platform == "PC")) {
                     // Stores age minus 15 in the low 5 bits and keeps the top 3 bits as read. A
                     // value outside 15..46 carries into those top bits or wraps the byte cast.
-                    RawData[this.Offsets.AgeOffset] = ((byte)(((value - 15) 
-                                    + ((((int)(RawData[this.Offsets.AgeOffset])) / 32) * 32))));
+                    Data[this.Offsets.AgeOffset] = ((byte)(((value - 15) 
+                                    + ((((int)(Data[this.Offsets.AgeOffset])) / 32) * 32))));
                 }
                 else {
                     if ((platform == "XBOX")) {
                         int lowBits;
                         // The low 3 bits of byte 214 belong to another field and are put back
                         // unchanged.
-                        lowBits = (((int)(RawData[214])) % 8);
-                        RawData[214] = ((byte)((((value - 15) * 8) + lowBits)));
+                        lowBits = (((int)(Data[214])) % 8);
+                        Data[214] = ((byte)((((value - 15) * 8) + lowBits)));
                     }
                 }
             }
@@ -56,7 +56,7 @@ namespace PlayerAttributes {
             get {
                 string platform = Platform;
                 if ((platform == "PC")) {
-                    return RawData[this.Offsets.GrowthTypeOffset];
+                    return Data[this.Offsets.GrowthTypeOffset];
                 }
                 else {
                     if ((platform == "XBOX")) {
@@ -70,7 +70,7 @@ namespace PlayerAttributes {
             set {
                 string platform = Platform;
                 if ((platform == "PC")) {
-                    RawData[this.Offsets.GrowthTypeOffset] = ((byte)(value));
+                    Data[this.Offsets.GrowthTypeOffset] = ((byte)(value));
                 }
             }
         }
@@ -80,7 +80,7 @@ namespace PlayerAttributes {
                 string platform = Platform;
                 if ((platform == "PC")) {
                     int priceByte;
-                    priceByte = ((int)(RawData[this.Offsets.MarketPriceOffset]));
+                    priceByte = ((int)(Data[this.Offsets.MarketPriceOffset]));
                     // Market price uses the low 3 bits only, 0 to 7.
                     return (priceByte % 8);
                 }
@@ -95,10 +95,10 @@ namespace PlayerAttributes {
                 string platform = Platform;
                 if ((platform == "PC")) {
                     int priceByte;
-                    priceByte = ((int)(RawData[this.Offsets.MarketPriceOffset]));
+                    priceByte = ((int)(Data[this.Offsets.MarketPriceOffset]));
                     // Keeps the upper 5 bits and adds the value. A value over 7 or below 0
                     // corrupts those bits.
-                    RawData[this.Offsets.MarketPriceOffset] = ((byte)((((priceByte - (priceByte % 8)) 
+                    Data[this.Offsets.MarketPriceOffset] = ((byte)((((priceByte - (priceByte % 8)) 
                                     + value))));
                 }
             }
@@ -109,7 +109,7 @@ namespace PlayerAttributes {
                 string platform = Platform;
                 if ((platform == "PC")) {
                     int footBit;
-                    footBit = ((int)(RawData[this.Offsets.StrongerFootOffset]));
+                    footBit = ((int)(Data[this.Offsets.StrongerFootOffset]));
                     // On PC the stronger foot is bit 0, and set means left.
                     if (((footBit % 2) 
                                 > 0)) {
@@ -121,7 +121,7 @@ namespace PlayerAttributes {
                     if ((platform == "XBOX")) {
                         // On Xbox the stronger foot is bit 7, so any byte of 128 or more means
                         // left.
-                        if ((RawData[this.Offsets.StrongerFootOffset] >= 128)) {
+                        if ((Data[this.Offsets.StrongerFootOffset] >= 128)) {
                             return "Left";
                         }
                         return "Right";
@@ -135,15 +135,15 @@ namespace PlayerAttributes {
                     int footBit;
                     // The byte changes only when bit 0 differs from the requested foot. Any value
                     // other than "Right" counts as left.
-                    footBit = (((int)(RawData[this.Offsets.StrongerFootOffset])) % 2);
+                    footBit = (((int)(Data[this.Offsets.StrongerFootOffset])) % 2);
                     if ((value == "Right")) {
                         if ((footBit > 0)) {
-                            RawData[this.Offsets.StrongerFootOffset] = ((byte)((RawData[this.Offsets.StrongerFootOffset] - 1)));
+                            Data[this.Offsets.StrongerFootOffset] = ((byte)((Data[this.Offsets.StrongerFootOffset] - 1)));
                         }
                     }
                     else {
                         if ((footBit == 0)) {
-                            RawData[this.Offsets.StrongerFootOffset] = ((byte)((RawData[this.Offsets.StrongerFootOffset] + 1)));
+                            Data[this.Offsets.StrongerFootOffset] = ((byte)((Data[this.Offsets.StrongerFootOffset] + 1)));
                         }
                     }
                 }
@@ -151,11 +151,11 @@ namespace PlayerAttributes {
                     if ((platform == "XBOX")) {
                         // Clears bit 7 first, then sets it only for "Left", so other values store
                         // right.
-                        if ((RawData[this.Offsets.StrongerFootOffset] >= 128)) {
-                            RawData[this.Offsets.StrongerFootOffset] = ((byte)((RawData[this.Offsets.StrongerFootOffset] - 128)));
+                        if ((Data[this.Offsets.StrongerFootOffset] >= 128)) {
+                            Data[this.Offsets.StrongerFootOffset] = ((byte)((Data[this.Offsets.StrongerFootOffset] - 128)));
                         }
                         if ((value == "Left")) {
-                            RawData[this.Offsets.StrongerFootOffset] = ((byte)((RawData[this.Offsets.StrongerFootOffset] + 128)));
+                            Data[this.Offsets.StrongerFootOffset] = ((byte)((Data[this.Offsets.StrongerFootOffset] + 128)));
                         }
                     }
                 }
@@ -168,7 +168,7 @@ namespace PlayerAttributes {
                 if ((platform == "PC")) {
                     // PC injury sits in the top 2 bits: 0 is C, 1 is B, 2 is A. Pattern 3 also
                     // reads as C.
-                    switch ((((int)(RawData[this.Offsets.InjuryOffset])) / 64)) {
+                    switch ((((int)(Data[this.Offsets.InjuryOffset])) / 64)) {
                         case 0:
                             return "C";
                         case 1:
@@ -181,7 +181,7 @@ namespace PlayerAttributes {
                 else {
                     if ((platform == "XBOX")) {
                         // Xbox injury uses the low 2 bits with the same mapping as PC.
-                        switch ((((int)(RawData[this.Offsets.InjuryOffset])) % 4)) {
+                        switch ((((int)(Data[this.Offsets.InjuryOffset])) % 4)) {
                             case 0:
                                 return "C";
                             case 1:
@@ -200,20 +200,20 @@ namespace PlayerAttributes {
                     int injuryLevel;
                     // Clears the current top 2 bits, then sets 0, 64 or 128. Any string other than
                     // A, B or C leaves the byte unchanged.
-                    injuryLevel = (((int)(RawData[this.Offsets.InjuryOffset])) / 64);
+                    injuryLevel = (((int)(Data[this.Offsets.InjuryOffset])) / 64);
                     if ((value == "C")) {
-                        RawData[this.Offsets.InjuryOffset] = ((byte)((RawData[this.Offsets.InjuryOffset] 
+                        Data[this.Offsets.InjuryOffset] = ((byte)((Data[this.Offsets.InjuryOffset] 
                                         - (injuryLevel * 64))));
                     }
                     else {
                         if ((value == "B")) {
-                            RawData[this.Offsets.InjuryOffset] = ((byte)(((RawData[this.Offsets.InjuryOffset] 
+                            Data[this.Offsets.InjuryOffset] = ((byte)(((Data[this.Offsets.InjuryOffset] 
                                             - (injuryLevel * 64)) 
                                             + 64)));
                         }
                         else {
                             if ((value == "A")) {
-                                RawData[this.Offsets.InjuryOffset] = ((byte)(((RawData[this.Offsets.InjuryOffset] 
+                                Data[this.Offsets.InjuryOffset] = ((byte)(((Data[this.Offsets.InjuryOffset] 
                                                 - (injuryLevel * 64)) 
                                                 + 128)));
                             }
@@ -223,20 +223,20 @@ namespace PlayerAttributes {
                 else {
                     if ((platform == "XBOX")) {
                         int injuryByte;
-                        injuryByte = ((int)(RawData[this.Offsets.InjuryOffset]));
+                        injuryByte = ((int)(Data[this.Offsets.InjuryOffset]));
                         if ((value == "C")) {
                             // Clears the low 2 bits before adding 0, 1 or 2. The other 6 bits are
                             // preserved.
-                            RawData[this.Offsets.InjuryOffset] = ((byte)((injuryByte - (injuryByte % 4))));
+                            Data[this.Offsets.InjuryOffset] = ((byte)((injuryByte - (injuryByte % 4))));
                         }
                         else {
                             if ((value == "B")) {
-                                RawData[this.Offsets.InjuryOffset] = ((byte)(((((int)(RawData[this.Offsets.InjuryOffset])) 
+                                Data[this.Offsets.InjuryOffset] = ((byte)(((((int)(Data[this.Offsets.InjuryOffset])) 
                                                 - (injuryByte % 4)) + 1)));
                             }
                             else {
                                 if ((value == "A")) {
-                                    RawData[this.Offsets.InjuryOffset] = ((byte)(((((int)(RawData[this.Offsets.InjuryOffset])) 
+                                    Data[this.Offsets.InjuryOffset] = ((byte)(((((int)(Data[this.Offsets.InjuryOffset])) 
                                                     - (injuryByte % 4)) + 2)));
                                 }
                             }
@@ -253,7 +253,7 @@ namespace PlayerAttributes {
                     byte[] nationalityBytes = new byte[2];
                     // PC nationality is 12 bits across bytes 216 and 217. The high nibble of byte
                     // 217 is other data and is masked off here, so the result is 0 to 4095.
-                    System.Buffer.BlockCopy(RawData, this.Offsets.NationalityLowOffset, nationalityBytes, 0, 2);
+                    System.Buffer.BlockCopy(Data, this.Offsets.NationalityLowOffset, nationalityBytes, 0, 2);
                     nationalityBytes[1] = ((byte)((nationalityBytes[1] % 16)));
                     return System.BitConverter.ToInt16(nationalityBytes, 0);
                 }
@@ -264,8 +264,8 @@ namespace PlayerAttributes {
                         // Xbox nationality spans bytes 212 and 213. Byte 212 is taken as a whole
                         // and weighted by 32, and the top 5 bits of byte 213 are added. Bytes 9
                         // and 99 give 12 + 9 * 32 = 300.
-                        System.Buffer.BlockCopy(RawData, 212, packedBytes, 1, 1);
-                        System.Buffer.BlockCopy(RawData, 213, packedBytes, 0, 1);
+                        System.Buffer.BlockCopy(Data, 212, packedBytes, 1, 1);
+                        System.Buffer.BlockCopy(Data, 213, packedBytes, 0, 1);
                         lowPart = (packedBytes[0] / 8);
                         byte[] lowPartBytes;
                         lowPartBytes = System.BitConverter.GetBytes(lowPart);
@@ -286,18 +286,18 @@ namespace PlayerAttributes {
                     valueBytes = System.BitConverter.GetBytes(value);
                     // Bytes are written only when the value differs from both stored bytes, so an
                     // unchanged value leaves the high nibble of byte 217 untouched.
-                    if (((valueBytes[0] != RawData[this.Offsets.NationalityLowOffset]) 
-                                || (valueBytes[1] != RawData[this.Offsets.NationalityHighOffset]))) {
+                    if (((valueBytes[0] != Data[this.Offsets.NationalityLowOffset]) 
+                                || (valueBytes[1] != Data[this.Offsets.NationalityHighOffset]))) {
                         // The high nibble of byte 217 is kept only when the stored 16-bit number
                         // is above 2000 or negative. Otherwise both bytes are overwritten whole.
-                        if (((System.BitConverter.ToInt16(RawData, this.Offsets.NationalityLowOffset) > 2000) 
-                                    || (System.BitConverter.ToInt16(RawData, this.Offsets.NationalityLowOffset) < 0))) {
-                            valueBytes[1] = ((byte)((valueBytes[1] + (int)(((int)((RawData[this.Offsets.NationalityHighOffset] / 16))) 
+                        if (((System.BitConverter.ToInt16(Data, this.Offsets.NationalityLowOffset) > 2000) 
+                                    || (System.BitConverter.ToInt16(Data, this.Offsets.NationalityLowOffset) < 0))) {
+                            valueBytes[1] = ((byte)((valueBytes[1] + (int)(((int)((Data[this.Offsets.NationalityHighOffset] / 16))) 
                                             * 16))));
-                            System.Buffer.BlockCopy(valueBytes, 0, RawData, this.Offsets.NationalityLowOffset, 2);
+                            System.Buffer.BlockCopy(valueBytes, 0, Data, this.Offsets.NationalityLowOffset, 2);
                         }
                         else {
-                            System.Buffer.BlockCopy(valueBytes, 0, RawData, this.Offsets.NationalityLowOffset, 2);
+                            System.Buffer.BlockCopy(valueBytes, 0, Data, this.Offsets.NationalityLowOffset, 2);
                         }
                     }
                 }
@@ -306,7 +306,7 @@ namespace PlayerAttributes {
                         int keptLowBits;
                         // The low 3 bits of byte 213 are not part of nationality and must survive
                         // the write.
-                        keptLowBits = ((int)(RawData[213] % 8));
+                        keptLowBits = ((int)(Data[213] % 8));
                         int lowByte;
                         int highBits;
                         byte[] valueBytes;
@@ -318,8 +318,8 @@ namespace PlayerAttributes {
                         // 300.
                         highBits = (lowByte / 32);
                         lowByte = ((int)((lowByte % 32)));
-                        RawData[212] = ((byte)(((valueBytes[1] * 8) + highBits)));
-                        RawData[213] = ((byte)(((lowByte * 8) + keptLowBits)));
+                        Data[212] = ((byte)(((valueBytes[1] * 8) + highBits)));
+                        Data[213] = ((byte)(((lowByte * 8) + keptLowBits)));
                     }
                 }
             }

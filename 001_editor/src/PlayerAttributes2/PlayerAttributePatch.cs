@@ -5,7 +5,7 @@ namespace PlayerAttributes2
 
 
     /// <summary>
-    /// Reads and writes height and weight in kD8qZ56a1 for the layout named by OuoiEdfW6. For any
+    /// Reads and writes height and weight in SaveBytes for the layout named by Platform. For any
     /// other value the getters return 0 and the setters write nothing.
     /// </summary>
     [EditorBrowsable(EditorBrowsableState.Never), Browsable(false)]
@@ -18,19 +18,19 @@ namespace PlayerAttributes2
         {
             get
             {
-                switch (OuoiEdfW6)
+                switch (Platform)
                 {
                     case "PC":
                         // PC height has two encodings. Bytes up to 57 hold height minus 148, and
                         // higher bytes carry an extra 64, so 180 is stored as 32 or 96.
-                        if (kD8qZ56a1[Offsets.HeightIndex] <= 57)
+                        if (SaveBytes[Offsets.HeightIndex] <= 57)
                         {
-                            return kD8qZ56a1[Offsets.HeightIndex] + 148;
+                            return SaveBytes[Offsets.HeightIndex] + 148;
                         }
-                        return kD8qZ56a1[Offsets.HeightIndex] + 148 - 64;
+                        return SaveBytes[Offsets.HeightIndex] + 148 - 64;
                     case "XBOX":
                         // Xbox keeps height minus 148 in the upper six bits of byte 156.
-                        return kD8qZ56a1[156] / 4 + 148;
+                        return SaveBytes[156] / 4 + 148;
                     default:
                         return 0;
                 }
@@ -38,23 +38,23 @@ namespace PlayerAttributes2
             set
             {
                 int lowBit;
-                switch (OuoiEdfW6)
+                switch (Platform)
                 {
                     case "PC":
                         // The encoding is chosen by the byte already stored, not by the new value.
                         // Out-of-range heights are not rejected; the byte cast keeps the low eight
                         // bits.
-                        if (kD8qZ56a1[Offsets.HeightIndex] <= 57)
+                        if (SaveBytes[Offsets.HeightIndex] <= 57)
                         {
-                            kD8qZ56a1[Offsets.HeightIndex] = (byte) (value - 148);
+                            SaveBytes[Offsets.HeightIndex] = (byte) (value - 148);
                             return;
                         }
-                        kD8qZ56a1[Offsets.HeightIndex] = (byte) (value - 148 + 64);
+                        SaveBytes[Offsets.HeightIndex] = (byte) (value - 148 + 64);
                         return;
                     case "XBOX":
                         // Only bit 0 is carried over; bit 1 is cleared.
-                        lowBit = kD8qZ56a1[156] % 2;
-                        kD8qZ56a1[156] = (byte) ((((value - 148) * 4) + lowBit));
+                        lowBit = SaveBytes[156] % 2;
+                        SaveBytes[156] = (byte) ((((value - 148) * 4) + lowBit));
                         return;
                 }
             }
@@ -64,15 +64,15 @@ namespace PlayerAttributes2
         {
             get
             {
-                switch (OuoiEdfW6)
+                switch (Platform)
                 {
                     case "PC":
                         // PC weight is split. Its upper seven bits sit in the low seven bits of
                         // the weight byte, and its lowest bit sits in the top bit of the flag
                         // byte, so 75 is stored as 37 plus a set flag bit.
-                        return ((kD8qZ56a1[Offsets.WeightIndex] % 0x80) * 2) + (kD8qZ56a1[Offsets.FlagIndex] / 0x80);
+                        return ((SaveBytes[Offsets.WeightIndex] % 0x80) * 2) + (SaveBytes[Offsets.FlagIndex] / 0x80);
                     case "XBOX":
-                        return kD8qZ56a1[157] / 2;
+                        return SaveBytes[157] / 2;
                     default:
                         return 0;
                 }
@@ -81,24 +81,24 @@ namespace PlayerAttributes2
             {
                 int highBit, xboxValue;
                 int oddBit;
-                switch (OuoiEdfW6)
+                switch (Platform)
                 {
                     case "PC":
                         // Only the flag byte's top bit and the weight byte's low seven bits
                         // change.
                         oddBit = (value % 2);
-                        if ((((kD8qZ56a1[Offsets.FlagIndex] <= 0x7f) && (oddBit > 0)) ))
-                            kD8qZ56a1[Offsets.FlagIndex] = (byte) (kD8qZ56a1[Offsets.FlagIndex] + 0x80);
-                        else if ((((kD8qZ56a1[Offsets.FlagIndex] > 0x7f) && (oddBit == 0))))
-                            kD8qZ56a1[Offsets.FlagIndex] = (byte) (kD8qZ56a1[Offsets.FlagIndex] - 0x80);
-                        highBit = (kD8qZ56a1[Offsets.WeightIndex] / 0x80);
-                        kD8qZ56a1[Offsets.WeightIndex] = (byte) ((((highBit * 0x80) + ((value - oddBit) / 2))));
+                        if ((((SaveBytes[Offsets.FlagIndex] <= 0x7f) && (oddBit > 0)) ))
+                            SaveBytes[Offsets.FlagIndex] = (byte) (SaveBytes[Offsets.FlagIndex] + 0x80);
+                        else if ((((SaveBytes[Offsets.FlagIndex] > 0x7f) && (oddBit == 0))))
+                            SaveBytes[Offsets.FlagIndex] = (byte) (SaveBytes[Offsets.FlagIndex] - 0x80);
+                        highBit = (SaveBytes[Offsets.WeightIndex] / 0x80);
+                        SaveBytes[Offsets.WeightIndex] = (byte) ((((highBit * 0x80) + ((value - oddBit) / 2))));
                         return;
                     case "XBOX":
                         // Xbox weight sits in the upper seven bits of byte 157, and bit 0 is kept.
-                        xboxValue = kD8qZ56a1[157] % 2;
+                        xboxValue = SaveBytes[157] % 2;
                         xboxValue += value * 2;
-                        kD8qZ56a1[157] = (byte) xboxValue;
+                        SaveBytes[157] = (byte) xboxValue;
                         return;
                 }
             }

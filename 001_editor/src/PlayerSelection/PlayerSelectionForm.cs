@@ -6,7 +6,6 @@ namespace PlayerSelection
 	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
 
-	using AppConfig;
 
 	public class PlayerSelectionForm : Form
     {
@@ -25,7 +24,7 @@ namespace PlayerSelection
         {
             InitializeComponent();
             // Set after InitializeComponent so the shared opacity overrides the designer default.
-            Opacity = GlobalState.FormOpacity;
+            Opacity = editor.Nastaveni._CFG_pruhlednost;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -42,7 +41,7 @@ namespace PlayerSelection
         {
             // Break also has DialogResult Cancel, so the dialog closes after this flag is set and
             // the caller sees Cancel.
-            GlobalState.BreakRequested = true;
+            editor.MainWindow._TMP_preruseni_akce = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -50,7 +49,7 @@ namespace PlayerSelection
         {
             // Closing without a result makes a modal ShowDialog return Cancel, so callers must
             // check this flag to tell it from Cancel.
-            GlobalState.AutomaticSelection = true;
+            editor.MainWindow._TMP_auto_akce = true;
             Close();
         }
 

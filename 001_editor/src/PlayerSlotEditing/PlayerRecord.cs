@@ -28,7 +28,7 @@ namespace PlayerSlotEditing {
                 switch (TeamDataCore.Platform)
                 {
                     case "PC":
-                        Int32 value1 = BitConverter.ToInt32(TeamDataCore.C6AdddPpQ, Offsets.IndexOffset);
+                        Int32 value1 = BitConverter.ToInt32(TeamDataCore.Data, Offsets.IndexOffset);
                         // Negative raw values read as 0. That includes the 0xFFFFFFFF pattern the
                         // setter writes for an empty slot, so such a slot reads back as index 0
                         // and is classed as "Unusable".
@@ -39,10 +39,10 @@ namespace PlayerSlotEditing {
                         return value1;
                     case "XBOX":
                         var buffer = new Byte[4];
-                        Buffer.BlockCopy(TeamDataCore.C6AdddPpQ, 0, buffer, 3, 1);
-                        Buffer.BlockCopy(TeamDataCore.C6AdddPpQ, 1, buffer, 2, 1);
-                        Buffer.BlockCopy(TeamDataCore.C6AdddPpQ, 2, buffer, 1, 1);
-                        Buffer.BlockCopy(TeamDataCore.C6AdddPpQ, 3, buffer, 0, 1);
+                        Buffer.BlockCopy(TeamDataCore.Data, 0, buffer, 3, 1);
+                        Buffer.BlockCopy(TeamDataCore.Data, 1, buffer, 2, 1);
+                        Buffer.BlockCopy(TeamDataCore.Data, 2, buffer, 1, 1);
+                        Buffer.BlockCopy(TeamDataCore.Data, 3, buffer, 0, 1);
                         return BitConverter.ToInt32(buffer, 0);
                 }
                 return -1;
@@ -56,22 +56,22 @@ namespace PlayerSlotEditing {
                         // zeros, to mark the slot as empty.
                         if (value == 0 && String.IsNullOrEmpty(PlayerName))
                         {
-                            TeamDataCore.C6AdddPpQ[Offsets.IndexOffset] = 255;
-                            TeamDataCore.C6AdddPpQ[Offsets.IndexOffset + 1] = 255;
-                            TeamDataCore.C6AdddPpQ[Offsets.IndexOffset + 2] = 255;
-                            TeamDataCore.C6AdddPpQ[Offsets.IndexOffset + 3] = 255;
+                            TeamDataCore.Data[Offsets.IndexOffset] = 255;
+                            TeamDataCore.Data[Offsets.IndexOffset + 1] = 255;
+                            TeamDataCore.Data[Offsets.IndexOffset + 2] = 255;
+                            TeamDataCore.Data[Offsets.IndexOffset + 3] = 255;
                             break;
                         }
-                        Buffer.BlockCopy(BitConverter.GetBytes(value), 0, TeamDataCore.C6AdddPpQ,
+                        Buffer.BlockCopy(BitConverter.GetBytes(value), 0, TeamDataCore.Data,
                                          Offsets.IndexOffset, 4);
                         break;
                     case "XBOX":
                         var buffer = new Byte[4];
                         Buffer.BlockCopy(BitConverter.GetBytes(value), 0, buffer, Offsets.IndexOffset, 4);
-                        Buffer.BlockCopy(buffer, 0, TeamDataCore.C6AdddPpQ, 3, 1);
-                        Buffer.BlockCopy(buffer, 1, TeamDataCore.C6AdddPpQ, 2, 1);
-                        Buffer.BlockCopy(buffer, 2, TeamDataCore.C6AdddPpQ, 1, 1);
-                        Buffer.BlockCopy(buffer, 3, TeamDataCore.C6AdddPpQ, 0, 1);
+                        Buffer.BlockCopy(buffer, 0, TeamDataCore.Data, 3, 1);
+                        Buffer.BlockCopy(buffer, 1, TeamDataCore.Data, 2, 1);
+                        Buffer.BlockCopy(buffer, 2, TeamDataCore.Data, 1, 1);
+                        Buffer.BlockCopy(buffer, 3, TeamDataCore.Data, 0, 1);
                         break;
                 }
             }
@@ -111,7 +111,7 @@ namespace PlayerSlotEditing {
             get
             {
                 String[] parts;
-                parts = new UTF8Encoding().GetString(TeamDataCore.C6AdddPpQ, Offsets.NameOffset, NameOffsets.NameLength)
+                parts = new UTF8Encoding().GetString(TeamDataCore.Data, Offsets.NameOffset, NameOffsets.NameLength)
                                               .Split("\0".ToCharArray());
                 // The name ends at the first NUL byte; if the field has none, all 0x2E bytes are
                 // decoded.
@@ -132,10 +132,10 @@ namespace PlayerSlotEditing {
                 {
                     // The whole field is zeroed first so that a shorter name leaves no trailing
                     // bytes from the previous one. The getter stops reading at the first NUL.
-                    TeamDataCore.C6AdddPpQ[i] = 0;
+                    TeamDataCore.Data[i] = 0;
                 }
                 // Letakkan
-                Encoding.UTF8.GetBytes(value, 0, value.Length, TeamDataCore.C6AdddPpQ,
+                Encoding.UTF8.GetBytes(value, 0, value.Length, TeamDataCore.Data,
                                        Offsets.NameOffset);
             }
         }
@@ -145,7 +145,7 @@ namespace PlayerSlotEditing {
             get
             {
                 String[] parts;
-                parts = new UTF8Encoding().GetString(TeamDataCore.C6AdddPpQ, Offsets.JapaneseNameOffset, NameOffsets.NameLength)
+                parts = new UTF8Encoding().GetString(TeamDataCore.Data, Offsets.JapaneseNameOffset, NameOffsets.NameLength)
                                               .Split("\0".ToCharArray());
                 return parts[0];
             }
@@ -159,21 +159,21 @@ namespace PlayerSlotEditing {
                 // ReSharper disable once ForCanBeConvertedToForeach
                 for (var i = Offsets.JapaneseNameOffset; i < Offsets.JapaneseNameOffset + NameOffsets.NameLength; i++)
                 {
-                    TeamDataCore.C6AdddPpQ[i] = 0;
+                    TeamDataCore.Data[i] = 0;
                 }
                 // Letakkan
-                Encoding.UTF8.GetBytes(value, 0, value.Length, TeamDataCore.C6AdddPpQ,
+                Encoding.UTF8.GetBytes(value, 0, value.Length, TeamDataCore.Data,
                                        Offsets.JapaneseNameOffset);
             }
         }
 
         public Int32 Commentary
         {
-            get { return BitConverter.ToInt32(TeamDataCore.C6AdddPpQ, Offsets.CommentaryOffset); }
+            get { return BitConverter.ToInt32(TeamDataCore.Data, Offsets.CommentaryOffset); }
             set
             {
                 // The commentary id is always written little-endian, whatever the platform.
-                Buffer.BlockCopy(BitConverter.GetBytes(value), 0, TeamDataCore.C6AdddPpQ, Offsets.CommentaryOffset, 4);
+                Buffer.BlockCopy(BitConverter.GetBytes(value), 0, TeamDataCore.Data, Offsets.CommentaryOffset, 4);
             }
         }
 
@@ -182,7 +182,7 @@ namespace PlayerSlotEditing {
             get
             {
                 String[] parts;
-                parts = new UTF8Encoding().GetString(TeamDataCore.C6AdddPpQ, Offsets.ShirtNameOffset, NameOffsets.ShirtNameLength)
+                parts = new UTF8Encoding().GetString(TeamDataCore.Data, Offsets.ShirtNameOffset, NameOffsets.ShirtNameLength)
                                               .Split("\0".ToCharArray());
                 // Shirt names are also cut at the first NUL, then padding spaces are trimmed from
                 // both ends.
@@ -195,10 +195,10 @@ namespace PlayerSlotEditing {
                 for (var i = Offsets.ShirtNameOffset; i < Offsets.ShirtNameOffset + NameOffsets.ShirtNameLength;
                      i++)
                 {
-                    TeamDataCore.C6AdddPpQ[i] = 0;
+                    TeamDataCore.Data[i] = 0;
                 }
                 // Letakkan
-                Encoding.UTF8.GetBytes(value, 0, value.Length, TeamDataCore.C6AdddPpQ,
+                Encoding.UTF8.GetBytes(value, 0, value.Length, TeamDataCore.Data,
                                        Offsets.ShirtNameOffset);
             }
         }
@@ -212,7 +212,7 @@ namespace PlayerSlotEditing {
                     case "PC":
                         // The byte holds the spacing minus one, so a stored 0 reads as 1 and a
                         // stored 3 reads as 4.
-                        return TeamDataCore.C6AdddPpQ[Offsets.SpacingOffset] + 1;
+                        return TeamDataCore.Data[Offsets.SpacingOffset] + 1;
                     case "XBOX":
                         return 0;
                 }
@@ -225,7 +225,7 @@ namespace PlayerSlotEditing {
                     case "PC":
                         // The value must stay between 1 and 256. A value of 0 wraps to 255 and
                         // reads back as 256.
-                        TeamDataCore.C6AdddPpQ[Offsets.SpacingOffset] = (Byte)(value - 1);
+                        TeamDataCore.Data[Offsets.SpacingOffset] = (Byte)(value - 1);
                         break;
                     case "XBOX":
                         break;
@@ -235,25 +235,25 @@ namespace PlayerSlotEditing {
 
         public Int32 AktivovanyEdit
         {
-            get { return TeamDataCore.C6AdddPpQ[Offsets.EditFlagOffset]; }
+            get { return TeamDataCore.Data[Offsets.EditFlagOffset]; }
             set
             {
                 // The free-slot label is never treated as a live custom player; a set edit flag on
                 // such a slot is cleared, and any other value is left untouched.
                 if (PlayerName == FreeSlotLabel)
                 {
-                    if (PlayerType == "Edit" && TeamDataCore.C6AdddPpQ[Offsets.EditFlagOffset] % 8 >= 7)
+                    if (PlayerType == "Edit" && TeamDataCore.Data[Offsets.EditFlagOffset] % 8 >= 7)
                     {
-                        TeamDataCore.C6AdddPpQ[Offsets.EditFlagOffset] = 0;
+                        TeamDataCore.Data[Offsets.EditFlagOffset] = 0;
                     }
                     return;
                 }
                 if (PlayerType == "Edit"
-                    && !String.IsNullOrEmpty(PlayerName) && TeamDataCore.C6AdddPpQ[Offsets.EditFlagOffset] == 0)
+                    && !String.IsNullOrEmpty(PlayerName) && TeamDataCore.Data[Offsets.EditFlagOffset] == 0)
                 {
                     // A cleared flag on a named custom slot becomes 7, which sets the three low
                     // bits that the "% 8 >= 7" checks look for.
-                    TeamDataCore.C6AdddPpQ[Offsets.EditFlagOffset] += 7;
+                    TeamDataCore.Data[Offsets.EditFlagOffset] += 7;
                     return;
                 }
                 // Only custom slots that are empty or still carry a "<unnamed_" placeholder go on
@@ -261,9 +261,9 @@ namespace PlayerSlotEditing {
                 if (!(PlayerType == "Edit" && (String.IsNullOrEmpty(PlayerName) ||
                                                PlayerName.Trim().ToLower().StartsWith("<unnamed_")))) return;
                 // ReSharper disable once RedundantIfElseBlock
-                if (TeamDataCore.C6AdddPpQ[Offsets.EditFlagOffset] % 8 >= 7)
+                if (TeamDataCore.Data[Offsets.EditFlagOffset] % 8 >= 7)
                 {
-                    TeamDataCore.C6AdddPpQ[Offsets.EditFlagOffset] = 0;
+                    TeamDataCore.Data[Offsets.EditFlagOffset] = 0;
                 }
             }
         }

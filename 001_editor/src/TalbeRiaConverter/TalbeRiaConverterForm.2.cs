@@ -28,12 +28,12 @@ namespace TalbeRiaConverter {
 
                 // Sub-item 1 of the focused row holds the player's index into _ListOfFMPlayers;
                 // text that is not a number makes Convert.ToInt32 throw here.
-                FM = hlavni_okno._ListOfFMPlayers[Convert.ToInt32(MatchList.FocusedItem.SubItems[1].Text)];
+                FM = MainWindow._ListOfFMPlayers[Convert.ToInt32(MatchList.FocusedItem.SubItems[1].Text)];
 
                 // Keeps the stored height and weight so the temporary overrides below can be
                 // undone once the ratings are computed.
-                preVychoziVyska = FM.height;
-                preVychoziVaha = FM.weight;
+                preVychoziVyska = FM.Height;
+                preVychoziVaha = FM.Weight;
 
                 // When the apply button triggers the refresh, the height and weight typed into the
                 // boxes replace the stored ones for this calculation only; they are put back near
@@ -41,8 +41,8 @@ namespace TalbeRiaConverter {
                 // stored values that were not yet replaced stay in use.
                 if (a == applySortButton) {
                     try {
-                        FM.height = Convert.ToInt32(HeightBox.Text);
-                        FM.weight = Convert.ToInt32(WeightBox.Text);
+                        FM.Height = Convert.ToInt32(HeightBox.Text);
+                        FM.Weight = Convert.ToInt32(WeightBox.Text);
                     } catch { }
                 }
 
@@ -54,43 +54,43 @@ namespace TalbeRiaConverter {
                     // FM stats
                     notesBox.Text = " === FM 2009 stats ===";
                     notesBox.Text += "\n --- attributes ---\n";
-                    notesBox.Text += "  acceleration\t" + FM.acceleration;
-                    notesBox.Text += "\n  aggression\t" + FM.aggression;
-                    notesBox.Text += "\n  agility\t\t" + FM.agility;
-                    notesBox.Text += "\n  anticipation\t" + FM.anticipation;
-                    notesBox.Text += "\n  balance\t\t" + FM.balance;
-                    notesBox.Text += "\n  bravery\t\t" + FM.bravery;
-                    notesBox.Text += "\n  composure\t" + FM.composure;
-                    notesBox.Text += "\n  concentration\t" + FM.concentration;
-                    notesBox.Text += "\n  corners\t\t" + FM.corners;
-                    notesBox.Text += "\n  creativity\t" + FM.creativity;
-                    notesBox.Text += "\n  crossing\t\t" + FM.crossing;
-                    notesBox.Text += "\n  current ability\t" + FM.currentAbility;
-                    notesBox.Text += "\n  decisions\t" + FM.decisions;
-                    notesBox.Text += "\n  determination\t" + FM.determination;
-                    notesBox.Text += "\n  dribbling\t\t" + FM.dribbling;
-                    notesBox.Text += "\n  finishing\t\t" + FM.finishing;
-                    notesBox.Text += "\n  first touch\t" + FM.firstTouch;
-                    notesBox.Text += "\n  flair\t\t" + FM.flair;
-                    notesBox.Text += "\n  free kicks\t" + FM.freeKicks;
-                    notesBox.Text += "\n  heading\t\t" + FM.heading;
-                    notesBox.Text += "\n  influence\t" + FM.influence;
-                    notesBox.Text += "\n  jumping\t\t" + FM.jumping;
-                    notesBox.Text += "\n  long shoots\t" + FM.longShoots;
-                    notesBox.Text += "\n  long throws\t" + FM.longThrows;
-                    notesBox.Text += "\n  marking\t\t" + FM.marking;
-                    notesBox.Text += "\n  natural fitness\t" + FM.naturalFitness;
-                    notesBox.Text += "\n  off the ball\t" + FM.offTheBall;
-                    notesBox.Text += "\n  pace\t\t" + FM.pace;
-                    notesBox.Text += "\n  passing\t\t" + FM.passing;
-                    notesBox.Text += "\n  penalty tackling\t" + FM.penaltyTaking;
-                    notesBox.Text += "\n  positioning\t" + FM.positioning;
-                    notesBox.Text += "\n  stamina\t\t" + FM.stamina;
-                    notesBox.Text += "\n  strength\t\t" + FM.strength;
-                    notesBox.Text += "\n  tackling\t\t" + FM.tackling;
-                    notesBox.Text += "\n  teamwork\t" + FM.teamwork;
-                    notesBox.Text += "\n  technique\t" + FM.technique;
-                    notesBox.Text += "\n  work rate\t" + FM.workRate;
+                    notesBox.Text += "  acceleration\t" + FM.Acceleration;
+                    notesBox.Text += "\n  aggression\t" + FM.Aggression;
+                    notesBox.Text += "\n  agility\t\t" + FM.Agility;
+                    notesBox.Text += "\n  anticipation\t" + FM.Anticipation;
+                    notesBox.Text += "\n  balance\t\t" + FM.Balance;
+                    notesBox.Text += "\n  bravery\t\t" + FM.Bravery;
+                    notesBox.Text += "\n  composure\t" + FM.Composure;
+                    notesBox.Text += "\n  concentration\t" + FM.Concentration;
+                    notesBox.Text += "\n  corners\t\t" + FM.Corners;
+                    notesBox.Text += "\n  creativity\t" + FM.Creativity;
+                    notesBox.Text += "\n  crossing\t\t" + FM.Crossing;
+                    notesBox.Text += "\n  current ability\t" + FM.CurrentAbility;
+                    notesBox.Text += "\n  decisions\t" + FM.Decisions;
+                    notesBox.Text += "\n  determination\t" + FM.Determination;
+                    notesBox.Text += "\n  dribbling\t\t" + FM.Dribbling;
+                    notesBox.Text += "\n  finishing\t\t" + FM.Finishing;
+                    notesBox.Text += "\n  first touch\t" + FM.FirstTouch;
+                    notesBox.Text += "\n  flair\t\t" + FM.Flair;
+                    notesBox.Text += "\n  free kicks\t" + FM.FreeKickTaking;
+                    notesBox.Text += "\n  heading\t\t" + FM.Heading;
+                    notesBox.Text += "\n  influence\t" + FM.Influence;
+                    notesBox.Text += "\n  jumping\t\t" + FM.Jumping;
+                    notesBox.Text += "\n  long shoots\t" + FM.LongShots;
+                    notesBox.Text += "\n  long throws\t" + FM.LongThrows;
+                    notesBox.Text += "\n  marking\t\t" + FM.Marking;
+                    notesBox.Text += "\n  natural fitness\t" + FM.NaturalFitness;
+                    notesBox.Text += "\n  off the ball\t" + FM.OffTheBall;
+                    notesBox.Text += "\n  pace\t\t" + FM.Pace;
+                    notesBox.Text += "\n  passing\t\t" + FM.Passing;
+                    notesBox.Text += "\n  penalty tackling\t" + FM.PenaltyTaking;
+                    notesBox.Text += "\n  positioning\t" + FM.Positioning;
+                    notesBox.Text += "\n  stamina\t\t" + FM.Stamina;
+                    notesBox.Text += "\n  strength\t\t" + FM.Strength;
+                    notesBox.Text += "\n  tackling\t\t" + FM.Tackling;
+                    notesBox.Text += "\n  teamwork\t" + FM.Teamwork;
+                    notesBox.Text += "\n  technique\t" + FM.Technique;
+                    notesBox.Text += "\n  work rate\t" + FM.Workrate;
                     notesBox.Text += "\n --- positions ---\n";
                     notesBox.Text += "  GK\t\t" + FM.GK;
                     notesBox.Text += "\n  SW\t\t" + FM.SW;
@@ -109,19 +109,19 @@ namespace TalbeRiaConverter {
                     notesBox.Text += "\n  ST\t\t" + FM.ST;
 
                     notesBox.Text += "\n --- ratings ---\n";
-                    notesBox.Text += "  dc\t" + FM.defenderRating + " %";
-                    notesBox.Text += "\n  fs\t" + FM.attackerFast + " %";
-                    notesBox.Text += "\n  gk\t" + FM.gkRating + " %";
-                    notesBox.Text += "\n  ts\t" + FM.attackerTarget + " %";
+                    notesBox.Text += "  dc\t" + FM.DefenderRating + " %";
+                    notesBox.Text += "\n  fs\t" + FM.AttackerFast + " %";
+                    notesBox.Text += "\n  gk\t" + FM.GoalkeeperRating + " %";
+                    notesBox.Text += "\n  ts\t" + FM.AttackerTarget + " %";
                     notesBox.Text += "\n ==================";
 
                     // The name is split on commas, so "Smith, John" gives "Smith" and " John". A
                     // name with no non-empty part leaves the array empty, and the index below
                     // throws.
-                    stringCele = FM.name.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                    stringCele = FM.PlayerName.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     // Only the first nationality before a '/' is used to select the country
                     // further down.
-                    stringNationality = FM.nationality.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+                    stringNationality = FM.Nationality.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
 
                     // Keeps the unformatted first part, because the shirt name below must be built
                     // from it and not from the display variant.
@@ -185,7 +185,7 @@ namespace TalbeRiaConverter {
                     // other value keeps the variant built above unchanged. "FirstUp" lower-cases
                     // the whole string first, then passes every word to nahradNaPrvniVelke.
                     if (ConfigurationManager.AppSettings["playerNames"] == "FirstUp") {
-                        PlayerNameBox.Text = Regex.Replace(stringCele[0].ToLower(), @"\w+", hlavni_okno.nahradNaPrvniVelke);
+                        PlayerNameBox.Text = Regex.Replace(stringCele[0].ToLower(), @"\w+", MainWindow.nahradNaPrvniVelke);
                     }
                     else if (ConfigurationManager.AppSettings["playerNames"] == "ToUpper") {
                         PlayerNameBox.Text = stringCele[0].ToUpper();
@@ -204,7 +204,7 @@ namespace TalbeRiaConverter {
                     // The shirt name is always upper case. The replacements below run on that
                     // upper-cased text, so each searched character has to survive ToUpper; in
                     // .NET, ToUpper leaves 'ß' unchanged.
-                    ShirtNameBox.Text = editor.hlavni_okno.OdstranHacky(stringCele[0].ToUpper());
+                    ShirtNameBox.Text = editor.MainWindow.OdstranHacky(stringCele[0].ToUpper());
                     if (ShirtNameBox.Text.Contains("'")) {
                         ShirtNameBox.Text = ShirtNameBox.Text.Replace("'", "").ToUpper();
                     }
@@ -218,10 +218,10 @@ namespace TalbeRiaConverter {
                     // These boxes show the stored values. After an apply-button refresh those
                     // stored values have already been restored, so the boxes never show a
                     // temporary override.
-                    AgeBox.Text = FM.age.ToString();
+                    AgeBox.Text = FM.Age.ToString();
 
-                    HeightBox.Text = FM.height.ToString();
-                    WeightBox.Text = FM.weight.ToString();
+                    HeightBox.Text = FM.Height.ToString();
+                    WeightBox.Text = FM.Weight.ToString();
 
                     // set all to default
                     wageCombo.SelectedItem = "Free Nationality";
@@ -232,23 +232,23 @@ namespace TalbeRiaConverter {
                     // Order matters: "RL" contains both "R" and "L", so it has to be tested before
                     // the single-side checks.
                     valueCombo.SelectedItem = "N/A";
-                    if (FM.position.Contains("RL")) {
+                    if (FM.Position.Contains("RL")) {
                         valueCombo.SelectedItem = "Both";
                     }
-                    else if (FM.position.Contains("R")) {
+                    else if (FM.Position.Contains("R")) {
                         valueCombo.SelectedItem = "Right";
                     }
-                    else if (FM.position.Contains("L")) {
+                    else if (FM.Position.Contains("L")) {
                         valueCombo.SelectedItem = "Left";
                     }
                     
                     // The target field takes only one side, so a two-footed player is shown as
                     // right-footed.
-                    if (FM.strongerFoot == "Both") {
+                    if (FM.StrongerFoot == "Both") {
                         heightCombo.Text = "Right";
                     }
                     else {
-                        heightCombo.Text = FM.strongerFoot;
+                        heightCombo.Text = FM.StrongerFoot;
                     }
                     
                     // A position is ticked only when its source rating is strictly greater than
@@ -320,7 +320,7 @@ namespace TalbeRiaConverter {
                     }
 
                     // strength
-                    int strength = (int)(1.0 + FM.naturalFitness * 0.4);
+                    int strength = (int)(1.0 + FM.NaturalFitness * 0.4);
                     if (strength > 8)
                         strength = 8;
                     ageCombo.SelectedIndex = strength - 1;
@@ -438,30 +438,30 @@ namespace TalbeRiaConverter {
 
 
                 // prumer vsech atributu
-                double OVERALL = (FM.crossing + FM.firstTouch + FM.dribbling + FM.finishing + FM.marking + FM.passing + FM.tackling + FM.technique + FM.heading + FM.longShoots + FM.composure + FM.aggression + FM.anticipation + FM.offTheBall + FM.teamwork + FM.concentration + FM.bravery + FM.creativity + FM.decisions + FM.determination + FM.influence + FM.positioning + FM.workRate + FM.flair + FM.acceleration + FM.agility + FM.stamina + FM.balance + FM.strength + FM.naturalFitness + FM.jumping + FM.pace) / 32;
+                double OVERALL = (FM.Crossing + FM.FirstTouch + FM.Dribbling + FM.Finishing + FM.Marking + FM.Passing + FM.Tackling + FM.Technique + FM.Heading + FM.LongShots + FM.Composure + FM.Aggression + FM.Anticipation + FM.OffTheBall + FM.Teamwork + FM.Concentration + FM.Bravery + FM.Creativity + FM.Decisions + FM.Determination + FM.Influence + FM.Positioning + FM.Workrate + FM.Flair + FM.Acceleration + FM.Agility + FM.Stamina + FM.Balance + FM.Strength + FM.NaturalFitness + FM.Jumping + FM.Pace) / 32;
 
 
                 // GK *******************************************************
                 if (positionCombo.Text == "GK") {
-                    ZA = (FM.firstTouch + FM.finishing + FM.offTheBall) / 3;
-                    ATTACK = 15 + FM.creativity * 0.4 + FM.positioning * 0.4 + FM.workRate * 0.4;
+                    ZA = (FM.FirstTouch + FM.Finishing + FM.OffTheBall) / 3;
+                    ATTACK = 15 + FM.Creativity * 0.4 + FM.Positioning * 0.4 + FM.Workrate * 0.4;
                     if (ZA >= 13) ATTACK += 2;
                     if (OVERALL >= 13) ATTACK += 2;
-                    if (FM.gkRating >= 75) ATTACK += 5;
+                    if (FM.GoalkeeperRating >= 75) ATTACK += 5;
 
                     // zaokrouhlit na 5
                     ATTACK = Convert.ToInt32(Math.Round(ATTACK / 5, 2, MidpointRounding.AwayFromZero)) * 5;
 
-                    ZA = (FM.marking + FM.tackling + FM.anticipation + FM.positioning) / 4;
+                    ZA = (FM.Marking + FM.Tackling + FM.Anticipation + FM.Positioning) / 4;
                     // The goalkeeper's defence starts from a higher base (66) than any outfield
                     // block. It is blended with DEFRATING again further down.
-                    DEFENCE = 66 + FM.marking * 0.65 + FM.tackling * 0.65 + FM.anticipation * 0.65 + FM.positioning * 0.65;
+                    DEFENCE = 66 + FM.Marking * 0.65 + FM.Tackling * 0.65 + FM.Anticipation * 0.65 + FM.Positioning * 0.65;
                     if (ZA >= 15) DEFENCE += 2;
                     if (ZA >= 17) DEFENCE += 2;
                     if (OVERALL >= 13) DEFENCE += 2;
 
-                    BODY = 62 + FM.balance * 0.75 + FM.strength * 0.75 + FM.determination * 0.1;
-                    ZA = (FM.balance + FM.strength) / 2;
+                    BODY = 62 + FM.Balance * 0.75 + FM.Strength * 0.75 + FM.Determination * 0.1;
+                    ZA = (FM.Balance + FM.Strength) / 2;
                     if (ZA >= 15) BODY += 2;
                     if (ZA >= 16) BODY += 2;
                     if (ZA >= 17) BODY += 2;
@@ -469,8 +469,8 @@ namespace TalbeRiaConverter {
                     if (ZA >= 19) BODY += 2;
                     if (OVERALL >= 13) DEFENCE += 2;
 
-                    STAMINA = 45 + FM.stamina * 0.75 + FM.naturalFitness * 0.65 + FM.composure * 0.1;
-                    ZA = (FM.stamina + FM.naturalFitness) / 2;
+                    STAMINA = 45 + FM.Stamina * 0.75 + FM.NaturalFitness * 0.65 + FM.Composure * 0.1;
+                    ZA = (FM.Stamina + FM.NaturalFitness) / 2;
                     if (ZA >= 15) STAMINA += 2;
                     if (ZA >= 16) STAMINA += 2;
                     if (ZA >= 17) STAMINA += 2;
@@ -478,114 +478,114 @@ namespace TalbeRiaConverter {
                     if (ZA >= 19) STAMINA += 1;
                     if (OVERALL >= 13) STAMINA += 2;
 
-                    TOPSPEED = 45 + FM.pace * 1.6;
-                    if (FM.pace >= 13) TOPSPEED += 2;
+                    TOPSPEED = 45 + FM.Pace * 1.6;
+                    if (FM.Pace >= 13) TOPSPEED += 2;
                     if (OVERALL >= 13) TOPSPEED += 2;
 
-                    ACCELERATION = 47 + FM.acceleration * 1.8;
-                    if (FM.acceleration >= 13) ACCELERATION += 2;
-                    if (FM.acceleration >= 17) ACCELERATION += 2;
+                    ACCELERATION = 47 + FM.Acceleration * 1.8;
+                    if (FM.Acceleration >= 13) ACCELERATION += 2;
+                    if (FM.Acceleration >= 17) ACCELERATION += 2;
                     if (OVERALL >= 13) ACCELERATION += 2;
 
-                    RESPONSE = 60 + FM.anticipation * 0.6 + FM.decisions * 0.61 + FM.concentration * 0.59;
-                    ZA = (FM.anticipation + FM.decisions + FM.decisions) / 3;
+                    RESPONSE = 60 + FM.Anticipation * 0.6 + FM.Decisions * 0.61 + FM.Concentration * 0.59;
+                    ZA = (FM.Anticipation + FM.Decisions + FM.Decisions) / 3;
                     if (ZA >= 17) RESPONSE += 2;
                     if (ZA >= 19) RESPONSE += 2;
                     // Weighted mean of the formula value and gkRating + 10, with weights 1.3 and
                     // 0.7 that sum to 2. Example: formula value 80 and gkRating 70 give (104 + 56)
                     // / 2 = 80.
-                    RESPONSE = (RESPONSE * 1.3 + (FM.gkRating + 10) * 0.7) / 2;
+                    RESPONSE = (RESPONSE * 1.3 + (FM.GoalkeeperRating + 10) * 0.7) / 2;
 
-                    AGILITY = 66 + FM.agility * 0.9 + FM.technique * 0.1 + FM.pace * 0.1 + FM.firstTouch * 0.2;
+                    AGILITY = 66 + FM.Agility * 0.9 + FM.Technique * 0.1 + FM.Pace * 0.1 + FM.FirstTouch * 0.2;
                     // Floor value for a goalkeeper's agility before the height and weight
                     // adjustments.
                     if (AGILITY < 63) AGILITY = 63;
 
-                    DRIBLEACC = 17 + FM.dribbling * 5.9 + FM.technique * 0.5 + FM.firstTouch * 0.5 + FM.flair * 0.3;
-                    if (FM.dribbling >= 11) DRIBLEACC += 2;
+                    DRIBLEACC = 17 + FM.Dribbling * 5.9 + FM.Technique * 0.5 + FM.FirstTouch * 0.5 + FM.Flair * 0.3;
+                    if (FM.Dribbling >= 11) DRIBLEACC += 2;
                     if (OVERALL >= 13) DRIBLEACC += 2;
 
-                    DRIBLESPEED = 17 + FM.dribbling * 5 + FM.pace * 0.7 + FM.acceleration * 0.5 + FM.technique * 0.225 + FM.flair * 0.1;
-                    if (FM.dribbling >= 11) DRIBLESPEED += 2;
+                    DRIBLESPEED = 17 + FM.Dribbling * 5 + FM.Pace * 0.7 + FM.Acceleration * 0.5 + FM.Technique * 0.225 + FM.Flair * 0.1;
+                    if (FM.Dribbling >= 11) DRIBLESPEED += 2;
                     if (OVERALL >= 13) DRIBLESPEED += 2;
 
-                    SHORTPASSACC = 10 + FM.passing * 2.5 + FM.technique * 0.4 + FM.creativity * 0.3 + FM.teamwork * 0.3 + FM.concentration * 0.1;
-                    if (FM.passing >= 12) SHORTPASSACC += 2;
-                    if (FM.passing >= 15) SHORTPASSACC += 2;
-                    if (FM.passing >= 17) SHORTPASSACC += 2;
+                    SHORTPASSACC = 10 + FM.Passing * 2.5 + FM.Technique * 0.4 + FM.Creativity * 0.3 + FM.Teamwork * 0.3 + FM.Concentration * 0.1;
+                    if (FM.Passing >= 12) SHORTPASSACC += 2;
+                    if (FM.Passing >= 15) SHORTPASSACC += 2;
+                    if (FM.Passing >= 17) SHORTPASSACC += 2;
                     if (OVERALL >= 13) SHORTPASSACC += 2;
 
-                    SHORTPASSSPD = 10 + FM.passing * 2 + FM.technique * 1.4 + FM.teamwork * 0.1 + FM.acceleration * 0.1;
-                    if ((FM.passing + FM.technique) / 2 >= 12) SHORTPASSSPD += 2;
+                    SHORTPASSSPD = 10 + FM.Passing * 2 + FM.Technique * 1.4 + FM.Teamwork * 0.1 + FM.Acceleration * 0.1;
+                    if ((FM.Passing + FM.Technique) / 2 >= 12) SHORTPASSSPD += 2;
                     if (OVERALL >= 13) SHORTPASSSPD += 2;
 
                     // The (gkRating − 50) terms lower ball skills for keepers rated below 50 and
                     // raise them above 50. Example: gkRating 78 adds (78 − 50) / 2.8 = 10 here.
-                    LONGPASSACC = 22 + FM.crossing * 2.6 + FM.passing * 1.8 + FM.technique * 0.2 + (FM.gkRating - 50) / 2.8;
-                    if ((FM.passing + FM.technique) / 2 >= 12) LONGPASSACC += 2;
+                    LONGPASSACC = 22 + FM.Crossing * 2.6 + FM.Passing * 1.8 + FM.Technique * 0.2 + (FM.GoalkeeperRating - 50) / 2.8;
+                    if ((FM.Passing + FM.Technique) / 2 >= 12) LONGPASSACC += 2;
                     if (OVERALL >= 13) LONGPASSACC += 2;
 
-                    LONGPASSSPEED = 30 + BODY / 7 + FM.crossing * 2.2 + FM.passing * 1.6 + FM.technique * 0.2;
-                    if ((FM.passing + FM.crossing) / 2 >= 12) LONGPASSSPEED += 2;
+                    LONGPASSSPEED = 30 + BODY / 7 + FM.Crossing * 2.2 + FM.Passing * 1.6 + FM.Technique * 0.2;
+                    if ((FM.Passing + FM.Crossing) / 2 >= 12) LONGPASSSPEED += 2;
                     if (OVERALL >= 13) LONGPASSSPEED += 2;
 
-                    SHOTACC = 25 + FM.finishing * 2.1 + FM.creativity * 0.1 + FM.longShoots * 0.1 + FM.technique * 0.1 + (FM.gkRating - 50) / 5;
-                    if (FM.finishing >= 10) SHOTACC += 2;
-                    if (FM.finishing >= 13) SHOTACC += 2;
-                    if (FM.finishing >= 15) SHOTACC += 2;
+                    SHOTACC = 25 + FM.Finishing * 2.1 + FM.Creativity * 0.1 + FM.LongShots * 0.1 + FM.Technique * 0.1 + (FM.GoalkeeperRating - 50) / 5;
+                    if (FM.Finishing >= 10) SHOTACC += 2;
+                    if (FM.Finishing >= 13) SHOTACC += 2;
+                    if (FM.Finishing >= 15) SHOTACC += 2;
                     if (OVERALL >= 13) SHOTACC += 2;
 
-                    SHOTPOWER = 60 + FM.longShoots * 0.75 + FM.technique * 0.5 + FM.strength * 0.3 + (FM.gkRating - 50) / 2.3;
-                    if ((FM.longShoots + FM.technique) / 2 >= 13) SHOTPOWER += 2;
+                    SHOTPOWER = 60 + FM.LongShots * 0.75 + FM.Technique * 0.5 + FM.Strength * 0.3 + (FM.GoalkeeperRating - 50) / 2.3;
+                    if ((FM.LongShots + FM.Technique) / 2 >= 13) SHOTPOWER += 2;
                     if (OVERALL >= 13) SHOTPOWER += 2;
 
-                    SHOTTECH = 25 + FM.finishing * 2 + FM.longShoots * 0.1 + FM.technique * 0.65 + FM.creativity * 0.1 + (FM.gkRating - 50) / 5;
-                    if ((FM.finishing + FM.longShoots + FM.technique) / 3 >= 10) SHOTTECH += 2;
-                    if ((FM.finishing + FM.longShoots + FM.technique) / 3 >= 13) SHOTTECH += 2;
+                    SHOTTECH = 25 + FM.Finishing * 2 + FM.LongShots * 0.1 + FM.Technique * 0.65 + FM.Creativity * 0.1 + (FM.GoalkeeperRating - 50) / 5;
+                    if ((FM.Finishing + FM.LongShots + FM.Technique) / 3 >= 10) SHOTTECH += 2;
+                    if ((FM.Finishing + FM.LongShots + FM.Technique) / 3 >= 13) SHOTTECH += 2;
                     if (OVERALL >= 13) SHOTTECH += 2;
 
-                    FKACCU = 40 + FM.freeKicks * 2.2 + FM.creativity * 0.1 + FM.workRate * 0.1;
-                    if (FM.freeKicks >= 13) FKACCU += 2;
-                    if (FM.freeKicks >= 15) FKACCU += 2;
-                    if (FM.freeKicks >= 17) FKACCU += 2;
+                    FKACCU = 40 + FM.FreeKickTaking * 2.2 + FM.Creativity * 0.1 + FM.Workrate * 0.1;
+                    if (FM.FreeKickTaking >= 13) FKACCU += 2;
+                    if (FM.FreeKickTaking >= 15) FKACCU += 2;
+                    if (FM.FreeKickTaking >= 17) FKACCU += 2;
                     if (OVERALL >= 13) FKACCU += 2;
 
-                    SWERVE = 37 + FM.crossing * 0.2 + FM.corners * 0.2 + FM.freeKicks * 2.1 + FM.technique * 0.2;
-                    if ((FM.crossing + FM.corners + FM.freeKicks) / 3 >= 13) SWERVE += 2;
+                    SWERVE = 37 + FM.Crossing * 0.2 + FM.Corners * 0.2 + FM.FreeKickTaking * 2.1 + FM.Technique * 0.2;
+                    if ((FM.Crossing + FM.Corners + FM.FreeKickTaking) / 3 >= 13) SWERVE += 2;
                     if (OVERALL >= 13) SWERVE += 2;
 
-                    HEADER = 25 + FM.heading * 1.4 + FM.finishing * 0.1 + FM.technique * 0.1 + (FM.gkRating - 50) / 5;
-                    if (FM.heading >= 16) HEADER += 2;
-                    if (FM.heading >= 18) HEADER += 2;
-                    if (FM.heading >= 19) HEADER += 2;
+                    HEADER = 25 + FM.Heading * 1.4 + FM.Finishing * 0.1 + FM.Technique * 0.1 + (FM.GoalkeeperRating - 50) / 5;
+                    if (FM.Heading >= 16) HEADER += 2;
+                    if (FM.Heading >= 18) HEADER += 2;
+                    if (FM.Heading >= 19) HEADER += 2;
                     if (OVERALL >= 13) HEADER += 2;
 
-                    JUMP = 57 + FM.jumping * 1.5 + FM.balance * 0.1 + FM.determination * 0.1;
+                    JUMP = 57 + FM.Jumping * 1.5 + FM.Balance * 0.1 + FM.Determination * 0.1;
                     // These jump bonuses apply only while balance stays below 15. The last two
                     // also require gkRating above 70.
-                    if (FM.jumping >= 15 && FM.balance < 15) JUMP += 2;
-                    if (FM.jumping >= 16 && FM.balance < 15) JUMP += 2;
-                    if (FM.jumping >= 17 && FM.balance < 15) JUMP += 2;
-                    if (FM.jumping >= 18 && FM.gkRating > 70 && FM.balance < 15) JUMP += 1.5;
-                    if (FM.jumping >= 19 && FM.gkRating > 70 && FM.balance < 15) JUMP += 1.5;
+                    if (FM.Jumping >= 15 && FM.Balance < 15) JUMP += 2;
+                    if (FM.Jumping >= 16 && FM.Balance < 15) JUMP += 2;
+                    if (FM.Jumping >= 17 && FM.Balance < 15) JUMP += 2;
+                    if (FM.Jumping >= 18 && FM.GoalkeeperRating > 70 && FM.Balance < 15) JUMP += 1.5;
+                    if (FM.Jumping >= 19 && FM.GoalkeeperRating > 70 && FM.Balance < 15) JUMP += 1.5;
 
                     // Example: gkRating 80 gives 20 + 72.4 = 92.4.
-                    GKSKILL = 20 + FM.gkRating * 0.905;
+                    GKSKILL = 20 + FM.GoalkeeperRating * 0.905;
 
-                    TECHNIQUE = 30 + FM.technique * 1.3 + FM.firstTouch * 0.1 + FM.flair * 0.2 + (FM.gkRating - 50) / 3;
-                    if (FM.technique >= 14) TECHNIQUE += 2;
-                    if (FM.technique >= 15) TECHNIQUE += 2;
-                    if (FM.technique >= 16) TECHNIQUE += 2;
-                    if (FM.technique >= 17) TECHNIQUE += 2;
-                    if (FM.technique >= 18) TECHNIQUE += 2;
-                    if (FM.technique >= 19) TECHNIQUE += 2;
+                    TECHNIQUE = 30 + FM.Technique * 1.3 + FM.FirstTouch * 0.1 + FM.Flair * 0.2 + (FM.GoalkeeperRating - 50) / 3;
+                    if (FM.Technique >= 14) TECHNIQUE += 2;
+                    if (FM.Technique >= 15) TECHNIQUE += 2;
+                    if (FM.Technique >= 16) TECHNIQUE += 2;
+                    if (FM.Technique >= 17) TECHNIQUE += 2;
+                    if (FM.Technique >= 18) TECHNIQUE += 2;
+                    if (FM.Technique >= 19) TECHNIQUE += 2;
                     if (OVERALL >= 13) TECHNIQUE += 2;
 
-                    AGGRESSION = 30 + FM.aggression * 0.9 + FM.composure * 0.7 + FM.determination * 0.7 + FM.offTheBall * 0.2;
-                    if ((FM.aggression + FM.composure + FM.determination) / 3 >= 15) AGGRESSION += 2;
-                    if ((FM.aggression + FM.composure + FM.determination) / 3 >= 16) AGGRESSION += 2;
-                    if ((FM.aggression + FM.composure + FM.determination) / 3 >= 17) AGGRESSION += 2;
-                    if ((FM.aggression + FM.composure + FM.determination) / 3 >= 19) AGGRESSION += 2;
+                    AGGRESSION = 30 + FM.Aggression * 0.9 + FM.Composure * 0.7 + FM.Determination * 0.7 + FM.OffTheBall * 0.2;
+                    if ((FM.Aggression + FM.Composure + FM.Determination) / 3 >= 15) AGGRESSION += 2;
+                    if ((FM.Aggression + FM.Composure + FM.Determination) / 3 >= 16) AGGRESSION += 2;
+                    if ((FM.Aggression + FM.Composure + FM.Determination) / 3 >= 17) AGGRESSION += 2;
+                    if ((FM.Aggression + FM.Composure + FM.Determination) / 3 >= 19) AGGRESSION += 2;
                     if (OVERALL >= 13) AGGRESSION += 2;
 
                     // A goalkeeper's aggression is the mean of the formula value, free-kick
@@ -593,11 +593,11 @@ namespace TalbeRiaConverter {
                     // this line.
                     AGGRESSION = (AGGRESSION + FKACCU + SHOTACC) / 3;
 
-                    MENTALITY = 40 + FM.determination * 0.5 + FM.workRate * 0.5 + FM.concentration * 0.6 + FM.teamwork * 0.4 + (FM.gkRating - 50) / 3;
-                    if ((FM.determination + FM.workRate + FM.concentration) / 3 >= 15) MENTALITY += 2;
-                    if ((FM.determination + FM.workRate + FM.concentration) / 3 >= 16) MENTALITY += 2;
-                    if ((FM.determination + FM.workRate + FM.concentration) / 3 >= 17) MENTALITY += 2;
-                    if ((FM.determination + FM.workRate + FM.concentration) / 3 >= 18) MENTALITY += 2;
+                    MENTALITY = 40 + FM.Determination * 0.5 + FM.Workrate * 0.5 + FM.Concentration * 0.6 + FM.Teamwork * 0.4 + (FM.GoalkeeperRating - 50) / 3;
+                    if ((FM.Determination + FM.Workrate + FM.Concentration) / 3 >= 15) MENTALITY += 2;
+                    if ((FM.Determination + FM.Workrate + FM.Concentration) / 3 >= 16) MENTALITY += 2;
+                    if ((FM.Determination + FM.Workrate + FM.Concentration) / 3 >= 17) MENTALITY += 2;
+                    if ((FM.Determination + FM.Workrate + FM.Concentration) / 3 >= 18) MENTALITY += 2;
                     if (OVERALL >= 13) MENTALITY += 2;
                 }
 
@@ -605,289 +605,289 @@ namespace TalbeRiaConverter {
                 if (positionCombo.Text == "CB" || positionCombo.Text == "SWP") {
                     // CB/SWP and SB/WB recompute OVERALL with the same formula as above, so the
                     // result does not change.
-                    OVERALL = (FM.crossing + FM.firstTouch + FM.dribbling + FM.finishing + FM.marking + FM.passing + FM.tackling + FM.technique + FM.heading + FM.longShoots + FM.composure + FM.aggression + FM.anticipation + FM.offTheBall + FM.teamwork + FM.concentration + FM.bravery + FM.creativity + FM.decisions + FM.determination + FM.influence + FM.positioning + FM.workRate + FM.flair + FM.acceleration + FM.agility + FM.stamina + FM.balance + FM.strength + FM.naturalFitness + FM.jumping + FM.pace) / 32;
+                    OVERALL = (FM.Crossing + FM.FirstTouch + FM.Dribbling + FM.Finishing + FM.Marking + FM.Passing + FM.Tackling + FM.Technique + FM.Heading + FM.LongShots + FM.Composure + FM.Aggression + FM.Anticipation + FM.OffTheBall + FM.Teamwork + FM.Concentration + FM.Bravery + FM.Creativity + FM.Decisions + FM.Determination + FM.Influence + FM.Positioning + FM.Workrate + FM.Flair + FM.Acceleration + FM.Agility + FM.Stamina + FM.Balance + FM.Strength + FM.NaturalFitness + FM.Jumping + FM.Pace) / 32;
 
-                    ZA = (FM.firstTouch + FM.finishing + FM.offTheBall) / 3;
-                    ATTACK = 38 + FM.firstTouch * 0.7 + FM.finishing * 0.7 + FM.offTheBall * 0.7;
+                    ZA = (FM.FirstTouch + FM.Finishing + FM.OffTheBall) / 3;
+                    ATTACK = 38 + FM.FirstTouch * 0.7 + FM.Finishing * 0.7 + FM.OffTheBall * 0.7;
                     if (ZA >= 13) ATTACK += 2;
                     if (OVERALL >= 13) ATTACK += 2;
 
-                    ZA = (FM.marking + FM.tackling + FM.anticipation + FM.positioning) / 4;
-                    DEFENCE = 40 + FM.marking * 0.65 + FM.tackling * 0.65 + FM.anticipation * 0.65 + FM.positioning * 0.65;
+                    ZA = (FM.Marking + FM.Tackling + FM.Anticipation + FM.Positioning) / 4;
+                    DEFENCE = 40 + FM.Marking * 0.65 + FM.Tackling * 0.65 + FM.Anticipation * 0.65 + FM.Positioning * 0.65;
                     if (ZA >= 15) DEFENCE += 2;
                     if (ZA >= 17) DEFENCE += 2;
                     if (OVERALL >= 13) DEFENCE += 2;
 
-                    BODY = 56 + FM.balance * 0.85 + FM.strength * 0.75 + FM.determination * 0.2;
-                    ZA = (FM.balance + FM.strength) / 2;
+                    BODY = 56 + FM.Balance * 0.85 + FM.Strength * 0.75 + FM.Determination * 0.2;
+                    ZA = (FM.Balance + FM.Strength) / 2;
                     if (ZA >= 15) BODY += 2;
-                    ZA = (FM.marking + FM.tackling + FM.anticipation + FM.positioning) / 4;
+                    ZA = (FM.Marking + FM.Tackling + FM.Anticipation + FM.Positioning) / 4;
                     if (ZA >= 17) BODY += 2;
                     if (OVERALL >= 13) DEFENCE += 2;
 
-                    STAMINA = 62 + FM.stamina * 0.65 + FM.naturalFitness * 0.45 + FM.composure * 0.15;
-                    ZA = (FM.stamina + FM.naturalFitness) / 2;
+                    STAMINA = 62 + FM.Stamina * 0.65 + FM.NaturalFitness * 0.45 + FM.Composure * 0.15;
+                    ZA = (FM.Stamina + FM.NaturalFitness) / 2;
                     if (ZA >= 15) STAMINA += 2;
                     if (ZA >= 17) STAMINA += 2;
                     if (OVERALL >= 13) STAMINA += 2;
 
-                    TOPSPEED = 55 + FM.pace * 1.6;
-                    if (FM.pace >= 13) TOPSPEED += 2;
+                    TOPSPEED = 55 + FM.Pace * 1.6;
+                    if (FM.Pace >= 13) TOPSPEED += 2;
                     if (OVERALL >= 13) TOPSPEED += 2;
 
-                    ACCELERATION = 50 + FM.acceleration * 1.8;
-                    if (FM.acceleration >= 13) ACCELERATION += 2;
-                    if (FM.acceleration >= 17) ACCELERATION += 2;
+                    ACCELERATION = 50 + FM.Acceleration * 1.8;
+                    if (FM.Acceleration >= 13) ACCELERATION += 2;
+                    if (FM.Acceleration >= 17) ACCELERATION += 2;
                     if (OVERALL >= 13) ACCELERATION += 2;
 
-                    RESPONSE = 49 + FM.anticipation * 0.85 + FM.decisions * 0.85 + FM.concentration * 0.1;
-                    ZA = (FM.anticipation + FM.decisions) / 2;
+                    RESPONSE = 49 + FM.Anticipation * 0.85 + FM.Decisions * 0.85 + FM.Concentration * 0.1;
+                    ZA = (FM.Anticipation + FM.Decisions) / 2;
                     if (ZA >= 13) RESPONSE += 2;
                     if (ZA >= 15) RESPONSE += 2;
                     if (ZA >= 17) RESPONSE += 2;
                     if (ZA >= 19) RESPONSE += 2;
                     if (OVERALL >= 13) RESPONSE += 2;
 
-                    AGILITY = 56 + FM.agility * 0.65 + FM.technique * 0.25 + FM.pace * 0.1 + FM.firstTouch * 0.15 + FM.flair * 0.15;
-                    if (FM.agility >= 13) AGILITY += 2;
+                    AGILITY = 56 + FM.Agility * 0.65 + FM.Technique * 0.25 + FM.Pace * 0.1 + FM.FirstTouch * 0.15 + FM.Flair * 0.15;
+                    if (FM.Agility >= 13) AGILITY += 2;
                     if (OVERALL >= 13) AGILITY += 2;
                     if (AGILITY < 59) AGILITY = 59;
 
-                    DRIBLEACC = 57 + FM.dribbling * 1.1 + FM.technique * 0.1 + FM.firstTouch * 0.1 + FM.flair * 0.1;
-                    if (FM.dribbling >= 11) DRIBLEACC += 2;
+                    DRIBLEACC = 57 + FM.Dribbling * 1.1 + FM.Technique * 0.1 + FM.FirstTouch * 0.1 + FM.Flair * 0.1;
+                    if (FM.Dribbling >= 11) DRIBLEACC += 2;
                     if (OVERALL >= 13) DRIBLEACC += 2;
 
-                    DRIBLESPEED = 54 + FM.dribbling * 0.55 + FM.pace * 0.2 + FM.acceleration * 0.4 + FM.technique * 0.225 + FM.flair * 0.1;
-                    if (FM.dribbling >= 11) DRIBLESPEED += 2;
+                    DRIBLESPEED = 54 + FM.Dribbling * 0.55 + FM.Pace * 0.2 + FM.Acceleration * 0.4 + FM.Technique * 0.225 + FM.Flair * 0.1;
+                    if (FM.Dribbling >= 11) DRIBLESPEED += 2;
                     if (OVERALL >= 13) DRIBLESPEED += 2;
 
-                    SHORTPASSACC = 53 + FM.passing * 1.1 + FM.technique * 0.1 + FM.creativity * 0.1 + FM.teamwork * 0.1 + FM.concentration * 0.1;
-                    if (FM.passing >= 12) SHORTPASSACC += 2;
-                    if (FM.passing >= 15) SHORTPASSACC += 2;
-                    if (FM.passing >= 17) SHORTPASSACC += 2;
+                    SHORTPASSACC = 53 + FM.Passing * 1.1 + FM.Technique * 0.1 + FM.Creativity * 0.1 + FM.Teamwork * 0.1 + FM.Concentration * 0.1;
+                    if (FM.Passing >= 12) SHORTPASSACC += 2;
+                    if (FM.Passing >= 15) SHORTPASSACC += 2;
+                    if (FM.Passing >= 17) SHORTPASSACC += 2;
                     if (OVERALL >= 13) SHORTPASSACC += 2;
 
-                    SHORTPASSSPD = 52 + FM.passing * 0.7 + FM.technique * 0.6 + FM.teamwork * 0.1 + FM.acceleration * 0.1;
-                    if ((FM.passing + FM.technique) / 2 >= 12) SHORTPASSSPD += 2;
+                    SHORTPASSSPD = 52 + FM.Passing * 0.7 + FM.Technique * 0.6 + FM.Teamwork * 0.1 + FM.Acceleration * 0.1;
+                    if ((FM.Passing + FM.Technique) / 2 >= 12) SHORTPASSSPD += 2;
                     if (OVERALL >= 13) SHORTPASSSPD += 2;
 
-                    LONGPASSACC = 49 + FM.crossing * 1.1 + FM.passing * 1.1 + FM.technique * 0.1;
-                    if ((FM.passing + FM.technique) / 2 >= 12) LONGPASSACC += 2;
+                    LONGPASSACC = 49 + FM.Crossing * 1.1 + FM.Passing * 1.1 + FM.Technique * 0.1;
+                    if ((FM.Passing + FM.Technique) / 2 >= 12) LONGPASSACC += 2;
                     if (OVERALL >= 13) LONGPASSACC += 2;
 
-                    LONGPASSSPEED = 54 + FM.crossing * 0.9 + FM.passing * 0.8 + FM.technique * 0.1;
-                    if ((FM.passing + FM.crossing) / 2 >= 12) LONGPASSSPEED += 2;
+                    LONGPASSSPEED = 54 + FM.Crossing * 0.9 + FM.Passing * 0.8 + FM.Technique * 0.1;
+                    if ((FM.Passing + FM.Crossing) / 2 >= 12) LONGPASSSPEED += 2;
                     if (OVERALL >= 13) LONGPASSSPEED += 2;
 
-                    SHOTACC = 40 + FM.finishing * 2.1 + FM.creativity * 0.1 + FM.longShoots * 0.1 + FM.technique * 0.1;
-                    if (FM.finishing >= 10) SHOTACC += 2;
-                    if (FM.finishing >= 13) SHOTACC += 2;
-                    if (FM.finishing >= 15) SHOTACC += 2;
+                    SHOTACC = 40 + FM.Finishing * 2.1 + FM.Creativity * 0.1 + FM.LongShots * 0.1 + FM.Technique * 0.1;
+                    if (FM.Finishing >= 10) SHOTACC += 2;
+                    if (FM.Finishing >= 13) SHOTACC += 2;
+                    if (FM.Finishing >= 15) SHOTACC += 2;
                     if (OVERALL >= 13) SHOTACC += 2;
 
-                    SHOTPOWER = 61 + FM.longShoots * 0.75 + FM.technique * 0.7 + FM.strength * 0.2;
-                    if ((FM.longShoots + FM.technique) / 2 >= 13) SHOTPOWER += 2;
+                    SHOTPOWER = 61 + FM.LongShots * 0.75 + FM.Technique * 0.7 + FM.Strength * 0.2;
+                    if ((FM.LongShots + FM.Technique) / 2 >= 13) SHOTPOWER += 2;
                     if (OVERALL >= 13) SHOTPOWER += 2;
 
-                    SHOTTECH = 47 + FM.finishing * 0.5 + FM.longShoots * 0.5 + FM.technique * 0.55 + FM.creativity * 0.1;
-                    if ((FM.finishing + FM.longShoots + FM.technique) / 3 >= 10) SHOTTECH += 2;
-                    if ((FM.finishing + FM.longShoots + FM.technique) / 3 >= 13) SHOTTECH += 2;
+                    SHOTTECH = 47 + FM.Finishing * 0.5 + FM.LongShots * 0.5 + FM.Technique * 0.55 + FM.Creativity * 0.1;
+                    if ((FM.Finishing + FM.LongShots + FM.Technique) / 3 >= 10) SHOTTECH += 2;
+                    if ((FM.Finishing + FM.LongShots + FM.Technique) / 3 >= 13) SHOTTECH += 2;
                     if (OVERALL >= 13) SHOTTECH += 2;
 
-                    FKACCU = 40 + FM.freeKicks * 2.2 + FM.creativity * 0.1 + FM.workRate * 0.1;
-                    if (FM.freeKicks >= 13) FKACCU += 2;
-                    if (FM.freeKicks >= 15) FKACCU += 2;
-                    if (FM.freeKicks >= 17) FKACCU += 2;
+                    FKACCU = 40 + FM.FreeKickTaking * 2.2 + FM.Creativity * 0.1 + FM.Workrate * 0.1;
+                    if (FM.FreeKickTaking >= 13) FKACCU += 2;
+                    if (FM.FreeKickTaking >= 15) FKACCU += 2;
+                    if (FM.FreeKickTaking >= 17) FKACCU += 2;
                     if (OVERALL >= 13) FKACCU += 2;
 
-                    SWERVE = 37 + FM.crossing * 0.2 + FM.corners * 0.2 + FM.freeKicks * 2.1 + FM.technique * 0.2;
-                    if ((FM.crossing + FM.corners + FM.freeKicks) / 3 >= 13) SWERVE += 2;
+                    SWERVE = 37 + FM.Crossing * 0.2 + FM.Corners * 0.2 + FM.FreeKickTaking * 2.1 + FM.Technique * 0.2;
+                    if ((FM.Crossing + FM.Corners + FM.FreeKickTaking) / 3 >= 13) SWERVE += 2;
                     if (OVERALL >= 13) SWERVE += 2;
 
-                    HEADER = 55 + FM.heading * 1.3 + FM.finishing * 0.1 + FM.technique * 0.1;
-                    if (FM.heading >= 16) HEADER += 2;
-                    if (FM.heading >= 18) HEADER += 2;
-                    if (FM.heading >= 19) HEADER += 2;
+                    HEADER = 55 + FM.Heading * 1.3 + FM.Finishing * 0.1 + FM.Technique * 0.1;
+                    if (FM.Heading >= 16) HEADER += 2;
+                    if (FM.Heading >= 18) HEADER += 2;
+                    if (FM.Heading >= 19) HEADER += 2;
                     if (OVERALL >= 13) HEADER += 2;
 
-                    JUMP = 52 + FM.jumping * 1.6 + FM.balance * 0.1 + FM.determination * 0.1;
-                    if (FM.jumping >= 16) JUMP += 2;
-                    if (FM.jumping >= 17) JUMP += 2;
-                    if (FM.jumping >= 18) JUMP += 2;
-                    if (FM.jumping >= 19) JUMP += 2;
+                    JUMP = 52 + FM.Jumping * 1.6 + FM.Balance * 0.1 + FM.Determination * 0.1;
+                    if (FM.Jumping >= 16) JUMP += 2;
+                    if (FM.Jumping >= 17) JUMP += 2;
+                    if (FM.Jumping >= 18) JUMP += 2;
+                    if (FM.Jumping >= 19) JUMP += 2;
                     if (OVERALL >= 13) JUMP += 2;
 
-                    TECHNIQUE = 53 + FM.technique * 1.3 + FM.firstTouch * 0.1 + FM.flair * 0.2;
-                    if (FM.technique >= 13) TECHNIQUE += 2;
-                    if (FM.technique >= 15) TECHNIQUE += 2;
-                    if (FM.technique >= 17) TECHNIQUE += 2;
-                    if (FM.technique >= 18) TECHNIQUE += 2;
-                    if (FM.technique >= 19) TECHNIQUE += 2;
+                    TECHNIQUE = 53 + FM.Technique * 1.3 + FM.FirstTouch * 0.1 + FM.Flair * 0.2;
+                    if (FM.Technique >= 13) TECHNIQUE += 2;
+                    if (FM.Technique >= 15) TECHNIQUE += 2;
+                    if (FM.Technique >= 17) TECHNIQUE += 2;
+                    if (FM.Technique >= 18) TECHNIQUE += 2;
+                    if (FM.Technique >= 19) TECHNIQUE += 2;
                     if (OVERALL >= 13) TECHNIQUE += 2;
 
-                    AGGRESSION = 30 + FM.aggression * 0.9 + FM.composure * 0.7 + FM.determination * 0.7 + FM.offTheBall * 0.2;
-                    if ((FM.aggression + FM.composure + FM.determination) / 3 >= 15) AGGRESSION += 2;
-                    if ((FM.aggression + FM.composure + FM.determination) / 3 >= 16) AGGRESSION += 2;
-                    if ((FM.aggression + FM.composure + FM.determination) / 3 >= 17) AGGRESSION += 2;
-                    if ((FM.aggression + FM.composure + FM.determination) / 3 >= 19) AGGRESSION += 2;
+                    AGGRESSION = 30 + FM.Aggression * 0.9 + FM.Composure * 0.7 + FM.Determination * 0.7 + FM.OffTheBall * 0.2;
+                    if ((FM.Aggression + FM.Composure + FM.Determination) / 3 >= 15) AGGRESSION += 2;
+                    if ((FM.Aggression + FM.Composure + FM.Determination) / 3 >= 16) AGGRESSION += 2;
+                    if ((FM.Aggression + FM.Composure + FM.Determination) / 3 >= 17) AGGRESSION += 2;
+                    if ((FM.Aggression + FM.Composure + FM.Determination) / 3 >= 19) AGGRESSION += 2;
                     if (OVERALL >= 13) AGGRESSION += 2;
 
-                    MENTALITY = 37 + FM.determination * 0.7 + FM.workRate * 0.7 + FM.concentration * 0.7 + FM.teamwork * 0.5;
-                    if ((FM.determination + FM.workRate + FM.concentration) / 3 >= 15) MENTALITY += 2;
-                    if ((FM.determination + FM.workRate + FM.concentration) / 3 >= 16) MENTALITY += 2;
-                    if ((FM.determination + FM.workRate + FM.concentration) / 3 >= 17) MENTALITY += 2;
-                    if ((FM.determination + FM.workRate + FM.concentration) / 3 >= 18) MENTALITY += 2;
+                    MENTALITY = 37 + FM.Determination * 0.7 + FM.Workrate * 0.7 + FM.Concentration * 0.7 + FM.Teamwork * 0.5;
+                    if ((FM.Determination + FM.Workrate + FM.Concentration) / 3 >= 15) MENTALITY += 2;
+                    if ((FM.Determination + FM.Workrate + FM.Concentration) / 3 >= 16) MENTALITY += 2;
+                    if ((FM.Determination + FM.Workrate + FM.Concentration) / 3 >= 17) MENTALITY += 2;
+                    if ((FM.Determination + FM.Workrate + FM.Concentration) / 3 >= 18) MENTALITY += 2;
                     if (OVERALL >= 13) MENTALITY += 2;
 
                     GKSKILL = 50;
 
-                    TEAMWORK = 41 + FM.teamwork * 2 + FM.decisions * 0.3;
-                    if (FM.teamwork >= 14) TEAMWORK += 2;
-                    if (FM.teamwork >= 15) TEAMWORK += 2;
-                    if (FM.teamwork >= 16) TEAMWORK += 2;
-                    if (FM.teamwork >= 17) TEAMWORK += 2;
+                    TEAMWORK = 41 + FM.Teamwork * 2 + FM.Decisions * 0.3;
+                    if (FM.Teamwork >= 14) TEAMWORK += 2;
+                    if (FM.Teamwork >= 15) TEAMWORK += 2;
+                    if (FM.Teamwork >= 16) TEAMWORK += 2;
+                    if (FM.Teamwork >= 17) TEAMWORK += 2;
                     if (OVERALL >= 13) TEAMWORK += 2;
                 }
 
                 // SB / WB *******************************************************
                 if (positionCombo.Text == "SB" || positionCombo.Text == "WB") {
-                    OVERALL = (FM.crossing + FM.firstTouch + FM.dribbling + FM.finishing + FM.marking + FM.passing + FM.tackling + FM.technique + FM.heading + FM.longShoots + FM.composure + FM.aggression + FM.anticipation + FM.offTheBall + FM.teamwork + FM.concentration + FM.bravery + FM.creativity + FM.decisions + FM.determination + FM.influence + FM.positioning + FM.workRate + FM.flair + FM.acceleration + FM.agility + FM.stamina + FM.balance + FM.strength + FM.naturalFitness + FM.jumping + FM.pace) / 32;
+                    OVERALL = (FM.Crossing + FM.FirstTouch + FM.Dribbling + FM.Finishing + FM.Marking + FM.Passing + FM.Tackling + FM.Technique + FM.Heading + FM.LongShots + FM.Composure + FM.Aggression + FM.Anticipation + FM.OffTheBall + FM.Teamwork + FM.Concentration + FM.Bravery + FM.Creativity + FM.Decisions + FM.Determination + FM.Influence + FM.Positioning + FM.Workrate + FM.Flair + FM.Acceleration + FM.Agility + FM.Stamina + FM.Balance + FM.Strength + FM.NaturalFitness + FM.Jumping + FM.Pace) / 32;
 
-                    ZA = (FM.firstTouch + FM.finishing + FM.offTheBall) / 3;
-                    ATTACK = 53 + FM.firstTouch * 0.4 + FM.finishing * 0.4 + FM.offTheBall * 0.4;
+                    ZA = (FM.FirstTouch + FM.Finishing + FM.OffTheBall) / 3;
+                    ATTACK = 53 + FM.FirstTouch * 0.4 + FM.Finishing * 0.4 + FM.OffTheBall * 0.4;
                     if (ZA >= 13) ATTACK += 2;
                     if (OVERALL >= 13) ATTACK += 2;
 
-                    ZA = (FM.marking + FM.tackling + FM.anticipation + FM.positioning) / 4;
-                    DEFENCE = 40 + FM.marking * 0.5 + FM.tackling * 0.5 + FM.anticipation * 0.5 + FM.positioning * 0.5;
+                    ZA = (FM.Marking + FM.Tackling + FM.Anticipation + FM.Positioning) / 4;
+                    DEFENCE = 40 + FM.Marking * 0.5 + FM.Tackling * 0.5 + FM.Anticipation * 0.5 + FM.Positioning * 0.5;
                     if (ZA >= 15) DEFENCE += 2;
                     if (ZA >= 18) DEFENCE += 2;
                     if (OVERALL >= 13) DEFENCE += 2;
 
-                    BODY = 61 + FM.balance * 0.525 + FM.strength * 0.425 + FM.determination * 0.1;
-                    ZA = (FM.balance + FM.strength) / 2;
+                    BODY = 61 + FM.Balance * 0.525 + FM.Strength * 0.425 + FM.Determination * 0.1;
+                    ZA = (FM.Balance + FM.Strength) / 2;
                     if (ZA >= 15) BODY += 2;
                     if (ZA >= 17) BODY += 2;
                     if (OVERALL >= 13) DEFENCE += 2;
 
-                    STAMINA = 57 + FM.stamina * 0.85 + FM.naturalFitness * 0.6 + FM.composure * 0.2;
-                    ZA = (FM.stamina + FM.naturalFitness) / 2;
+                    STAMINA = 57 + FM.Stamina * 0.85 + FM.NaturalFitness * 0.6 + FM.Composure * 0.2;
+                    ZA = (FM.Stamina + FM.NaturalFitness) / 2;
                     if (ZA >= 16) STAMINA += 2;
                     if (ZA >= 18) STAMINA += 2;
                     if (OVERALL >= 13) STAMINA += 2;
 
-                    TOPSPEED = 62 + FM.pace * 1.125;
-                    if (FM.pace >= 15) TOPSPEED += 2;
-                    if (FM.pace >= 17) TOPSPEED += 2;
-                    if (FM.pace >= 18) TOPSPEED += 2;
-                    if (FM.pace >= 19) TOPSPEED += 2;
+                    TOPSPEED = 62 + FM.Pace * 1.125;
+                    if (FM.Pace >= 15) TOPSPEED += 2;
+                    if (FM.Pace >= 17) TOPSPEED += 2;
+                    if (FM.Pace >= 18) TOPSPEED += 2;
+                    if (FM.Pace >= 19) TOPSPEED += 2;
                     if (OVERALL >= 13) TOPSPEED += 2;
 
-                    ACCELERATION = 54 + FM.acceleration * 1.525;
-                    if (FM.acceleration >= 15) ACCELERATION += 2;
-                    if (FM.acceleration >= 17) ACCELERATION += 2;
-                    if (FM.acceleration >= 18) ACCELERATION += 2;
-                    if (FM.acceleration >= 19) ACCELERATION += 2;
+                    ACCELERATION = 54 + FM.Acceleration * 1.525;
+                    if (FM.Acceleration >= 15) ACCELERATION += 2;
+                    if (FM.Acceleration >= 17) ACCELERATION += 2;
+                    if (FM.Acceleration >= 18) ACCELERATION += 2;
+                    if (FM.Acceleration >= 19) ACCELERATION += 2;
                     if (OVERALL >= 13) ACCELERATION += 2;
 
-                    RESPONSE = 52 + FM.anticipation * 0.75 + FM.decisions * 0.65 + FM.concentration * 0.05;
-                    ZA = (FM.anticipation + FM.decisions) / 2;
+                    RESPONSE = 52 + FM.Anticipation * 0.75 + FM.Decisions * 0.65 + FM.Concentration * 0.05;
+                    ZA = (FM.Anticipation + FM.Decisions) / 2;
                     if (ZA >= 14) RESPONSE += 2;
                     if (ZA >= 16) RESPONSE += 2;
                     if (OVERALL >= 13) RESPONSE += 2;
 
-                    AGILITY = 58 + FM.agility * 0.75 + FM.technique * 0.25 + FM.pace * 0.1 + FM.firstTouch * 0.1 + FM.flair * 0.1;
-                    if (FM.agility >= 15) AGILITY += 2;
+                    AGILITY = 58 + FM.Agility * 0.75 + FM.Technique * 0.25 + FM.Pace * 0.1 + FM.FirstTouch * 0.1 + FM.Flair * 0.1;
+                    if (FM.Agility >= 15) AGILITY += 2;
                     if (OVERALL >= 13) AGILITY += 2;
 
-                    DRIBLEACC = 62 + FM.dribbling * 0.75 + FM.technique * 0.1 + FM.firstTouch * 0.1 + FM.flair * 0.1;
-                    if (FM.dribbling >= 12) DRIBLEACC += 2;
-                    if (FM.dribbling >= 15) DRIBLEACC += 2;
+                    DRIBLEACC = 62 + FM.Dribbling * 0.75 + FM.Technique * 0.1 + FM.FirstTouch * 0.1 + FM.Flair * 0.1;
+                    if (FM.Dribbling >= 12) DRIBLEACC += 2;
+                    if (FM.Dribbling >= 15) DRIBLEACC += 2;
                     if (OVERALL >= 13) DRIBLEACC += 2;
 
-                    DRIBLESPEED = 62 + FM.dribbling * 0.5 + FM.pace * 0.1 + FM.acceleration * 0.3 + FM.technique * 0.05 + FM.flair * 0.05;
-                    ZA = (FM.dribbling + FM.acceleration + FM.technique) / 3;
+                    DRIBLESPEED = 62 + FM.Dribbling * 0.5 + FM.Pace * 0.1 + FM.Acceleration * 0.3 + FM.Technique * 0.05 + FM.Flair * 0.05;
+                    ZA = (FM.Dribbling + FM.Acceleration + FM.Technique) / 3;
                     if (ZA > 12) DRIBLESPEED += 2;
                     if (ZA > 15) DRIBLESPEED += 2;
                     if (ZA > 17) DRIBLESPEED += 2;
                     if (OVERALL >= 13) DRIBLESPEED += 2;
 
-                    SHORTPASSACC = 57 + FM.passing * 0.8 + FM.technique * 0.05 + FM.creativity * 0.05 + FM.teamwork * 0.05 + FM.concentration * 0.05;
-                    if (FM.passing >= 13) SHORTPASSACC += 2;
-                    if (FM.passing >= 15) SHORTPASSACC += 2;
-                    if (FM.passing >= 17) SHORTPASSACC += 2;
+                    SHORTPASSACC = 57 + FM.Passing * 0.8 + FM.Technique * 0.05 + FM.Creativity * 0.05 + FM.Teamwork * 0.05 + FM.Concentration * 0.05;
+                    if (FM.Passing >= 13) SHORTPASSACC += 2;
+                    if (FM.Passing >= 15) SHORTPASSACC += 2;
+                    if (FM.Passing >= 17) SHORTPASSACC += 2;
                     if (OVERALL >= 13) SHORTPASSACC += 2;
 
-                    SHORTPASSSPD = 52 + FM.passing * 0.6 + FM.technique * 0.6 + FM.teamwork * 0.1 + FM.acceleration * 0.1;
-                    if ((FM.passing + FM.technique) / 2 >= 13) SHORTPASSSPD += 2;
-                    if ((FM.passing + FM.technique) / 2 >= 15) SHORTPASSSPD += 2;
-                    if ((FM.passing + FM.technique) / 2 >= 17) SHORTPASSSPD += 2;
+                    SHORTPASSSPD = 52 + FM.Passing * 0.6 + FM.Technique * 0.6 + FM.Teamwork * 0.1 + FM.Acceleration * 0.1;
+                    if ((FM.Passing + FM.Technique) / 2 >= 13) SHORTPASSSPD += 2;
+                    if ((FM.Passing + FM.Technique) / 2 >= 15) SHORTPASSSPD += 2;
+                    if ((FM.Passing + FM.Technique) / 2 >= 17) SHORTPASSSPD += 2;
                     if (OVERALL >= 13) SHORTPASSSPD += 2;
 
-                    LONGPASSACC = 54 + FM.crossing * 0.8 + FM.passing * 0.6 + FM.technique * 0.1;
-                    ZA = (FM.passing + FM.technique) / 2;
+                    LONGPASSACC = 54 + FM.Crossing * 0.8 + FM.Passing * 0.6 + FM.Technique * 0.1;
+                    ZA = (FM.Passing + FM.Technique) / 2;
                     if (ZA >= 14) LONGPASSACC += 2;
                     if (ZA >= 16) LONGPASSACC += 2;
                     if (ZA >= 17) LONGPASSACC += 2;
                     if (OVERALL >= 13) LONGPASSACC += 2;
 
-                    LONGPASSSPEED = 51 + FM.crossing + FM.passing * 0.85 + FM.technique * 0.1;
-                    ZA = (FM.crossing + FM.passing) / 2;
+                    LONGPASSSPEED = 51 + FM.Crossing + FM.Passing * 0.85 + FM.Technique * 0.1;
+                    ZA = (FM.Crossing + FM.Passing) / 2;
                     if (ZA >= 15) LONGPASSSPEED += 2;
                     if (ZA >= 17) LONGPASSSPEED += 2;
                     if (ZA >= 18) LONGPASSSPEED += 1;
                     if (ZA >= 19) LONGPASSSPEED += 1;
                     if (OVERALL >= 13) LONGPASSSPEED += 2;
 
-                    SHOTACC = 50 + FM.finishing * 1.2 + FM.creativity * 0.1 + FM.longShoots * 0.1 + FM.technique * 0.1;
-                    if (FM.finishing >= 10) SHOTACC += 2;
+                    SHOTACC = 50 + FM.Finishing * 1.2 + FM.Creativity * 0.1 + FM.LongShots * 0.1 + FM.Technique * 0.1;
+                    if (FM.Finishing >= 10) SHOTACC += 2;
                     if (OVERALL >= 13) SHOTACC += 2;
 
-                    SHOTPOWER = 64 + FM.longShoots * 0.65 + FM.technique * 0.4 + FM.strength * 0.1;
-                    ZA = (FM.longShoots + FM.technique) / 2;
+                    SHOTPOWER = 64 + FM.LongShots * 0.65 + FM.Technique * 0.4 + FM.Strength * 0.1;
+                    ZA = (FM.LongShots + FM.Technique) / 2;
                     if (ZA >= 13) SHOTPOWER += 2;
                     if (ZA >= 15) SHOTPOWER += 2;
                     if (ZA >= 17) SHOTPOWER += 2;
                     if (ZA >= 19) SHOTPOWER += 2;
                     if (OVERALL >= 13) SHOTPOWER += 2;
 
-                    SHOTTECH = 51 + FM.finishing * 0.35 + FM.longShoots * 0.35 + FM.technique * 0.4 + FM.creativity * 0.05;
-                    ZA = (FM.finishing + FM.longShoots + FM.technique) / 3;
+                    SHOTTECH = 51 + FM.Finishing * 0.35 + FM.LongShots * 0.35 + FM.Technique * 0.4 + FM.Creativity * 0.05;
+                    ZA = (FM.Finishing + FM.LongShots + FM.Technique) / 3;
                     if (ZA >= 12) SHOTTECH += 2;
                     if (ZA >= 15) SHOTTECH += 2;
                     if (ZA >= 17) SHOTTECH += 2;
                     if (OVERALL >= 13) SHOTTECH += 2;
 
-                    FKACCU = 43 + FM.freeKicks * 2.2 + FM.creativity * 0.1 + FM.workRate * 0.05;
-                    if (FM.freeKicks >= 13) FKACCU += 2;
+                    FKACCU = 43 + FM.FreeKickTaking * 2.2 + FM.Creativity * 0.1 + FM.Workrate * 0.05;
+                    if (FM.FreeKickTaking >= 13) FKACCU += 2;
                     if (OVERALL >= 13) FKACCU += 2;
 
-                    SWERVE = 49 + FM.crossing * 0.1 + FM.corners * 0.1 + FM.freeKicks * 1.8 + FM.technique * 0.1;
-                    ZA = (FM.crossing + FM.corners + FM.freeKicks) / 3;
+                    SWERVE = 49 + FM.Crossing * 0.1 + FM.Corners * 0.1 + FM.FreeKickTaking * 1.8 + FM.Technique * 0.1;
+                    ZA = (FM.Crossing + FM.Corners + FM.FreeKickTaking) / 3;
                     if (ZA >= 13) SWERVE += 2;
                     if (OVERALL >= 13) SWERVE += 2;
 
-                    HEADER = 53 + FM.heading * 1.2 + FM.finishing * 0.1 + FM.technique * 0.1;
-                    if (FM.heading >= 14) HEADER += 2;
-                    if (FM.heading >= 16) HEADER += 2;
-                    if (FM.heading >= 18) HEADER += 2;
+                    HEADER = 53 + FM.Heading * 1.2 + FM.Finishing * 0.1 + FM.Technique * 0.1;
+                    if (FM.Heading >= 14) HEADER += 2;
+                    if (FM.Heading >= 16) HEADER += 2;
+                    if (FM.Heading >= 18) HEADER += 2;
                     if (OVERALL >= 13) HEADER += 2;
 
-                    JUMP = 58 + FM.jumping * 1.2 + FM.balance * 0.1 + FM.determination * 0.1;
-                    if (FM.jumping >= 14) JUMP += 2;
-                    if (FM.jumping >= 16) JUMP += 2;
-                    if (FM.jumping >= 18) JUMP += 2;
+                    JUMP = 58 + FM.Jumping * 1.2 + FM.Balance * 0.1 + FM.Determination * 0.1;
+                    if (FM.Jumping >= 14) JUMP += 2;
+                    if (FM.Jumping >= 16) JUMP += 2;
+                    if (FM.Jumping >= 18) JUMP += 2;
                     if (OVERALL >= 13) JUMP += 2;
 
-                    TECHNIQUE = 60 + FM.technique * 1 + FM.firstTouch * 0.05 + FM.flair * 0.15;
-                    if (FM.technique >= 13) TECHNIQUE += 2;
-                    if (FM.technique >= 15) TECHNIQUE += 2;
-                    if (FM.technique >= 16) TECHNIQUE += 2;
-                    if (FM.technique >= 17) TECHNIQUE += 2;
+                    TECHNIQUE = 60 + FM.Technique * 1 + FM.FirstTouch * 0.05 + FM.Flair * 0.15;
+                    if (FM.Technique >= 13) TECHNIQUE += 2;
+                    if (FM.Technique >= 15) TECHNIQUE += 2;
+                    if (FM.Technique >= 16) TECHNIQUE += 2;
+                    if (FM.Technique >= 17) TECHNIQUE += 2;
                     if (OVERALL >= 13) TECHNIQUE += 2;
 
-                    AGGRESSION = 45 + FM.aggression * 0.6 + FM.composure * 0.5 + FM.determination * 0.5 + FM.offTheBall * 0.1;
-                    ZA = (FM.aggression + FM.composure + FM.determination) / 3;
+                    AGGRESSION = 45 + FM.Aggression * 0.6 + FM.Composure * 0.5 + FM.Determination * 0.5 + FM.OffTheBall * 0.1;
+                    ZA = (FM.Aggression + FM.Composure + FM.Determination) / 3;
                     if (ZA >= 15) AGGRESSION += 2;
                     if (ZA >= 16) AGGRESSION += 2;
                     if (ZA >= 17) AGGRESSION += 2;
@@ -895,8 +895,8 @@ namespace TalbeRiaConverter {
                     if (ZA >= 19) AGGRESSION += 2;
                     if (OVERALL >= 13) AGGRESSION += 2;
 
-                    MENTALITY = 48 + FM.determination * 0.45 + FM.workRate * 0.45 + FM.concentration * 0.45 + FM.teamwork * 0.25;
-                    ZA = (FM.determination + FM.workRate + FM.concentration) / 3;
+                    MENTALITY = 48 + FM.Determination * 0.45 + FM.Workrate * 0.45 + FM.Concentration * 0.45 + FM.Teamwork * 0.25;
+                    ZA = (FM.Determination + FM.Workrate + FM.Concentration) / 3;
                     if (ZA >= 13) MENTALITY += 2;
                     if (ZA >= 14) MENTALITY += 2;
                     if (ZA >= 15) MENTALITY += 2;
@@ -908,83 +908,83 @@ namespace TalbeRiaConverter {
 
                     GKSKILL = 50;
 
-                    TEAMWORK = 40 + FM.teamwork * 1.9 + FM.decisions * 0.25;
-                    if (FM.teamwork >= 15) TEAMWORK += 2;
-                    if (FM.teamwork >= 16) TEAMWORK += 2;
-                    if (FM.teamwork >= 17) TEAMWORK += 2;
-                    if (FM.teamwork >= 18) TEAMWORK += 2;
-                    if (FM.teamwork >= 19) TEAMWORK += 2;
+                    TEAMWORK = 40 + FM.Teamwork * 1.9 + FM.Decisions * 0.25;
+                    if (FM.Teamwork >= 15) TEAMWORK += 2;
+                    if (FM.Teamwork >= 16) TEAMWORK += 2;
+                    if (FM.Teamwork >= 17) TEAMWORK += 2;
+                    if (FM.Teamwork >= 18) TEAMWORK += 2;
+                    if (FM.Teamwork >= 19) TEAMWORK += 2;
                     if (OVERALL >= 13) TEAMWORK += 2;
                 }
 
                 // DMF *******************************************************
                 if (positionCombo.Text == "DMF") {
-                    ZA = (FM.firstTouch + FM.finishing + FM.offTheBall) / 3;
-                    ATTACK = 46 + FM.firstTouch * 0.625 + FM.finishing * 0.625 + FM.offTheBall * 0.625;
+                    ZA = (FM.FirstTouch + FM.Finishing + FM.OffTheBall) / 3;
+                    ATTACK = 46 + FM.FirstTouch * 0.625 + FM.Finishing * 0.625 + FM.OffTheBall * 0.625;
                     if (ZA >= 11) ATTACK += 2;
                     if (OVERALL >= 14) ATTACK += 2;
 
-                    ZA = (FM.marking + FM.tackling + FM.anticipation + FM.positioning) / 4;
-                    DEFENCE = 40 + FM.marking * 0.55 + FM.tackling * 0.55 + FM.anticipation * 0.55 + FM.positioning * 0.56;
+                    ZA = (FM.Marking + FM.Tackling + FM.Anticipation + FM.Positioning) / 4;
+                    DEFENCE = 40 + FM.Marking * 0.55 + FM.Tackling * 0.55 + FM.Anticipation * 0.55 + FM.Positioning * 0.56;
                     if (ZA >= 15) DEFENCE += 2;
                     if (ZA >= 17) DEFENCE += 2;
                     if (ZA >= 18) DEFENCE += 2;
                     if (OVERALL >= 14) DEFENCE += 2;
 
-                    BODY = 57 + FM.balance * 0.775 + FM.strength * 0.675 + FM.determination * 0.1;
-                    ZA = (FM.balance + FM.strength) / 2;
+                    BODY = 57 + FM.Balance * 0.775 + FM.Strength * 0.675 + FM.Determination * 0.1;
+                    ZA = (FM.Balance + FM.Strength) / 2;
                     if (ZA >= 15) BODY += 2;
                     if (ZA >= 17) BODY += 2;
                     if (ZA >= 19) BODY += 2;
                     if (OVERALL >= 14) DEFENCE += 2;
 
-                    STAMINA = 58 + FM.stamina * 0.8 + FM.naturalFitness * 0.65 + FM.composure * 0.2;
-                    ZA = (FM.stamina + FM.naturalFitness) / 2;
+                    STAMINA = 58 + FM.Stamina * 0.8 + FM.NaturalFitness * 0.65 + FM.Composure * 0.2;
+                    ZA = (FM.Stamina + FM.NaturalFitness) / 2;
                     if (ZA >= 16) STAMINA += 2;
                     if (OVERALL >= 14) STAMINA += 2;
 
-                    TOPSPEED = 62 + FM.pace * 1;
-                    if (FM.pace >= 15) TOPSPEED += 2;
-                    if (FM.pace >= 17) TOPSPEED += 2;
-                    if (FM.pace >= 19) TOPSPEED += 2;
+                    TOPSPEED = 62 + FM.Pace * 1;
+                    if (FM.Pace >= 15) TOPSPEED += 2;
+                    if (FM.Pace >= 17) TOPSPEED += 2;
+                    if (FM.Pace >= 19) TOPSPEED += 2;
                     if (OVERALL >= 14) TOPSPEED += 2;
 
-                    ACCELERATION = 54 + FM.acceleration * 1.5;
-                    if (FM.acceleration >= 15) ACCELERATION += 2;
-                    if (FM.acceleration >= 19) ACCELERATION += 2;
+                    ACCELERATION = 54 + FM.Acceleration * 1.5;
+                    if (FM.Acceleration >= 15) ACCELERATION += 2;
+                    if (FM.Acceleration >= 19) ACCELERATION += 2;
                     if (OVERALL >= 14) ACCELERATION += 2;
 
-                    RESPONSE = 50 + FM.anticipation * 0.85 + FM.decisions * 0.85 + FM.concentration * 0.05;
-                    ZA = (FM.anticipation + FM.decisions) / 2;
+                    RESPONSE = 50 + FM.Anticipation * 0.85 + FM.Decisions * 0.85 + FM.Concentration * 0.05;
+                    ZA = (FM.Anticipation + FM.Decisions) / 2;
                     if (ZA >= 15) RESPONSE += 2;
                     if (ZA >= 17) RESPONSE += 2;
                     if (ZA >= 19) RESPONSE += 2;
                     if (OVERALL >= 14) RESPONSE += 2;
 
-                    AGILITY = 53 + FM.agility * 1.1 + FM.technique * 0.2 + FM.pace * 0.1 + FM.firstTouch * 0.1 + FM.flair * 0.1;
-                    if (FM.agility >= 14) AGILITY += 2;
-                    if (FM.agility >= 15) AGILITY += 2;
-                    if (FM.agility >= 16) AGILITY += 2;
-                    if (FM.agility >= 17) AGILITY += 2;
+                    AGILITY = 53 + FM.Agility * 1.1 + FM.Technique * 0.2 + FM.Pace * 0.1 + FM.FirstTouch * 0.1 + FM.Flair * 0.1;
+                    if (FM.Agility >= 14) AGILITY += 2;
+                    if (FM.Agility >= 15) AGILITY += 2;
+                    if (FM.Agility >= 16) AGILITY += 2;
+                    if (FM.Agility >= 17) AGILITY += 2;
                     if (OVERALL >= 14) AGILITY += 2;
 
-                    DRIBLEACC = 51 + FM.dribbling * 1.8 + FM.technique * 0.1 + FM.firstTouch * 0.1 + FM.flair * 0.1;
-                    if (FM.dribbling >= 12) DRIBLEACC += 2;
+                    DRIBLEACC = 51 + FM.Dribbling * 1.8 + FM.Technique * 0.1 + FM.FirstTouch * 0.1 + FM.Flair * 0.1;
+                    if (FM.Dribbling >= 12) DRIBLEACC += 2;
                     if (OVERALL >= 14) DRIBLEACC += 2;
 
-                    DRIBLESPEED = 52 + FM.dribbling * 0.65 + FM.pace * 0.2 + FM.acceleration * 0.5 + FM.technique * 0.2 + FM.flair * 0.1;
-                    ZA = (FM.dribbling + FM.acceleration + FM.technique) / 3;
+                    DRIBLESPEED = 52 + FM.Dribbling * 0.65 + FM.Pace * 0.2 + FM.Acceleration * 0.5 + FM.Technique * 0.2 + FM.Flair * 0.1;
+                    ZA = (FM.Dribbling + FM.Acceleration + FM.Technique) / 3;
                     if (ZA > 13) DRIBLESPEED += 2;
                     if (OVERALL >= 14) DRIBLESPEED += 2;
 
-                    SHORTPASSACC = 45 + FM.passing * 1.75 + FM.technique * 0.1 + FM.creativity * 0.1 + FM.teamwork * 0.1 + FM.concentration * 0.1;
-                    if (FM.passing >= 15) SHORTPASSACC += 2;
-                    if (FM.passing >= 17) SHORTPASSACC += 2;
-                    if (FM.passing >= 19) SHORTPASSACC += 2;
+                    SHORTPASSACC = 45 + FM.Passing * 1.75 + FM.Technique * 0.1 + FM.Creativity * 0.1 + FM.Teamwork * 0.1 + FM.Concentration * 0.1;
+                    if (FM.Passing >= 15) SHORTPASSACC += 2;
+                    if (FM.Passing >= 17) SHORTPASSACC += 2;
+                    if (FM.Passing >= 19) SHORTPASSACC += 2;
                     if (OVERALL >= 14) SHORTPASSACC += 2;
 
-                    SHORTPASSSPD = 52 + FM.passing * 0.89 + FM.technique * 0.85 + FM.teamwork * 0.2 + FM.acceleration * 0.1;
-                    ZA = (FM.passing + FM.technique) / 2;
+                    SHORTPASSSPD = 52 + FM.Passing * 0.89 + FM.Technique * 0.85 + FM.Teamwork * 0.2 + FM.Acceleration * 0.1;
+                    ZA = (FM.Passing + FM.Technique) / 2;
                     if (ZA >= 15) SHORTPASSSPD += 2;
                     if (ZA >= 17) SHORTPASSSPD += 2;
                     if (ZA >= 18) SHORTPASSSPD += 1;
@@ -993,71 +993,71 @@ namespace TalbeRiaConverter {
                     if (OVERALL >= 14) SHORTPASSSPD += 1;
                     if (OVERALL >= 15) SHORTPASSSPD += 1;
 
-                    LONGPASSACC = 48 + FM.crossing * 1.05 + FM.passing * 0.95 + FM.technique * 0.15;
-                    ZA = (FM.passing + FM.technique) / 2;
+                    LONGPASSACC = 48 + FM.Crossing * 1.05 + FM.Passing * 0.95 + FM.Technique * 0.15;
+                    ZA = (FM.Passing + FM.Technique) / 2;
                     if (ZA >= 14) LONGPASSACC += 2;
                     if (ZA >= 17) LONGPASSACC += 2;
                     if (OVERALL >= 14) LONGPASSACC += 2;
 
-                    LONGPASSSPEED = 54 + FM.crossing * 0.9 + FM.passing * 0.85 + FM.technique * 0.1;
-                    ZA = (FM.crossing + FM.passing) / 2;
+                    LONGPASSSPEED = 54 + FM.Crossing * 0.9 + FM.Passing * 0.85 + FM.Technique * 0.1;
+                    ZA = (FM.Crossing + FM.Passing) / 2;
                     if (ZA >= 16) LONGPASSSPEED += 2;
                     if (ZA >= 18) LONGPASSSPEED += 2;
                     if (OVERALL >= 13) LONGPASSSPEED += 2;
 
-                    SHOTACC = 45 + FM.finishing * 1.75 + FM.creativity * 0.15 + FM.longShoots * 0.15 + FM.technique * 0.15;
-                    if (FM.finishing >= 11) SHOTACC += 2;
-                    if (FM.finishing >= 14) SHOTACC += 2;
+                    SHOTACC = 45 + FM.Finishing * 1.75 + FM.Creativity * 0.15 + FM.LongShots * 0.15 + FM.Technique * 0.15;
+                    if (FM.Finishing >= 11) SHOTACC += 2;
+                    if (FM.Finishing >= 14) SHOTACC += 2;
                     if (OVERALL >= 14) SHOTACC += 2;
 
-                    SHOTPOWER = 55 + FM.longShoots * 0.9 + FM.technique * 0.7 + FM.strength * 0.2;
-                    ZA = (FM.longShoots + FM.technique) / 2;
+                    SHOTPOWER = 55 + FM.LongShots * 0.9 + FM.Technique * 0.7 + FM.Strength * 0.2;
+                    ZA = (FM.LongShots + FM.Technique) / 2;
                     if (ZA >= 14) SHOTPOWER += 2;
                     if (ZA >= 15) SHOTPOWER += 2;
                     if (ZA >= 17) SHOTPOWER += 2;
                     if (OVERALL >= 14) SHOTPOWER += 2;
 
-                    SHOTTECH = 38 + FM.finishing * 0.725 + FM.longShoots * 0.725 + FM.technique * 0.775 + FM.creativity * 0.2;
-                    ZA = (FM.finishing + FM.longShoots + FM.technique) / 3;
+                    SHOTTECH = 38 + FM.Finishing * 0.725 + FM.LongShots * 0.725 + FM.Technique * 0.775 + FM.Creativity * 0.2;
+                    ZA = (FM.Finishing + FM.LongShots + FM.Technique) / 3;
                     if (ZA >= 13) SHOTTECH += 2;
                     if (OVERALL >= 13) SHOTTECH += 2;
 
-                    FKACCU = 38 + FM.freeKicks * 2.55 + FM.creativity * 0.1 + FM.workRate * 0.05;
-                    if (FM.freeKicks >= 14) FKACCU += 2;
+                    FKACCU = 38 + FM.FreeKickTaking * 2.55 + FM.Creativity * 0.1 + FM.Workrate * 0.05;
+                    if (FM.FreeKickTaking >= 14) FKACCU += 2;
                     if (OVERALL >= 14) FKACCU += 2;
 
-                    SWERVE = 40 + FM.crossing * 0.2 + FM.corners * 0.2 + FM.freeKicks * 2 + FM.technique * 0.2;
-                    ZA = (FM.crossing + FM.corners + FM.freeKicks) / 3;
+                    SWERVE = 40 + FM.Crossing * 0.2 + FM.Corners * 0.2 + FM.FreeKickTaking * 2 + FM.Technique * 0.2;
+                    ZA = (FM.Crossing + FM.Corners + FM.FreeKickTaking) / 3;
                     if (ZA >= 14) SWERVE += 2;
                     if (OVERALL >= 14) SWERVE += 2;
 
-                    HEADER = 49 + FM.heading * 1.6 + FM.finishing * 0.15 + FM.technique * 0.15;
-                    if (FM.heading >= 13) HEADER += 2;
-                    if (FM.heading >= 17) HEADER += 2;
+                    HEADER = 49 + FM.Heading * 1.6 + FM.Finishing * 0.15 + FM.Technique * 0.15;
+                    if (FM.Heading >= 13) HEADER += 2;
+                    if (FM.Heading >= 17) HEADER += 2;
                     if (OVERALL >= 14) HEADER += 2;
 
-                    JUMP = 57 + FM.jumping * 1.3 + FM.balance * 0.1 + FM.determination * 0.1;
-                    if (FM.jumping >= 14) JUMP += 2;
-                    if (FM.jumping >= 17) JUMP += 2;
-                    if (FM.jumping >= 19) JUMP += 2;
+                    JUMP = 57 + FM.Jumping * 1.3 + FM.Balance * 0.1 + FM.Determination * 0.1;
+                    if (FM.Jumping >= 14) JUMP += 2;
+                    if (FM.Jumping >= 17) JUMP += 2;
+                    if (FM.Jumping >= 19) JUMP += 2;
                     if (OVERALL >= 14) JUMP += 2;
 
-                    TECHNIQUE = 48 + FM.technique * 1.8 + FM.firstTouch * 0.05 + FM.flair * 0.15;
-                    if (FM.technique >= 15) TECHNIQUE += 2;
-                    if (FM.technique >= 16) TECHNIQUE += 2;
-                    if (FM.technique >= 17) TECHNIQUE += 2;
-                    if (FM.technique >= 18) TECHNIQUE += 2;
+                    TECHNIQUE = 48 + FM.Technique * 1.8 + FM.FirstTouch * 0.05 + FM.Flair * 0.15;
+                    if (FM.Technique >= 15) TECHNIQUE += 2;
+                    if (FM.Technique >= 16) TECHNIQUE += 2;
+                    if (FM.Technique >= 17) TECHNIQUE += 2;
+                    if (FM.Technique >= 18) TECHNIQUE += 2;
                     if (OVERALL >= 14) TECHNIQUE += 2;
 
-                    AGGRESSION = 36 + FM.aggression * 0.7 + FM.composure * 0.6 + FM.determination * 0.6 + FM.offTheBall * 0.2;
-                    ZA = (FM.aggression + FM.composure + FM.determination) / 3;
+                    AGGRESSION = 36 + FM.Aggression * 0.7 + FM.Composure * 0.6 + FM.Determination * 0.6 + FM.OffTheBall * 0.2;
+                    ZA = (FM.Aggression + FM.Composure + FM.Determination) / 3;
                     if (ZA >= 16) AGGRESSION += 2;
                     if (ZA >= 17) AGGRESSION += 2;
                     if (ZA >= 18) AGGRESSION += 2;
                     if (OVERALL >= 14) AGGRESSION += 2;
 
-                    MENTALITY = 39 + FM.determination * 0.675 + FM.workRate * 0.65 + FM.concentration * 0.65 + FM.teamwork * 0.45;
-                    ZA = (FM.determination + FM.workRate + FM.concentration) / 3;
+                    MENTALITY = 39 + FM.Determination * 0.675 + FM.Workrate * 0.65 + FM.Concentration * 0.65 + FM.Teamwork * 0.45;
+                    ZA = (FM.Determination + FM.Workrate + FM.Concentration) / 3;
                     if (ZA >= 14) MENTALITY += 2;
                     if (ZA >= 17) MENTALITY += 2;
                     if (ZA >= 18) MENTALITY += 2;
@@ -1065,82 +1065,82 @@ namespace TalbeRiaConverter {
 
                     GKSKILL = 50;
 
-                    TEAMWORK = 37 + FM.teamwork * 2.1 + FM.decisions * 0.35;
-                    if (FM.teamwork >= 16) TEAMWORK += 2;
-                    if (FM.teamwork >= 17) TEAMWORK += 2;
-                    if (FM.teamwork >= 18) TEAMWORK += 2;
-                    if (FM.teamwork >= 19) TEAMWORK += 2;
+                    TEAMWORK = 37 + FM.Teamwork * 2.1 + FM.Decisions * 0.35;
+                    if (FM.Teamwork >= 16) TEAMWORK += 2;
+                    if (FM.Teamwork >= 17) TEAMWORK += 2;
+                    if (FM.Teamwork >= 18) TEAMWORK += 2;
+                    if (FM.Teamwork >= 19) TEAMWORK += 2;
                     if (OVERALL >= 14) TEAMWORK += 2;
                 }
 
                 // CMF *******************************************************
                 if (positionCombo.Text == "CMF") {
-                    ZA = (FM.firstTouch + FM.finishing + FM.offTheBall) / 3;
-                    ATTACK = 56 + FM.firstTouch * 0.375 + FM.finishing * 0.375 + FM.offTheBall * 0.375;
+                    ZA = (FM.FirstTouch + FM.Finishing + FM.OffTheBall) / 3;
+                    ATTACK = 56 + FM.FirstTouch * 0.375 + FM.Finishing * 0.375 + FM.OffTheBall * 0.375;
                     if (ZA >= 13) ATTACK += 2;
                     if (ZA >= 15) ATTACK += 2;
                     if (ZA >= 17) ATTACK += 2;
                     if (OVERALL >= 14) ATTACK += 2;
 
-                    ZA = (FM.marking + FM.tackling + FM.anticipation + FM.positioning) / 4;
-                    DEFENCE = 38 + FM.marking * 0.55 + FM.tackling * 0.55 + FM.anticipation * 0.55 + FM.positioning * 0.55;
+                    ZA = (FM.Marking + FM.Tackling + FM.Anticipation + FM.Positioning) / 4;
+                    DEFENCE = 38 + FM.Marking * 0.55 + FM.Tackling * 0.55 + FM.Anticipation * 0.55 + FM.Positioning * 0.55;
                     if (ZA >= 14) DEFENCE += 2;
                     if (ZA >= 16) DEFENCE += 2;
                     if (ZA >= 18) DEFENCE += 2;
                     if (OVERALL >= 14) DEFENCE += 2;
 
-                    BODY = 57 + FM.balance * 0.7 + FM.strength * 0.6 + FM.determination * 0.1;
-                    ZA = (FM.balance + FM.strength) / 2;
+                    BODY = 57 + FM.Balance * 0.7 + FM.Strength * 0.6 + FM.Determination * 0.1;
+                    ZA = (FM.Balance + FM.Strength) / 2;
                     if (ZA >= 14) BODY += 2;
                     if (ZA >= 16) BODY += 2;
                     if (ZA >= 18) BODY += 2;
                     if (OVERALL >= 14) DEFENCE += 2;
 
-                    STAMINA = 54 + FM.stamina * 0.95 + FM.naturalFitness * 0.85 + FM.composure * 0.2;
-                    ZA = (FM.stamina + FM.naturalFitness) / 2;
+                    STAMINA = 54 + FM.Stamina * 0.95 + FM.NaturalFitness * 0.85 + FM.Composure * 0.2;
+                    ZA = (FM.Stamina + FM.NaturalFitness) / 2;
                     if (ZA >= 15) STAMINA += 2;
                     if (OVERALL >= 14) STAMINA += 2;
 
-                    TOPSPEED = 62 + FM.pace * 1.1;
-                    if (FM.pace >= 14) TOPSPEED += 2;
-                    if (FM.pace >= 17) TOPSPEED += 2;
+                    TOPSPEED = 62 + FM.Pace * 1.1;
+                    if (FM.Pace >= 14) TOPSPEED += 2;
+                    if (FM.Pace >= 17) TOPSPEED += 2;
                     if (OVERALL >= 14) TOPSPEED += 2;
 
-                    ACCELERATION = 55 + FM.acceleration * 1.5;
-                    if (FM.acceleration >= 14) ACCELERATION += 2;
-                    if (FM.acceleration >= 17) ACCELERATION += 2;
+                    ACCELERATION = 55 + FM.Acceleration * 1.5;
+                    if (FM.Acceleration >= 14) ACCELERATION += 2;
+                    if (FM.Acceleration >= 17) ACCELERATION += 2;
                     if (OVERALL >= 14) ACCELERATION += 2;
 
-                    RESPONSE = 52 + FM.anticipation * 0.8 + FM.decisions * 0.8 + FM.concentration * 0.05;
-                    ZA = (FM.anticipation + FM.decisions) / 2;
+                    RESPONSE = 52 + FM.Anticipation * 0.8 + FM.Decisions * 0.8 + FM.Concentration * 0.05;
+                    ZA = (FM.Anticipation + FM.Decisions) / 2;
                     if (ZA >= 14) RESPONSE += 2;
                     if (ZA >= 16) RESPONSE += 2;
                     if (OVERALL >= 14) RESPONSE += 2;
 
-                    AGILITY = 51 + FM.agility * 1.1 + FM.technique * 0.3 + FM.pace * 0.1 + FM.firstTouch * 0.15 + FM.flair * 0.1;
-                    if (FM.agility >= 14) AGILITY += 2;
-                    if (FM.agility >= 16) AGILITY += 2;
-                    if (FM.agility >= 18) AGILITY += 2;
+                    AGILITY = 51 + FM.Agility * 1.1 + FM.Technique * 0.3 + FM.Pace * 0.1 + FM.FirstTouch * 0.15 + FM.Flair * 0.1;
+                    if (FM.Agility >= 14) AGILITY += 2;
+                    if (FM.Agility >= 16) AGILITY += 2;
+                    if (FM.Agility >= 18) AGILITY += 2;
                     if (OVERALL >= 14) AGILITY += 2;
 
-                    DRIBLEACC = 55 + FM.dribbling * 1.65 + FM.technique * 0.1 + FM.firstTouch * 0.1 + FM.flair * 0.125;
-                    if (FM.dribbling >= 15) DRIBLEACC += 2;
+                    DRIBLEACC = 55 + FM.Dribbling * 1.65 + FM.Technique * 0.1 + FM.FirstTouch * 0.1 + FM.Flair * 0.125;
+                    if (FM.Dribbling >= 15) DRIBLEACC += 2;
                     if (OVERALL >= 13) DRIBLEACC += 2;
 
-                    DRIBLESPEED = 53 + FM.dribbling * 0.6 + FM.pace * 0.2 + FM.acceleration * 0.5 + FM.technique * 0.2 + FM.flair * 0.1;
-                    ZA = (FM.dribbling + FM.acceleration + FM.technique) / 3;
+                    DRIBLESPEED = 53 + FM.Dribbling * 0.6 + FM.Pace * 0.2 + FM.Acceleration * 0.5 + FM.Technique * 0.2 + FM.Flair * 0.1;
+                    ZA = (FM.Dribbling + FM.Acceleration + FM.Technique) / 3;
                     if (ZA > 15) DRIBLESPEED += 2;
                     if (OVERALL >= 14) DRIBLESPEED += 2;
 
-                    SHORTPASSACC = 52 + FM.passing * 1.25 + FM.technique * 0.1 + FM.creativity * 0.1 + FM.teamwork * 0.1 + FM.concentration * 0.1;
-                    if (FM.passing >= 16) SHORTPASSACC += 2;
-                    if (FM.passing >= 17) SHORTPASSACC += 2;
-                    if (FM.passing >= 18) SHORTPASSACC += 2;
-                    if (FM.passing >= 19) SHORTPASSACC += 2;
+                    SHORTPASSACC = 52 + FM.Passing * 1.25 + FM.Technique * 0.1 + FM.Creativity * 0.1 + FM.Teamwork * 0.1 + FM.Concentration * 0.1;
+                    if (FM.Passing >= 16) SHORTPASSACC += 2;
+                    if (FM.Passing >= 17) SHORTPASSACC += 2;
+                    if (FM.Passing >= 18) SHORTPASSACC += 2;
+                    if (FM.Passing >= 19) SHORTPASSACC += 2;
                     if (OVERALL >= 14) SHORTPASSACC += 2;
 
-                    SHORTPASSSPD = 52 + FM.passing * 0.89 + FM.technique * 0.85 + FM.teamwork * 0.2 + FM.acceleration * 0.1;
-                    ZA = (FM.passing + FM.technique) / 2;
+                    SHORTPASSSPD = 52 + FM.Passing * 0.89 + FM.Technique * 0.85 + FM.Teamwork * 0.2 + FM.Acceleration * 0.1;
+                    ZA = (FM.Passing + FM.Technique) / 2;
                     if (ZA >= 15) SHORTPASSSPD += 2;
                     if (ZA >= 17) SHORTPASSSPD += 2;
                     if (ZA >= 18) SHORTPASSSPD += 1;
@@ -1149,66 +1149,66 @@ namespace TalbeRiaConverter {
                     if (OVERALL >= 14) SHORTPASSSPD += 1;
                     if (OVERALL >= 15) SHORTPASSSPD += 1;
 
-                    LONGPASSACC = 49 + FM.crossing * 1 + FM.passing * 0.9 + FM.technique * 0.1;
-                    ZA = (FM.passing + FM.technique) / 2;
+                    LONGPASSACC = 49 + FM.Crossing * 1 + FM.Passing * 0.9 + FM.Technique * 0.1;
+                    ZA = (FM.Passing + FM.Technique) / 2;
                     if (ZA >= 15) LONGPASSACC += 2;
                     if (ZA >= 17) LONGPASSACC += 2;
                     if (ZA >= 19) LONGPASSACC += 2;
                     if (OVERALL >= 14) LONGPASSACC += 2;
 
-                    LONGPASSSPEED = 54 + FM.crossing * 0.9 + FM.passing * 0.85 + FM.technique * 0.1;
-                    ZA = (FM.crossing + FM.passing) / 2;
+                    LONGPASSSPEED = 54 + FM.Crossing * 0.9 + FM.Passing * 0.85 + FM.Technique * 0.1;
+                    ZA = (FM.Crossing + FM.Passing) / 2;
                     if (ZA >= 16) LONGPASSSPEED += 2;
                     if (ZA >= 18) LONGPASSSPEED += 2;
                     if (OVERALL >= 13) LONGPASSSPEED += 2;
 
-                    SHOTACC = 49 + FM.finishing * 1.4 + FM.creativity * 0.15 + FM.longShoots * 0.15 + FM.technique * 0.15;
-                    if (FM.finishing >= 12) SHOTACC += 2;
+                    SHOTACC = 49 + FM.Finishing * 1.4 + FM.Creativity * 0.15 + FM.LongShots * 0.15 + FM.Technique * 0.15;
+                    if (FM.Finishing >= 12) SHOTACC += 2;
                     if (OVERALL >= 14) SHOTACC += 2;
 
-                    SHOTPOWER = 59 + FM.longShoots * 0.85 + FM.technique * 0.6 + FM.strength * 0.1;
-                    ZA = (FM.longShoots + FM.technique) / 2;
+                    SHOTPOWER = 59 + FM.LongShots * 0.85 + FM.Technique * 0.6 + FM.Strength * 0.1;
+                    ZA = (FM.LongShots + FM.Technique) / 2;
                     if (ZA >= 14) SHOTPOWER += 2;
                     if (ZA >= 16) SHOTPOWER += 2;
                     if (ZA >= 18) SHOTPOWER += 2;
                     if (OVERALL >= 14) SHOTPOWER += 2;
 
-                    SHOTTECH = 49 + FM.finishing * 0.5 + FM.longShoots * 0.5 + FM.technique * 0.55 + FM.creativity * 0.1;
-                    ZA = (FM.finishing + FM.longShoots + FM.technique) / 3;
+                    SHOTTECH = 49 + FM.Finishing * 0.5 + FM.LongShots * 0.5 + FM.Technique * 0.55 + FM.Creativity * 0.1;
+                    ZA = (FM.Finishing + FM.LongShots + FM.Technique) / 3;
                     if (ZA >= 13) SHOTTECH += 2;
                     if (ZA >= 15) SHOTTECH += 2;
                     if (ZA >= 17) SHOTTECH += 2;
                     if (ZA >= 19) SHOTTECH += 2;
                     if (OVERALL >= 13) SHOTTECH += 2;
 
-                    FKACCU = 40 + FM.freeKicks * 2.4 + FM.creativity * 0.1 + FM.workRate * 0.05;
-                    if (FM.freeKicks >= 13) FKACCU += 2;
+                    FKACCU = 40 + FM.FreeKickTaking * 2.4 + FM.Creativity * 0.1 + FM.Workrate * 0.05;
+                    if (FM.FreeKickTaking >= 13) FKACCU += 2;
                     if (OVERALL >= 14) FKACCU += 2;
 
-                    SWERVE = 42 + FM.crossing * 0.1 + FM.corners * 0.1 + FM.freeKicks * 2 + FM.technique * 0.1;
-                    ZA = (FM.crossing + FM.corners + FM.freeKicks) / 3;
+                    SWERVE = 42 + FM.Crossing * 0.1 + FM.Corners * 0.1 + FM.FreeKickTaking * 2 + FM.Technique * 0.1;
+                    ZA = (FM.Crossing + FM.Corners + FM.FreeKickTaking) / 3;
                     if (ZA >= 13) SWERVE += 2;
                     if (ZA >= 17) SWERVE += 2;
                     if (OVERALL >= 14) SWERVE += 2;
 
-                    HEADER = 49 + FM.heading * 1.7 + FM.finishing * 0.15 + FM.technique * 0.15;
-                    if (FM.heading >= 13) HEADER += 2;
-                    if (FM.heading >= 15) HEADER += 2;
+                    HEADER = 49 + FM.Heading * 1.7 + FM.Finishing * 0.15 + FM.Technique * 0.15;
+                    if (FM.Heading >= 13) HEADER += 2;
+                    if (FM.Heading >= 15) HEADER += 2;
                     if (OVERALL >= 14) HEADER += 2;
 
-                    JUMP = 55 + FM.jumping * 1.6 + FM.balance * 0.1 + FM.determination * 0.1;
-                    if (FM.jumping >= 13) JUMP += 2;
-                    if (FM.jumping >= 15) JUMP += 2;
+                    JUMP = 55 + FM.Jumping * 1.6 + FM.Balance * 0.1 + FM.Determination * 0.1;
+                    if (FM.Jumping >= 13) JUMP += 2;
+                    if (FM.Jumping >= 15) JUMP += 2;
                     if (OVERALL >= 14) JUMP += 2;
 
-                    TECHNIQUE = 51 + FM.technique * 1.725 + FM.firstTouch * 0.05 + FM.flair * 0.15;
-                    if (FM.technique >= 14) TECHNIQUE += 2;
-                    if (FM.technique >= 16) TECHNIQUE += 2;
-                    if (FM.technique >= 18) TECHNIQUE += 2;
+                    TECHNIQUE = 51 + FM.Technique * 1.725 + FM.FirstTouch * 0.05 + FM.Flair * 0.15;
+                    if (FM.Technique >= 14) TECHNIQUE += 2;
+                    if (FM.Technique >= 16) TECHNIQUE += 2;
+                    if (FM.Technique >= 18) TECHNIQUE += 2;
                     if (OVERALL >= 14) TECHNIQUE += 2;
 
-                    AGGRESSION = 40 + FM.aggression * 0.7 + FM.composure * 0.6 + FM.determination * 0.6 + FM.offTheBall * 0.2;
-                    ZA = (FM.aggression + FM.composure + FM.determination) / 3;
+                    AGGRESSION = 40 + FM.Aggression * 0.7 + FM.Composure * 0.6 + FM.Determination * 0.6 + FM.OffTheBall * 0.2;
+                    ZA = (FM.Aggression + FM.Composure + FM.Determination) / 3;
                     if (ZA >= 15) AGGRESSION += 2;
                     if (ZA >= 16) AGGRESSION += 2;
                     if (ZA >= 17) AGGRESSION += 2;
@@ -1216,8 +1216,8 @@ namespace TalbeRiaConverter {
                     if (ZA >= 19) AGGRESSION += 2;
                     if (OVERALL >= 14) AGGRESSION += 2;
 
-                    MENTALITY = 43 + FM.determination * 0.6 + FM.workRate * 0.55 + FM.concentration * 0.55 + FM.teamwork * 0.35;
-                    ZA = (FM.determination + FM.workRate + FM.concentration) / 3;
+                    MENTALITY = 43 + FM.Determination * 0.6 + FM.Workrate * 0.55 + FM.Concentration * 0.55 + FM.Teamwork * 0.35;
+                    ZA = (FM.Determination + FM.Workrate + FM.Concentration) / 3;
                     if (ZA >= 14) MENTALITY += 2;
                     if (ZA >= 16) MENTALITY += 2;
                     if (ZA >= 17) MENTALITY += 2;
@@ -1226,150 +1226,150 @@ namespace TalbeRiaConverter {
 
                     GKSKILL = 50;
 
-                    TEAMWORK = 34 + FM.teamwork * 2.4 + FM.decisions * 0.2;
-                    if (FM.teamwork >= 16) TEAMWORK += 2;
-                    if (FM.teamwork >= 17) TEAMWORK += 2;
-                    if (FM.teamwork >= 18) TEAMWORK += 2;
-                    if (FM.teamwork >= 19) TEAMWORK += 2;
+                    TEAMWORK = 34 + FM.Teamwork * 2.4 + FM.Decisions * 0.2;
+                    if (FM.Teamwork >= 16) TEAMWORK += 2;
+                    if (FM.Teamwork >= 17) TEAMWORK += 2;
+                    if (FM.Teamwork >= 18) TEAMWORK += 2;
+                    if (FM.Teamwork >= 19) TEAMWORK += 2;
                     if (OVERALL >= 14) TEAMWORK += 2;
                 }
 
                 // SMF / WF *******************************************************
                 if (positionCombo.Text == "SMF" || positionCombo.Text == "WF") {
-                    ZA = (FM.firstTouch + FM.finishing + FM.offTheBall) / 3;
-                    ATTACK = 55 + FM.firstTouch * 0.5 + FM.finishing * 0.55 + FM.offTheBall * 0.5;
+                    ZA = (FM.FirstTouch + FM.Finishing + FM.OffTheBall) / 3;
+                    ATTACK = 55 + FM.FirstTouch * 0.5 + FM.Finishing * 0.55 + FM.OffTheBall * 0.5;
                     if (ZA >= 13) ATTACK += 2;
                     if (OVERALL >= 13) ATTACK += 2;
 
-                    ZA = (FM.marking + FM.tackling + FM.anticipation + FM.positioning) / 4;
-                    DEFENCE = 36 + FM.marking * 0.45 + FM.tackling * 0.45 + FM.anticipation * 0.45 + FM.positioning * 0.45;
+                    ZA = (FM.Marking + FM.Tackling + FM.Anticipation + FM.Positioning) / 4;
+                    DEFENCE = 36 + FM.Marking * 0.45 + FM.Tackling * 0.45 + FM.Anticipation * 0.45 + FM.Positioning * 0.45;
                     if (ZA >= 13) DEFENCE += 2;
                     if (ZA >= 15) DEFENCE += 2;
                     if (ZA >= 17) DEFENCE += 2;
                     if (OVERALL >= 13) DEFENCE += 2;
 
-                    BODY = 51 + FM.balance * 0.9 + FM.strength * 0.8 + FM.determination * 0.1;
-                    ZA = (FM.balance + FM.strength) / 2;
+                    BODY = 51 + FM.Balance * 0.9 + FM.Strength * 0.8 + FM.Determination * 0.1;
+                    ZA = (FM.Balance + FM.Strength) / 2;
                     if (ZA >= 14) BODY += 2;
                     if (OVERALL >= 13) DEFENCE += 2;
 
-                    STAMINA = 60 + FM.stamina * 0.7 + FM.naturalFitness * 0.6 + FM.composure * 0.2;
-                    ZA = (FM.stamina + FM.naturalFitness) / 2;
+                    STAMINA = 60 + FM.Stamina * 0.7 + FM.NaturalFitness * 0.6 + FM.Composure * 0.2;
+                    ZA = (FM.Stamina + FM.NaturalFitness) / 2;
                     if (ZA >= 15) STAMINA += 2;
                     if (OVERALL >= 13) STAMINA += 2;
 
-                    TOPSPEED = 61 + FM.pace * 1.325;
-                    if (FM.pace >= 15) TOPSPEED += 2;
-                    if (FM.pace >= 17) TOPSPEED += 2;
-                    if (FM.pace >= 19) TOPSPEED += 2;
+                    TOPSPEED = 61 + FM.Pace * 1.325;
+                    if (FM.Pace >= 15) TOPSPEED += 2;
+                    if (FM.Pace >= 17) TOPSPEED += 2;
+                    if (FM.Pace >= 19) TOPSPEED += 2;
                     if (OVERALL >= 13) TOPSPEED += 2;
 
-                    ACCELERATION = 54 + FM.acceleration * 1.725;
-                    if (FM.acceleration >= 15) ACCELERATION += 2;
-                    if (FM.acceleration >= 17) ACCELERATION += 2;
+                    ACCELERATION = 54 + FM.Acceleration * 1.725;
+                    if (FM.Acceleration >= 15) ACCELERATION += 2;
+                    if (FM.Acceleration >= 17) ACCELERATION += 2;
                     if (OVERALL >= 13) ACCELERATION += 2;
 
-                    RESPONSE = 50 + FM.anticipation * 0.85 + FM.decisions * 0.85 + FM.concentration * 0.05;
-                    ZA = (FM.anticipation + FM.decisions) / 2;
+                    RESPONSE = 50 + FM.Anticipation * 0.85 + FM.Decisions * 0.85 + FM.Concentration * 0.05;
+                    ZA = (FM.Anticipation + FM.Decisions) / 2;
                     if (ZA >= 14) RESPONSE += 2;
                     if (ZA >= 16) RESPONSE += 2;
                     if (OVERALL >= 13) RESPONSE += 2;
 
-                    AGILITY = 57 + FM.agility * 0.9 + FM.technique * 0.35 + FM.pace * 0.1 + FM.firstTouch * 0.15 + FM.flair * 0.1;
-                    if (FM.agility >= 15) AGILITY += 2;
-                    if (FM.agility >= 17) AGILITY += 2;
+                    AGILITY = 57 + FM.Agility * 0.9 + FM.Technique * 0.35 + FM.Pace * 0.1 + FM.FirstTouch * 0.15 + FM.Flair * 0.1;
+                    if (FM.Agility >= 15) AGILITY += 2;
+                    if (FM.Agility >= 17) AGILITY += 2;
                     if (OVERALL >= 13) AGILITY += 2;
 
-                    DRIBLEACC = 53 + FM.dribbling * 1.45 + FM.technique * 0.15 + FM.firstTouch * 0.15 + FM.flair * 0.15;
-                    if (FM.dribbling >= 15) DRIBLEACC += 2;
-                    if (FM.dribbling >= 17) DRIBLEACC += 1.5;
-                    if (FM.dribbling >= 18) DRIBLEACC += 1;
+                    DRIBLEACC = 53 + FM.Dribbling * 1.45 + FM.Technique * 0.15 + FM.FirstTouch * 0.15 + FM.Flair * 0.15;
+                    if (FM.Dribbling >= 15) DRIBLEACC += 2;
+                    if (FM.Dribbling >= 17) DRIBLEACC += 1.5;
+                    if (FM.Dribbling >= 18) DRIBLEACC += 1;
                     if (OVERALL >= 13) DRIBLEACC += 2;
 
-                    DRIBLESPEED = 52 + FM.dribbling * 0.8 + FM.pace * 0.2 + FM.acceleration * 0.8 + FM.technique * 0.2 + FM.flair * 0.1;
-                    ZA = (FM.dribbling + FM.acceleration + FM.technique) / 3;
+                    DRIBLESPEED = 52 + FM.Dribbling * 0.8 + FM.Pace * 0.2 + FM.Acceleration * 0.8 + FM.Technique * 0.2 + FM.Flair * 0.1;
+                    ZA = (FM.Dribbling + FM.Acceleration + FM.Technique) / 3;
                     if (ZA > 17) DRIBLESPEED += 2;
                     if (ZA > 18) DRIBLESPEED += 2;
                     if (OVERALL >= 13) DRIBLESPEED += 2;
 
-                    SHORTPASSACC = 46 + FM.passing * 1.6 + FM.technique * 0.1 + FM.creativity * 0.1 + FM.teamwork * 0.1 + FM.concentration * 0.1;
-                    if (FM.passing >= 15) SHORTPASSACC += 2;
-                    if (FM.passing >= 17) SHORTPASSACC += 2;
-                    if (FM.passing >= 18) SHORTPASSACC += 2;
+                    SHORTPASSACC = 46 + FM.Passing * 1.6 + FM.Technique * 0.1 + FM.Creativity * 0.1 + FM.Teamwork * 0.1 + FM.Concentration * 0.1;
+                    if (FM.Passing >= 15) SHORTPASSACC += 2;
+                    if (FM.Passing >= 17) SHORTPASSACC += 2;
+                    if (FM.Passing >= 18) SHORTPASSACC += 2;
                     if (OVERALL >= 13) SHORTPASSACC += 2;
 
-                    SHORTPASSSPD = 44 + FM.passing * 0.85 + FM.technique * 0.85 + FM.teamwork * 0.1 + FM.acceleration * 0.1;
-                    ZA = (FM.passing + FM.technique) / 2;
+                    SHORTPASSSPD = 44 + FM.Passing * 0.85 + FM.Technique * 0.85 + FM.Teamwork * 0.1 + FM.Acceleration * 0.1;
+                    ZA = (FM.Passing + FM.Technique) / 2;
                     if (ZA >= 15) SHORTPASSSPD += 2;
                     if (ZA >= 16) SHORTPASSSPD += 2;
                     if (ZA >= 17) SHORTPASSSPD += 2;
                     if (ZA >= 18) SHORTPASSSPD += 2;
                     if (OVERALL >= 13) SHORTPASSSPD += 2;
 
-                    LONGPASSACC = 50.5 + FM.crossing * 0.95 + FM.passing * 0.85 + FM.technique * 0.1;
-                    ZA = (FM.passing + FM.technique) / 2;
+                    LONGPASSACC = 50.5 + FM.Crossing * 0.95 + FM.Passing * 0.85 + FM.Technique * 0.1;
+                    ZA = (FM.Passing + FM.Technique) / 2;
                     if (ZA >= 15) LONGPASSACC += 2;
                     if (ZA >= 17) LONGPASSACC += 2;
                     if (ZA >= 18) LONGPASSACC += 2;
                     if (ZA >= 19) LONGPASSACC += 2;
                     if (OVERALL >= 13) LONGPASSACC += 2;
 
-                    LONGPASSSPEED = 51 + FM.crossing * 0.95 + FM.passing * 0.9 + FM.technique * 0.1;
-                    ZA = (FM.crossing + FM.passing) / 2;
+                    LONGPASSSPEED = 51 + FM.Crossing * 0.95 + FM.Passing * 0.9 + FM.Technique * 0.1;
+                    ZA = (FM.Crossing + FM.Passing) / 2;
                     if (ZA >= 15) LONGPASSSPEED += 2;
                     if (ZA >= 17) LONGPASSSPEED += 2;
                     if (ZA >= 18) LONGPASSSPEED += 1;
                     if (ZA >= 19) LONGPASSSPEED += 1;
                     if (OVERALL >= 13) LONGPASSSPEED += 2;
 
-                    SHOTACC = 49 + FM.finishing * 1.5 + FM.creativity * 0.15 + FM.longShoots * 0.15 + FM.technique * 0.15;
-                    if (FM.finishing >= 12) SHOTACC += 2;
+                    SHOTACC = 49 + FM.Finishing * 1.5 + FM.Creativity * 0.15 + FM.LongShots * 0.15 + FM.Technique * 0.15;
+                    if (FM.Finishing >= 12) SHOTACC += 2;
                     if (OVERALL >= 13) SHOTACC += 2;
 
-                    SHOTPOWER = 59 + FM.longShoots * 0.8 + FM.technique * 0.6 + FM.strength * 0.1;
-                    ZA = (FM.longShoots + FM.technique) / 2;
+                    SHOTPOWER = 59 + FM.LongShots * 0.8 + FM.Technique * 0.6 + FM.Strength * 0.1;
+                    ZA = (FM.LongShots + FM.Technique) / 2;
                     if (ZA >= 15) SHOTPOWER += 2;
                     if (ZA >= 17) SHOTPOWER += 2;
                     if (ZA >= 19) SHOTPOWER += 2;
                     if (OVERALL >= 13) SHOTPOWER += 2;
 
-                    SHOTTECH = 45 + FM.finishing * 0.6 + FM.longShoots * 0.6 + FM.technique * 0.65 + FM.creativity * 0.2;
-                    ZA = (FM.finishing + FM.longShoots + FM.technique) / 3;
+                    SHOTTECH = 45 + FM.Finishing * 0.6 + FM.LongShots * 0.6 + FM.Technique * 0.65 + FM.Creativity * 0.2;
+                    ZA = (FM.Finishing + FM.LongShots + FM.Technique) / 3;
                     if (ZA >= 13) SHOTTECH += 2;
                     if (OVERALL >= 13) SHOTTECH += 2;
 
-                    FKACCU = 41 + FM.freeKicks * 2.4 + FM.creativity * 0.1 + FM.workRate * 0.05;
-                    if (FM.freeKicks >= 13) FKACCU += 2;
-                    if (FM.freeKicks >= 17) FKACCU += 2;
+                    FKACCU = 41 + FM.FreeKickTaking * 2.4 + FM.Creativity * 0.1 + FM.Workrate * 0.05;
+                    if (FM.FreeKickTaking >= 13) FKACCU += 2;
+                    if (FM.FreeKickTaking >= 17) FKACCU += 2;
                     if (OVERALL >= 13) FKACCU += 2;
 
-                    SWERVE = 46 + FM.crossing * 0.1 + FM.corners * 0.1 + FM.freeKicks * 2 + FM.technique * 0.1;
-                    ZA = (FM.crossing + FM.corners + FM.freeKicks) / 3;
+                    SWERVE = 46 + FM.Crossing * 0.1 + FM.Corners * 0.1 + FM.FreeKickTaking * 2 + FM.Technique * 0.1;
+                    ZA = (FM.Crossing + FM.Corners + FM.FreeKickTaking) / 3;
                     if (ZA >= 15) SWERVE += 2;
                     if (OVERALL >= 13) SWERVE += 2;
 
-                    HEADER = 49 + FM.heading * 1.7 + FM.finishing * 0.15 + FM.technique * 0.15;
-                    if (FM.heading >= 13) HEADER += 2;
+                    HEADER = 49 + FM.Heading * 1.7 + FM.Finishing * 0.15 + FM.Technique * 0.15;
+                    if (FM.Heading >= 13) HEADER += 2;
                     if (OVERALL >= 13) HEADER += 2;
 
-                    JUMP = 55 + FM.jumping * 1.5 + FM.balance * 0.1 + FM.determination * 0.1;
-                    if (FM.jumping >= 13) JUMP += 2;
+                    JUMP = 55 + FM.Jumping * 1.5 + FM.Balance * 0.1 + FM.Determination * 0.1;
+                    if (FM.Jumping >= 13) JUMP += 2;
                     if (OVERALL >= 13) JUMP += 2;
 
-                    TECHNIQUE = 49 + FM.technique * 1.825 + FM.firstTouch * 0.1 + FM.flair * 0.15;
-                    if (FM.technique >= 15) TECHNIQUE += 2;
+                    TECHNIQUE = 49 + FM.Technique * 1.825 + FM.FirstTouch * 0.1 + FM.Flair * 0.15;
+                    if (FM.Technique >= 15) TECHNIQUE += 2;
                     if (OVERALL >= 13) TECHNIQUE += 2;
 
-                    AGGRESSION = 51 + FM.aggression * 0.6 + FM.composure * 0.5 + FM.determination * 0.5 + FM.offTheBall * 0.1;
-                    ZA = (FM.aggression + FM.composure + FM.determination) / 3;
+                    AGGRESSION = 51 + FM.Aggression * 0.6 + FM.Composure * 0.5 + FM.Determination * 0.5 + FM.OffTheBall * 0.1;
+                    ZA = (FM.Aggression + FM.Composure + FM.Determination) / 3;
                     if (ZA >= 15) AGGRESSION += 2;
                     if (ZA >= 16) AGGRESSION += 2;
                     if (ZA >= 17) AGGRESSION += 2;
                     if (ZA >= 18) AGGRESSION += 2;
                     if (OVERALL >= 13) AGGRESSION += 2;
 
-                    MENTALITY = 42 + FM.determination * 0.6 + FM.workRate * 0.55 + FM.concentration * 0.55 + FM.teamwork * 0.35;
-                    ZA = (FM.determination + FM.workRate + FM.concentration) / 3;
+                    MENTALITY = 42 + FM.Determination * 0.6 + FM.Workrate * 0.55 + FM.Concentration * 0.55 + FM.Teamwork * 0.35;
+                    ZA = (FM.Determination + FM.Workrate + FM.Concentration) / 3;
                     if (ZA >= 13) MENTALITY += 2;
                     if (ZA >= 15) MENTALITY += 2;
                     if (ZA >= 16) MENTALITY += 2;
@@ -1379,157 +1379,157 @@ namespace TalbeRiaConverter {
 
                     GKSKILL = 50;
 
-                    TEAMWORK = 38 + FM.teamwork * 2.2 + FM.decisions * 0.2;
-                    if (FM.teamwork >= 14) TEAMWORK += 2;
-                    if (FM.teamwork >= 16) TEAMWORK += 2;
-                    if (FM.teamwork >= 17) TEAMWORK += 2;
-                    if (FM.teamwork >= 18) TEAMWORK += 2;
+                    TEAMWORK = 38 + FM.Teamwork * 2.2 + FM.Decisions * 0.2;
+                    if (FM.Teamwork >= 14) TEAMWORK += 2;
+                    if (FM.Teamwork >= 16) TEAMWORK += 2;
+                    if (FM.Teamwork >= 17) TEAMWORK += 2;
+                    if (FM.Teamwork >= 18) TEAMWORK += 2;
                     if (OVERALL >= 13) TEAMWORK += 2;
                 }
 
                 // AMF *******************************************************
                 if (positionCombo.Text == "AMF") {
-                    ZA = (FM.firstTouch + FM.finishing + FM.offTheBall) / 3;
-                    ATTACK = 53 + FM.firstTouch * 0.61 + FM.finishing * 0.63 + FM.offTheBall * 0.61;
+                    ZA = (FM.FirstTouch + FM.Finishing + FM.OffTheBall) / 3;
+                    ATTACK = 53 + FM.FirstTouch * 0.61 + FM.Finishing * 0.63 + FM.OffTheBall * 0.61;
                     if (ZA >= 15) ATTACK += 2;
                     if (ZA >= 18) ATTACK += 2;
                     if (OVERALL >= 13) ATTACK += 2;
 
-                    ZA = (FM.marking + FM.tackling + FM.anticipation + FM.positioning) / 4;
-                    DEFENCE = 33 + FM.marking * 0.55 + FM.tackling * 0.55 + FM.anticipation * 0.55 + FM.positioning * 0.55;
+                    ZA = (FM.Marking + FM.Tackling + FM.Anticipation + FM.Positioning) / 4;
+                    DEFENCE = 33 + FM.Marking * 0.55 + FM.Tackling * 0.55 + FM.Anticipation * 0.55 + FM.Positioning * 0.55;
                     if (ZA >= 13) DEFENCE += 2;
                     if (OVERALL >= 13) DEFENCE += 2;
 
-                    BODY = 53 + FM.balance * 0.85 + FM.strength * 0.75 + FM.determination * 0.1;
-                    ZA = (FM.balance + FM.strength) / 2;
+                    BODY = 53 + FM.Balance * 0.85 + FM.Strength * 0.75 + FM.Determination * 0.1;
+                    ZA = (FM.Balance + FM.Strength) / 2;
                     if (ZA >= 13) BODY += 2;
                     if (ZA >= 15) BODY += 2;
                     if (ZA >= 17) BODY += 2;
                     if (ZA >= 18) BODY += 2;
                     if (OVERALL >= 13) DEFENCE += 2;
 
-                    STAMINA = 61 + FM.stamina * 0.7 + FM.naturalFitness * 0.6 + FM.composure * 0.2;
-                    ZA = (FM.stamina + FM.naturalFitness) / 2;
+                    STAMINA = 61 + FM.Stamina * 0.7 + FM.NaturalFitness * 0.6 + FM.Composure * 0.2;
+                    ZA = (FM.Stamina + FM.NaturalFitness) / 2;
                     if (ZA >= 14) STAMINA += 2;
                     if (ZA >= 18) STAMINA += 2;
                     if (OVERALL >= 13) STAMINA += 2;
 
-                    TOPSPEED = 57 + FM.pace * 1.525;
-                    if (FM.pace >= 15) TOPSPEED += 2;
-                    if (FM.pace >= 16) TOPSPEED += 2;
-                    if (FM.pace >= 17) TOPSPEED += 2;
-                    if (FM.pace >= 18) TOPSPEED += 2;
+                    TOPSPEED = 57 + FM.Pace * 1.525;
+                    if (FM.Pace >= 15) TOPSPEED += 2;
+                    if (FM.Pace >= 16) TOPSPEED += 2;
+                    if (FM.Pace >= 17) TOPSPEED += 2;
+                    if (FM.Pace >= 18) TOPSPEED += 2;
                     if (OVERALL >= 13) TOPSPEED += 2;
 
-                    ACCELERATION = 51 + FM.acceleration * 1.925;
-                    if (FM.acceleration >= 15) ACCELERATION += 2;
-                    if (FM.acceleration >= 17) ACCELERATION += 2;
-                    if (FM.acceleration >= 18) ACCELERATION += 2;
+                    ACCELERATION = 51 + FM.Acceleration * 1.925;
+                    if (FM.Acceleration >= 15) ACCELERATION += 2;
+                    if (FM.Acceleration >= 17) ACCELERATION += 2;
+                    if (FM.Acceleration >= 18) ACCELERATION += 2;
                     if (OVERALL >= 13) ACCELERATION += 2;
 
-                    RESPONSE = 52 + FM.anticipation * 0.85 + FM.decisions * 0.85 + FM.concentration * 0.05;
-                    ZA = (FM.anticipation + FM.decisions) / 2;
+                    RESPONSE = 52 + FM.Anticipation * 0.85 + FM.Decisions * 0.85 + FM.Concentration * 0.05;
+                    ZA = (FM.Anticipation + FM.Decisions) / 2;
                     if (ZA >= 14) RESPONSE += 2;
                     if (ZA >= 16) RESPONSE += 2;
                     if (ZA >= 18) RESPONSE += 2;
                     if (ZA >= 19) RESPONSE += 2;
                     if (OVERALL >= 13) RESPONSE += 2;
 
-                    AGILITY = 50 + FM.agility * 1.35 + FM.technique * 0.35 + FM.pace * 0.1 + FM.firstTouch * 0.15 + FM.flair * 0.1;
-                    if (FM.agility >= 15) AGILITY += 2;
-                    if (FM.agility >= 17) AGILITY += 2;
-                    if (FM.agility >= 18) AGILITY += 2;
+                    AGILITY = 50 + FM.Agility * 1.35 + FM.Technique * 0.35 + FM.Pace * 0.1 + FM.FirstTouch * 0.15 + FM.Flair * 0.1;
+                    if (FM.Agility >= 15) AGILITY += 2;
+                    if (FM.Agility >= 17) AGILITY += 2;
+                    if (FM.Agility >= 18) AGILITY += 2;
                     if (OVERALL >= 13) AGILITY += 2;
 
-                    DRIBLEACC = 55 + FM.dribbling * 1.65 + FM.technique * 0.1 + FM.firstTouch * 0.1 + FM.flair * 0.125;
-                    if (FM.dribbling >= 15) DRIBLEACC += 2;
+                    DRIBLEACC = 55 + FM.Dribbling * 1.65 + FM.Technique * 0.1 + FM.FirstTouch * 0.1 + FM.Flair * 0.125;
+                    if (FM.Dribbling >= 15) DRIBLEACC += 2;
                     if (OVERALL >= 13) DRIBLEACC += 2;
 
-                    DRIBLESPEED = 49 + FM.dribbling * 0.85 + FM.pace * 0.25 + FM.acceleration * 0.6 + FM.technique * 0.4 + FM.flair * 0.1;
-                    ZA = (FM.dribbling + FM.acceleration + FM.technique) / 3;
+                    DRIBLESPEED = 49 + FM.Dribbling * 0.85 + FM.Pace * 0.25 + FM.Acceleration * 0.6 + FM.Technique * 0.4 + FM.Flair * 0.1;
+                    ZA = (FM.Dribbling + FM.Acceleration + FM.Technique) / 3;
                     if (ZA > 15) DRIBLESPEED += 2;
                     if (ZA > 17) DRIBLESPEED += 2;
                     if (ZA > 19) DRIBLESPEED += 2;
                     if (OVERALL >= 13) DRIBLESPEED += 2;
 
-                    SHORTPASSACC = 52 + FM.passing * 1.65 + FM.technique * 0.1 + FM.creativity * 0.1 + FM.teamwork * 0.1 + FM.concentration * 0.1;
-                    if (FM.passing >= 15) SHORTPASSACC += 2;
-                    if (FM.passing >= 19) SHORTPASSACC += 2;
+                    SHORTPASSACC = 52 + FM.Passing * 1.65 + FM.Technique * 0.1 + FM.Creativity * 0.1 + FM.Teamwork * 0.1 + FM.Concentration * 0.1;
+                    if (FM.Passing >= 15) SHORTPASSACC += 2;
+                    if (FM.Passing >= 19) SHORTPASSACC += 2;
                     if (OVERALL >= 13) SHORTPASSACC += 2;
 
-                    SHORTPASSSPD = 47 + FM.passing * 0.9 + FM.technique * 0.9 + FM.teamwork * 0.1 + FM.acceleration * 0.1;
-                    ZA = (FM.passing + FM.technique) / 2;
+                    SHORTPASSSPD = 47 + FM.Passing * 0.9 + FM.Technique * 0.9 + FM.Teamwork * 0.1 + FM.Acceleration * 0.1;
+                    ZA = (FM.Passing + FM.Technique) / 2;
                     if (ZA >= 15) SHORTPASSSPD += 2;
                     if (ZA >= 17) SHORTPASSSPD += 2;
                     if (ZA >= 18) SHORTPASSSPD += 2;
                     if (ZA >= 19) SHORTPASSSPD += 2;
                     if (OVERALL >= 13) SHORTPASSSPD += 2;
 
-                    LONGPASSACC = 52 + FM.crossing * 1 + FM.passing * 0.9 + FM.technique * 0.1;
-                    ZA = (FM.passing + FM.technique) / 2;
+                    LONGPASSACC = 52 + FM.Crossing * 1 + FM.Passing * 0.9 + FM.Technique * 0.1;
+                    ZA = (FM.Passing + FM.Technique) / 2;
                     if (ZA >= 15) LONGPASSACC += 2;
                     if (ZA >= 18) LONGPASSACC += 2;
                     if (OVERALL >= 13) LONGPASSACC += 2;
 
-                    LONGPASSSPEED = 53 + FM.crossing * 0.9 + FM.passing * 0.85 + FM.technique * 0.1;
-                    ZA = (FM.crossing + FM.passing) / 2;
+                    LONGPASSSPEED = 53 + FM.Crossing * 0.9 + FM.Passing * 0.85 + FM.Technique * 0.1;
+                    ZA = (FM.Crossing + FM.Passing) / 2;
                     if (ZA >= 16) LONGPASSSPEED += 2;
                     if (ZA >= 18) LONGPASSSPEED += 2;
                     if (OVERALL >= 13) LONGPASSSPEED += 2;
 
-                    SHOTACC = 50 + FM.finishing * 1.7 + FM.creativity * 0.1 + FM.longShoots * 0.1 + FM.technique * 0.1;
-                    if (FM.finishing >= 13) SHOTACC += 2;
-                    if (FM.finishing >= 18) SHOTACC += 2;
+                    SHOTACC = 50 + FM.Finishing * 1.7 + FM.Creativity * 0.1 + FM.LongShots * 0.1 + FM.Technique * 0.1;
+                    if (FM.Finishing >= 13) SHOTACC += 2;
+                    if (FM.Finishing >= 18) SHOTACC += 2;
                     if (OVERALL >= 13) SHOTACC += 2;
 
-                    SHOTPOWER = 59 + FM.longShoots * 0.8 + FM.technique * 0.6 + FM.strength * 0.1;
-                    ZA = (FM.longShoots + FM.technique) / 2;
+                    SHOTPOWER = 59 + FM.LongShots * 0.8 + FM.Technique * 0.6 + FM.Strength * 0.1;
+                    ZA = (FM.LongShots + FM.Technique) / 2;
                     if (ZA >= 15) SHOTPOWER += 2;
                     if (ZA >= 17) SHOTPOWER += 2;
                     if (ZA >= 18) SHOTPOWER += 2;
                     if (OVERALL >= 13) SHOTPOWER += 2;
 
-                    SHOTTECH = 47 + FM.finishing * 0.6 + FM.longShoots * 0.6 + FM.technique * 0.65 + FM.creativity * 0.25;
-                    ZA = (FM.finishing + FM.longShoots + FM.technique) / 3;
+                    SHOTTECH = 47 + FM.Finishing * 0.6 + FM.LongShots * 0.6 + FM.Technique * 0.65 + FM.Creativity * 0.25;
+                    ZA = (FM.Finishing + FM.LongShots + FM.Technique) / 3;
                     if (ZA >= 13) SHOTTECH += 2;
                     if (ZA >= 17) SHOTTECH += 2;
                     if (ZA >= 18) SHOTTECH += 2;
                     if (OVERALL >= 13) SHOTTECH += 2;
 
-                    FKACCU = 46 + FM.freeKicks * 2.275 + FM.creativity * 0.1 + FM.workRate * 0.05;
-                    if (FM.freeKicks >= 13) FKACCU += 2;
+                    FKACCU = 46 + FM.FreeKickTaking * 2.275 + FM.Creativity * 0.1 + FM.Workrate * 0.05;
+                    if (FM.FreeKickTaking >= 13) FKACCU += 2;
                     if (OVERALL >= 13) FKACCU += 2;
 
-                    SWERVE = 44 + FM.crossing * 0.2 + FM.corners * 0.2 + FM.freeKicks * 1.9 + FM.technique * 0.2;
-                    ZA = (FM.crossing + FM.corners + FM.freeKicks) / 3;
+                    SWERVE = 44 + FM.Crossing * 0.2 + FM.Corners * 0.2 + FM.FreeKickTaking * 1.9 + FM.Technique * 0.2;
+                    ZA = (FM.Crossing + FM.Corners + FM.FreeKickTaking) / 3;
                     if (ZA >= 14) SWERVE += 2;
                     if (OVERALL >= 13) SWERVE += 2;
 
-                    HEADER = 52 + FM.heading * 1.6 + FM.finishing * 0.1 + FM.technique * 0.1;
-                    if (FM.heading >= 13) HEADER += 2;
-                    if (FM.heading >= 18) HEADER += 2;
-                    if (FM.heading >= 19) HEADER += 2;
+                    HEADER = 52 + FM.Heading * 1.6 + FM.Finishing * 0.1 + FM.Technique * 0.1;
+                    if (FM.Heading >= 13) HEADER += 2;
+                    if (FM.Heading >= 18) HEADER += 2;
+                    if (FM.Heading >= 19) HEADER += 2;
                     if (OVERALL >= 13) HEADER += 2;
 
-                    JUMP = 54 + FM.jumping * 1.6 + FM.balance * 0.1 + FM.determination * 0.1;
-                    if (FM.jumping >= 13) JUMP += 2;
-                    if (FM.jumping >= 18) JUMP += 2;
-                    if (FM.jumping >= 19) JUMP += 2;
+                    JUMP = 54 + FM.Jumping * 1.6 + FM.Balance * 0.1 + FM.Determination * 0.1;
+                    if (FM.Jumping >= 13) JUMP += 2;
+                    if (FM.Jumping >= 18) JUMP += 2;
+                    if (FM.Jumping >= 19) JUMP += 2;
                     if (OVERALL >= 13) JUMP += 2;
 
-                    TECHNIQUE = 56 + FM.technique * 1.5 + FM.firstTouch * 0.1 + FM.flair * 0.2;
-                    if (FM.technique >= 15) TECHNIQUE += 2;
-                    if (FM.technique >= 18) TECHNIQUE += 2;
-                    if (FM.technique >= 19) TECHNIQUE += 2;
+                    TECHNIQUE = 56 + FM.Technique * 1.5 + FM.FirstTouch * 0.1 + FM.Flair * 0.2;
+                    if (FM.Technique >= 15) TECHNIQUE += 2;
+                    if (FM.Technique >= 18) TECHNIQUE += 2;
+                    if (FM.Technique >= 19) TECHNIQUE += 2;
                     if (OVERALL >= 13) TECHNIQUE += 2;
 
-                    AGGRESSION = 53 + FM.aggression * 0.625 + FM.composure * 0.525 + FM.determination * 0.525 + FM.offTheBall * 0.125;
-                    ZA = (FM.aggression + FM.composure + FM.determination) / 3;
+                    AGGRESSION = 53 + FM.Aggression * 0.625 + FM.Composure * 0.525 + FM.Determination * 0.525 + FM.OffTheBall * 0.125;
+                    ZA = (FM.Aggression + FM.Composure + FM.Determination) / 3;
                     if (ZA >= 14) AGGRESSION += 2;
                     if (OVERALL >= 13) AGGRESSION += 2;
 
-                    MENTALITY = 48 + FM.determination * 0.5 + FM.workRate * 0.45 + FM.concentration * 0.45 + FM.teamwork * 0.3;
-                    ZA = (FM.determination + FM.workRate + FM.concentration) / 3;
+                    MENTALITY = 48 + FM.Determination * 0.5 + FM.Workrate * 0.45 + FM.Concentration * 0.45 + FM.Teamwork * 0.3;
+                    ZA = (FM.Determination + FM.Workrate + FM.Concentration) / 3;
                     if (ZA >= 14) MENTALITY += 2;
                     if (ZA >= 15) MENTALITY += 2;
                     if (ZA >= 16) MENTALITY += 2;
@@ -1540,25 +1540,25 @@ namespace TalbeRiaConverter {
 
                     GKSKILL = 50;
 
-                    TEAMWORK = 48 + FM.teamwork * 1.6 + FM.decisions * 0.2;
-                    if (FM.teamwork >= 14) TEAMWORK += 2;
-                    if (FM.teamwork >= 16) TEAMWORK += 2;
-                    if (FM.teamwork >= 18) TEAMWORK += 2;
-                    if (FM.teamwork >= 19) TEAMWORK += 2;
+                    TEAMWORK = 48 + FM.Teamwork * 1.6 + FM.Decisions * 0.2;
+                    if (FM.Teamwork >= 14) TEAMWORK += 2;
+                    if (FM.Teamwork >= 16) TEAMWORK += 2;
+                    if (FM.Teamwork >= 18) TEAMWORK += 2;
+                    if (FM.Teamwork >= 19) TEAMWORK += 2;
                     if (OVERALL >= 13) TEAMWORK += 2;
                 }
 
                 // SS / CF *******************************************************
                 if (positionCombo.Text == "SS" || positionCombo.Text == "CF") {
-                    ZA = (FM.firstTouch + FM.finishing + FM.offTheBall) / 3;
-                    ATTACK = 52 + FM.firstTouch * 0.65 + FM.finishing * 0.65 + FM.offTheBall * 0.65;
+                    ZA = (FM.FirstTouch + FM.Finishing + FM.OffTheBall) / 3;
+                    ATTACK = 52 + FM.FirstTouch * 0.65 + FM.Finishing * 0.65 + FM.OffTheBall * 0.65;
                     if (ZA >= 15) ATTACK += 2;
                     if (ZA >= 17) ATTACK += 2;
                     if (ZA >= 18) ATTACK += 2;
                     if (OVERALL >= 13) ATTACK += 2;
 
-                    ZA = (FM.marking + FM.tackling + FM.anticipation + FM.positioning) / 4;
-                    DEFENCE = 17 + FM.marking * 0.55 + FM.tackling * 0.55 + FM.anticipation * 0.55 + FM.positioning * 0.55;
+                    ZA = (FM.Marking + FM.Tackling + FM.Anticipation + FM.Positioning) / 4;
+                    DEFENCE = 17 + FM.Marking * 0.55 + FM.Tackling * 0.55 + FM.Anticipation * 0.55 + FM.Positioning * 0.55;
                     if (ZA >= 11) DEFENCE += 2;
                     if (ZA >= 12) DEFENCE += 2;
                     if (ZA >= 13) DEFENCE += 2;
@@ -1566,50 +1566,50 @@ namespace TalbeRiaConverter {
                     if (ZA >= 15) DEFENCE += 2;
                     if (OVERALL >= 13) DEFENCE += 2;
 
-                    BODY = 52 + FM.balance * 0.95 + FM.strength * 0.85 + FM.determination * 0.2;
-                    ZA = (FM.balance + FM.strength) / 2;
+                    BODY = 52 + FM.Balance * 0.95 + FM.Strength * 0.85 + FM.Determination * 0.2;
+                    ZA = (FM.Balance + FM.Strength) / 2;
                     if (ZA >= 15) BODY += 2;
                     if (ZA >= 17) BODY += 2;
                     if (OVERALL >= 13) DEFENCE += 2;
 
-                    STAMINA = 57 + FM.stamina * 0.8 + FM.naturalFitness * 0.7 + FM.composure * 0.15;
-                    ZA = (FM.stamina + FM.naturalFitness) / 2;
+                    STAMINA = 57 + FM.Stamina * 0.8 + FM.NaturalFitness * 0.7 + FM.Composure * 0.15;
+                    ZA = (FM.Stamina + FM.NaturalFitness) / 2;
                     if (ZA >= 15) STAMINA += 2;
                     if (ZA >= 17) STAMINA += 2;
                     if (ZA >= 18) STAMINA += 2;
                     if (OVERALL >= 13) STAMINA += 2;
 
-                    TOPSPEED = 54 + FM.pace * 1.875;
-                    if (FM.pace >= 16) TOPSPEED += 2;
-                    if (FM.pace >= 19) TOPSPEED += 2;
-                    if (FM.pace >= 20) TOPSPEED += 2;
+                    TOPSPEED = 54 + FM.Pace * 1.875;
+                    if (FM.Pace >= 16) TOPSPEED += 2;
+                    if (FM.Pace >= 19) TOPSPEED += 2;
+                    if (FM.Pace >= 20) TOPSPEED += 2;
                     if (OVERALL >= 13) TOPSPEED += 2;
 
-                    ACCELERATION = 51 + FM.acceleration * 2.075;
-                    if (FM.acceleration >= 16) ACCELERATION += 2;
-                    if (FM.acceleration >= 18) ACCELERATION += 2;
+                    ACCELERATION = 51 + FM.Acceleration * 2.075;
+                    if (FM.Acceleration >= 16) ACCELERATION += 2;
+                    if (FM.Acceleration >= 18) ACCELERATION += 2;
                     if (OVERALL >= 13) ACCELERATION += 2;
                     if (ACCELERATION > 99) ACCELERATION = 99;
 
-                    RESPONSE = 56 + FM.anticipation * 0.85 + FM.decisions * 0.9 + FM.concentration * 0.1;
-                    ZA = (FM.anticipation + FM.decisions) / 2;
+                    RESPONSE = 56 + FM.Anticipation * 0.85 + FM.Decisions * 0.9 + FM.Concentration * 0.1;
+                    ZA = (FM.Anticipation + FM.Decisions) / 2;
                     if (ZA >= 14) RESPONSE += 2;
                     if (ZA >= 18) RESPONSE += 2;
                     if (OVERALL >= 13) RESPONSE += 2;
 
-                    AGILITY = 50 + FM.agility * 1.4 + FM.technique * 0.4 + FM.pace * 0.1 + FM.firstTouch * 0.15 + FM.flair * 0.2;
-                    if (FM.agility >= 15) AGILITY += 2;
-                    if (FM.agility >= 18) AGILITY += 2;
+                    AGILITY = 50 + FM.Agility * 1.4 + FM.Technique * 0.4 + FM.Pace * 0.1 + FM.FirstTouch * 0.15 + FM.Flair * 0.2;
+                    if (FM.Agility >= 15) AGILITY += 2;
+                    if (FM.Agility >= 18) AGILITY += 2;
                     if (OVERALL >= 13) AGILITY += 2;
                     if (AGILITY > 98) AGILITY = 98;
 
-                    DRIBLEACC = 51 + FM.dribbling * 1.8 + FM.technique * 0.125 + FM.firstTouch * 0.125 + FM.flair * 0.125;
-                    if (FM.dribbling >= 15) DRIBLEACC += 2;
+                    DRIBLEACC = 51 + FM.Dribbling * 1.8 + FM.Technique * 0.125 + FM.FirstTouch * 0.125 + FM.Flair * 0.125;
+                    if (FM.Dribbling >= 15) DRIBLEACC += 2;
                     if (OVERALL >= 13) DRIBLEACC += 2;
                     if (DRIBLEACC > 98) DRIBLEACC = 98;
 
-                    DRIBLESPEED = 49 + FM.dribbling * 0.775 + FM.pace * 0.25 + FM.acceleration * 0.65 + FM.technique * 0.275 + FM.flair * 0.1;
-                    ZA = (FM.dribbling + FM.acceleration + FM.technique) / 3;
+                    DRIBLESPEED = 49 + FM.Dribbling * 0.775 + FM.Pace * 0.25 + FM.Acceleration * 0.65 + FM.Technique * 0.275 + FM.Flair * 0.1;
+                    ZA = (FM.Dribbling + FM.Acceleration + FM.Technique) / 3;
                     if (ZA > 15) DRIBLESPEED += 2;
                     if (ZA > 17) DRIBLESPEED += 2;
                     if (ZA > 18) DRIBLESPEED += 2;
@@ -1617,16 +1617,16 @@ namespace TalbeRiaConverter {
                     if (OVERALL >= 13) DRIBLESPEED += 2;
                     if (DRIBLESPEED > 98) DRIBLESPEED = 98;
 
-                    SHORTPASSACC = 47 + FM.passing * 1.7 + FM.technique * 0.1 + FM.creativity * 0.1 + FM.teamwork * 0.1 + FM.concentration * 0.1;
-                    if (FM.passing >= 14) SHORTPASSACC += 2;
-                    if (FM.passing >= 16) SHORTPASSACC += 2;
-                    if (FM.passing >= 17) SHORTPASSACC += 2;
-                    if (FM.passing >= 18) SHORTPASSACC += 2;
+                    SHORTPASSACC = 47 + FM.Passing * 1.7 + FM.Technique * 0.1 + FM.Creativity * 0.1 + FM.Teamwork * 0.1 + FM.Concentration * 0.1;
+                    if (FM.Passing >= 14) SHORTPASSACC += 2;
+                    if (FM.Passing >= 16) SHORTPASSACC += 2;
+                    if (FM.Passing >= 17) SHORTPASSACC += 2;
+                    if (FM.Passing >= 18) SHORTPASSACC += 2;
                     if (OVERALL >= 13) SHORTPASSACC += 2;
                     if (SHORTPASSACC > 98) SHORTPASSACC = 98;
 
-                    SHORTPASSSPD = 46 + FM.passing * 0.85 + FM.technique * 0.85 + FM.teamwork * 0.1 + FM.acceleration * 0.1;
-                    ZA = (FM.passing + FM.technique) / 2;
+                    SHORTPASSSPD = 46 + FM.Passing * 0.85 + FM.Technique * 0.85 + FM.Teamwork * 0.1 + FM.Acceleration * 0.1;
+                    ZA = (FM.Passing + FM.Technique) / 2;
                     if (ZA >= 14) SHORTPASSSPD += 2;
                     if (ZA >= 15) SHORTPASSSPD += 2;
                     if (ZA >= 16) SHORTPASSSPD += 2;
@@ -1635,16 +1635,16 @@ namespace TalbeRiaConverter {
                     if (OVERALL >= 13) SHORTPASSSPD += 2;
                     if (SHORTPASSSPD > 98) SHORTPASSSPD = 98;
 
-                    LONGPASSACC = 46 + FM.crossing * 1.1 + FM.passing * 0.9 + FM.technique * 0.1;
-                    ZA = (FM.passing + FM.technique) / 2;
+                    LONGPASSACC = 46 + FM.Crossing * 1.1 + FM.Passing * 0.9 + FM.Technique * 0.1;
+                    ZA = (FM.Passing + FM.Technique) / 2;
                     if (ZA >= 13) LONGPASSACC += 2;
                     if (ZA >= 15) LONGPASSACC += 2;
                     if (ZA >= 17) LONGPASSACC += 2;
                     if (ZA >= 18) LONGPASSACC += 2;
                     if (OVERALL >= 13) LONGPASSACC += 2;
 
-                    LONGPASSSPEED = 47 + FM.crossing * 0.95 + FM.passing * 0.9 + FM.technique * 0.1;
-                    ZA = (FM.crossing + FM.passing) / 2;
+                    LONGPASSSPEED = 47 + FM.Crossing * 0.95 + FM.Passing * 0.9 + FM.Technique * 0.1;
+                    ZA = (FM.Crossing + FM.Passing) / 2;
                     if (ZA >= 13) LONGPASSSPEED += 2;
                     if (ZA >= 15) LONGPASSSPEED += 2;
                     if (ZA >= 16) LONGPASSSPEED += 2;
@@ -1652,64 +1652,64 @@ namespace TalbeRiaConverter {
                     if (ZA >= 18) LONGPASSSPEED += 2;
                     if (OVERALL >= 13) LONGPASSSPEED += 2;
 
-                    SHOTACC = 53 + FM.finishing * 1.7 + FM.creativity * 0.05 + FM.longShoots * 0.05 + FM.technique * 0.05;
-                    if (FM.finishing >= 15) SHOTACC += 2;
-                    if (FM.finishing >= 16) SHOTACC += 1;
-                    if (FM.finishing >= 17) SHOTACC += 1;
-                    if (FM.finishing >= 18) SHOTACC += 1;
-                    if (FM.finishing >= 19) SHOTACC += 1;
+                    SHOTACC = 53 + FM.Finishing * 1.7 + FM.Creativity * 0.05 + FM.LongShots * 0.05 + FM.Technique * 0.05;
+                    if (FM.Finishing >= 15) SHOTACC += 2;
+                    if (FM.Finishing >= 16) SHOTACC += 1;
+                    if (FM.Finishing >= 17) SHOTACC += 1;
+                    if (FM.Finishing >= 18) SHOTACC += 1;
+                    if (FM.Finishing >= 19) SHOTACC += 1;
                     if (OVERALL >= 13) SHOTACC += 2;
 
-                    SHOTPOWER = 58 + FM.longShoots * 1.45 + FM.strength * 0.35;
-                    ZA = (FM.longShoots + FM.strength) / 2;
+                    SHOTPOWER = 58 + FM.LongShots * 1.45 + FM.Strength * 0.35;
+                    ZA = (FM.LongShots + FM.Strength) / 2;
                     if (ZA >= 16) SHOTPOWER += 2;
                     if (ZA >= 19) SHOTPOWER += 2;
                     if (OVERALL >= 13) SHOTPOWER += 1;
                     if (OVERALL >= 14) SHOTPOWER += 1;
 
-                    SHOTTECH = 55 + FM.finishing * 0.625 + FM.longShoots * 0.5 + FM.technique * 0.65 + FM.creativity * 0.15;
-                    ZA = (FM.finishing + FM.longShoots + FM.technique) / 3;
+                    SHOTTECH = 55 + FM.Finishing * 0.625 + FM.LongShots * 0.5 + FM.Technique * 0.65 + FM.Creativity * 0.15;
+                    ZA = (FM.Finishing + FM.LongShots + FM.Technique) / 3;
                     if (ZA >= 16) SHOTTECH += 2;
                     if (ZA >= 19) SHOTTECH += 2;
                     if (OVERALL >= 13) SHOTTECH += 2;
 
-                    FKACCU = 46 + FM.freeKicks * 2 + FM.creativity * 0.1 + FM.workRate * 0.05;
-                    if (FM.freeKicks >= 13) FKACCU += 2;
-                    if (FM.freeKicks >= 15) FKACCU += 2;
-                    if (FM.freeKicks >= 16) FKACCU += 2;
-                    if (FM.freeKicks >= 17) FKACCU += 2;
+                    FKACCU = 46 + FM.FreeKickTaking * 2 + FM.Creativity * 0.1 + FM.Workrate * 0.05;
+                    if (FM.FreeKickTaking >= 13) FKACCU += 2;
+                    if (FM.FreeKickTaking >= 15) FKACCU += 2;
+                    if (FM.FreeKickTaking >= 16) FKACCU += 2;
+                    if (FM.FreeKickTaking >= 17) FKACCU += 2;
                     if (OVERALL >= 13) FKACCU += 2;
                     if (FKACCU > 98) FKACCU = 98;
 
-                    SWERVE = 40 + FM.crossing * 0.2 + FM.corners * 0.2 + FM.freeKicks * 2.1 + FM.technique * 0.2;
-                    ZA = (FM.crossing + FM.corners + FM.freeKicks) / 3;
+                    SWERVE = 40 + FM.Crossing * 0.2 + FM.Corners * 0.2 + FM.FreeKickTaking * 2.1 + FM.Technique * 0.2;
+                    ZA = (FM.Crossing + FM.Corners + FM.FreeKickTaking) / 3;
                     if (ZA >= 15) SWERVE += 2;
                     if (OVERALL >= 13) SWERVE += 2;
 
-                    HEADER = 47 + FM.heading * 1.9 + FM.finishing * 0.15 + FM.technique * 0.15;
-                    if (FM.heading >= 15) HEADER += 2;
-                    if (FM.heading >= 17) HEADER += 2;
-                    if (FM.heading >= 19) HEADER += 2;
+                    HEADER = 47 + FM.Heading * 1.9 + FM.Finishing * 0.15 + FM.Technique * 0.15;
+                    if (FM.Heading >= 15) HEADER += 2;
+                    if (FM.Heading >= 17) HEADER += 2;
+                    if (FM.Heading >= 19) HEADER += 2;
                     if (OVERALL >= 13) HEADER += 2;
 
-                    JUMP = 53 + FM.jumping * 1.8 + FM.balance * 0.1 + FM.determination * 0.1;
-                    if (FM.jumping >= 14) JUMP += 2;
-                    if (FM.jumping >= 19) JUMP += 2;
+                    JUMP = 53 + FM.Jumping * 1.8 + FM.Balance * 0.1 + FM.Determination * 0.1;
+                    if (FM.Jumping >= 14) JUMP += 2;
+                    if (FM.Jumping >= 19) JUMP += 2;
                     if (OVERALL >= 13) JUMP += 2;
 
-                    TECHNIQUE = 50 + FM.technique * 1.85 + FM.firstTouch * 0.125 + FM.flair * 0.2;
-                    if (FM.technique >= 15) TECHNIQUE += 2;
-                    if (FM.technique >= 19) TECHNIQUE += 2;
+                    TECHNIQUE = 50 + FM.Technique * 1.85 + FM.FirstTouch * 0.125 + FM.Flair * 0.2;
+                    if (FM.Technique >= 15) TECHNIQUE += 2;
+                    if (FM.Technique >= 19) TECHNIQUE += 2;
                     if (OVERALL >= 13) TECHNIQUE += 2;
 
-                    AGGRESSION = 57 + FM.aggression * 0.625 + FM.composure * 0.525 + FM.determination * 0.525 + FM.offTheBall * 0.125;
-                    ZA = (FM.aggression + FM.composure + FM.determination) / 3;
+                    AGGRESSION = 57 + FM.Aggression * 0.625 + FM.Composure * 0.525 + FM.Determination * 0.525 + FM.OffTheBall * 0.125;
+                    ZA = (FM.Aggression + FM.Composure + FM.Determination) / 3;
                     if (ZA >= 15) AGGRESSION += 2;
                     if (ZA >= 19) AGGRESSION += 2;
                     if (OVERALL >= 13) AGGRESSION += 2;
 
-                    MENTALITY = 46 + FM.determination * 0.55 + FM.workRate * 0.5 + FM.concentration * 0.5 + FM.teamwork * 0.35;
-                    ZA = (FM.determination + FM.workRate + FM.concentration) / 3;
+                    MENTALITY = 46 + FM.Determination * 0.55 + FM.Workrate * 0.5 + FM.Concentration * 0.5 + FM.Teamwork * 0.35;
+                    ZA = (FM.Determination + FM.Workrate + FM.Concentration) / 3;
                     if (ZA >= 15) MENTALITY += 2;
                     if (ZA >= 16) MENTALITY += 2;
                     if (ZA >= 17) MENTALITY += 2;
@@ -1719,29 +1719,29 @@ namespace TalbeRiaConverter {
 
                     GKSKILL = 50;
 
-                    TEAMWORK = 49 + FM.teamwork * 1.7 + FM.decisions * 0.25;
-                    if (FM.teamwork >= 13) TEAMWORK += 2;
-                    if (FM.teamwork >= 15) TEAMWORK += 2;
-                    if (FM.teamwork >= 17) TEAMWORK += 2;
-                    if (FM.teamwork >= 19) TEAMWORK += 2;
+                    TEAMWORK = 49 + FM.Teamwork * 1.7 + FM.Decisions * 0.25;
+                    if (FM.Teamwork >= 13) TEAMWORK += 2;
+                    if (FM.Teamwork >= 15) TEAMWORK += 2;
+                    if (FM.Teamwork >= 17) TEAMWORK += 2;
+                    if (FM.Teamwork >= 19) TEAMWORK += 2;
                     if (OVERALL >= 13) TEAMWORK += 2;
                 }
 
 
                 // Example: defenderRating 80 gives 80 / 5 + 62 = 78. The position blocks below
                 // scale it and average it into DEFENCE.
-                DEFRATING = 1 * (FM.defenderRating / 5) + 62;
+                DEFRATING = 1 * (FM.DefenderRating / 5) + 62;
 
                 // ITEM = 2.85 × (currentAbility + 10) / 10. Example: current ability 150 gives
                 // 2.85 × 16 = 45.6. Each position adds its own offset before averaging ITEM into
                 // ATTACK.
                 ITEM = 57;
                 ITEM /= 20;
-                ITEM *= (FM.currentAbility + 10) / 10;
+                ITEM *= (FM.CurrentAbility + 10) / 10;
 
                 // height & weight modifications
-                if (FM.height != 0 && FM.weight != 0) {
-                    double vyska = FM.height, vaha = FM.weight;
+                if (FM.Height != 0 && FM.Weight != 0) {
+                    double vyska = FM.Height, vaha = FM.Weight;
                     // Size index: example 185 cm and 80 kg give (85 + 80) / 2 = 82.5. BODY then
                     // becomes a 1.3 : 0.7 weighted mean with that index.
                     double vysledek = (vyska - 100 + vaha) / 2;
@@ -1758,8 +1758,8 @@ namespace TalbeRiaConverter {
                     // SHOTPOWER must be computed after BODY has been blended above, because it
                     // uses the new value.
                     SHOTPOWER = (SHOTPOWER * 1.25 + BODY * 0.75) / 2;
-                    SHORTPASSSPD = (SHORTPASSSPD * 1.5 + (FM.height - 100) * 0.5) / 2;
-                    LONGPASSSPEED = (LONGPASSSPEED * 1.7 + (FM.height - 100) * 0.3) / 2;
+                    SHORTPASSSPD = (SHORTPASSSPD * 1.5 + (FM.Height - 100) * 0.5) / 2;
+                    LONGPASSSPEED = (LONGPASSSPEED * 1.7 + (FM.Height - 100) * 0.3) / 2;
 
                     // 83 divided by the size index: a size index below 83 raises the speed terms,
                     // one above 83 lowers them. Example: 82.5 gives about 1.006.
@@ -1772,7 +1772,7 @@ namespace TalbeRiaConverter {
                     // Paceie is held to 66–99 before it is averaged with TOPSPEED minus half the
                     // age. TOPSPEED then takes the mean of itself and Paceie, so any single change
                     // moves the result by about a quarter.
-                    Paceie = (Paceie + (TOPSPEED - (FM.age / 2))) / 2;
+                    Paceie = (Paceie + (TOPSPEED - (FM.Age / 2))) / 2;
 
                     double accel = ACCELERATION + (vyska - 100 - vaha);
                     double Accelerate = (accel + 183 - vyska) * ((koeficient + 1) / 2);
@@ -1780,15 +1780,15 @@ namespace TalbeRiaConverter {
                     // aged 24 or younger whose value reaches 100 or more are averaged toward 100.
                     // All other cases, including age 25, are averaged toward 97.
                     if (Accelerate > 99) {
-                        if (FM.age > 25) Accelerate = 97;
-                        else if (FM.age <= 24 && Accelerate >= 100) Accelerate = (Accelerate + 100) / 2;
+                        if (FM.Age > 25) Accelerate = 97;
+                        else if (FM.Age <= 24 && Accelerate >= 100) Accelerate = (Accelerate + 100) / 2;
                         else Accelerate = (Accelerate + 97) / 2;
 
                     }
                     if (Accelerate < 66) Accelerate = 66;
                     // Older players are pulled down by half their age, younger ones by a fixed 11.
                     // At age 22 both give the same value.
-                    if (FM.age > 25) Accelerate = (Accelerate + (ACCELERATION - (FM.age / 2))) / 2;
+                    if (FM.Age > 25) Accelerate = (Accelerate + (ACCELERATION - (FM.Age / 2))) / 2;
                     else Accelerate = (Accelerate + (ACCELERATION - 11)) / 2;
 
 
@@ -1809,14 +1809,14 @@ namespace TalbeRiaConverter {
                             JUMP = JUMP + fail / 1.6;
                         }
 
-                        if (JUMP > 90 && FM.gkRating < 74) {
+                        if (JUMP > 90 && FM.GoalkeeperRating < 74) {
                             if (vyska > 180) {
                                 fail = 180 - vyska;
                                 JUMP = JUMP + fail / 1.8;
                             }
                         }
 
-                        else if (JUMP > 90 && vyska >= 190 & FM.gkRating >= 74) {
+                        else if (JUMP > 90 && vyska >= 190 & FM.GoalkeeperRating >= 74) {
                             // Scales jump by (JUMP + 90) / height. Example: JUMP 95 at 192 cm
                             // gives 185 / 192 ≈ 0.964, so JUMP becomes about 91.6.
                             fail = (JUMP + 90) / vyska;
@@ -1839,17 +1839,17 @@ namespace TalbeRiaConverter {
                     // adjusted. The term 20 − 20 × height / 215 shrinks as height grows. Example:
                     // 200 cm gives 20 − 18.60 = 1.40, so JUMP = jumping + 1.40 + 55. At 215 cm the
                     // term reaches 0.
-                    if (FM.height > 187) {
+                    if (FM.Height > 187) {
                         double fail = 20;
                         fail /= 215;
-                        fail *= FM.height;
+                        fail *= FM.Height;
                         fail = 20 - fail;
-                        JUMP = 2 * ((FM.jumping + fail) / 2) + 55;
+                        JUMP = 2 * ((FM.Jumping + fail) / 2) + 55;
                     }
 
-                    if (FM.height != 0 && FM.weight != 0) {
+                    if (FM.Height != 0 && FM.Weight != 0) {
 
-                        double vyska = FM.height, vaha = FM.weight;
+                        double vyska = FM.Height, vaha = FM.Weight;
                         double poprPomer = ((vyska - 100) + vaha) / 2;
 
                         // Only players with a mean attribute of 12.1 or less have heading pulled
@@ -1860,38 +1860,38 @@ namespace TalbeRiaConverter {
                     }
 
                     // FREE KICKS
-                    FKACCU = 50 + FM.freeKicks * 2 + FM.creativity * 0.1 + FM.workRate * 0.05;
-                    if (FM.freeKicks >= 16) FKACCU += 2;
-                    if (FM.freeKicks >= 17) FKACCU += 2;
+                    FKACCU = 50 + FM.FreeKickTaking * 2 + FM.Creativity * 0.1 + FM.Workrate * 0.05;
+                    if (FM.FreeKickTaking >= 16) FKACCU += 2;
+                    if (FM.FreeKickTaking >= 17) FKACCU += 2;
                     if (OVERALL >= 13) FKACCU += 2;
                     if (FKACCU > 98) FKACCU = 98;
 
-                    if (FM.freeKicks > 16 && FKACCU <= 80)
+                    if (FM.FreeKickTaking > 16 && FKACCU <= 80)
                         FKACCU += 1;
-                    if (FM.freeKicks > 17 && FKACCU <= 85)
+                    if (FM.FreeKickTaking > 17 && FKACCU <= 85)
                         FKACCU += 1;
 
-                    if (FM.freeKicks >= 18 && FKACCU <= 90) {
+                    if (FM.FreeKickTaking >= 18 && FKACCU <= 90) {
                         FKACCU += 1;
                         if (SWERVE < 85)
                             SWERVE += 2;
                     }
 
-                    if (FM.freeKicks >= 19 && FKACCU <= 95) {
+                    if (FM.FreeKickTaking >= 19 && FKACCU <= 95) {
                         FKACCU += 2;
                         if (SWERVE < 85)
                             SWERVE += 2;
                     }
 
                     // SWERVE     cista rovnice
-                    SWERVE = 40 + FM.crossing * 0.2 + FM.corners * 0.2 + FM.freeKicks * 2.1 + FM.technique * 0.2;
-                    ZA = (FM.crossing + FM.corners + FM.freeKicks) / 3;
+                    SWERVE = 40 + FM.Crossing * 0.2 + FM.Corners * 0.2 + FM.FreeKickTaking * 2.1 + FM.Technique * 0.2;
+                    ZA = (FM.Crossing + FM.Corners + FM.FreeKickTaking) / 3;
                     if (ZA >= 15) SWERVE += 2;
                     if (OVERALL >= 13) SWERVE += 2;
 
                     // RESPONSE     cista rovnice
-                    double RESPONSE2 = 60 + FM.anticipation * 0.46 + FM.decisions * 0.31 + FM.concentration * 0.46;
-                    ZA = (FM.anticipation + FM.decisions + FM.concentration) / 3;
+                    double RESPONSE2 = 60 + FM.Anticipation * 0.46 + FM.Decisions * 0.31 + FM.Concentration * 0.46;
+                    ZA = (FM.Anticipation + FM.Decisions + FM.Concentration) / 3;
                     if (ZA >= 13) RESPONSE2 += 2.5;
                     if (ZA >= 14) RESPONSE2 += 2.5;
                     if (ZA >= 15) RESPONSE2 += 2;
@@ -1903,11 +1903,11 @@ namespace TalbeRiaConverter {
                     RESPONSE = (RESPONSE + RESPONSE2) / 2;
 
                     // TECHNIQUE              cista rovnice
-                    TECHNIQUE = 53.5 + FM.technique * 1.5 + FM.firstTouch * 0.1 + FM.flair * 0.2;
-                    if (FM.technique >= 16) TECHNIQUE += 1.5;
-                    if (FM.technique >= 17) TECHNIQUE += 1.5;
-                    if (FM.technique >= 18) TECHNIQUE += 1;
-                    if (FM.technique >= 19) TECHNIQUE += 1;
+                    TECHNIQUE = 53.5 + FM.Technique * 1.5 + FM.FirstTouch * 0.1 + FM.Flair * 0.2;
+                    if (FM.Technique >= 16) TECHNIQUE += 1.5;
+                    if (FM.Technique >= 17) TECHNIQUE += 1.5;
+                    if (FM.Technique >= 18) TECHNIQUE += 1;
+                    if (FM.Technique >= 19) TECHNIQUE += 1;
 
                     if (OVERALL >= 12) TECHNIQUE += 1.5;
                     if (OVERALL >= 13) TECHNIQUE += 1.3;
@@ -1930,15 +1930,15 @@ namespace TalbeRiaConverter {
                     DEFENCE = (DEFENCE + DEFRATING) / 2;
                     // Only the first matching condition in this chain changes JUMP, so the order
                     // of the branches decides which factor applies.
-                    if (JUMP > 90 && FM.height >= 190 && FM.gkRating < 70) JUMP *= 0.9;
-                    else if (JUMP > 90 && FM.height >= 190 && FM.gkRating >= 70) JUMP *= 0.97;
-                    else if (JUMP < 91 && FM.height < 185 && FM.gkRating >= 77) JUMP *= 1.04;
-                    else if (JUMP < 70 && FM.height <= 185 && FM.gkRating >= 61) JUMP *= 1.12;
-                    else if (JUMP > 90 && FM.height > 185 && FM.height < 190 && FM.gkRating < 70) JUMP *= 0.92;
+                    if (JUMP > 90 && FM.Height >= 190 && FM.GoalkeeperRating < 70) JUMP *= 0.9;
+                    else if (JUMP > 90 && FM.Height >= 190 && FM.GoalkeeperRating >= 70) JUMP *= 0.97;
+                    else if (JUMP < 91 && FM.Height < 185 && FM.GoalkeeperRating >= 77) JUMP *= 1.04;
+                    else if (JUMP < 70 && FM.Height <= 185 && FM.GoalkeeperRating >= 61) JUMP *= 1.12;
+                    else if (JUMP > 90 && FM.Height > 185 && FM.Height < 190 && FM.GoalkeeperRating < 70) JUMP *= 0.92;
 
 
-                    if (FM.height != 0 && FM.weight != 0) {
-                        double vyska = FM.height, vaha = FM.weight;
+                    if (FM.Height != 0 && FM.Weight != 0) {
+                        double vyska = FM.Height, vaha = FM.Weight;
                         double poprPomer = ((vyska - 100) + vaha) / 2;
                         // Vypocitani rozdilu od priblizne ideal. vahy
                         double rozdil = 80 - poprPomer;
@@ -1966,10 +1966,10 @@ namespace TalbeRiaConverter {
                     if (OVERALL > 13) DEFENCE *= 1.02;
                     // Age bonuses stack: a 35-year-old gets +1 and then three further 1%
                     // increases.
-                    if (FM.age > 31) DEFENCE += 1;
-                    if (FM.age > 32) DEFENCE *= 1.01;
-                    if (FM.age > 33) DEFENCE *= 1.01;
-                    if (FM.age > 34) DEFENCE *= 1.01;
+                    if (FM.Age > 31) DEFENCE += 1;
+                    if (FM.Age > 32) DEFENCE *= 1.01;
+                    if (FM.Age > 33) DEFENCE *= 1.01;
+                    if (FM.Age > 34) DEFENCE *= 1.01;
                 }
                 if (positionCombo.Text == "SWP") {
                     ATTACK *= 0.97;
@@ -1991,8 +1991,8 @@ namespace TalbeRiaConverter {
                     // Aggression here is rebuilt from the source attributes with off-the-ball as
                     // the largest weight. The earlier position-block value is not used. The final
                     // ×0.85 scales the whole result.
-                    AGGRESSION = 54 + FM.aggression * 0.35 + FM.composure * 0.5 + FM.determination * 0.35 + FM.offTheBall * 0.7;
-                    ZA = (FM.aggression + FM.offTheBall) / 2;
+                    AGGRESSION = 54 + FM.Aggression * 0.35 + FM.Composure * 0.5 + FM.Determination * 0.35 + FM.OffTheBall * 0.7;
+                    ZA = (FM.Aggression + FM.OffTheBall) / 2;
                     if (ZA >= 15) {
                         AGGRESSION += 1;
                     }
@@ -2001,7 +2001,7 @@ namespace TalbeRiaConverter {
                     }
 
 
-                    if (FM.offTheBall > 18) {
+                    if (FM.OffTheBall > 18) {
                         AGGRESSION += 2;
                     }
 
@@ -2022,8 +2022,8 @@ namespace TalbeRiaConverter {
                     DEFENCE = (DEFENCE + DEFRATING) / 2;
 
                     if (TEAMWORK >= 63) TEAMWORK *= 0.92;
-                    AGGRESSION = 54 + FM.aggression * 0.35 + FM.composure * 0.5 + FM.determination * 0.35 + FM.offTheBall * 0.7;
-                    ZA = (FM.aggression + FM.offTheBall) / 2;
+                    AGGRESSION = 54 + FM.Aggression * 0.35 + FM.Composure * 0.5 + FM.Determination * 0.35 + FM.OffTheBall * 0.7;
+                    ZA = (FM.Aggression + FM.OffTheBall) / 2;
                     if (ZA >= 15) {
                         AGGRESSION += 1;
                     }
@@ -2032,7 +2032,7 @@ namespace TalbeRiaConverter {
                     }
 
 
-                    if (FM.offTheBall > 18) {
+                    if (FM.OffTheBall > 18) {
                         AGGRESSION += 2;
                     }
 
@@ -2050,10 +2050,10 @@ namespace TalbeRiaConverter {
                     STAMINA *= 1.04;
                     BODY *= 1.04;
                     DEFENCE *= 1.03;
-                    if (FM.age > 31) DEFENCE *= 1.01;
-                    if (FM.age > 32) DEFENCE *= 1.01;
-                    if (FM.age > 33) DEFENCE *= 1.01;
-                    if (FM.age > 34) DEFENCE *= 1.01;
+                    if (FM.Age > 31) DEFENCE *= 1.01;
+                    if (FM.Age > 32) DEFENCE *= 1.01;
+                    if (FM.Age > 33) DEFENCE *= 1.01;
+                    if (FM.Age > 34) DEFENCE *= 1.01;
                     if (TEAMWORK >= 67) TEAMWORK *= 0.93;
 
                     // Full-back ITEM offset is +26. There is no floor here, unlike CB and SWP.
@@ -2061,11 +2061,11 @@ namespace TalbeRiaConverter {
                     ATTACK = (ITEM + ATTACK) / 2;
                     DEFENCE = (DEFENCE + DEFRATING) / 2;
 
-                    AGGRESSION = 60 + FM.aggression * 0.15 + FM.composure * 0.45 + FM.determination * 0.15 + FM.offTheBall * 0.9;
-                    if (FM.offTheBall > 16) {
+                    AGGRESSION = 60 + FM.Aggression * 0.15 + FM.Composure * 0.45 + FM.Determination * 0.15 + FM.OffTheBall * 0.9;
+                    if (FM.OffTheBall > 16) {
                         AGGRESSION += 2;
                     }
-                    if (FM.offTheBall > 18) {
+                    if (FM.OffTheBall > 18) {
                         AGGRESSION += 2;
                     }
                     if (OVERALL >= 13) {
@@ -2089,11 +2089,11 @@ namespace TalbeRiaConverter {
                     ATTACK = (ITEM + ATTACK) / 2;
                     DEFENCE = (DEFENCE + DEFRATING) / 2;
 
-                    AGGRESSION = 60 + FM.aggression * 0.15 + FM.composure * 0.45 + FM.determination * 0.15 + FM.offTheBall * 0.9;
-                    if (FM.offTheBall > 16) {
+                    AGGRESSION = 60 + FM.Aggression * 0.15 + FM.Composure * 0.45 + FM.Determination * 0.15 + FM.OffTheBall * 0.9;
+                    if (FM.OffTheBall > 16) {
                         AGGRESSION += 2;
                     }
-                    if (FM.offTheBall > 18) {
+                    if (FM.OffTheBall > 18) {
                         AGGRESSION += 2;
                     }
                     if (OVERALL >= 13) {
@@ -2114,8 +2114,8 @@ namespace TalbeRiaConverter {
                     DEFRATING *= 1.065;
                     DEFENCE = (DEFENCE + DEFRATING) / 2;
 
-                    AGGRESSION = 54 + FM.aggression * 0.35 + FM.composure * 0.5 + FM.determination * 0.35 + FM.offTheBall * 0.7;
-                    ZA = (FM.aggression + FM.offTheBall) / 2;
+                    AGGRESSION = 54 + FM.Aggression * 0.35 + FM.Composure * 0.5 + FM.Determination * 0.35 + FM.OffTheBall * 0.7;
+                    ZA = (FM.Aggression + FM.OffTheBall) / 2;
                     if (ZA >= 15) {
                         AGGRESSION += 1;
                     }
@@ -2124,7 +2124,7 @@ namespace TalbeRiaConverter {
                     }
 
 
-                    if (FM.offTheBall > 18) {
+                    if (FM.OffTheBall > 18) {
                         AGGRESSION += 2;
                     }
 
@@ -2142,7 +2142,7 @@ namespace TalbeRiaConverter {
                     BODY *= 1.01;
 
                     // rychlost jen do 27 let
-                    if (FM.age < 27) {
+                    if (FM.Age < 27) {
                         TOPSPEED *= 1.023;
                         ACCELERATION *= 1.03;
                     }
@@ -2156,12 +2156,12 @@ namespace TalbeRiaConverter {
                     // Example: ITEM 77.9 and ATTACK 75 give (50.6 + 101.25) / 2 ≈ 75.9.
                     ATTACK = (ITEM * 0.65 + ATTACK * 1.35) / 2;
 
-                    AGGRESSION = 60 + FM.aggression * 0.15 + FM.composure * 0.45 + FM.determination * 0.15 + FM.offTheBall * 0.9;
+                    AGGRESSION = 60 + FM.Aggression * 0.15 + FM.Composure * 0.45 + FM.Determination * 0.15 + FM.OffTheBall * 0.9;
 
-                    if (FM.offTheBall > 16) {
+                    if (FM.OffTheBall > 16) {
                         AGGRESSION += 2;
                     }
-                    if (FM.offTheBall > 18) {
+                    if (FM.OffTheBall > 18) {
                         AGGRESSION += 2;
                     }
                     if (OVERALL >= 13) {
@@ -2188,8 +2188,8 @@ namespace TalbeRiaConverter {
 
                     ATTACK = (ITEM * 0.65 + ATTACK * 1.35) / 2;
 
-                    AGGRESSION = 54 + FM.aggression * 0.55 + FM.composure * 0.4 + FM.determination * 0.35 + FM.offTheBall * 0.6;
-                    ZA = (FM.aggression + FM.offTheBall) / 2;
+                    AGGRESSION = 54 + FM.Aggression * 0.55 + FM.Composure * 0.4 + FM.Determination * 0.35 + FM.OffTheBall * 0.6;
+                    ZA = (FM.Aggression + FM.OffTheBall) / 2;
                     if (ZA >= 15) {
                         AGGRESSION += 1;
                     }
@@ -2198,7 +2198,7 @@ namespace TalbeRiaConverter {
                     }
 
 
-                    if (FM.offTheBall > 18) {
+                    if (FM.OffTheBall > 18) {
                         AGGRESSION += 2;
                     }
 
@@ -2213,7 +2213,7 @@ namespace TalbeRiaConverter {
                 // AMF
                 if (positionCombo.Text == "AMF") {
                     // rychlost jen do 27 let
-                    if (FM.age < 27) {
+                    if (FM.Age < 27) {
                         TOPSPEED *= 1.017;
                         ACCELERATION *= 1.025;
                     }
@@ -2226,8 +2226,8 @@ namespace TalbeRiaConverter {
                     ATTACK = (ITEM + ATTACK) / 2;
 
 
-                    AGGRESSION = 56 + FM.aggression * 0.35 + FM.composure * 0.5 + FM.determination * 0.35 + FM.offTheBall * 0.7;
-                    if (FM.offTheBall > 18) {
+                    AGGRESSION = 56 + FM.Aggression * 0.35 + FM.Composure * 0.5 + FM.Determination * 0.35 + FM.OffTheBall * 0.7;
+                    if (FM.OffTheBall > 18) {
                         AGGRESSION += 2;
                     }
                     if (OVERALL >= 13) {
@@ -2240,27 +2240,27 @@ namespace TalbeRiaConverter {
                 if (positionCombo.Text == "WF" || positionCombo.Text == "SS" || positionCombo.Text == "CF") {
                     TOPSPEED -= 5;
                     // Example: attackerFast 80 gives −5 + 8, a net +3 to TOPSPEED.
-                    TOPSPEED += FM.attackerFast / 10;
+                    TOPSPEED += FM.AttackerFast / 10;
                     // The three BODY checks stack, so a light player (BODY ≤ 65) gets the
                     // attackerFast / 50 boost three times.
-                    if (BODY <= 65 && OVERALL > 10.5 && FM.age < 28) {
-                        ACCELERATION += FM.attackerFast / 50;
+                    if (BODY <= 65 && OVERALL > 10.5 && FM.Age < 28) {
+                        ACCELERATION += FM.AttackerFast / 50;
                     }
 
-                    if (BODY < 71 && OVERALL > 10.5 && FM.age < 28) {
-                        ACCELERATION += FM.attackerFast / 50;
+                    if (BODY < 71 && OVERALL > 10.5 && FM.Age < 28) {
+                        ACCELERATION += FM.AttackerFast / 50;
                     }
 
-                    if (BODY < 75 && OVERALL > 10.5 && FM.age < 28) {
-                        ACCELERATION += FM.attackerFast / 50;
+                    if (BODY < 75 && OVERALL > 10.5 && FM.Age < 28) {
+                        ACCELERATION += FM.AttackerFast / 50;
                     }
 
-                    if (FM.age < 18) {
-                        ACCELERATION += FM.attackerFast / 20;
+                    if (FM.Age < 18) {
+                        ACCELERATION += FM.AttackerFast / 20;
                     }
 
-                    AGGRESSION = 62 + FM.aggression * 0.15 + FM.composure * 0.45 + FM.determination * 0.15 + FM.offTheBall * 0.9;
-                    if (FM.offTheBall > 18) {
+                    AGGRESSION = 62 + FM.Aggression * 0.15 + FM.Composure * 0.45 + FM.Determination * 0.15 + FM.OffTheBall * 0.9;
+                    if (FM.OffTheBall > 18) {
                         AGGRESSION += 2;
                     }
                     if (OVERALL >= 13) {
@@ -2271,7 +2271,7 @@ namespace TalbeRiaConverter {
                 if (positionCombo.Text == "WF") {
                     ATTACK *= 1.04;
                     DEFENCE *= 0.95;
-                    if (FM.age < 27) TOPSPEED *= 1.02;
+                    if (FM.Age < 27) TOPSPEED *= 1.02;
                     RESPONSE *= 1.02;
                     AGILITY *= 1.04;
                     DRIBLESPEED *= 1.01;
@@ -2293,7 +2293,7 @@ namespace TalbeRiaConverter {
                     DEFRATING -= 14;
                     // For SS, DEFENCE is replaced outright, not blended. Example: defenderRating
                     // 45 and the four attributes summing to 50 give 10 + 37.5 = 47.5.
-                    DEFENCE = FM.defenderRating / 4.5 + (FM.workRate + FM.teamwork + FM.influence + FM.stamina) * 0.75;
+                    DEFENCE = FM.DefenderRating / 4.5 + (FM.Workrate + FM.Teamwork + FM.Influence + FM.Stamina) * 0.75;
                     BODY *= 1.02;
                     STAMINA *= 1.03;
                     ACCELERATION *= 0.97;
@@ -2321,13 +2321,13 @@ namespace TalbeRiaConverter {
                 // CF
                 if (positionCombo.Text == "CF") {
                     // Example: attackerTarget 60 and attackerFast 90 give 150 / 30 − 2 = +3.
-                    ATTACK += (FM.attackerTarget + FM.attackerFast) / 30 - 2;
+                    ATTACK += (FM.AttackerTarget + FM.AttackerFast) / 30 - 2;
                     if (TEAMWORK >= 65) TEAMWORK *= 0.96;
                     ITEM += 40;
                     ATTACK = (ITEM + ATTACK) / 2;
                     // For CF, DEFENCE is replaced by work-rate, teamwork and stamina only.
                     // Example: a sum of 40 gives 8 + 34 = 42.
-                    DEFENCE = 8 + (FM.workRate + FM.teamwork + FM.stamina) * 0.85;
+                    DEFENCE = 8 + (FM.Workrate + FM.Teamwork + FM.Stamina) * 0.85;
 
                 }
 
@@ -2335,48 +2335,48 @@ namespace TalbeRiaConverter {
                 if (positionCombo.Text == "GK") {
                     // Goalkeepers can only receive the two keeper abilities; all outfield
                     // abilities stay false for them.
-                    if (FM.anticipation + FM.determination > 31 && FM.positioning > 14) oneOnOneKeeper = true;
-                    if (FM.determination > 14.5) penaltySaver = true;
+                    if (FM.Anticipation + FM.Determination > 31 && FM.Positioning > 14) oneOnOneKeeper = true;
+                    if (FM.Determination > 14.5) penaltySaver = true;
                 }
                 else {
-                    if (FM.dribbling > 16.5) dartingRun = true;
-                    if (FM.firstTouch + FM.dribbling + FM.technique + FM.creativity > 70) trickster = true;
+                    if (FM.Dribbling > 16.5) dartingRun = true;
+                    if (FM.FirstTouch + FM.Dribbling + FM.Technique + FM.Creativity > 70) trickster = true;
                     // Forward positions need anticipation + determination above 31. The midfield
                     // positions listed need at least 33. Any other position never gets poacher
                     // from this check.
-                    if (FM.anticipation + FM.determination > 31) {
+                    if (FM.Anticipation + FM.Determination > 31) {
                         if (positionCombo.Text == "CF" || positionCombo.Text == "SS" || positionCombo.Text == "WF") {
                             poacher = true;
                         }
                         else if (positionCombo.Text == "AMF" || positionCombo.Text == "CMF" || positionCombo.Text == "DMF") {
-                            if (FM.anticipation + FM.determination >= 33) poacher = true;
+                            if (FM.Anticipation + FM.Determination >= 33) poacher = true;
                         }
                     }
                     // The same work-rate condition makes midfielders and full-backs marauders. For
                     // forwards and AMF it can grant poacher, at a higher threshold of 68.
-                    if (RESPONSE > 80 && FM.workRate + FM.bravery + FM.concentration + FM.determination >= 62) {
+                    if (RESPONSE > 80 && FM.Workrate + FM.Bravery + FM.Concentration + FM.Determination >= 62) {
                         if (positionCombo.Text == "SMF" || positionCombo.Text == "CMF" || positionCombo.Text == "WB" || positionCombo.Text == "SB" || positionCombo.Text == "DMF") {
                             marauding = true;
                         }
                         else if (positionCombo.Text == "CF" || positionCombo.Text == "SS" || positionCombo.Text == "WF" || positionCombo.Text == "AMF") {
-                            if (FM.workRate + FM.bravery + FM.concentration + FM.determination >= 68) poacher = true;
+                            if (FM.Workrate + FM.Bravery + FM.Concentration + FM.Determination >= 68) poacher = true;
                         }
                     }
-                    if (FM.composure + FM.concentration + FM.creativity >= 51) classicTen = true;
-                    if (FM.passing > 16.5) passer = true;
-                    if (FM.attackerTarget > 75) targetMan = true;
-                    if (FM.finishing > 17.5) finisher = true;
-                    if ((FM.attackerTarget + FM.attackerFast) / 10 + FM.finishing >= 32) foxInBox = true;
-                    if (FM.penaltyTaking > 16.5) pkTaker = true;
-                    if (FM.crossing + FM.longShoots > 36) longRanger = true;
-                    if (FM.technique + FM.finishing + FM.creativity > 50) oneTouch = true;
-                    if (FM.technique + FM.passing >= 33) outsideCurve = true;
-                    if (FM.marking > 16.5) manMarking = true;
-                    if (FM.tackling > 16.5) slideTackle = true;
-                    if (FM.teamwork + FM.positioning >= 32) covering = true;
+                    if (FM.Composure + FM.Concentration + FM.Creativity >= 51) classicTen = true;
+                    if (FM.Passing > 16.5) passer = true;
+                    if (FM.AttackerTarget > 75) targetMan = true;
+                    if (FM.Finishing > 17.5) finisher = true;
+                    if ((FM.AttackerTarget + FM.AttackerFast) / 10 + FM.Finishing >= 32) foxInBox = true;
+                    if (FM.PenaltyTaking > 16.5) pkTaker = true;
+                    if (FM.Crossing + FM.LongShots > 36) longRanger = true;
+                    if (FM.Technique + FM.Finishing + FM.Creativity > 50) oneTouch = true;
+                    if (FM.Technique + FM.Passing >= 33) outsideCurve = true;
+                    if (FM.Marking > 16.5) manMarking = true;
+                    if (FM.Tackling > 16.5) slideTackle = true;
+                    if (FM.Teamwork + FM.Positioning >= 32) covering = true;
                     // Defensive positions receive DF leader and every other position receives
                     // positional, so a player never gets both from this check.
-                    if (FM.teamwork + FM.anticipation + FM.positioning >= 49) {
+                    if (FM.Teamwork + FM.Anticipation + FM.Positioning >= 49) {
                         if (positionCombo.Text == "CB" || positionCombo.Text == "SWP" || positionCombo.Text == "SB" || positionCombo.Text == "WB" || positionCombo.Text == "DMF") {
                             dfLeader = true;
                         }
@@ -2384,16 +2384,16 @@ namespace TalbeRiaConverter {
                             positional = true;
                         }
                     }
-                    if (FM.longThrows > 16.5) longThrow = true;
+                    if (FM.LongThrows > 16.5) longThrow = true;
                 }
 
                 // Final teamwork is rebuilt here, replacing the value computed above. Example for
                 // an outfield player: teamwork 14 and SHORTPASSACC 80 give (85 × 1.2 + 64) / 2 =
                 // 83.
                 if (positionCombo.Text == "GK")
-                    TEAMWORK = 50 + FM.teamwork * 2.5;
+                    TEAMWORK = 50 + FM.Teamwork * 2.5;
                 else
-                    TEAMWORK = ((50 + FM.teamwork * 2.5) * 1.2 + SHORTPASSACC * 0.8) / 2;
+                    TEAMWORK = ((50 + FM.Teamwork * 2.5) * 1.2 + SHORTPASSACC * 0.8) / 2;
 
 
                 // weak foot
@@ -2402,11 +2402,11 @@ namespace TalbeRiaConverter {
 
                 // The weak foot is the non-stronger side. "Both" and "Left" both use the
                 // right-foot rating. Example: foot rating 15 gives 6.
-                if (FM.strongerFoot == "Right") {
-                    WEAKFOOTACC = 0.4 * FM.leftFoot;
+                if (FM.StrongerFoot == "Right") {
+                    WEAKFOOTACC = 0.4 * FM.LeftFoot;
                 }
                 else {
-                    WEAKFOOTACC = 0.4 * FM.rightFoot;
+                    WEAKFOOTACC = 0.4 * FM.RightFoot;
                 }
 
                 if (positionCombo.Text == "GK") {
@@ -2432,9 +2432,9 @@ namespace TalbeRiaConverter {
 
                 // UPRAV ATRIBUTY PODLE PLATNYCH UPRAV
                 if (Nastaveni._CFG_pouzijUpravyFMvypoctu) {
-                    for (int i = 0; i < editor.hlavni_okno._ListOfFMChanges.Count; i++) {
-                        if (positionCombo.Text == editor.hlavni_okno._ListOfFMChanges[i].pozice) {
-                            editor.ChangeFM cFM = editor.hlavni_okno._ListOfFMChanges[i];
+                    for (int i = 0; i < editor.MainWindow._ListOfFMChanges.Count; i++) {
+                        if (positionCombo.Text == editor.MainWindow._ListOfFMChanges[i].pozice) {
+                            editor.ChangeFM cFM = editor.MainWindow._ListOfFMChanges[i];
 
                             ATTACK = ATTACK * cFM.attackProcent / 100 + cFM.attackPlus;
                             DEFENCE = DEFENCE * cFM.defenceProcent / 100 + cFM.defencePlus;
@@ -2543,8 +2543,8 @@ namespace TalbeRiaConverter {
                 // zpatky 
                 if (a == applySortButton) {
                     try {
-                        FM.height = preVychoziVyska;
-                        FM.weight = preVychoziVaha;
+                        FM.Height = (int)preVychoziVyska;
+                        FM.Weight = (int)preVychoziVaha;
                     }
                     catch { }
                 }

@@ -252,19 +252,19 @@ namespace TalbeRiaConverter
 
 			if (editor.Nastaveni._CFG_rememberTeamInFM)
 			{
-				editor.hlavni_okno._FM_vybranyTymIndex = clubCombo.SelectedIndex;
+				editor.MainWindow._FM_vybranyTymIndex = clubCombo.SelectedIndex;
 				// Items are copied into a fresh array so the main window keeps the match list
 				// after this dialog closes.
-				editor.hlavni_okno._FM_odpovidajiciZaznamy = new ListViewItem[MatchList.Items.Count];
+				editor.MainWindow._FM_odpovidajiciZaznamy = new ListViewItem[MatchList.Items.Count];
 
 				for (int i = 0; i < MatchList.Items.Count; i++)
 				{
-					editor.hlavni_okno._FM_odpovidajiciZaznamy[i] = MatchList.Items[i];
+					editor.MainWindow._FM_odpovidajiciZaznamy[i] = MatchList.Items[i];
 				}
 
-				editor.hlavni_okno._FM_zadaneJmenoHrace = nameBox.Text;
-				editor.hlavni_okno._FM_vybranaNarodnostIndex = nationalityBox.SelectedIndex;
-				editor.hlavni_okno._FM_zadanaPoziceHrace = SwVIGijkit.Text;
+				editor.MainWindow._FM_zadaneJmenoHrace = nameBox.Text;
+				editor.MainWindow._FM_vybranaNarodnostIndex = nationalityBox.SelectedIndex;
+				editor.MainWindow._FM_zadanaPoziceHrace = SwVIGijkit.Text;
 			}
 
 			// Stores the text of the checked radio button; if none is checked the previous value
@@ -273,7 +273,7 @@ namespace TalbeRiaConverter
 			{
 				if (c is RadioButton && ((RadioButton)c).Checked == true)
 				{
-					editor.hlavni_okno._FM_vybranyModJmena = c.Text;
+					editor.MainWindow._FM_vybranyModJmena = c.Text;
 				}
 			}
 
@@ -404,7 +404,7 @@ namespace TalbeRiaConverter
 
 			PlayerNameBox.Text = Name;
 			ShirtNameBox.Text = ShirtName;
-			nameBox.Text = editor.hlavni_okno.vratPouzePrijmeni(ShirtName.ToLower()).Trim();
+			nameBox.Text = editor.MainWindow.vratPouzePrijmeni(ShirtName.ToLower()).Trim();
 			AgeBox.Text = Age.ToString();
 
 			// Clicking the sort button runs the player search once with the values just filled in.

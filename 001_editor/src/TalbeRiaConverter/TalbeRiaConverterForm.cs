@@ -214,8 +214,8 @@ namespace TalbeRiaConverter
             InitializeComponent();
             defaultWeight = b;
             defaultHeight = a;
-            // Help button is shown only when editor.hlavni_okno.IsTeldarix() returns true.
-            helpButton.Visible = editor.hlavni_okno.IsTeldarix();
+            // Help button is shown only when editor.MainWindow.IsTeldarix() returns true.
+            helpButton.Visible = editor.MainWindow.IsTeldarix();
         }
 
         DateTime lastHelpRequest = DateTime.Now;
@@ -409,9 +409,9 @@ namespace TalbeRiaConverter
             // added with a single AddRange.
             IList<int> INDEXES = new List<int>();
 
-            for (int g = 0; g < editor.hlavni_okno._ListOfFMPlayers.Count; g++)
+            for (int g = 0; g < editor.MainWindow._ListOfFMPlayers.Count; g++)
             {
-                editor.PlayerFM fmp = editor.hlavni_okno._ListOfFMPlayers[g];
+                editor.PlayerFM fmp = editor.MainWindow._ListOfFMPlayers[g];
                 bool p = true;
                 // Pumps messages on every player so the UI repaints during long scans. The form is
                 // disabled above, so clicks and keys cannot re-enter this method while it runs.
@@ -429,8 +429,8 @@ namespace TalbeRiaConverter
                         // Both sides are lowercased and passed through OdstranHacky before a
                         // substring test, so the name match ignores case. Example: typing "nov"
                         // matches a stored name containing "Nov".
-                        p = editor.hlavni_okno.OdstranHacky(editor.hlavni_okno._ListOfFMPlayers[g].name.ToLower())
-                        .Contains(editor.hlavni_okno.OdstranHacky(nameBox.Text.Trim().ToLower()));
+                        p = editor.MainWindow.OdstranHacky(editor.MainWindow._ListOfFMPlayers[g].PlayerName.ToLower())
+                        .Contains(editor.MainWindow.OdstranHacky(nameBox.Text.Trim().ToLower()));
                     }
                 }
 
@@ -439,7 +439,7 @@ namespace TalbeRiaConverter
                     if (p == true)
                     {
                         // Club is a prefix match and case-sensitive, unlike the name test.
-                        p = editor.hlavni_okno._ListOfFMPlayers[g].club.StartsWith(clubCombo.Text);
+                        p = editor.MainWindow._ListOfFMPlayers[g].Club.StartsWith(clubCombo.Text);
                     }
                 }
 
@@ -449,7 +449,7 @@ namespace TalbeRiaConverter
                     {
                         // Nationality is a substring match, so a player whose nationality text
                         // contains the chosen entry also passes.
-                        p = editor.hlavni_okno._ListOfFMPlayers[g].nationality.Contains(nationalityBox.Text);
+                        p = editor.MainWindow._ListOfFMPlayers[g].Nationality.Contains(nationalityBox.Text);
                     }
                 }
 
@@ -459,7 +459,7 @@ namespace TalbeRiaConverter
                     {
                         // Position matches in either direction: "CB" matches a stored "CB/SB", and
                         // a filter "CB/SB" also matches a stored "CB".
-                        p = (fmp.position.Contains(positionFilterCombo.Text) || positionFilterCombo.Text.Contains(fmp.position));
+                        p = (fmp.Position.Contains(positionFilterCombo.Text) || positionFilterCombo.Text.Contains(fmp.Position));
                     }
                 }
 
@@ -475,9 +475,9 @@ namespace TalbeRiaConverter
 
             for (int e = 0; e < INDEXES.Count; e++)
             {
-                editor.PlayerFM fmp = editor.hlavni_okno._ListOfFMPlayers[INDEXES[e]];
-                tmp__1234567890[e] = new ListViewItem(new string[] { fmp.name,
-                fmp.index.ToString(), fmp.nationality, fmp.club, fmp.position });
+                editor.PlayerFM fmp = editor.MainWindow._ListOfFMPlayers[INDEXES[e]];
+                tmp__1234567890[e] = new ListViewItem(new string[] { fmp.PlayerName,
+                fmp.Index.ToString(), fmp.Nationality, fmp.Club, fmp.Position });
             }
 
             MatchList.Items.AddRange(tmp__1234567890);
@@ -504,26 +504,26 @@ namespace TalbeRiaConverter
             nationalityBox.Items.Add("All nationalities");
             positionFilterCombo.Items.Add("All positions");
 
-            for (int i = 0; i < editor.hlavni_okno.fmNarodnosti.Count; i++)
+            for (int i = 0; i < editor.MainWindow.fmNarodnosti.Count; i++)
             {
-                nationalityBox.Items.Add(editor.hlavni_okno.fmNarodnosti[i]);
+                nationalityBox.Items.Add(editor.MainWindow.fmNarodnosti[i]);
             }
 
-            for (int i = 0; i < editor.hlavni_okno.fmClub.Count; i++)
+            for (int i = 0; i < editor.MainWindow.fmClub.Count; i++)
             {
-                clubCombo.Items.Add(editor.hlavni_okno.fmClub[i]);
+                clubCombo.Items.Add(editor.MainWindow.fmClub[i]);
             }
 
-            for (int i = 0; i < editor.hlavni_okno.fmPozice.Count; i++)
+            for (int i = 0; i < editor.MainWindow.fmPozice.Count; i++)
             {
-                positionFilterCombo.Items.Add(editor.hlavni_okno.fmPozice[i]);
+                positionFilterCombo.Items.Add(editor.MainWindow.fmPozice[i]);
             }
 
             nationalityBox.SelectedIndex = 0;
 
             foreach (Control c in nameModeGroup.Controls)
             {
-                if (c.Text == editor.hlavni_okno._FM_vybranyModJmena
+                if (c.Text == editor.MainWindow._FM_vybranyModJmena
                     && (object)c is RadioButton)
                 {
                     ((RadioButton)(object)c).Checked = true;
@@ -532,9 +532,9 @@ namespace TalbeRiaConverter
 
             // Saved indexes can exceed the list when fewer clubs or nationalities are loaded than
             // last time; out-of-range values fall back to 0 ("All ...") instead of throwing.
-            if (editor.hlavni_okno._FM_vybranyTymIndex < clubCombo.Items.Count)
+            if (editor.MainWindow._FM_vybranyTymIndex < clubCombo.Items.Count)
             {
-                clubCombo.SelectedIndex = editor.hlavni_okno._FM_vybranyTymIndex;
+                clubCombo.SelectedIndex = editor.MainWindow._FM_vybranyTymIndex;
             }
             else
             {
@@ -543,11 +543,11 @@ namespace TalbeRiaConverter
 
             // Position is restored as text rather than an index, so a value no longer in the list
             // is still shown and filtered on.
-            positionFilterCombo.Text = editor.hlavni_okno._FM_zadanaPoziceHrace;
+            positionFilterCombo.Text = editor.MainWindow._FM_zadanaPoziceHrace;
 
-            if (editor.hlavni_okno._FM_vybranaNarodnostIndex < nationalityBox.Items.Count)
+            if (editor.MainWindow._FM_vybranaNarodnostIndex < nationalityBox.Items.Count)
             {
-                nationalityBox.SelectedIndex = editor.hlavni_okno._FM_vybranaNarodnostIndex;
+                nationalityBox.SelectedIndex = editor.MainWindow._FM_vybranaNarodnostIndex;
             }
             else
             {
@@ -557,18 +557,18 @@ namespace TalbeRiaConverter
             {
                 // The sentinel is not copied back, so the name box keeps its designer text when
                 // the last search had no name.
-                if (editor.hlavni_okno._FM_zadaneJmenoHrace != " All players ...")
+                if (editor.MainWindow._FM_zadaneJmenoHrace != " All players ...")
                 {
-                    nameBox.Text = editor.hlavni_okno._FM_zadaneJmenoHrace;
+                    nameBox.Text = editor.MainWindow._FM_zadaneJmenoHrace;
                 }
             }
 
             // Previously matched items are shown again without re-running the search.
-            if (editor.hlavni_okno._FM_odpovidajiciZaznamy != null)
+            if (editor.MainWindow._FM_odpovidajiciZaznamy != null)
             {
-                if (editor.hlavni_okno._FM_odpovidajiciZaznamy.Length > 0)
+                if (editor.MainWindow._FM_odpovidajiciZaznamy.Length > 0)
                 {
-                    MatchList.Items.AddRange(editor.hlavni_okno._FM_odpovidajiciZaznamy);
+                    MatchList.Items.AddRange(editor.MainWindow._FM_odpovidajiciZaznamy);
                 }
             }
 

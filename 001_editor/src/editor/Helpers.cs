@@ -98,6 +98,11 @@ namespace editor {
 
 		public int ShirtNameLocation;
 
+		/// <summary>
+		/// The other version's name of ShirtNameLocation (kitserver's name.show): 0 shows no name.
+		/// </summary>
+		public int ShirtNameOnOff { get { return ShirtNameLocation; } set { ShirtNameLocation = value; } }
+
 		public int ShirtNameShape;
 
 		public int ShirtNamePosition;

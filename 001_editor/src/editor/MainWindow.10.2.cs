@@ -67,15 +67,15 @@ namespace editor
           // roster, is handled only once. The marks stay set after this method returns, so without
           // this reset any player marked by an earlier run would be skipped silently. The
           // all-player and single-team modes never read or write this flag.
-          for (int index = 0; index < this._ListOfPlayers.Count; ++index)
-            this._ListOfPlayers[index].ulozenyDoMapu = false;
+          for (int index = 0; index < MainWindow._ListOfPlayers.Count; ++index)
+            MainWindow._ListOfPlayers[index].ulozenyDoMapu = false;
           // Checked teams are visited in list order. The order has no effect on the result,
           // because every matched player receives the same value.
           foreach (ListViewItem checkedItem in this.TeamIdsList.CheckedItems)
           {
             // The list item's Index is used directly as a position in _ListOfTeams. TeamIdsList
             // must therefore hold one item per team, in exactly the same order as _ListOfTeams.
-            TeamPES team = this._ListOfTeams[checkedItem.Index];
+            TeamPES team = MainWindow._ListOfTeams[checkedItem.Index];
             // A roster is read up to its first zero entry or the end of seznamHracuArray2,
             // whichever comes first. Ids placed after a zero are never visited, and an id of 0 can
             // never be matched to a player. For example, a 40-slot array holding 23 ids followed
@@ -86,9 +86,9 @@ namespace editor
               // The cost is roster length times player count for each team; for example, 23 ids
               // against 5,000 players is 115,000 comparisons. Because nothing stops the scan,
               // every unmarked player carrying that id is changed, not just the first.
-              for (int index2 = 0; index2 < this._ListOfPlayers.Count; ++index2)
+              for (int index2 = 0; index2 < MainWindow._ListOfPlayers.Count; ++index2)
               {
-                PlayerPES listOfPlayer = this._ListOfPlayers[index2];
+                PlayerPES listOfPlayer = MainWindow._ListOfPlayers[index2];
                 // A player already marked, whether through an earlier team or an earlier roster
                 // slot, is skipped here.
                 if (listOfPlayer.Id == team.seznamHracuArray2[index1] && !listOfPlayer.ulozenyDoMapu)
@@ -432,9 +432,9 @@ namespace editor
           if (this.comboBox_StatsAdjust_Position.SelectedIndex == 0)
           {
             // One pass over _ListOfPlayers. Each player is filtered, and written, at most once.
-            for (int index = 0; index < this._ListOfPlayers.Count; ++index)
+            for (int index = 0; index < MainWindow._ListOfPlayers.Count; ++index)
             {
-              PlayerPES listOfPlayer = this._ListOfPlayers[index];
+              PlayerPES listOfPlayer = MainWindow._ListOfPlayers[index];
               // With no position restriction, PassesStatsFilter alone decides whether this player
               // changes.
               if (this.PassesStatsFilter(listOfPlayer))
@@ -541,9 +541,9 @@ namespace editor
           {
             // A position-restricted pass over every player. The operator combo is read again for
             // each player, although its value does not change during the loop.
-            for (int index = 0; index < this._ListOfPlayers.Count; ++index)
+            for (int index = 0; index < MainWindow._ListOfPlayers.Count; ++index)
             {
-              PlayerPES listOfPlayer = this._ListOfPlayers[index];
+              PlayerPES listOfPlayer = MainWindow._ListOfPlayers[index];
               // Only the exact text "=" selects equality. Any other text selects inequality.
               if (this.comboBox_StatsAdjust_PositionEqualOrNot.Text == "=")
               {
@@ -754,15 +754,15 @@ namespace editor
           // Single-team mode. Item 0 of TeamIndexCombo is the all-player entry, so item n maps to
           // _ListOfTeams[n - 1], and the combo must list the teams after that entry in the same
           // order as _ListOfTeams. For example, item 3 selects _ListOfTeams[2].
-          TeamPES team = this._ListOfTeams[this.TeamIndexCombo.SelectedIndex - 1];
+          TeamPES team = MainWindow._ListOfTeams[this.TeamIndexCombo.SelectedIndex - 1];
           // The roster is read up to its first zero entry or the end of the array, as in
           // multi-team mode.
           for (int index1 = 0; index1 < team.seznamHracuArray2.Length && team.seznamHracuArray2[index1] != 0L; ++index1)
           {
             // The whole player list is scanned for each roster id, without an early exit.
-            for (int index2 = 0; index2 < this._ListOfPlayers.Count; ++index2)
+            for (int index2 = 0; index2 < MainWindow._ListOfPlayers.Count; ++index2)
             {
-              PlayerPES listOfPlayer = this._ListOfPlayers[index2];
+              PlayerPES listOfPlayer = MainWindow._ListOfPlayers[index2];
               // There is no ulozenyDoMapu check in this mode. A player whose id appears twice in
               // this roster is processed twice, which leaves the same result, because the same
               // value is written each time.

@@ -86,7 +86,7 @@ namespace editor
          // them.
          first.pouzitBajty = second.pouzitBajty = true;
 
-         prevodOjiNaVykric_ETA(listViewTeams, EventArgs.Empty);
+         cb_jazykHracu_TextChanged(listViewTeams, EventArgs.Empty);
          // Player club names and shirt numbers come from the team lists, so they must be rebuilt
          // after any change to team order or squads.
          RelinkPlayersToTeams();
@@ -165,7 +165,7 @@ namespace editor
                   // Title case lower-cases the name first, then lets nahradNaPrvniVelke change
                   // each word matched by \w+.
                   if (radioPlayersTitleCase.Checked)
-                     _ListOfPlayers[rrm].PlayerName = Regex.Replace(_ListOfPlayers[rrm].PlayerName.ToLower(), @"\w+", new MatchEvaluator(this.nahradNaPrvniVelke));
+                     _ListOfPlayers[rrm].PlayerName = Regex.Replace(_ListOfPlayers[rrm].PlayerName.ToLower(), @"\w+", new MatchEvaluator(MainWindow.nahradNaPrvniVelke));
                   else if (radioPlayersLower.Checked)
                      _ListOfPlayers[rrm].PlayerName = _ListOfPlayers[rrm].PlayerName.ToLower();
                   else if (radioPlayersUpper.Checked)
@@ -176,8 +176,8 @@ namespace editor
 
                // Refreshes the player list and both team combos so they show the renamed players.
                RefreshPlayerList(NationalTeamCombo, e);
-               prevodOjiNaVykric_HRAC(FirstTeamComboBox, e);
-               prevodOjiNaVykric_HRAC(teamComboBox, e);
+               s_listbox_Tymy_SelectedIndexChanged(FirstTeamComboBox, e);
+               s_listbox_Tymy_SelectedIndexChanged(teamComboBox, e);
             }
 
             if (radioNoChangeTeams.Checked == false)
@@ -192,7 +192,7 @@ namespace editor
                      for (int i = 0; i < _ListOfTeams[rrm].Names.Length; i++)
                      {
                         if (radioTeamsTitleCase.Checked)
-                           _ListOfTeams[rrm].Names[i] = Regex.Replace(_ListOfTeams[rrm].Names[i].ToLower(), @"\w+", new MatchEvaluator(this.nahradNaPrvniVelke));
+                           _ListOfTeams[rrm].Names[i] = Regex.Replace(_ListOfTeams[rrm].Names[i].ToLower(), @"\w+", new MatchEvaluator(MainWindow.nahradNaPrvniVelke));
                         else if (radioTeamsSpecial.Checked) // SPECIAL
                            _ListOfTeams[rrm].Names[i] = _ListOfTeams[rrm].GetTeamNameByType(NameType.Special, i);
                         else if (radioTeamsLower.Checked)
@@ -203,7 +203,7 @@ namespace editor
                   }
                }
 
-               prevodOjiNaVykric_ETA(sender, e);
+               cb_jazykHracu_TextChanged(sender, e);
                // Rebuilt from scratch so the list shows the new names. Rows keep the same order as
                // _ListOfTeams.
                listViewTeams.Items.Clear();
@@ -316,8 +316,8 @@ namespace editor
             // klubNarodak is then empty.
             str = str.Replace(" ()", "");
             RefreshPlayerList(playerListView, e);
-            prevodOjiNaVykric_HRAC(FirstTeamComboBox, e);
-            prevodOjiNaVykric_HRAC(teamComboBox, e);
+            s_listbox_Tymy_SelectedIndexChanged(FirstTeamComboBox, e);
+            s_listbox_Tymy_SelectedIndexChanged(teamComboBox, e);
             nahr.Close();
             this.Cursor = System.Windows.Forms.Cursors.Default;
             this.zapisSoubor(Application.StartupPath + @"\output\CSV_import.csv", str);
@@ -418,8 +418,8 @@ namespace editor
          {
             strLog = strLog.Replace(" ()", "");
             RefreshPlayerList(playerListView, e);
-            prevodOjiNaVykric_HRAC(FirstTeamComboBox, e);
-            prevodOjiNaVykric_HRAC(teamComboBox, e);
+            s_listbox_Tymy_SelectedIndexChanged(FirstTeamComboBox, e);
+            s_listbox_Tymy_SelectedIndexChanged(teamComboBox, e);
             nahr.Close();
             this.Cursor = System.Windows.Forms.Cursors.Default;
             // The team name has accents removed and is upper-cased for the file name. Other
@@ -698,7 +698,7 @@ namespace editor
       /// </summary>
       public string RemoveSpecialChars(string input)
       {
-         return Regex.Replace(this.OdstranHacky(input), "[^0-9a-zA-Z\\._ ]", "_");
+         return Regex.Replace(MainWindow.OdstranHacky(input), "[^0-9a-zA-Z\\._ ]", "_");
       }
 
       #endregion

@@ -652,14 +652,14 @@ namespace editor
                                     }
 
                                     // nastaveni general Cara hrace
-                                    targetPlayer.SkinColor = playerRecord.P3MVaic8l.SkinColor;
+                                    targetPlayer.SkinColor = playerRecord.face.SkinColor;
                                     // Skin texture is always reset to 1, not taken from the file.
                                     targetPlayer.SkinTexture = 1;
-                                    targetPlayer.FaceMode = playerRecord.P3MVaic8l.FaceMode;
-                                    targetPlayer.FaceSlot = playerRecord.P3MVaic8l.FaceSlot;
-                                    targetPlayer.HairSlot = playerRecord.P3MVaic8l.HairSlot;
-                                    targetPlayer.IsFaceLinked = playerRecord.P3MVaic8l.HasLinkedFace;
-                                    targetPlayer.IsHairLinked = playerRecord.P3MVaic8l.HasLinkedHair;
+                                    targetPlayer.FaceMode = playerRecord.face.FaceMode;
+                                    targetPlayer.FaceSlot = playerRecord.face.FaceSlot;
+                                    targetPlayer.HairSlot = playerRecord.face.HairSlot;
+                                    targetPlayer.IsFaceLinked = playerRecord.face.HasLinkedFace;
+                                    targetPlayer.IsHairLinked = playerRecord.face.HasLinkedHair;
                                     targetPlayer.IsUntuckedShirt = playerRecord.ratings.UntuckedShirt;
                                     targetPlayer.IsTightKit = playerRecord.ratings.TightKit;
                                     targetPlayer.hiddenDribling = playerRecord.body.Dribbling;

@@ -69,7 +69,7 @@ namespace editor
                     zaznam.skills.Injury = hrac.Injury;
                     // The record stores a nationality index, while the player holds the
                     // nationality in its own form.
-                    zaznam.skills.Nationality = NationalityToIndex(hrac.Nationality);
+                    zaznam.skills.Nationality = NationalityValueFromIndex(hrac.Nationality);
                     zaznam.skills.StrongerFoot = hrac.StrongerFoot;
 
                     //Schopnosti

@@ -232,7 +232,7 @@ namespace editor
                                 ValueTrueRadio.Checked = hodnota;
                                 ValueFalseRadio.Checked = !hodnota;
 
-                                ApplyStatAdjustments(ApplyButton, e);
+                                AdjustSpecialAbility_Click(ApplyButton, e);
 
                                 detail = SpecialAbilityCombo.Text + ";;" + ValueTrueRadio.Checked.ToString().ToLower() + "\n";
                             }
@@ -245,7 +245,7 @@ namespace editor
                                 OtherOperationCombo.Text = reader["operation"];
                                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text = reader["value"];
 
-                                ApplyOtherAdjustment(ApplyButton, e);
+                                MenuItem_StatsAdjust_InjuryEtc_Click(ApplyButton, e);
 
                                 detail = OtherAbilityCombo.Text + ";" + OtherOperationCombo.Text + ";" + comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text + "\n";
                             }
@@ -320,7 +320,7 @@ namespace editor
         void EraseLeftTeamPlayer(object sender, EventArgs e)
         {
             // A team must keep more than 16 active players; at 16 or fewer no player is erased.
-            if (AmountActivePlayersIn( FirstTeamComboBox.SelectedIndex) <= 16)
+            if (countPlayers( FirstTeamComboBox.SelectedIndex) <= 16)
             {
                 textBox_InfoLabelVMenu.Text = "Too few players in team ...";
             }
@@ -383,7 +383,7 @@ namespace editor
             // A player still listed in a national team is refused here before any team list or
             // player data is changed. The message appears only when the call comes straight from
             // the UI.
-            if (!CanThisPlayerBeMoved(idecko))
+            if (!IsClubOnlyPlayer(idecko))
             {
                 if (_externiPouziti_)
                 {
@@ -399,7 +399,7 @@ namespace editor
                 // player is not reset and false is returned.
                 if ((int)_ListOfTeams[((ComboBox)teamComboBoxIndex).SelectedIndex].TeamType == 0)  // algoritmus pro narodak
                 {
-                    if (AmountActivePlayersIn(((ComboBox)teamComboBoxIndex).SelectedIndex) > _TYM_narodak_minimalniPocetHracu)
+                    if (countPlayers(((ComboBox)teamComboBoxIndex).SelectedIndex) > _TYM_narodak_minimalniPocetHracu)
                     {
                         // smazani ID z teamlistu
                         for (int i = 0; i < _TYM_narodak_pocetHracu; i++)
@@ -646,8 +646,8 @@ namespace editor
             // players and refresh once.
             if (_externiPouziti_)
             {
-                UpdateFormationState(FirstTeamComboBox, e);
-                UpdateFormationState(teamComboBox, e);
+                s_listbox_Tymy_SelectedIndexChanged(FirstTeamComboBox, e);
+                s_listbox_Tymy_SelectedIndexChanged(teamComboBox, e);
                 RefreshPlayerList(NationalTeamCombo, e);
             }
 
@@ -657,7 +657,7 @@ namespace editor
         void EraseRightTeamPlayer(object sender1, EventArgs e1)
         {
             // Same 16-player floor as for the left team list.
-            if (AmountActivePlayersIn( teamComboBox.SelectedIndex) <= 16)
+            if (countPlayers( teamComboBox.SelectedIndex) <= 16)
             {
                 textBox_InfoLabelVMenu.Text = "Too few players in team ...";
             }

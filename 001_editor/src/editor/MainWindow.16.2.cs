@@ -36,7 +36,7 @@ namespace editor
 				try
 				{
 					/* zjistim jaky je oddelovac sloupce a priradim jej do promenne 'oddelovac' */
-					createFile(Cesta_k_CSV, Nastaveni.kodovaniSouboru, ref oddelovac);
+					ROCNIK_DECODER_CSV_ComboOddelovacSEM(Cesta_k_CSV, Nastaveni.kodovaniSouboru, ref oddelovac);
 					
 					// Show is followed by DoEvents so the loading window paints before the long
 					// synchronous read blocks the UI thread.
@@ -491,7 +491,7 @@ namespace editor
 
 			// This refreshes the displayed team so the imported values appear without reselecting
 			// it.
-			button_TeamChange(sender, e);
+			Teams_List_SelectedIndexChanged(sender, e);
 			
 			// The message is shown even when the range was empty and nothing changed.
 			MessageBox.Show("Teams were imported ...", " Result", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

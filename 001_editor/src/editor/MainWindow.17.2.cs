@@ -46,7 +46,7 @@ namespace editor
                 foreach (long playerId in importTeam.seznamHracuArray2)
                 {
                     // An id of 0 marks an empty roster slot and never triggers the question.
-                    if (playerId != 0 && !isInternational(playerId))
+                    if (playerId != 0 && !IsClubOnlyPlayer(playerId))
                     {
                         if (MessageBox.Show("Destination team contains player(s) linked to the national team!\n\nDo you want to continue with import?", "Linked international player(s)", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                         {
@@ -66,7 +66,7 @@ namespace editor
                 int pocetSouboru = 0;
                 // The current roster size is read before the dialog opens. Files are then matched
                 // to roster rows one to one, so both counts must be equal.
-                int pocetAktHracu = getTeamPlayerCount(importIndex);
+                int pocetAktHracu = countPlayers(importIndex);
 
                 if (exportFolderDialog.ShowDialog() == DialogResult.OK)
                 {
@@ -231,11 +231,11 @@ namespace editor
 
                                 import.SkinColor = playerRecord.skinColor;
                                 import.SkinTexture = 1;
-                                import.FaceMode = playerData.appearance.FaceMode;
-                                import.FaceSlot = playerData.appearance.FaceSlot;
-                                import.HairSlot = playerData.appearance.HairSlot;
-                                import.IsFaceLinked = playerData.appearance.HasLinkedFace;
-                                import.IsHairLinked = playerData.appearance.HasLinkedHair;
+                                import.FaceMode = playerData.face.FaceMode;
+                                import.FaceSlot = playerData.face.FaceSlot;
+                                import.HairSlot = playerData.face.HairSlot;
+                                import.IsFaceLinked = playerData.face.HasLinkedFace;
+                                import.IsHairLinked = playerData.face.HasLinkedHair;
                                 import.IsUntuckedShirt = playerData.ratings.UntuckedShirt;
                                 import.IsTightKit = playerData.ratings.TightKit;
 
@@ -285,8 +285,8 @@ namespace editor
                         // After the loop, the player list and both team combos are redrawn so the
                         // imported values show up.
                         RefreshPlayerList(playerListView, e);
-                        Zaradtymyvtomtom(FirstTeamComboBox, e);
-                        Zaradtymyvtomtom(teamComboBox, e);
+                        s_listbox_Tymy_SelectedIndexChanged(FirstTeamComboBox, e);
+                        s_listbox_Tymy_SelectedIndexChanged(teamComboBox, e);
                     }
                 }
             }
@@ -420,7 +420,7 @@ namespace editor
                     // teams typed as Club. With the box unchecked, nothing is copied, yet the
                     // success message is still shown.
                     if (checkBoxNationalTeams.Checked)
-                        if (_ListOfTeams[i].TeamType == TeamPES.EditState.Club)
+                        if (_ListOfTeams[i].TeamType == TeamType.Club)
                             for (int a = 0; a < _ListOfTeams[i].Names.Length; a++)
                                 _ListOfTeams[i].Names[a] = _ListOfTeams[i].Names[teamComboBoxThree.SelectedIndex];
                 }
@@ -431,7 +431,7 @@ namespace editor
                 {
 
                     if (checkBoxNationalTeams.Checked)
-                        if (_ListOfTeams[i].TeamType == TeamPES.EditState.Club)
+                        if (_ListOfTeams[i].TeamType == TeamType.Club)
                             _ListOfTeams[i].Names[teamComboBoxTwo.SelectedIndex] =
                                 _ListOfTeams[i].Names[teamComboBoxThree.SelectedIndex];
                 }
@@ -479,7 +479,7 @@ namespace editor
             // The macro entry is recorded before the data changes, and it is recorded even if the
             // adjustment later does nothing.
             if (RecordMacroCheckBox.Checked)
-                insertXmlTweak(XmlTweakType.TeamStyle, true);
+                RecordMacroStep(XmlTweakType.TeamStyle, true);
 
             Cursor = Cursors.WaitCursor;
             // The loading form is shown and DoEvents is pumped so that it paints before the loops,

@@ -23,7 +23,7 @@ namespace editor
                 MessageBox.Show("Kit settings for '" + _ListOfTeams[iSelectedTeam].Names[Nastaveni._CFG_zvolenyJazyk] + "' imported.", "Import succesfull", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // Re-running the team selection handler refreshes the displayed data after a
                 // successful import.
-                cbTymy_SelectedIndexChanged(sender, e);
+                Teams_List_SelectedIndexChanged(sender, e);
             }
         }
 

@@ -54,7 +54,7 @@ namespace editor
                 foreach (long linked_player in team.seznamHracuArray2)
                 {
                     // 0 = no player ID
-                    if (linked_player != 0 && !zjistMezinarodniHrace(linked_player))
+                    if (linked_player != 0 && !IsClubOnlyPlayer(linked_player))
                     {
                         if (MessageBox.Show("Destination team contains player(s) linked to the national team!\n\nDo you want to continue with import?",
                         "Linked international player(s)", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
@@ -65,7 +65,7 @@ namespace editor
             try
             {
                 int nr_of_players = 0;
-                int items_in_ListView = listView_of_players2IndexMenu(selectedIndex);
+                int items_in_ListView = countPlayers(selectedIndex);
                 int SWP_counter = 0;
                 // Holds at most 32 player entries. A 33rd player element throws
                 // IndexOutOfRangeException, which the catch block reports.
@@ -529,11 +529,11 @@ namespace editor
                                     // Skin texture is always set to 1 because the file carries no
                                     // value for it.
                                     player_of_List_player.SkinTexture = 1;
-                                    player_of_List_player.FaceMode = playerDataRecord.appearance.FaceMode;
-                                    player_of_List_player.FaceSlot = playerDataRecord.appearance.FaceSlot;
-                                    player_of_List_player.HairSlot = playerDataRecord.appearance.HairSlot;
-                                    player_of_List_player.IsFaceLinked = playerDataRecord.appearance.HasLinkedFace;
-                                    player_of_List_player.IsHairLinked = playerDataRecord.appearance.HasLinkedHair;
+                                    player_of_List_player.FaceMode = playerDataRecord.face.FaceMode;
+                                    player_of_List_player.FaceSlot = playerDataRecord.face.FaceSlot;
+                                    player_of_List_player.HairSlot = playerDataRecord.face.HairSlot;
+                                    player_of_List_player.IsFaceLinked = playerDataRecord.face.HasLinkedFace;
+                                    player_of_List_player.IsHairLinked = playerDataRecord.face.HasLinkedHair;
                                     player_of_List_player.IsUntuckedShirt = playerDataRecord.ratings.UntuckedShirt;
                                     player_of_List_player.IsTightKit = playerDataRecord.ratings.TightKit;
 
@@ -617,8 +617,8 @@ namespace editor
                 // combo boxes are always redrawn on these paths.
                 RefreshTeamPlayerList(listView, e);
                 RefreshPlayerList(playerListView, e);
-                TeamSelectionChanged(FirstTeamComboBox, e);
-                TeamSelectionChanged(teamComboBox, e);
+                s_listbox_Tymy_SelectedIndexChanged(FirstTeamComboBox, e);
+                s_listbox_Tymy_SelectedIndexChanged(teamComboBox, e);
             }
             catch (Exception exception)
             {

@@ -3,8 +3,8 @@ namespace editor
     public partial class MainWindow : System.Windows.Forms.Form, EditorContracts.IHelpLinked {
         private bool SetGameVersion(int a) {
             try {
-                this.KompletniOF[editor.Data.Hodnoty.VERZE_HRY_OFFSET] = (byte)(a % 256);
-                this.KompletniOF[editor.Data.Hodnoty.VERZE_HRY_OFFSET + 1] = (byte)(a / 256);
+                MainWindow.KompletniOF[editor.Data.Hodnoty.VERZE_HRY_OFFSET] = (byte)(a % 256);
+                MainWindow.KompletniOF[editor.Data.Hodnoty.VERZE_HRY_OFFSET + 1] = (byte)(a / 256);
             } catch (global::System.Exception exception) {
                 editor.Data.LOG.Exception(exception, "zmenVerziHry(" + a + ")");
                 return false;
@@ -14,8 +14,8 @@ namespace editor
 
         private bool SetDlcVersion(int a) {
             try {
-                this.KompletniOF[editor.Data.Hodnoty.VERZE_OF_OFFSET] = (byte)(a % 256);
-                this.KompletniOF[editor.Data.Hodnoty.VERZE_OF_OFFSET + 1] = (byte)(a / 256);
+                MainWindow.KompletniOF[editor.Data.Hodnoty.VERZE_OF_OFFSET] = (byte)(a % 256);
+                MainWindow.KompletniOF[editor.Data.Hodnoty.VERZE_OF_OFFSET + 1] = (byte)(a / 256);
             } catch (global::System.Exception exception) {
                 editor.Data.LOG.Exception(exception, "zmenVerziOF(" + a + ")");
                 return false;
@@ -43,13 +43,13 @@ namespace editor
 
         private void ApplyOf2PlayerAttributes(object a, global::System.EventArgs b) {
             int max = 0;
-            if (this._ListOfPlayers.Count > this._ListOfPlayersOF2.Count)
-                max = this._ListOfPlayersOF2.Count;
-            else max = this._ListOfPlayers.Count;
+            if (MainWindow._ListOfPlayers.Count > MainWindow._ListOfPlayersOF2.Count)
+                max = MainWindow._ListOfPlayersOF2.Count;
+            else max = MainWindow._ListOfPlayers.Count;
             for (int i = 0; i < max; i++) {
-                this._ListOfPlayers[i].BootsIndex = this._ListOfPlayersOF2[i].BootsIndex;
-                this._ListOfPlayers[i].IsUntuckedShirt = this._ListOfPlayersOF2[i].IsUntuckedShirt;
-                this._ListOfPlayers[i].IsTightKit = this._ListOfPlayersOF2[i].IsTightKit;
+                MainWindow._ListOfPlayers[i].BootsIndex = MainWindow._ListOfPlayersOF2[i].BootsIndex;
+                MainWindow._ListOfPlayers[i].IsUntuckedShirt = MainWindow._ListOfPlayersOF2[i].IsUntuckedShirt;
+                MainWindow._ListOfPlayers[i].IsTightKit = MainWindow._ListOfPlayersOF2[i].IsTightKit;
             }
             this.exportOpenButton.Enabled = false;
         }
@@ -69,12 +69,12 @@ namespace editor
         }
     
         private void SelectPlayerGroup(object a, global::System.EventArgs b) {
-            global::System.Collections.Generic.List<TeamPES> bi = this._ListOfTeams;
-            if (this.teamFilterByTypePredicate == null) this.teamFilterByTypePredicate = new System.Predicate<TeamPES>(this.IsTeamTypeMatch);
-            int kb = bi.FindIndex(this.teamFilterByTypePredicate);
-            global::System.Collections.Generic.List<TeamPES> mp = this._ListOfTeams;
-            if (this.teamFilterByLogoPredicate == null) this.teamFilterByLogoPredicate = new System.Predicate<TeamPES>(this.IsTeamLogoMatch);
-            int nr = mp.FindIndex(this.teamFilterByLogoPredicate);
+            global::System.Collections.Generic.List<TeamPES> bi = MainWindow._ListOfTeams;
+            if (MainWindow.teamFilterByTypePredicate == null) MainWindow.teamFilterByTypePredicate = new System.Predicate<TeamPES>(this.IsInitialTeam);
+            int kb = bi.FindIndex(MainWindow.teamFilterByTypePredicate);
+            global::System.Collections.Generic.List<TeamPES> mp = MainWindow._ListOfTeams;
+            if (MainWindow.teamFilterByLogoPredicate == null) MainWindow.teamFilterByLogoPredicate = new System.Predicate<TeamPES>(this.IsTeamLogoMatch);
+            int nr = mp.FindIndex(MainWindow.teamFilterByLogoPredicate);
             if (a == this.exportClearButton) {
                 foreach (global::System.Windows.Forms.ListViewItem li in this.TeamIdsList.Items) li.Checked = true;
             } else if (a == this.exportDeleteButton) {
@@ -113,15 +113,15 @@ namespace editor
             int max = (int)this.exportEndUpDown.Value;
             if(System.Windows.Forms.MessageBox.Show("This function will replace \"<unnamed_0>\" players! After that you must manually HEX edit some files. DO NOT USE this function if don't know how to do it!\n\nDo you want to continue?", "Question", global:: System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
                 return;
-            if (this.exportCountUpDown.Value < this.recentFilesCount)
+            if (this.exportCountUpDown.Value < MainWindow.recentFilesCount)
                 if (System.Windows.Forms.MessageBox.Show("New count of player is less than the current!\n\nDo you want to continue?", "Bad count ...", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.No)
                     return;
             int cer = 0;
             int der = 0;
             bool fer = true;
             for (int i2 = (int)this.exportCountUpDown.Value; i2 < 12000; ++i2) {
-                if (this._ListOfPlayers[i2].Id != 0L && !this.CanErasePlayer(this._ListOfPlayers[i2].Id)) {
-                    System.Windows.Forms.MessageBox.Show("Remove player '" + this._ListOfPlayers[i2].PlayerName + "' from " + this._ListOfTeams[this.dragItemIndex].Names[Nastaveni._CFG_zvolenyJazyk]+" team first!", "Players can't be erased ...", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                if (MainWindow._ListOfPlayers[i2].Id != 0L && !this.CanErasePlayer(MainWindow._ListOfPlayers[i2].Id)) {
+                    System.Windows.Forms.MessageBox.Show("Remove player '" + MainWindow._ListOfPlayers[i2].PlayerName + "' from " + MainWindow._ListOfTeams[this.dragItemIndex].Names[Nastaveni._CFG_zvolenyJazyk]+" team first!", "Players can't be erased ...", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                     return;
                 }
             }
@@ -139,44 +139,44 @@ namespace editor
             for (int i = 1; i < (decimal)this.exportCountUpDown.Value; ++i) {
                 nahravaniVar.progressBar.Value += 1;
                 global::System.Windows.Forms.Application.DoEvents();
-                if (this._ListOfPlayers[i].Id == 0L) {
-                    this._ListOfPlayers[i].Id = this.FindFreePlayerId();
-                    long id = this._ListOfPlayers[i].Id;
+                if (MainWindow._ListOfPlayers[i].Id == 0L) {
+                    MainWindow._ListOfPlayers[i].Id = this.FindFreePlayerId();
+                    long id = MainWindow._ListOfPlayers[i].Id;
                     if (id < 0L) throw new global::System.FormatException("Cannot convert negative number to array of bytes.");
                     for (int index = 0; index < 4; ++index) {
-                        this._ListOfPlayers[i].hodnotaByte[index] = (byte)(id % 256L);
+                        MainWindow._ListOfPlayers[i].hodnotaByte[index] = (byte)(id % 256L);
                         id /= 256L;
                     }
-                    this._ListOfPlayers[i].PlayerName = string.Format("<unnamed_{0}>", (object)this._ListOfPlayers[i].Id);
-                    this._ListOfPlayers[i].ClubName2 = this._ListOfPlayers[i].klubNarodak = "";
-                    this._ListOfPlayers[i].PlayerType = "Extra";
+                    MainWindow._ListOfPlayers[i].PlayerName = string.Format("<unnamed_{0}>", (object)MainWindow._ListOfPlayers[i].Id);
+                    MainWindow._ListOfPlayers[i].ClubName2 = MainWindow._ListOfPlayers[i].klubNarodak = "";
+                    MainWindow._ListOfPlayers[i].PlayerType = "Extra";
                     ++cer;
-                    this.exportEndUpDown.Value = (decimal)this._ListOfPlayers[i].Id;
+                    this.exportEndUpDown.Value = (decimal)MainWindow._ListOfPlayers[i].Id;
                 }
             }
             for (int i = (int)this.exportCountUpDown.Value; i < 12000; ++i) {
-                if (this._ListOfPlayers[i].Id != 0L)
-                    if (this.ErasePlayer(this.playerListView, this.NationalTeamCombo, this._ListOfPlayers[i].Id, b, false)) {
-                        this._ListOfPlayers[i].Id = 0L;
-                        this._ListOfPlayers[i].PlayerName = string.Empty;
-                        this._ListOfPlayers[i].hodnotaByte = new byte[this._ListOfPlayers[i].hodnotaByte.Length];
-                        this._ListOfPlayers[i].PlayerType = "Extra";
+                if (MainWindow._ListOfPlayers[i].Id != 0L)
+                    if (this.ErasePlayer(this.playerListView, this.NationalTeamCombo, MainWindow._ListOfPlayers[i].Id, b, false)) {
+                        MainWindow._ListOfPlayers[i].Id = 0L;
+                        MainWindow._ListOfPlayers[i].PlayerName = string.Empty;
+                        MainWindow._ListOfPlayers[i].hodnotaByte = new byte[MainWindow._ListOfPlayers[i].hodnotaByte.Length];
+                        MainWindow._ListOfPlayers[i].PlayerType = "Extra";
                         ++der;
                     } else fer = false;
             }
-            for (int index = 0; index < this._ListOfTeams.Count; ++index) {
-                if (this._ListOfTeams[index].TeamType == editor.Data.TeamType.MlHide || this._ListOfTeams[index].TeamType == editor.Data.TeamType.MlDefault) {
-                    if (this._ListOfTeams.Count < index) {
+            for (int index = 0; index < MainWindow._ListOfTeams.Count; ++index) {
+                if (MainWindow._ListOfTeams[index].TeamType == editor.Data.TeamType.MlHide || MainWindow._ListOfTeams[index].TeamType == editor.Data.TeamType.MlDefault) {
+                    if (MainWindow._ListOfTeams.Count < index) {
                         break;
                     }
-                    TeamPES teamPes = this._ListOfTeams[index];
+                    TeamPES teamPes = MainWindow._ListOfTeams[index];
                     for (int index1 = 0; index1 < 32; ++index1)
                         if (teamPes.seznamHracuArray2[index1] != 0L && this.vyhledejHraceDleIDaVratJmeno(teamPes.seznamHracuArray2[index1]) == "") teamPes.seznamHracuArray2[index1] = 0L;
                 }
             }
             this.RefreshPlayerList(this.playerListView, b);
-            this.LoadTeamPlayers(this.FirstTeamComboBox, b);
-            this.LoadTeamPlayers(this.teamComboBox, b);
+            this.s_listbox_Tymy_SelectedIndexChanged(this.FirstTeamComboBox, b);
+            this.s_listbox_Tymy_SelectedIndexChanged(this.teamComboBox, b);
             this.Enabled = true;
             nahravaniVar.Close();
             this.Cursor = System.Windows.Forms.Cursors.Default;
@@ -189,7 +189,7 @@ namespace editor
             }
             if (fer) this.textBox_InfoLabelVMenu.Text = "Players sucesfully deleted or created ...";
             else this.textBox_InfoLabelVMenu.Text = "All players were not deleted!";
-            this.recentFilesCount = (int)this.exportCountUpDown.Value;
+            MainWindow.recentFilesCount = (int)this.exportCountUpDown.Value;
             System.Windows.Forms.Clipboard.SetText("http://forums.evo-web.co.uk/showthread.php?t=66373");
             System.Windows.Forms.MessageBox.Show(string.Concat(cer, " new player(s) created!\n", der, " player(s) deleted!\n\nNow you must add IDs for the generated players to the file:\r\n\r\n[dt0f.img] unnamed_1830.bin\n\notherwise you will have a Dummy players in your OF!", System.Environment.NewLine, System.Environment.NewLine, "You can find more info about adding players here: http://forums.evo-web.co.uk/showthread.php?t=66373", System.Environment.NewLine, System.Environment.NewLine, "Players count in HEX: ", numArray[0].ToString("X"), " ", numArray[1].ToString("X"), System.Environment.NewLine, System.Environment.NewLine, "P.S. URL copied to the clipboard. Just open browser and press CTRL+V"), cer + " new players created ...", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
         }
@@ -198,8 +198,8 @@ namespace editor
             bool flag = false;
             for (int index = (int)this.exportEndUpDown.Value; (double)index < (double)this.exportStartUpDown.Value; ++index) {
                 flag = false;
-                for (int index1 = 0; index1 < this._ListOfPlayers.Count; ++index1) {
-                    if (index == (double)this._ListOfPlayers[index1].Id) {
+                for (int index1 = 0; index1 < MainWindow._ListOfPlayers.Count; ++index1) {
+                    if (index == (double)MainWindow._ListOfPlayers[index1].Id) {
                         flag = true;
                         break;
                     }
@@ -211,8 +211,8 @@ namespace editor
 
         private void ToggleComparisonPanel(object a, global::System.EventArgs b) {
             this.attributeListView.BringToFront();
-            this._TMP_ZaplePorovnaniHracu = this.attributeListView.Visible = !this._TMP_ZaplePorovnaniHracu;
-            if (this._TMP_ZaplePorovnaniHracu) {
+            MainWindow._TMP_ZaplePorovnaniHracu = this.attributeListView.Visible = !MainWindow._TMP_ZaplePorovnaniHracu;
+            if (MainWindow._TMP_ZaplePorovnaniHracu) {
                 this.textBox_InfoLabelVMenu.Text = "Press the button '" + this.exportBrowseButton.Text.Replace("&", "") + "' againt to turn off the function ...";
                 this.exportBrowseButton.ImageIndex = 5;
                 this.exportBrowseButton.Text = " &Disable comparison";
@@ -231,7 +231,7 @@ namespace editor
             try {
                 foreach (System.Windows.Forms.ListViewItem li in listview.Items) {
                     if (li.Text != "...") {
-                        PlayerPES m = this._ListOfPlayers[System.Convert.ToInt32(li.SubItems[4].Text)];
+                        PlayerPES m = MainWindow._ListOfPlayers[System.Convert.ToInt32(li.SubItems[4].Text)];
                         m.SkinColor = System.Convert.ToInt32(((System.Windows.Forms.ToolStripMenuItem)a).Text);
                     }
                 }
@@ -250,7 +250,7 @@ namespace editor
             try {
                 foreach (global::System.Windows.Forms.ListViewItem li in listview.Items) {
                     if (li.Text != "...") {
-                        PlayerPES m = this._ListOfPlayers[System.Convert.ToInt32(li.SubItems[4].Text)];
+                        PlayerPES m = MainWindow._ListOfPlayers[System.Convert.ToInt32(li.SubItems[4].Text)];
                         m.FaceMode = "Build";
                     }
                 }
@@ -261,14 +261,14 @@ namespace editor
             }
         }
 
-        private void RestoreOptionFileData(object a, global::System.EventArgs b) => System.Buffer.BlockCopy(this.KompletniOF2, 3741136, this.KompletniOF, 3741136, this.KompletniOF.Length - 3741136);
+        private void RestoreOptionFileData(object a, global::System.EventArgs b) => System.Buffer.BlockCopy(MainWindow.KompletniOF2, 3741136, MainWindow.KompletniOF, 3741136, MainWindow.KompletniOF.Length - 3741136);
 
         private void ExportFansCsv(object a, global::System.EventArgs b)
         {
             string str = "";
-            for (int i = 0; i < this._ListOfTeams.Count; i++)
+            for (int i = 0; i < MainWindow._ListOfTeams.Count; i++)
             {
-                TeamPES teamPES = this._ListOfTeams[i];
+                TeamPES teamPES = MainWindow._ListOfTeams[i];
                 object obj = str;
                 str = string.Concat(new object[] { obj, i, ";", teamPES.fanousciBarvy[0], ";", teamPES.fanousciBarvy[1], ";", teamPES.fanousciBarvy[0].ToString("X"), ";", teamPES.fanousciBarvy[1].ToString("X"), ";", teamPES.Names[Nastaveni._CFG_zvolenyJazyk], "\r\n" });
             }
@@ -287,9 +287,9 @@ namespace editor
             for (int index = 0; index < strArray.Length; ++index)
                 strArray[index] = this.comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items[index].ToString();
             string str1 = "ID" + str + "Name" + str + "Boots\r\n-------------------------\r\n";
-            for (int index = 0; index < this._ListOfPlayers.Count; ++index)
+            for (int index = 0; index < MainWindow._ListOfPlayers.Count; ++index)
             {
-                PlayerPES player = this._ListOfPlayers[index];
+                PlayerPES player = MainWindow._ListOfPlayers[index];
                 if (player.Id > 0L && player.BootsIndex >= 0 && player.BootsIndex < strArray.Length)
                 {
                     if (player.PlayerName == "")
@@ -330,9 +330,9 @@ namespace editor
             if (this.kitStyleRadioNine.Checked)
                 str2 = str2 + "ClassicalRoulette" + text + "CruyffTurn" + text + "FlipFlap" + text + "HeelDash" + text + "ChipBall" + text + "OneFootedRoulette" + text + "SpecialCurlingShot" + text + "SpecialStepOver\r\n-------------------------------------------\r\n";
             else str2 = str2 + str1 + "\r\n-------------------------------------------\r\n";
-            for (int index = 0; index < this._ListOfPlayers.Count; ++index)
+            for (int index = 0; index < MainWindow._ListOfPlayers.Count; ++index)
             {
-                PlayerPES player = this._ListOfPlayers[index];
+                PlayerPES player = MainWindow._ListOfPlayers[index];
                 if (this.kitStyleRadioNine.Checked)
                 {
                     if (player.S10_FlipFlapSkills || player.S07_ShoulderFeintSkills || player.S05_SpeedMerchant || player.S08_TurningSkills || player.S11_FlickingSkills || player.S09_RouletteSkills || player.hiddenSpecialCurlingShot || player.S12_ScissorsSkills)
@@ -398,9 +398,9 @@ namespace editor
             string str = "File" + text + "Name" + text + "Club\r\n-------------------------\r\n";
             System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
             stringBuilder.Append(str);
-            for (int index = 0; index < this._ListOfPlayers.Count; ++index)
+            for (int index = 0; index < MainWindow._ListOfPlayers.Count; ++index)
             {
-                PlayerPES player = this._ListOfPlayers[index];
+                PlayerPES player = MainWindow._ListOfPlayers[index];
                 if (player.FaceMode == "Scan")
                     if (player.PlayerName == "") stringBuilder.AppendLine(this.edition.ToString() + "_FACE" + player.FaceSlot.ToString("000") + ".bin" + text + "<unnamed>" + text + (string.IsNullOrEmpty(player.ClubName2) ? player.klubNarodak : player.ClubName2));
                     else stringBuilder.AppendLine(this.edition.ToString() + "_FACE" + player.FaceSlot.ToString("000") + ".bin" + text + player.PlayerName + text + (string.IsNullOrEmpty(player.ClubName2) ? player.klubNarodak : player.ClubName2));
@@ -423,7 +423,7 @@ namespace editor
             foreach (global::System.Windows.Forms.ListViewItem li in listview.Items) {
                 global::System.Windows.Forms.Application.DoEvents();
                 if (li.Text != "..." && !li.Text.Contains("<")) {
-                    PlayerPES m = this._ListOfPlayers[System.Convert.ToInt32(li.SubItems[2].Text)];
+                    PlayerPES m = MainWindow._ListOfPlayers[System.Convert.ToInt32(li.SubItems[2].Text)];
                     str = str + m.PlayerName + (num % 3 == 0 ? "\n" : "\t");
                     if (a == this.encodingMenuItemThirteen) this.SetAllAbilities(m, total);
                        else this.AddToAllAbilities(m, total);

@@ -34,7 +34,7 @@ namespace editor
             if (DestinationT.IsClubTeam)
             {
                 foreach (long l in DestinationT.seznamHracuArray2)
-                    if (l != 0 && !isNarodka(l))
+                    if (l != 0 && !IsClubOnlyPlayer(l))
                     {
                         // Answering No aborts the whole import before any slot is touched.
                         // Answering Yes and then No keeps those players and continues.

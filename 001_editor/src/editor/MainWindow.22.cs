@@ -4,7 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using editor.Data;
 using editor.Forms;
-using editor.Data.Grafika;
+using static editor.Data.Grafika;
 using EditorContracts;
 
 namespace editor
@@ -96,8 +96,8 @@ namespace editor
                 }
             }
             RefreshPlayerList(playerListView, e);
-            S_COMBO(FirstTeamComboBox, e);
-            S_COMBO(teamComboBox, e);
+            s_listbox_Tymy_SelectedIndexChanged(FirstTeamComboBox, e);
+            s_listbox_Tymy_SelectedIndexChanged(teamComboBox, e);
         }
 
         void ExportDifferencesClick(Object sender, System.EventArgs e)
@@ -278,11 +278,11 @@ namespace editor
                 if (aTym.seznamHracuArray2[t] != 0) continue;
 
                 int i = 0;
-                // A backward search starts 161 entries before the end when IsWilda() is true, so
+                // A backward search starts 161 entries before the end when IsTeldarix() is true, so
                 // those last 161 players are never picked. The loop condition is i > 0, so index 0
                 // is never visited going backward. Going forward it starts at 0 and covers the
                 // whole list.
-                if (backwardOrder) i = IsWilda() ? _ListOfPlayers.Count - 161 : _ListOfPlayers.Count - 1;
+                if (backwardOrder) i = IsTeldarix() ? _ListOfPlayers.Count - 161 : _ListOfPlayers.Count - 1;
                 while (backwardOrder ? i > 0 : i < _ListOfPlayers.Count)
                 {
                     PlayerPES pl = _ListOfPlayers[i];
@@ -338,35 +338,35 @@ namespace editor
             {
                 case RefreshTeamType.Tym1:
                     {
-                        S_COMBO(FirstTeamComboBox, EventArgs.Empty);
+                        s_listbox_Tymy_SelectedIndexChanged(FirstTeamComboBox, EventArgs.Empty);
                         // When both combo boxes show the same team, the other view is refreshed
                         // too so that it does not show a stale roster.
                         if (FirstTeamComboBox.SelectedIndex == teamComboBox.SelectedIndex)
                         {
-                            S_COMBO(teamComboBox, EventArgs.Empty);
+                            s_listbox_Tymy_SelectedIndexChanged(teamComboBox, EventArgs.Empty);
                         }
                         break;
                     }
                 case RefreshTeamType.Tym2:
                     {
-                        S_COMBO(teamComboBox, EventArgs.Empty);
+                        s_listbox_Tymy_SelectedIndexChanged(teamComboBox, EventArgs.Empty);
                         if (FirstTeamComboBox.SelectedIndex == teamComboBox.SelectedIndex)
                         {
-                            S_COMBO(FirstTeamComboBox, EventArgs.Empty);
+                            s_listbox_Tymy_SelectedIndexChanged(FirstTeamComboBox, EventArgs.Empty);
                         }
                         break;
                     }
                 case RefreshTeamType.Oba:
                     {
-                        S_COMBO(FirstTeamComboBox, EventArgs.Empty);
-                        S_COMBO(teamComboBox, EventArgs.Empty);
+                        s_listbox_Tymy_SelectedIndexChanged(FirstTeamComboBox, EventArgs.Empty);
+                        s_listbox_Tymy_SelectedIndexChanged(teamComboBox, EventArgs.Empty);
                         break;
                     }
                 case RefreshTeamType.VseVcetneHlavnihoListu:
                     {
                         RefreshPlayerList(NationalTeamCombo, EventArgs.Empty);
-                        S_COMBO(FirstTeamComboBox, EventArgs.Empty);
-                        S_COMBO(teamComboBox, EventArgs.Empty);
+                        s_listbox_Tymy_SelectedIndexChanged(FirstTeamComboBox, EventArgs.Empty);
+                        s_listbox_Tymy_SelectedIndexChanged(teamComboBox, EventArgs.Empty);
                         break;
                     }
                 case RefreshTeamType.HlavniList:

@@ -393,7 +393,7 @@ namespace editor
                 // Matches are sorted by club with string.Compare so the rename grid groups players
                 // of the same club together.
                 matched.Sort(delegate (FakeNameItem a, FakeNameItem b) {
-                    return string.Compare(a.Klub, b.Klub);
+                    return string.Compare(a.Note, b.Note);
                 });
                 frm.DataSourceOfGrid = matched;
                 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 using System.Xml;
 using editor.Controls;
 using editor.Data;
-using editor.Data.Grafika;
+using static editor.Data.Grafika;
 
 namespace editor
 {
@@ -1564,13 +1564,13 @@ namespace editor
 
         private NumericUpDown AgeMinInput;
 
-        private Tis.Controls.LabelLineWithText logoLineOne;
+        private editor.Controls.LabelLineWithText logoLineOne;
 
-        private Tis.Controls.LabelLineWithText logoLineTwo;
+        private editor.Controls.LabelLineWithText logoLineTwo;
 
-        private Tis.Controls.LabelLineWithText logoLineThree;
+        private editor.Controls.LabelLineWithText logoLineThree;
 
-        private Tis.Controls.LabelLineWithText logoLineFour;
+        private editor.Controls.LabelLineWithText logoLineFour;
 
         public Label label57;
 
@@ -1578,7 +1578,7 @@ namespace editor
 
         private Label logoLabelThree;
 
-        private Tis.Controls.LabelLineWithText logoLineFive;
+        private editor.Controls.LabelLineWithText logoLineFive;
 
         private Label logoLabelFour;
 
@@ -1716,15 +1716,15 @@ namespace editor
 
         private ContextMenuStrip teamAdjustContextMenu;
 
-        private Tis.Controls.LabelLineWithText teamAdjustLineOne;
+        private editor.Controls.LabelLineWithText teamAdjustLineOne;
 
-        private Tis.Controls.LabelLineWithText teamAdjustLineTwo;
+        private editor.Controls.LabelLineWithText teamAdjustLineTwo;
 
         private NumericUpDown numericUpDownMinPosition;
 
-        private Tis.Controls.LabelLineWithText teamAdjustLineThree;
+        private editor.Controls.LabelLineWithText teamAdjustLineThree;
 
-        private Tis.Controls.LabelLineWithText teamAdjustLineFour;
+        private editor.Controls.LabelLineWithText teamAdjustLineFour;
 
         private TabControl teamAdjustTabs;
 
@@ -1828,9 +1828,9 @@ namespace editor
 
         private Label encodingLabelFour;
 
-        private Tis.Controls.LabelLineWithText encodingLineOne;
+        private editor.Controls.LabelLineWithText encodingLineOne;
 
-        private Tis.Controls.LabelLineWithText encodingLineTwo;
+        private editor.Controls.LabelLineWithText encodingLineTwo;
 
         private TextBox encodingTextBoxThree;
 
@@ -1979,54 +1979,53 @@ namespace editor
 
         private Button webToolButton;
 
-        private Tis.Controls.LabelLineWithText webLineLabel;
+        private editor.Controls.LabelLineWithText webLineLabel;
 
         private start_logo splashStartLogo;
 
         /// <summary>
         /// These lists are static, so every MainWindow instance and any other class in the process
-        /// shares the same lists. Until something assigns them they are null, and a public caller
-        /// can replace or clear them at any time.
+        /// shares the same lists. A public caller can replace or clear them at any time.
         /// </summary>
-        public static List<PlayerPES> _ListOfPlayers;
+        public static List<PlayerPES> _ListOfPlayers = new List<PlayerPES>();
 
-        public static List<PlayerPES> _ListOfPlayersOF2;
+        public static List<PlayerPES> _ListOfPlayersOF2 = new List<PlayerPES>();
 
-        public static List<TeamPES> _ListOfTeams;
+        public static List<TeamPES> _ListOfTeams = new List<TeamPES>();
 
-        public static List<TeamPES> _ListOfTeamsOF2;
+        public static List<TeamPES> _ListOfTeamsOF2 = new List<TeamPES>();
 
-        public static List<PlayerPES> _ListOfPES6Players;
+        public static List<PlayerPES> _ListOfPES6Players = new List<PlayerPES>();
 
-        public static List<TeamPES> _ListOfPES6Teams;
+        public static List<TeamPES> _ListOfPES6Teams = new List<TeamPES>();
 
-        public static List<StadiumPES> _ListOfStadiums;
+        public static List<StadiumPES> _ListOfStadiums = new List<StadiumPES>();
 
-        public static List<StadiumPES> _ListOfStadiumsOF2;
+        public static List<StadiumPES> _ListOfStadiumsOF2 = new List<StadiumPES>();
 
-        public static List<LeaguePES> _ListOfLeagues;
+        public static List<LeaguePES> _ListOfLeagues = new List<LeaguePES>();
 
-        public static List<LeaguePES> _ListOfLeaguesOF2;
+        public static List<LeaguePES> _ListOfLeaguesOF2 = new List<LeaguePES>();
 
-        public static List<PlayerFM> _ListOfFMPlayers;
+        public static List<PlayerFM> _ListOfFMPlayers = new List<PlayerFM>();
 
-        public static List<NationalityPES> _ListOfNationalities;
+        public static List<NationalityPES> _ListOfNationalities = new List<NationalityPES>();
 
-        public static List<FlagPES> _ListOfFlags;
+        public static List<FlagPES> _ListOfFlags = new List<FlagPES>();
 
-        public static List<ChangeFM> _ListOfFMChanges;
+        public static List<ChangeFM> _ListOfFMChanges = new List<ChangeFM>();
 
-        public static List<CommentaryPES> _ListOfCommentaries;
+        public static List<CommentaryPES> _ListOfCommentaries = new List<CommentaryPES>();
 
-        public static List<Emblem> _ListOfEmblems;
+        public static List<Emblem> _ListOfEmblems = new List<Emblem>();
 
-        public static List<Emblem> _ListOfEmblemsOF2;
+        public static List<Emblem> _ListOfEmblemsOF2 = new List<Emblem>();
 
-        public static List<GrowthTypePES> _ListOfGrowthTypes;
+        public static List<GrowthTypePES> _ListOfGrowthTypes = new List<GrowthTypePES>();
 
-        public static List<KitDefinition> _ListOfKitDefinition;
+        public static List<KitDefinition> _ListOfKitDefinition = new List<KitDefinition>();
 
-        public static List<TeamOrderDefinition> _ListOfTeamOrderDefinition;
+        public static List<TeamOrderDefinition> _ListOfTeamOrderDefinition = new List<TeamOrderDefinition>();
 
         /// <summary>
         /// This is a public static flag that starts as false. Anything in the process can set it,
@@ -2112,15 +2111,15 @@ namespace editor
         /// An ArrayList stores its elements as object, so each read needs a cast, and a wrong
         /// element type fails only when that cast runs.
         /// </summary>
-        public static ArrayList fmNarodnosti;
+        public static ArrayList fmNarodnosti = new ArrayList();
 
-        public static ArrayList fmClub;
+        public static ArrayList fmClub = new ArrayList();
 
-        public static ArrayList fmPozice;
+        public static ArrayList fmPozice = new ArrayList();
 
-        public static ArrayList csvKluby;
+        public static ArrayList csvKluby = new ArrayList();
 
-        public static ArrayList of2Kluby;
+        public static ArrayList of2Kluby = new ArrayList();
 
         public static int _FM_vybranyTymIndex;
 
@@ -2212,7 +2211,7 @@ namespace editor
 
         private GameEdition edition;
 
-        private GAMETYPE currentGameType;
+        private GameEdition currentGameType;
 
         private static int cursorCountOne;
 
@@ -2278,5 +2277,21 @@ namespace editor
         private static Predicate<TeamPES> teamFilterByLogoPredicate;
 
         private static Comparison<FakeNameItem> fakeNameComparison;
+
+        private Button moreLessButton;
+
+        private ComboBox TeamSettingCombo;
+
+        private ComboBox OtherMatchModeCombo;
+
+        private ToolStripMenuItem extrasMenuItem;
+
+        private ToolStripMenuItem externalToolsMenuItem;
+
+        private ToolStripMenuItem testerSettingsMenuItem;
+
+        private ToolStripMenuItem menuItemThirteen;
+
+        private TextBox mO1Isug19C;
     }
 }

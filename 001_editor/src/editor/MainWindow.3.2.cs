@@ -163,8 +163,8 @@ namespace editor
                                                 }
                                             }
                                         }
-                                        this._ListOfStadiums.Add(stadiumPes1);
-                                        this._ListOfStadiumsOF2.Add(stadiumPes2);
+                                        MainWindow._ListOfStadiums.Add(stadiumPes1);
+                                        MainWindow._ListOfStadiumsOF2.Add(stadiumPes2);
                                     }
                                 }
                             }
@@ -218,8 +218,8 @@ namespace editor
                                         // Like stadiums, both league lists get one entry per
                                         // non-comment line, including lines with fewer than three
                                         // fields.
-                                        this._ListOfLeagues.Add(leaguePes1);
-                                        this._ListOfLeaguesOF2.Add(leaguePes2);
+                                        MainWindow._ListOfLeagues.Add(leaguePes1);
+                                        MainWindow._ListOfLeaguesOF2.Add(leaguePes2);
                                     }
                                 }
                             }
@@ -275,18 +275,18 @@ namespace editor
                                             // index is the position the entry is about to take in
                                             // _ListOfKitDefinition. Default entries added for bad
                                             // lines leave their index field unset.
-                                            kitDefinition.index = this._ListOfKitDefinition.Count;
+                                            kitDefinition.index = MainWindow._ListOfKitDefinition.Count;
                                         }
                                         else
                                             LOG.Debug(MethodBase.GetCurrentMethod().Name + "- kit definition can not be parsed: " + str);
-                                        this._ListOfKitDefinition.Add(kitDefinition);
+                                        MainWindow._ListOfKitDefinition.Add(kitDefinition);
                                     }
                                 }
                             }
                             // The kit combo is bound through a BindingSource to the same list
                             // instance, so it shows every entry read, including defaults.
                             BindingSource bindingSource = new BindingSource();
-                            bindingSource.DataSource = this._ListOfKitDefinition;
+                            bindingSource.DataSource = MainWindow._ListOfKitDefinition;
                             this.comboBoxKitSlot.DataSource = bindingSource;
                             this.comboBoxKitSlot.DisplayMember = "TeamNameAndSlotIndex";
                         }
@@ -321,7 +321,7 @@ namespace editor
                                         // and skipped, so this list does not mirror the file's
                                         // line positions. TeamType is parsed case-insensitively.
                                         if (strArray.Length >= 4)
-                                            this._ListOfTeamOrderDefinition.Add(new TeamOrderDefinition()
+                                            MainWindow._ListOfTeamOrderDefinition.Add(new TeamOrderDefinition()
                                             {
                                                 OrderId = Convert.ToInt32(strArray[0]),
                                                 InGameId = Convert.ToInt32(strArray[1]),
@@ -1004,7 +1004,7 @@ namespace editor
                                 }
                                 // Lines with one or two fields still add an empty NationalityPES.
                                 // The loop below then reads nazevStatu from it.
-                                this._ListOfNationalities.Add(nationalityPes);
+                                MainWindow._ListOfNationalities.Add(nationalityPes);
                             }
                         }
                     }
@@ -1026,7 +1026,7 @@ namespace editor
             this.NationalTeamCombo.Items.Clear();
             this.comboBox_Teams_Nationality.Items.Clear();
             this.ComboNationality.Items.Clear();
-            using (List<NationalityPES>.Enumerator enumerator = this._ListOfNationalities.GetEnumerator())
+            using (List<NationalityPES>.Enumerator enumerator = MainWindow._ListOfNationalities.GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -1075,7 +1075,7 @@ namespace editor
                                 flagPes.id = Convert.ToInt32(strArray[0]);
                                 flagPes.value = Convert.ToUInt16(strArray[1]);
                                 flagPes.defaultTym = strArray[2];
-                                this._ListOfFlags.Add(flagPes);
+                                MainWindow._ListOfFlags.Add(flagPes);
                                 // The combo text shows id + 1, so flag id 0 appears as "1 ||
                                 // <team>". Combo item positions match _ListOfFlags positions.
                                 this.shirtFirstComboBox.Items.Add(string.Concat(flagPes.id + 1) + " || " + flagPes.defaultTym);
@@ -1106,7 +1106,7 @@ namespace editor
                 commentaryPes1.index = 0;
                 commentaryPes1.hodnota = 0;
                 commentaryPes1.jmeno = "<No commentary>";
-                this._ListOfCommentaries.Add(commentaryPes1);
+                MainWindow._ListOfCommentaries.Add(commentaryPes1);
                 try
                 {
                     // num1 is the next index to hand out. It advances only when a line is
@@ -1133,7 +1133,7 @@ namespace editor
                                     // it is stored.
                                     commentaryPes4.jmeno = OdstranHacky(strArray[1].Trim());
                                     ++num1;
-                                    this._ListOfCommentaries.Add(commentaryPes4);
+                                    MainWindow._ListOfCommentaries.Add(commentaryPes4);
                                 }
                             }
                         }
@@ -1153,7 +1153,7 @@ namespace editor
                 commentaryPes1.index = 0;
                 commentaryPes1.hodnota = 0;
                 commentaryPes1.jmeno = "<No commentary>";
-                this._ListOfCommentaries.Add(commentaryPes1);
+                MainWindow._ListOfCommentaries.Add(commentaryPes1);
                 MessageBox.Show("File " + Path.GetFileName(KonfiguracniSoubory.Komentar) + " is missing!", "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             Application.DoEvents();
@@ -1181,7 +1181,7 @@ namespace editor
                                 {
                                     growthTypePes.index = Convert.ToInt32(strArray[0]);
                                     growthTypePes.hodnota = (GrowthType)Enum.Parse(typeof(GrowthType), strArray[1], true);
-                                    this._ListOfGrowthTypes.Add(growthTypePes);
+                                    MainWindow._ListOfGrowthTypes.Add(growthTypePes);
                                 }
                             }
                         }
@@ -1189,10 +1189,10 @@ namespace editor
                     // The growth type list must hold exactly 256 entries. Any other count,
                     // including zero from a file with only comment lines, is logged and reported
                     // before Application.Exit is called.
-                    if (this._ListOfGrowthTypes.Count != 256)
+                    if (MainWindow._ListOfGrowthTypes.Count != 256)
                     {
-                        LOG.Error(string.Concat(this._ListOfGrowthTypes.Count) + " growth types loaded, but there MUST be 256 types!");
-                        MessageBox.Show(string.Concat(this._ListOfGrowthTypes.Count) + " growth types loaded, but there MUST be 256 types!", "Bad count of growth types ...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        LOG.Error(string.Concat(MainWindow._ListOfGrowthTypes.Count) + " growth types loaded, but there MUST be 256 types!");
+                        MessageBox.Show(string.Concat(MainWindow._ListOfGrowthTypes.Count) + " growth types loaded, but there MUST be 256 types!", "Bad count of growth types ...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         Application.Exit();
                     }
                 }
@@ -1256,7 +1256,7 @@ namespace editor
                         changeFm.pozice = "CF";
                         break;
                 }
-                this._ListOfFMChanges.Add(changeFm);
+                MainWindow._ListOfFMChanges.Add(changeFm);
             }
             // The encoding combo lists every encoding the runtime reports, using its Name.
             foreach (EncodingInfo encodingInfo in Encoding.GetEncodings())
@@ -1299,11 +1299,11 @@ namespace editor
             this.encodingTextBoxThree.Text = "";
             // The numbers in brackets are list positions, not GameValue or Id. For example, the
             // third stadium shows as "NAME (2)".
-            for (int index = 0; index < this._ListOfStadiums.Count; ++index)
-                this.encodingTextBoxThree.Text = this.encodingTextBoxThree.Text + "     " + this._ListOfStadiums[index].DefaultName + " (" + index.ToString() + ")" + Environment.NewLine;
+            for (int index = 0; index < MainWindow._ListOfStadiums.Count; ++index)
+                this.encodingTextBoxThree.Text = this.encodingTextBoxThree.Text + "     " + MainWindow._ListOfStadiums[index].DefaultName + " (" + index.ToString() + ")" + Environment.NewLine;
             this.roleTextBox.Text = "";
-            for (int index = 0; index < this._ListOfLeagues.Count; ++index)
-                this.roleTextBox.Text = this.roleTextBox.Text + "     " + this._ListOfLeagues[index].DefaultName + " (" + index.ToString() + ")\r\n";
+            for (int index = 0; index < MainWindow._ListOfLeagues.Count; ++index)
+                this.roleTextBox.Text = this.roleTextBox.Text + "     " + MainWindow._ListOfLeagues[index].DefaultName + " (" + index.ToString() + ")\r\n";
             Application.DoEvents();
             this.FirstMenuImportTypeComboBox.Items.Clear();
             this.FirstMenuImportTypeComboBox.Items.Add("Players, formations, slots, kits etc.");

@@ -415,8 +415,8 @@ namespace editor
             }
 
             RefreshPlayerList(this.NationalTeamCombo, e);
-            aktualizujBuffyUpravyData1(this.FirstTeamComboBox, e);
-            aktualizujBuffyUpravyData1(this.teamComboBox, e);
+            s_listbox_Tymy_SelectedIndexChanged(this.FirstTeamComboBox, e);
+            s_listbox_Tymy_SelectedIndexChanged(this.teamComboBox, e);
             MessageBox.Show(x + " players sucesfully imported.", "Import complete", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         #endregion

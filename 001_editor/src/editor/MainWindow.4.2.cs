@@ -255,7 +255,7 @@ namespace editor
                 plTm.Roster.Numbers = tm.cislaNaDresech;
                 // The flag is written only when FlagID is a valid index into _ListOfFlags. A
                 // negative or too-large value leaves the flag already stored in the save.
-                if (tm.FlagID >= 0 && tm.FlagID < this._ListOfFlags.Count) plTm.Roster.Flag = FlagValueFromId(tm.FlagID);
+                if (tm.FlagID >= 0 && tm.FlagID < MainWindow._ListOfFlags.Count) plTm.Roster.Flag = FlagValueFromId(tm.FlagID);
 
                 plTm.Roster.QuickFormationABXY = tm.formaceABXY;
                 plTm.Roster.OverlappingCB = tm.cbOverlap;

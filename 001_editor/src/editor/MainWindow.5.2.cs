@@ -3,6 +3,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using static editor.Framework.BooleanHelper;
 
 namespace editor
 {

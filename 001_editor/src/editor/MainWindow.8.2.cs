@@ -72,11 +72,11 @@ namespace editor
         private void OnPlayersRefreshClick(object sender, System.EventArgs e)
         {
 
-            MemoryPlayer(ClubPlayerList, e);
+            RefreshTeamPlayerList(ClubPlayerList, e);
         }
         private void OnMovePlayerClick(object sender, System.EventArgs e)
         {
-            if (GetTeamPlayerCount(teamComboBox.SelectedIndex) <= 16 && _ListOfTeams[teamComboBox.SelectedIndex].TeamType== Data.TeamType.Club)
+            if (countPlayers(teamComboBox.SelectedIndex) <= 16 && _ListOfTeams[teamComboBox.SelectedIndex].TeamType== Data.TeamType.Club)
             {
                 textBox_InfoLabelVMenu.Text = "Too few players in team ...";
             }
@@ -120,7 +120,7 @@ namespace editor
                     // boxes select the same index, it must be redrawn too or it will show stale
                     // rows.
                     if (FirstTeamComboBox.SelectedIndex == teamComboBox.SelectedIndex) FirstTeamPlayersList.Refresh();
-                    WriteTeamListOfPlayers(teamComboBox, e);
+                    s_listbox_Tymy_SelectedIndexChanged(teamComboBox, e);
                 }
             }
         }
@@ -144,14 +144,14 @@ namespace editor
         }
         private void OnRefreshTeamClick(object sender, System.EventArgs e)
         {
-            WriteTeamListOfPlayers(teamComboBox, e);
+            s_listbox_Tymy_SelectedIndexChanged(teamComboBox, e);
         }
         //--------------------------------------------------
         //-------- global functions events FromArrows ------
         //--------------------------------------------------
         private void OnSourceListClick(object sender, System.EventArgs e)
         {
-            PlayerFromTeam(playerListView, e);
+            listView_Transfery_SelectedIndexChanged(playerListView, e);
         }
         private void OnSourceTransferClick(object sender, System.EventArgs e)
         {

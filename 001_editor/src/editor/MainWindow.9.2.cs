@@ -1042,8 +1042,8 @@ namespace editor
 
                 // Both team views reload after the arrays change, so the lists show the new order
                 // and the removed player is gone.
-                ListView_loadInfo(FirstTeamComboBox, j);
-                ListView_loadInfo(teamComboBox, j);
+                s_listbox_Tymy_SelectedIndexChanged(FirstTeamComboBox, j);
+                s_listbox_Tymy_SelectedIndexChanged(teamComboBox, j);
 
                 // The free-player lists are only rebuilt when one of them is the current
                 // selection. Otherwise they refresh the next time they are chosen.

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using editor.Data;
-using editor.Data.Grafika;
+using static editor.Data.Grafika;
 using editor.Controls;
 using EditorContracts;
 using PesData;
@@ -546,7 +546,7 @@ namespace editor
 
                                 // The import combo boxes follow the sorted OF2 team order. The
                                 // selection further down is taken from the same sorted list.
-                                _ListOfTeamsOF2.Sort(_ListOfTeamsOF2_Compare);
+                                _ListOfTeamsOF2.Sort(_ListOfTeams_Compare);
 
                                 for (int pozice = 0; pozice < _ListOfTeamsOF2.Count; pozice++)
                                 {
@@ -837,7 +837,7 @@ namespace editor
 
                                 // Both import boxes start on the same team. -1 leaves them with no
                                 // selection.
-                                FirstMenuTeamComboBox.SelectedIndex = SecondMenuTeamComboBox.SelectedIndex = _ListOfTeamsOF2.FindIndex(IsInitialTeamOF2);
+                                FirstMenuTeamComboBox.SelectedIndex = SecondMenuTeamComboBox.SelectedIndex = _ListOfTeamsOF2.FindIndex(IsInitialTeam);
 
                                 zapniTlacitkaOF2Import();
                                 // Called directly so the import panel reflects the new selection

@@ -50,7 +50,7 @@ namespace editor
                     _HRAC.skills.Age = hrac_data.Age;
                     _HRAC.skills.GrowthType = hrac_data.GrowthType;
                     _HRAC.skills.Injury = hrac_data.Injury;
-                    _HRAC.skills.Nationality = ConvertNationality(hrac_data.Nationality);
+                    _HRAC.skills.Nationality = NationalityValueFromIndex(hrac_data.Nationality);
                     _HRAC.skills.StrongerFoot = hrac_data.StrongerFoot;
                     _HRAC.skills.MarketPrice = hrac_data.MarketPrice;
 
@@ -148,8 +148,8 @@ namespace editor
                     _HRAC.ratings.TightKit = hrac_data.IsTightKit;
                     _HRAC.ratings.Boot = hrac_data.BootsIndex;
 
-                    _HRAC.look.SkinColor = hrac_data.SkinColor;
-                    _HRAC.look.SetFaceAndHairSlot(hrac_data.FaceMode, hrac_data.FaceSlot, hrac_data.HairSlot, hrac_data.IsFaceLinked, hrac_data.IsHairLinked);
+                    _HRAC.face.SkinColor = hrac_data.SkinColor;
+                    _HRAC.face.SetFaceAndHair(hrac_data.FaceMode, hrac_data.FaceSlot, hrac_data.HairSlot, hrac_data.IsFaceLinked, hrac_data.IsHairLinked);
 
                     // The file is named from the cleaned player name plus the configured extension
                     // and overwrites any file of that name in the chosen folder.
@@ -376,7 +376,7 @@ namespace editor
                 pocetHracu = 0;
                 // Slot count of the chosen team, which must equal the number of files in the
                 // folder.
-                pocetHracuVYB = GetTeamSlotCount(sourceItemsIndex); // kolik slotu ma vytipovany category tym
+                pocetHracuVYB = countPlayers(sourceItemsIndex); // kolik slotu ma vytipovany category tym
                 citac = 0;
 
                 if (exportFolderDialog.ShowDialog() == DialogResult.OK)

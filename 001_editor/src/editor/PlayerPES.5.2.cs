@@ -16,10 +16,10 @@ namespace editor
                     try
                     {
                         PesPlayerData.PlayerSaveData Hrac11 = new PesPlayerData.PlayerSaveData(palyer11bytes);
-                        // JawHeight is read before Normalize runs, so the stored value is the one
+                        // JawHeight is read before ClearHairBits runs, so the stored value is the one
                         // from the imported record before normalization.
                         JawHeight = Hrac11.Kit.JawHeight;
-                        Hrac11.Kit.Normalize();
+                        Hrac11.Kit.ClearHairBits();
                         // Bytes 0-3 of celyHracBajty are left as they were, so this player's ID
                         // survives the copy; only the record body from offset 4 on is taken from
                         // the imported player.
@@ -69,7 +69,7 @@ namespace editor
                         Condition = Hrac11.Stats.Condition;
 
                         GK = Hrac11.Skills.GK;
-                        SWP = Hrac11.Skills.CWP;
+                        SWP = Hrac11.Skills.CentreWinger;
                         CB = Hrac11.Skills.CB;
                         // A side back or wing back is open on the left when the favourite side is
                         // Left, Both or N/A. Right-only players get just RB.
@@ -257,6 +257,14 @@ namespace editor
             return PlayerName;
         }
         private string NormalizeNameForNationality(string a) { return convertToSpecialType(a, Nationality); }
+        /// <summary>
+        /// Special name form: every word starts with a capital letter, the rest is kept. The
+        /// nationality is not needed for that.
+        /// </summary>
+        private string convertToSpecialType(string name, int nationality)
+        {
+            return Regex.Replace(name.ToLower(), @"\w+", CapitalizeMatch);
+        }
         /// <summary>
         /// This upper-cases only the first character of a regex match and leaves the rest as it is.
         /// </summary>

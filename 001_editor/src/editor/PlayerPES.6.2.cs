@@ -244,8 +244,8 @@ namespace editor
                             // pokud se kód dostane sem, tak je potřeba uživateli dát na vědomí
                             // že si program pro danou sestavu vybral jen jednu a že tedy ten
                             // vybraný hráč to může být o dost slabší hráč v té pozici
-                            if (baUrJ5O1U != null)
-                                baUrJ5O1U(positions);
+                            if (fmConvertedHandler != null)
+                                fmConvertedHandler(positions);
                         }
                     }
                     
@@ -367,8 +367,8 @@ namespace editor
                             // pokud se kód dostane sem, tak je potřeba uživateli dát na vědomí
                             // že si program pro danou sestavu vybral jen jednu a že tedy ten
                             // vybraný hráč to může být o dost slabší hráč v té pozici
-                            if (baUrJ5O1U != null)
-                                baUrJ5O1U(positions);
+                            if (fmConvertedHandler != null)
+                                fmConvertedHandler(positions);
                         }
                     }
                     
@@ -544,8 +544,8 @@ namespace editor
                         // pokud se kód dostane sem, tak je potřeba uživateli dát na vědomí
                         // že si program pro danou sestavu vybral jen jednu a že tedy ten
                         // vybraný hráč to může být o dost slabší hráč v té pozici
-                        if (baUrJ5O1U != null)
-                            baUrJ5O1U(positions4);
+                        if (fmConvertedHandler != null)
+                            fmConvertedHandler(positions4);
                     }
 
                     int zzzz4 = (int)(1 + fmp.NaturalFitness * 0.4);
@@ -715,8 +715,8 @@ namespace editor
                         // pokud se kód dostane sem, tak je potřeba uživateli dát na vědomí
                         // že si program pro danou sestavu vybral jen jednu a že tedy ten
                         // vybraný hráč to může být o dost slabší hráč v té pozici
-                        if (baUrJ5O1U != null)
-                            baUrJ5O1U(positions4w);
+                        if (fmConvertedHandler != null)
+                            fmConvertedHandler(positions4w);
                     }
                     int zzzz4w = (int)(1 + fmp.NaturalFitness * 0.4);
                     if (zzzz4w > 8) zzzz4w = 8;

@@ -27,7 +27,7 @@ namespace editor
             NationalTeamId = editor.Data.Hodnoty.INVALID_ID;
             PlayerIdValue = editor.Data.Hodnoty.INVALID_PLAYER_ID;
             ClubName = string.Empty;
-            Gouus5hUD = string.Empty;
+            clubName = string.Empty;
             hodnotaByte = new byte[4];
             klubNarodak = "";
             klubCisloNaDresu = -1;
@@ -379,14 +379,14 @@ namespace editor
                     this.P18_TrackBack = workStream.body.P18_ChasingBack;
                     break;
                 case PlayerPES.WriteType.Apperances:
-                    this.SkinColor = workStream.P3MVaic8l.SkinColor;
+                    this.SkinColor = workStream.face.SkinColor;
                     // Always set to 1 here, not read from the record.
                     this.SkinTexture = 1;
-                    this.FaceMode = workStream.P3MVaic8l.FaceMode;
-                    this.FaceSlot = workStream.P3MVaic8l.FaceSlot;
-                    this.HairSlot = workStream.P3MVaic8l.HairSlot;
-                    this.IsFaceLinked = workStream.P3MVaic8l.HasLinkedFace;
-                    this.IsHairLinked = workStream.P3MVaic8l.HasLinkedHair;
+                    this.FaceMode = workStream.face.FaceMode;
+                    this.FaceSlot = workStream.face.FaceSlot;
+                    this.HairSlot = workStream.face.HairSlot;
+                    this.IsFaceLinked = workStream.face.HasLinkedFace;
+                    this.IsHairLinked = workStream.face.HasLinkedHair;
                     break;
                 case PlayerPES.WriteType.Motion:
                     this.DropKickStyle = workStream.kit.DKStyle;
@@ -436,13 +436,20 @@ namespace editor
         /// </summary>
         public int OverallRating
         {
-            get
+            get { return GetOverallRatingByPosition(this.RegisteredPosition); }
+        }
+
+        /// <summary>
+        /// The rating the player would have on the given position (see OverallRating).
+        /// </summary>
+        public int GetOverallRatingByPosition(string position)
+        {
             {
                 double overallRating = 0;
 
-                // The registered position string picks the formula. A null or unlisted position
-                // reaches the default branch and throws.
-                switch (this.RegisteredPosition)
+                // The position string picks the formula. A null or unlisted position reaches the
+                // default branch and throws.
+                switch (position)
                 {
                     case "GK":
                         overallRating = 40 + (BodyBalance - 50) * 0.218 + (Responsiveness - 50) * 0.356 + (ExplosivePower - 50) * 0.16 + (GoalKeepingSkill - 50) * 0.501;

@@ -127,7 +127,7 @@ namespace editor
 							playerSLES2.skills.Injury = playerPES2.Injury;
 							// Nationality is stored in the record as an index, so it is converted
 							// here and not copied.
-							playerSLES2.skills.Nationality = GetNationalityIndex(playerPES2.Nationality);
+							playerSLES2.skills.Nationality = NationalityValueFromIndex(playerPES2.Nationality);
 							playerSLES2.skills.StrongerFoot = playerPES2.StrongerFoot;
 
 							playerSLES2.appearance.AttackAwareness = playerPES2.AttackAwareness;
@@ -232,7 +232,7 @@ namespace editor
 
 							// Face and hair are set in one call, so the mode, slots and link flags
 							// travel together.
-							playerSLES2.face.SetFace(playerPES2.FaceMode, playerPES2.FaceSlot, playerPES2.HairSlot, playerPES2.IsFaceLinked, playerPES2.IsHairLinked);
+							playerSLES2.face.SetFaceAndHair(playerPES2.FaceMode, playerPES2.FaceSlot, playerPES2.HairSlot, playerPES2.IsFaceLinked, playerPES2.IsHairLinked);
 
 							// Each player file is named after the cleaned player name. Two listed
 							// players whose names clean to the same text write to the same file,

@@ -247,6 +247,27 @@ namespace editor
             get { return GetTeamNameByType(Nastaveni._CFG_teamNames, Nastaveni._CFG_zvolenyJazyk); }
         }
 
+        /// <summary>
+        /// The stored name of language i in the form t; Special starts every word with a capital
+        /// letter.
+        /// </summary>
+        public string GetTeamNameByType(NameType t, int i)
+        {
+            switch (t)
+            {
+                case NameType.FirstUp:
+                    return names[i].Length == 0 ? names[i] : char.ToUpper(names[i][0]) + names[i].Substring(1);
+                case NameType.ToUpper:
+                    return names[i].ToUpper();
+                case NameType.ToLower:
+                    return names[i].ToLower();
+                case NameType.Special:
+                    return System.Text.RegularExpressions.Regex.Replace(names[i].ToLower(), @"\w+", m => char.ToUpper(m.Value[0]) + m.Value.Substring(1));
+                default:
+                    return names[i];
+            }
+        }
+
         public string SetTeamNameByActualConfiguration(string newName)
         {
             return SetTeamName(newName, Nastaveni._CFG_teamNames);

@@ -116,6 +116,7 @@ namespace PesTeamData.Core
 			return bytes;
 		}
 
+		internal static byte[] Data;
 		internal static byte[] sectionExtra;
 		internal static byte[] sectionOne;
 		internal static byte[] sectionTwo;

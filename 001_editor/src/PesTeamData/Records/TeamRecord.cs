@@ -24,11 +24,15 @@ namespace PesTeamData.Records
 			TeamDataCore.sectionThree = third;
 			TeamDataCore.sectionFour = fourth;
 			TeamDataCore.sectionFive = fifth;
+			// Roster (PesTeamData.TeamRecord) reads the same sections under PES2011.Main's names.
+			PES2011.Main.SecondaryBytes = first;
+			PES2011.Main.TertiaryBytes = second;
+			PES2011.Main.WorkBytes = fourth;
 		}
 
 		private void InitializeMembers()
 		{
-			this.Roster = new global::TeamData.TeamRecord();
+			this.Roster = new global::PesTeamData.TeamRecord();
 			this.Staff = new KitRecord();
 		}
 
@@ -74,7 +78,7 @@ namespace PesTeamData.Records
 			throw exception;
 		}
 
-		public global::TeamData.TeamRecord Roster;
+		public global::PesTeamData.TeamRecord Roster;
 		public KitRecord Staff;
 	}
 }

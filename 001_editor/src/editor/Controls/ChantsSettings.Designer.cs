@@ -60,10 +60,10 @@ namespace editor.Controls
             this.chantSlotFileSelector7 = new editor.Controls.ChantSlotFileSelector();
             this.chantSlotFileSelector8 = new editor.Controls.ChantSlotFileSelector();
             this.chantSlotFileSelector9 = new editor.Controls.ChantSlotFileSelector();
-            this.labelLineWithText1 = new Brarerix.Controls.LabelLineWithText();
-            this.labelLineWithText2 = new Brarerix.Controls.LabelLineWithText();
-            this.labelLineWithText3 = new Brarerix.Controls.LabelLineWithText();
-            this.labelLineWithText4 = new Brarerix.Controls.LabelLineWithText();
+            this.labelLineWithText1 = new editor.Controls.LabelLineWithText();
+            this.labelLineWithText2 = new editor.Controls.LabelLineWithText();
+            this.labelLineWithText3 = new editor.Controls.LabelLineWithText();
+            this.labelLineWithText4 = new editor.Controls.LabelLineWithText();
             this.tableLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownLinkedSlot)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownCountOfUsedChants)).BeginInit();
@@ -438,14 +438,14 @@ namespace editor.Controls
         private ChantSlotFileSelector chantSlotFileSelector7;
         private ChantSlotFileSelector chantSlotFileSelector8;
         private ChantSlotFileSelector chantSlotFileSelector9;
-        private Brarerix.Controls.LabelLineWithText labelLineWithText1;
-        private Brarerix.Controls.LabelLineWithText labelLineWithText2;
+        private editor.Controls.LabelLineWithText labelLineWithText1;
+        private editor.Controls.LabelLineWithText labelLineWithText2;
         private NumericUpDown numericUpDownCountOfUsedChants;
         private NumericUpDown numericUpDownLinkedSlot;
-        private Brarerix.Controls.LabelLineWithText labelLineWithText3;
+        private editor.Controls.LabelLineWithText labelLineWithText3;
         private ImageList imageListIkony;
         private Button buttonResetSlot;
-        private Brarerix.Controls.LabelLineWithText labelLineWithText4;
+        private editor.Controls.LabelLineWithText labelLineWithText4;
         private NumericUpDown numericUpDown1;
         private ComboBox comboBox1;
     }

@@ -188,10 +188,10 @@ namespace editor.Controls
         private Label label_Average;
         private SplitButton splitButtonLoadPlayer;
         private SplitButton splitButtonGenerate;
-        private Tis.Controls.LabelLineWithText labelLineWithText1;
-        private Tis.Controls.LabelLineWithText labelLineWithText2;
-        private Tis.Controls.LabelLineWithText labelLineWithText3;
-        private Tis.Controls.LabelLineWithText labelLineWithText4;
+        private editor.Controls.LabelLineWithText labelLineWithText1;
+        private editor.Controls.LabelLineWithText labelLineWithText2;
+        private editor.Controls.LabelLineWithText labelLineWithText3;
+        private editor.Controls.LabelLineWithText labelLineWithText4;
 
         /// <summary>
         /// Private data
@@ -254,14 +254,14 @@ namespace editor.Controls
             this.numericUpDown_Stamina = new System.Windows.Forms.NumericUpDown();
             this.numericUpDown_Strength = new System.Windows.Forms.NumericUpDown();
             this.label41 = new System.Windows.Forms.Label();
-            this.labelLineWithText1 = new Tis.Controls.LabelLineWithText();
+            this.labelLineWithText1 = new editor.Controls.LabelLineWithText();
             this.splitButtonLoadPlayer = new editor.Controls.SplitButton();
             this.splitButtonGenerate = new editor.Controls.SplitButton();
             this.trackBar1 = new System.Windows.Forms.TrackBar();
-            this.labelLineWithText4 = new Tis.Controls.LabelLineWithText();
+            this.labelLineWithText4 = new editor.Controls.LabelLineWithText();
             this.label_Average = new System.Windows.Forms.Label();
-            this.labelLineWithText3 = new Tis.Controls.LabelLineWithText();
-            this.labelLineWithText2 = new Tis.Controls.LabelLineWithText();
+            this.labelLineWithText3 = new editor.Controls.LabelLineWithText();
+            this.labelLineWithText2 = new editor.Controls.LabelLineWithText();
             this.label40 = new System.Windows.Forms.Label();
             this.label38 = new System.Windows.Forms.Label();
             this.label37 = new System.Windows.Forms.Label();

@@ -7,12 +7,12 @@ namespace editor.Controls
     /// <summary>
     /// A button that carries a logo index. Negative indexes are rejected.
     /// </summary>
-    public class LogoButton : Button
+    public class PESLogoButton : Button
     {
         private IContainer components = null;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LogoButton()
+        public PESLogoButton()
         {
             InitializeComponent();
         }

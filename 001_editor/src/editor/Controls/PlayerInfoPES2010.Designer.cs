@@ -1,6 +1,6 @@
 namespace editor.Controls
 {
-    partial class PlayerInfoPES2010
+    partial class PESPlayerInfo
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -1079,7 +1079,7 @@ namespace editor.Controls
             this.label_Transfery_Agression.Name = "label_Transfery_Agression";
             this.label_Transfery_Agression.Size = new System.Drawing.Size(59, 13);
             this.label_Transfery_Agression.TabIndex = 74;
-            this.label_Transfery_Agression.Text = "Aggression";
+            this.label_Transfery_Agression.Text = "Weak Foot Accuracy";
             // 
             // label_Transfery_DefenceNR
             // 
@@ -1177,7 +1177,7 @@ namespace editor.Controls
             this.label_Transfery_ShotTechnique.Name = "label_Transfery_ShotTechnique";
             this.label_Transfery_ShotTechnique.Size = new System.Drawing.Size(83, 13);
             this.label_Transfery_ShotTechnique.TabIndex = 68;
-            this.label_Transfery_ShotTechnique.Text = "Shot Technique";
+            this.label_Transfery_ShotTechnique.Text = "Weak Foot Frequency";
             // 
             // label_Transfery_ShotPwr
             // 
@@ -1285,7 +1285,7 @@ namespace editor.Controls
             this.label_Transfery_Agility.Name = "label_Transfery_Agility";
             this.label_Transfery_Agility.Size = new System.Drawing.Size(34, 13);
             this.label_Transfery_Agility.TabIndex = 59;
-            this.label_Transfery_Agility.Text = "Agility";
+            this.label_Transfery_Agility.Text = "Condition";
             // 
             // label_Transfery_Response
             // 
@@ -1371,13 +1371,13 @@ namespace editor.Controls
             this.label_Transfery_Attack.TabIndex = 52;
             this.label_Transfery_Attack.Text = "Attack";
             // 
-            // PlayerInfoPES2010
+            // PESPlayerInfo
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.groupBox_Transfery_PlayerInfo);
             this.MinimumSize = new System.Drawing.Size(287, 438);
-            this.Name = "PlayerInfoPES2010";
+            this.Name = "PESPlayerInfo";
             this.Size = new System.Drawing.Size(287, 438);
             this.groupBox_Transfery_PlayerInfo.ResumeLayout(false);
             this.groupBox_Transfery_PlayerInfo.PerformLayout();

@@ -7,7 +7,7 @@ using System.Configuration;
 
 namespace editor.Controls
 {
-    public partial class PlayerInfoPES2010 : UserControl
+    public partial class PESPlayerInfo : UserControl
     {
         /// <summary>
         /// Raised at the end of every ResetData call, including when the clean step was skipped.
@@ -18,7 +18,7 @@ namespace editor.Controls
         /// </summary>
         public event EventHandler OnSetData;
 
-        public PlayerInfoPES2010()
+        public PESPlayerInfo()
         {
             InitializeComponent();
         }
@@ -29,39 +29,37 @@ namespace editor.Controls
             // When it is unchecked, the labels keep their previous contents.
             if (checkBox_Transfery_showDATA.Checked)
             {
-                label_Transfery_playerID.Text = Convert.ToString(val_pl.id);
-                label_Transfery_AccelerationNR.Text = Convert.ToString(val_pl.acceleration);
-                label_Transfery_AgilityNR.Text = Convert.ToString(val_pl.agility);
-                label_Transfery_AgressionNR.Text = Convert.ToString(val_pl.aggression);
-                label_Transfery_AttackNR.Text = Convert.ToString(val_pl.attack);
-                label_Transfery_BalanceNR.Text = Convert.ToString(val_pl.bodybalance);
-                label_Transfery_CurvingNR.Text = Convert.ToString(val_pl.swerve);
-                label_Transfery_DefenceNR.Text = Convert.ToString(val_pl.defence);
-                label_Transfery_DribleAccNR.Text = Convert.ToString(val_pl.dribleacc);
-                label_Transfery_DribleSpdNR.Text = Convert.ToString(val_pl.driblespeed);
-                label_Transfery_FKAccNR.Text = Convert.ToString(val_pl.fkacc);
-                label_Transfery_GKSkillNR.Text = Convert.ToString(val_pl.gkskill);
-                label_Transfery_HeadingNR.Text = Convert.ToString(val_pl.header);
-                label_Transfery_JumpNR.Text = Convert.ToString(val_pl.jump);
-                label_Transfery_LongPassAccNR.Text = Convert.ToString(val_pl.longpassacc);
-                label_Transfery_LongPassSpdNR.Text = Convert.ToString(val_pl.longpassspeed);
-                label_Transfery_MentalityNR.Text = Convert.ToString(val_pl.mentality);                
-                label_Transfery_ResponseNR.Text = Convert.ToString(val_pl.response);                
-                label_Transfery_ShortPassAccNR.Text = Convert.ToString(val_pl.shortpassacc);
-                label_Transfery_ShortPassSpdNR.Text = Convert.ToString(val_pl.shortpassspd);
-                label_Transfery_ShotAccNR.Text = Convert.ToString(val_pl.shotacc);
-                label_Transfery_ShotPwrNR.Text = Convert.ToString(val_pl.shotpower);
-                label_Transfery_ShotTechniqueNR.Text = Convert.ToString(val_pl.shottech);
-                label_Transfery_SpeedNR.Text = Convert.ToString(val_pl.topspeed);
-                label_Transfery_StaminaNR.Text = Convert.ToString(val_pl.stamina);
-                label_Transfery_TeamWorkNR.Text = Convert.ToString(val_pl.teamwork);
-                label_Transfery_TechniqueNR.Text = Convert.ToString(val_pl.technique);
-                // 26 is the number of rating labels filled above. A SUM of 2080 shows as "80"; the
-                // "0" format rounds any fraction to a whole number.
-                label_Transfery_AverageNR.Text = Convert.ToString((val_pl.SUM / 26).ToString("0"));
+                label_Transfery_playerID.Text = Convert.ToString(val_pl.Id);
+                label_Transfery_AccelerationNR.Text = Convert.ToString(val_pl.ExplosivePower);
+                label_Transfery_AgilityNR.Text = Convert.ToString(val_pl.Condition);
+                label_Transfery_AgressionNR.Text = Convert.ToString(val_pl.WeakFootAccuracy);
+                label_Transfery_AttackNR.Text = Convert.ToString(val_pl.Attack);
+                label_Transfery_BalanceNR.Text = Convert.ToString(val_pl.BodyBalance);
+                label_Transfery_CurvingNR.Text = Convert.ToString(val_pl.Swerve);
+                label_Transfery_DefenceNR.Text = Convert.ToString(val_pl.Defence);
+                label_Transfery_DribleAccNR.Text = Convert.ToString(val_pl.DribbleAccuracy);
+                label_Transfery_DribleSpdNR.Text = Convert.ToString(val_pl.DribbleSpeed);
+                label_Transfery_FKAccNR.Text = Convert.ToString(val_pl.PlaceKicking);
+                label_Transfery_GKSkillNR.Text = Convert.ToString(val_pl.GoalKeepingSkill);
+                label_Transfery_HeadingNR.Text = Convert.ToString(val_pl.HeaderAccuracy);
+                label_Transfery_JumpNR.Text = Convert.ToString(val_pl.Jump);
+                label_Transfery_LongPassAccNR.Text = Convert.ToString(val_pl.LongPassAccuracy);
+                label_Transfery_LongPassSpdNR.Text = Convert.ToString(val_pl.LongPassSpeed);
+                label_Transfery_MentalityNR.Text = Convert.ToString(val_pl.Tenacity);                
+                label_Transfery_ResponseNR.Text = Convert.ToString(val_pl.Responsiveness);                
+                label_Transfery_ShortPassAccNR.Text = Convert.ToString(val_pl.ShortPassAccuracy);
+                label_Transfery_ShortPassSpdNR.Text = Convert.ToString(val_pl.ShortPassSpeed);
+                label_Transfery_ShotAccNR.Text = Convert.ToString(val_pl.ShotAccuracy);
+                label_Transfery_ShotPwrNR.Text = Convert.ToString(val_pl.KickingPower);
+                label_Transfery_ShotTechniqueNR.Text = Convert.ToString(val_pl.WeakFootFrequency);
+                label_Transfery_SpeedNR.Text = Convert.ToString(val_pl.TopSpeed);
+                label_Transfery_StaminaNR.Text = Convert.ToString(val_pl.Stamina);
+                label_Transfery_TeamWorkNR.Text = Convert.ToString(val_pl.Teamwork);
+                label_Transfery_TechniqueNR.Text = Convert.ToString(val_pl.BallControl);
+                label_Transfery_AverageNR.Text = Convert.ToString(val_pl.StatAverage);
 
                 if (Nastaveni._CFG_coloredInfo)
-                    int_skinColorSetForeColor(val_pl.skinColor);
+                    int_skinColorSetForeColor(val_pl.SkinColor);
 
                 // The flag is inverted because the helper colours by value on false and paints
                 // everything white on true. It must run after the labels are filled, because it
@@ -82,13 +80,13 @@ namespace editor.Controls
                     label_Transfery_Position_CF.ForeColor = Color.White;
                 else
                     label_Transfery_Position_CF.ForeColor = Color.FromArgb(32, 32, 32);
-                if (val_pl.CM)
+                if (val_pl.CMF)
                     label_Transfery_Position_CMF.ForeColor = Color.White;
                 else
                     label_Transfery_Position_CMF.ForeColor = Color.FromArgb(32, 32, 32);
 
 
-                if (val_pl.DM)
+                if (val_pl.DMF)
                     label_Transfery_Position_DMF.ForeColor = Color.White;
                 else
                     label_Transfery_Position_DMF.ForeColor = Color.FromArgb(32, 32, 32);
@@ -96,11 +94,11 @@ namespace editor.Controls
                     label_Transfery_Position_GK.ForeColor = Color.White;
                 else
                     label_Transfery_Position_GK.ForeColor = Color.FromArgb(32, 32, 32);
-                if (val_pl.SB)
+                if (val_pl.LB || val_pl.RB)
                     label_Transfery_Position_SB.ForeColor = Color.White;
                 else
                     label_Transfery_Position_SB.ForeColor = Color.FromArgb(32, 32, 32);
-                if (val_pl.SM)
+                if (val_pl.LMF || val_pl.RMF)
                     label_Transfery_Position_SMF.ForeColor = Color.White;
                 else
                     label_Transfery_Position_SMF.ForeColor = Color.FromArgb(32,32, 32);
@@ -110,15 +108,15 @@ namespace editor.Controls
                     label_Transfery_Position_SS.ForeColor = Color.White;
                 else
                     label_Transfery_Position_SS.ForeColor = Color.FromArgb(32, 32, 32);
-                if (val_pl.SW)
+                if (val_pl.SWP)
                     label_Transfery_Position_SWP.ForeColor = Color.White;
                 else
                     label_Transfery_Position_SWP.ForeColor = Color.FromArgb(32, 32, 32);
-                if (val_pl.WB)
+                if (val_pl.LB || val_pl.RB)
                     label_Transfery_Position_WB.ForeColor = Color.White;
                 else
                     label_Transfery_Position_WB.ForeColor = Color.FromArgb(32, 32, 32);
-                if (val_pl.WF)
+                if (val_pl.LWF || val_pl.RWF)
                     label_Transfery_Position_WF.ForeColor = Color.White;
                 else
                     label_Transfery_Position_WF.ForeColor = Color.FromArgb(32, 32, 32);
@@ -127,49 +125,39 @@ namespace editor.Controls
                 // entries survive when a long list is cut short.
                 StringBuilder x = new StringBuilder();
 
-                if (val_pl.S01_Marauding) { x.AppendLine("S01 Marauding"); }
-                if (val_pl.S02_Passer) { x.AppendLine("S02 Passer"); }
-                if (val_pl.S03_1_on_1Finish) { x.AppendLine("S03 1-on-1 Finish"); }
-                if (val_pl.S04_PKTaker) { x.AppendLine("S04 PKTaker"); }
-                if (val_pl.S05_1_touchPlay) { x.AppendLine("S05 1-touch Play"); }
-                if (val_pl.S06_OutsideCurve) { x.AppendLine("S06 Outside curve"); }
-                if (val_pl.S07_ManMarking) { x.AppendLine("S07 Man Marking"); }
-                if (val_pl.S08_SlideTackle) { x.AppendLine("S08 Slide Tackle"); }
-                if (val_pl.S09_Covering) { x.AppendLine("S09 Covering"); }
-                if (val_pl.S10_DFLeader) { x.AppendLine("S10 DF Leader"); }
-                if (val_pl.S11_PenaltySaver) { x.AppendLine("S11 Penalty Saver"); }
-                if (val_pl.S12_1_on_1Keeper) { x.AppendLine("S12 1-on-1 Keeper"); }
-                if (val_pl.S13_LongThrow) { x.AppendLine("S13 Long Throw"); }
-                if (val_pl.S14_SpeedMerchant) { x.AppendLine("S14 Speed Merchant"); }
-                if (val_pl.S15_ShoulderFeintSkills) { x.AppendLine("S15 Shoulder Feint Skills"); }
-                if (val_pl.S16_RouletteSkills) { x.AppendLine("S16 Roulette Skills"); }
-                if (val_pl.S17_FlipFlapSkills) { x.AppendLine("S17 Flip Flap Skills"); }
-                if (val_pl.S18_TurningSkills) { x.AppendLine("S18 Turning Skills"); }
-                if (val_pl.S19_ScissorsSkills) { x.AppendLine("S19 Scissors Skills"); }
-                if (val_pl.S20_FlickingSkills) { x.AppendLine("S20 Flicking Skills"); }
-                if (val_pl.S21_StepOnSkills) { x.AppendLine("S21 Step On Skills"); }
-                if (val_pl.S22_SideSteppingSkills) { x.AppendLine("S22 Side Stepping Skills"); }
-                if (val_pl.S23_Super_Sub) { x.AppendLine("S23 Super-Sub"); }
+                if (val_pl.S01_OneTouchPlay) { x.AppendLine("S01 1-touch Play"); }
+                if (val_pl.S02_OutsideCurve) { x.AppendLine("S02 Outside Curve"); }
+                if (val_pl.S03_LongThrow) { x.AppendLine("S03 Long Throw"); }
+                if (val_pl.S04_Super_Sub) { x.AppendLine("S04 Super-Sub"); }
+                if (val_pl.S05_SpeedMerchant) { x.AppendLine("S05 Speed Merchant"); }
+                if (val_pl.S06_LongRangeDrive) { x.AppendLine("S06 Long Range Drive"); }
+                if (val_pl.S07_ShoulderFeintSkills) { x.AppendLine("S07 Shoulder Feint Skills"); }
+                if (val_pl.S08_TurningSkills) { x.AppendLine("S08 Turning Skills"); }
+                if (val_pl.S09_RouletteSkills) { x.AppendLine("S09 Roulette Skills"); }
+                if (val_pl.S10_FlipFlapSkills) { x.AppendLine("S10 Flip Flap Skills"); }
+                if (val_pl.S11_FlickingSkills) { x.AppendLine("S11 Flicking Skills"); }
+                if (val_pl.S12_ScissorsSkills) { x.AppendLine("S12 Scissors Skills"); }
+                if (val_pl.S13_StepOnSkills) { x.AppendLine("S13 Step On Skills"); }
+                if (val_pl.S14_SideSteppingSkills) { x.AppendLine("S14 Side Stepping Skills"); }
 
-                if (val_pl.P01_ClassicNO10) {x.AppendLine("P01 Classic No.10"); }
-                if (val_pl.P02_AnchorMan) {x.AppendLine("P02 Anchor Man"); }
-                if (val_pl.P03_Trickster) {x.AppendLine("P03 Trickster"); }
-                if (val_pl.P04_DartingRun) {x.AppendLine("P04 Darting Run"); }
-                if (val_pl.P05_MazingRun) {x.AppendLine("P05 Mazing Run"); }
-                if (val_pl.P06_PinpointPass) {x.AppendLine("P06 Pinpoint Pass"); }
-                if (val_pl.P07_EarlyCross) {x.AppendLine("P07 Early Cross"); }
-                if (val_pl.P08_BoxToBox) {x.AppendLine("P08 Box to Box"); }
-                if (val_pl.P09_CutBackPass) {x.AppendLine("P09 Cut Back Pass"); }
-                if (val_pl.P10_IncisiveRun) {x.AppendLine("P10 Incisive Run"); }
-                if (val_pl.P11_LongRanger) {x.AppendLine("P11 Long Ranger"); }
-                if (val_pl.P12_Enforcer) {x.AppendLine("P12 Enforcer"); }
-                if (val_pl.P13_GoalPoacher) {x.AppendLine("P13 Goal Poacher"); }
-                if (val_pl.P14_DummyRun) {x.AppendLine("P14 Dummy Runner"); }
-                if (val_pl.P15_FreeRoaming) {x.AppendLine("P15 Free Roaming"); }
-                if (val_pl.P16_ExtraAttacker) {x.AppendLine("P16 Extra Attacker"); }
-                if (val_pl.P17_ChasingBack) {x.AppendLine("P17 Chasing Back"); }
-                if (val_pl.P18_Talisman) {x.AppendLine("P18 Talisman"); }
-                if (val_pl.P19_FoxInTheBox) {x.AppendLine("P19 Fox in the Box"); }
+                if (val_pl.P01_ClassicNO10) { x.AppendLine("P01 Classic No.10"); }
+                if (val_pl.P02_AnchorMan) { x.AppendLine("P02 Anchor Man"); }
+                if (val_pl.P03_Trickster) { x.AppendLine("P03 Trickster"); }
+                if (val_pl.P04_DartingRun) { x.AppendLine("P04 Darting Run"); }
+                if (val_pl.P05_MazingRun) { x.AppendLine("P05 Mazing Run"); }
+                if (val_pl.P06_PinpointPass) { x.AppendLine("P06 Pinpoint Pass"); }
+                if (val_pl.P07_EarlyCross) { x.AppendLine("P07 Early Cross"); }
+                if (val_pl.P08_BoxToBox) { x.AppendLine("P08 Box to Box"); }
+                if (val_pl.P09_IncisiveRun) { x.AppendLine("P09 Incisive Run"); }
+                if (val_pl.P10_LongRanger) { x.AppendLine("P10 Long Ranger"); }
+                if (val_pl.P11_Enforcer) { x.AppendLine("P11 Enforcer"); }
+                if (val_pl.P12_GoalPoacher) { x.AppendLine("P12 Goal Poacher"); }
+                if (val_pl.P13_DummyRunner) { x.AppendLine("P13 Dummy Runner"); }
+                if (val_pl.P14_FreeRoaming) { x.AppendLine("P14 Free Roaming"); }
+                if (val_pl.P15_Talisman) { x.AppendLine("P15 Talisman"); }
+                if (val_pl.P16_FoxInTheBox) { x.AppendLine("P16 Fox in the Box"); }
+                if (val_pl.P17_OffensiveSideback) { x.AppendLine("P17 Offensive Sideback"); }
+                if (val_pl.P18_TrackBack) { x.AppendLine("P18 Track Back"); }
 
                 if (val_pl.hiddenDribling) { x.AppendLine("Dribbling"); }
                 if (val_pl.hiddenTacticDrible) { x.AppendLine("Tactical Dribble"); }
@@ -208,19 +196,18 @@ namespace editor.Controls
                 // awareness value not listed below leaves all three dim.
                 lbl_Transfery_AttackMinded.ForeColor = lbl_Transfery_Balanced.ForeColor = lbl_Transfery_DefenceMinded.ForeColor = Color.FromArgb(32, 32, 32);
 
-                if (val_pl.adAwarenes == AttackDefenceAwarenessType.SolelyAttackMinded) { lbl_Transfery_AttackMinded.ForeColor = Color.LightGreen; }
-                else if (val_pl.adAwarenes == AttackDefenceAwarenessType.AttackMinded) { lbl_Transfery_AttackMinded.ForeColor = Color.White; }
-                else if (val_pl.adAwarenes == AttackDefenceAwarenessType.Balanced) { lbl_Transfery_Balanced.ForeColor = Color.White; }
-                else if (val_pl.adAwarenes == AttackDefenceAwarenessType.DefenceMinded) { lbl_Transfery_DefenceMinded.ForeColor = Color.White; }
-                else if (val_pl.adAwarenes == AttackDefenceAwarenessType.SolelyDefenceMinded) { lbl_Transfery_DefenceMinded.ForeColor = Color.Pink; }
+                // Awareness levels run 1 to 3; 3 lights its side and 2 on both sides is balanced.
+                if (val_pl.AttackAwareness > 2) { lbl_Transfery_AttackMinded.ForeColor = Color.White; }
+                if (val_pl.DefenceAwareness > 2) { lbl_Transfery_DefenceMinded.ForeColor = Color.White; }
+                if (val_pl.AttackAwareness == 2 && val_pl.DefenceAwareness == 2) { lbl_Transfery_Balanced.ForeColor = Color.White; }
 
-                if (val_pl.type != null)
-                    label_Transfery_TypTXT.Text = Convert.ToString(val_pl.type);
+                if (val_pl.PlayerType != null)
+                    label_Transfery_TypTXT.Text = Convert.ToString(val_pl.PlayerType);
                 else
                     label_Transfery_TypTXT.Text = String.Empty;
 
-                if (val_pl.faceMode != null)
-                    label_Transfery_FaceTXT.Text = val_pl.faceMode;
+                if (val_pl.FaceMode != null)
+                    label_Transfery_FaceTXT.Text = val_pl.FaceMode;
                 else
                     label_Transfery_FaceTXT.Text = String.Empty;
 
@@ -232,10 +219,10 @@ namespace editor.Controls
                     // A face slot number is shown only when the face is linked, and a hair slot
                     // only when the hair is linked. For example, a linked face 12 with unlinked
                     // hair gives "12 / -".
-                    if (val_pl.linkedFace) {label_Transfery_SlotyFaceHairTXT.Text = Convert.ToString(val_pl.faceSlot);}
+                    if (val_pl.IsFaceLinked) {label_Transfery_SlotyFaceHairTXT.Text = Convert.ToString(val_pl.FaceSlot);}
                     else {label_Transfery_SlotyFaceHairTXT.Text = "-";}
                     label_Transfery_SlotyFaceHairTXT.Text = label_Transfery_SlotyFaceHairTXT.Text + " / ";
-                    if (val_pl.linkedHair) {label_Transfery_SlotyFaceHairTXT.Text = label_Transfery_SlotyFaceHairTXT.Text + Convert.ToString(val_pl.hairSlot);}
+                    if (val_pl.IsHairLinked) {label_Transfery_SlotyFaceHairTXT.Text = label_Transfery_SlotyFaceHairTXT.Text + Convert.ToString(val_pl.HairSlot);}
                     else {label_Transfery_SlotyFaceHairTXT.Text = label_Transfery_SlotyFaceHairTXT.Text + "-";}
                 }
                 
@@ -243,34 +230,34 @@ namespace editor.Controls
                 {
                     // In this branch the face slot is always printed, whether or not the face is
                     // linked.
-                    if (val_pl.linkedHair)
-                        label_Transfery_SlotyFaceHairTXT.Text = Convert.ToString(val_pl.faceSlot) + " / " + Convert.ToString(val_pl.hairSlot);
+                    if (val_pl.IsHairLinked)
+                        label_Transfery_SlotyFaceHairTXT.Text = Convert.ToString(val_pl.FaceSlot) + " / " + Convert.ToString(val_pl.HairSlot);
                     else
-                        label_Transfery_SlotyFaceHairTXT.Text = Convert.ToString(val_pl.faceSlot) + " / -";
+                        label_Transfery_SlotyFaceHairTXT.Text = Convert.ToString(val_pl.FaceSlot) + " / -";
                 }
 
                 else
                 {
                     // If neither a face slot nor a linked hair slot applies, the label is left
                     // empty rather than "-".
-                    if (val_pl.linkedHair)
-                        label_Transfery_SlotyFaceHairTXT.Text = "- / " + Convert.ToString(val_pl.hairSlot);
+                    if (val_pl.IsHairLinked)
+                        label_Transfery_SlotyFaceHairTXT.Text = "- / " + Convert.ToString(val_pl.HairSlot);
                     else
                         label_Transfery_SlotyFaceHairTXT.Text = "";
                 }
 
-                label_Transfery_VyskaVahaTXT.Text = Convert.ToString(val_pl.height) + " / " + Convert.ToString(val_pl.weight);
-                label_Transfery_VekTXT.Text = Convert.ToString(val_pl.age);
-                label_Transfery_ZraneniTXT.Text = val_pl.injury;
-                label_Transfery_StranaNohaTXT.Text = Convert.ToString(val_pl.strongerfoot)+"/"+val_pl.favoriteside;
+                label_Transfery_VyskaVahaTXT.Text = Convert.ToString(val_pl.Height) + " / " + Convert.ToString(val_pl.Weight);
+                label_Transfery_VekTXT.Text = Convert.ToString(val_pl.Age);
+                label_Transfery_ZraneniTXT.Text = val_pl.Injury;
+                label_Transfery_StranaNohaTXT.Text = Convert.ToString(val_pl.StrongerFoot)+"/"+val_pl.favoriteside;
                 // The shown price is one more than the stored marketPrice, so a stored 0 displays
                 // as 1.
-                label_Transfery_PriceTXT.Text = Convert.ToString((val_pl.marketPrice+1));
+                label_Transfery_PriceTXT.Text = Convert.ToString((val_pl.MarketPrice+1));
 
                 StringBuilder kit = new StringBuilder();
-                if (val_pl.untuckedShirt) { kit.Append("Untucked/"); }
+                if (val_pl.IsUntuckedShirt) { kit.Append("Untucked/"); }
                 else { kit.Append("Tucked/"); }
-                if (val_pl.tightKit) {kit.Append("Tight");}
+                if (val_pl.IsTightKit) {kit.Append("Tight");}
                 else {kit.Append("Baggy");}
 
                 label_Transfery_KitSetting.Text = kit.ToString();

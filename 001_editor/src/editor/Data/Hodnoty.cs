@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using editor.Enums;
 namespace editor.Data
 { 
 	public static partial class Hodnoty
@@ -65,6 +64,7 @@ namespace editor.Data
 			 // Setting the path also reloads the XML options for that tool.
 			 set { decrypterToolPath = value; LoadXmlOptions(value); }
 		}
+		static partial void LoadXmlOptions(string toolPath);
 		private static string decrypterToolPath = string.Format(@"{0}\decrypt.exe", Application.StartupPath);
 		public static int NARODNOST_INDEX_CZE = 51;
 		public static int NARODNOST_INDEX_SVK = 202;

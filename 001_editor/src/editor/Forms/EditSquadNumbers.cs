@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using PES2013.Player;
-using PES2013.Team;
 
 using editor.Data;
 

@@ -2,11 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-using PesFormats;
-using editor.DataTransfer;
 using editor.Properties;
 using editor.Framework;
-using editor.PesSystem.KitserverTes2012;
 
 
 namespace editor.Forms

@@ -48,7 +48,7 @@ namespace editor.Forms
             // Set before DataSource so that only the designer columns appear, bound through their
             // DataPropertyName.
             dataGridView1.AutoGenerateColumns = false;
-            dataGridView1.DataSource = hlavni_okno._ListOfChants;
+            dataGridView1.DataSource = MainWindow._ListOfChants;
         }
 
         void checkBoxFillColumns_CheckedChanged(object sender, EventArgs e)
@@ -133,7 +133,7 @@ namespace editor.Forms
             {
                 if (dataGridView1.SelectedRows.Count > 0)
                 {
-                    hlavni_okno._ListOfTeams[m_teamID].ChantsID = dataGridView1.SelectedRows[0].Index;
+                    MainWindow._ListOfTeams[m_teamID].ChantsID = dataGridView1.SelectedRows[0].Index;
                     // OK tells the caller that the team's ChantsID changed.
                     this.DialogResult = DialogResult.OK;
                     this.Close();

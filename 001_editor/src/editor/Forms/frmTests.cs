@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using editor.Data;
-using editor.Bordel;
 using editor.Framework;
 using System.Drawing;
 using PesData;
@@ -476,9 +475,9 @@ namespace editor.Forms
 
 
             #region PlayerCards
-            // The card controls receive the player by ref and read their card flags from it.
-            edit.playingStyleCards1.GetCards(ref val_pl);
-            edit.specialSkillsCards1.GetCards(ref val_pl);
+            // The card controls show the player's card flags.
+            edit.playingStyleCards1.SetCards(val_pl);
+            edit.specialSkillsCards1.SetCards(val_pl);
 
             #endregion
 
@@ -550,6 +549,77 @@ namespace editor.Forms
 
             string titulekEdit = "Edit Player - " + val_pl.Id + " - " + val_pl.PlayerName;
             edit.Text = titulekEdit;
+        }
+
+        /// <summary>
+        /// The reverse of zapisHrace: copies the controls of the editing dialog back into the
+        /// PlayerPES after the dialog returned OK.
+        /// </summary>
+        public static void ulozHrace(PlayerPES val_pl, editace_hrace edit)
+        {
+            edit.generalSettingsOfPlayer1.GetData(ref val_pl);
+            edit.playerPositions1.GetPositions(ref val_pl);
+            val_pl.favoriteside = edit.comboBoxFavSide.Text;
+
+            val_pl.ExplosivePower = edit.playerAbilities1.ExplosivePower;
+            val_pl.AttackAwareness = edit.AttackaAwareness;
+            val_pl.DefenceAwareness = edit.DefenceAwareness;
+            val_pl.Attack = edit.playerAbilities1.Attack;
+            val_pl.BodyBalance = edit.playerAbilities1.BodyBalance;
+            val_pl.Defence = edit.playerAbilities1.Defence;
+            val_pl.DribbleAccuracy = edit.playerAbilities1.DribbleAccuracy;
+            val_pl.DribbleSpeed = edit.playerAbilities1.DribbleSpeed;
+            val_pl.PlaceKicking = edit.playerAbilities1.PlaceKicking;
+            val_pl.GoalKeepingSkill = edit.playerAbilities1.GoalKeepingSkills;
+            val_pl.HeaderAccuracy = edit.playerAbilities1.HeaderAccuracy;
+            val_pl.Jump = edit.playerAbilities1.Jump;
+            val_pl.LongPassAccuracy = edit.playerAbilities1.LongPassAccuracy;
+            val_pl.LongPassSpeed = edit.playerAbilities1.LongPassSpeed;
+            val_pl.Tenacity = edit.playerAbilities1.Tenacity;
+            val_pl.Responsiveness = edit.playerAbilities1.Responsiveness;
+            val_pl.ShortPassAccuracy = edit.playerAbilities1.ShortPassAccuracy;
+            val_pl.ShortPassSpeed = edit.playerAbilities1.ShortPassSpeed;
+            val_pl.ShotAccuracy = edit.playerAbilities1.ShotAccuracy;
+            val_pl.KickingPower = edit.playerAbilities1.KickingPower;
+            val_pl.TopSpeed = edit.playerAbilities1.TopSpeed;
+            val_pl.Stamina = edit.playerAbilities1.Stamina;
+            val_pl.Swerve = edit.playerAbilities1.Swerve;
+            val_pl.Teamwork = edit.playerAbilities1.Teamwork;
+            val_pl.BallControl = edit.playerAbilities1.BallControl;
+
+            edit.playingStyleCards1.GetCards(ref val_pl);
+            edit.specialSkillsCards1.GetCards(ref val_pl);
+
+            val_pl.hiddenCentre = edit.checkBoxSpecialAbilityCentre.Checked;
+            val_pl.hiddenDribling = edit.checkBoxSpecialAbilityDribling.Checked;
+            val_pl.hiddenLines = edit.checkBoxSpecialAbilityLines.Checked;
+            val_pl.hiddenMidleShoot = edit.checkBoxSpecialAbilityMidleShooting.Checked;
+            val_pl.hiddenPlaymaking = edit.checkBoxSpecialAbilityPlaymaking.Checked;
+            val_pl.hiddenPositioning = edit.checkBoxSpecialAbilityPositioning.Checked;
+            val_pl.hiddenPostPlayer = edit.checkBoxSpecialAbilityPostPlayer.Checked;
+            val_pl.hiddenScoring = edit.checkBoxSpecialAbilityScoring.Checked;
+            val_pl.hiddenSide = edit.checkBoxSpecialAbilitySide.Checked;
+            val_pl.hiddenTacticDrible = edit.checkBoxSpecialAbilityTacticDribling.Checked;
+
+            val_pl.DropKickStyle = Convert.ToInt32(edit.comboBoxMotionDKStyle.Text);
+            val_pl.DribbleStyle = Convert.ToInt32(edit.comboBoxMotionDribbleStyle.Text);
+            val_pl.FreeKickStyle = Convert.ToInt32(edit.comboBoxMotionFKStyle.Text);
+            val_pl.GoalCelebration1 = Convert.ToInt32(edit.comboBoxMotionGoalCeleb1.Text);
+            val_pl.GoalCelebration2 = Convert.ToInt32(edit.comboBoxMotionGoalCeleb2.Text);
+            val_pl.PenaltyKickStyle = Convert.ToInt32(edit.comboBoxMotionPKStyle.Text);
+            val_pl.hiddenSpecialCurlingShot = edit.checkBoxSpecialCurlingShot.Checked;
+
+            val_pl.BootsIndex = edit.comboBoxMotionKopacky.SelectedIndex;
+            val_pl.IsUntuckedShirt = edit.checkBoxUntuckedShirt.Checked;
+            val_pl.IsTightKit = edit.checkBoxTightKit.Checked;
+
+            val_pl.SkinColor = Convert.ToInt32(edit.comboBoxFaceSkinColor.Text);
+            val_pl.SkinTexture = Convert.ToInt32(edit.comboBoxFaceSkinTexture.Text);
+            val_pl.FaceMode = edit.comboBoxFaceMode.Text;
+            val_pl.FaceSlot = Convert.ToInt32(edit.comboBoxFaceFaceSlot.Text);
+            val_pl.HairSlot = Convert.ToInt32(edit.comboBoxFaceHairSlot.Text);
+            val_pl.IsFaceLinked = edit.checkBoxLinkedFace.Checked;
+            val_pl.IsHairLinked = edit.checkBoxLinkedHair.Checked;
         }      
 
         #region Nacitani z textaku

@@ -17,8 +17,8 @@ namespace editor.Forms
 		private KitSettings kitSettingsPlayerHome;
 		private Button buttonClose;
 		private TableLayoutPanel tableLayoutPanel;
-		private Brarerix.Controls.LabelLineWithText labelLineWithText7;
-		private Brarerix.Controls.LabelLineWithText labelLineWithText1;
+		private editor.Controls.LabelLineWithText labelLineWithText7;
+		private editor.Controls.LabelLineWithText labelLineWithText1;
 		private CheckBox checkBoxApplyToPa;
 		private CheckBox checkBoxApplyToPb;
 		private CheckBox checkBoxApplyToGa;
@@ -40,9 +40,9 @@ namespace editor.Forms
 			tabControl = new System.Windows.Forms.TabControl();
 			tabMain = new System.Windows.Forms.TabPage();
 			tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
-			labelLineWithText7 = new Brarerix.Controls.LabelLineWithText();
+			labelLineWithText7 = new editor.Controls.LabelLineWithText();
 			kitSettingsPlayerHome = new editor.Controls.KitSettings();
-			labelLineWithText1 = new Brarerix.Controls.LabelLineWithText();
+			labelLineWithText1 = new editor.Controls.LabelLineWithText();
 			checkBoxApplyToPa = new System.Windows.Forms.CheckBox();
 			checkBoxApplyToPb = new System.Windows.Forms.CheckBox();
 			checkBoxApplyToGa = new System.Windows.Forms.CheckBox();

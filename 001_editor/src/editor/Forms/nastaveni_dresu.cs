@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using editor.Controls;
 using editor.Data;
 using editor.Properties;
-using KitserverHelper;
+using static editor.Forms.KitserverHelper;
 
 namespace editor.Forms
 {

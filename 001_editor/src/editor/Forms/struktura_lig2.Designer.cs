@@ -16,16 +16,16 @@ namespace editor.Forms {
             this.tabControl = new System.Windows.Forms.TabControl();
             this.tabMain = new System.Windows.Forms.TabPage();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.labelLineWithText1 = new Tis.Controls.LabelLineWithText();
-            this.labelLineWithText2 = new Tis.Controls.LabelLineWithText();
-            this.labelLineWithText3 = new Tis.Controls.LabelLineWithText();
+            this.labelLineWithText1 = new editor.Controls.LabelLineWithText();
+            this.labelLineWithText2 = new editor.Controls.LabelLineWithText();
+            this.labelLineWithText3 = new editor.Controls.LabelLineWithText();
             this.comboBoxDestinationLeague = new System.Windows.Forms.ComboBox();
             this.listBoxSourceTeam = new System.Windows.Forms.ListBox();
             this.listBoxDestinationTeam = new System.Windows.Forms.ListBox();
             this.imageListTree = new System.Windows.Forms.ImageList(this.components);
             this.buttonAccept = new System.Windows.Forms.Button();
             this.Cancel = new System.Windows.Forms.Button();
-            this.labelLineWithText4 = new Tis.Controls.LabelLineWithText();
+            this.labelLineWithText4 = new editor.Controls.LabelLineWithText();
             this.comboBoxMode = new System.Windows.Forms.ComboBox();
             this.tabControl.SuspendLayout();
             this.tabMain.SuspendLayout();
@@ -258,13 +258,13 @@ namespace editor.Forms {
         private System.Windows.Forms.TabPage tabMain;
         private System.Windows.Forms.ImageList imageListTree;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        private Tis.Controls.LabelLineWithText labelLineWithText1;
-        private Tis.Controls.LabelLineWithText labelLineWithText2;
-        private Tis.Controls.LabelLineWithText labelLineWithText3;
+        private editor.Controls.LabelLineWithText labelLineWithText1;
+        private editor.Controls.LabelLineWithText labelLineWithText2;
+        private editor.Controls.LabelLineWithText labelLineWithText3;
         private System.Windows.Forms.ComboBox comboBoxDestinationLeague;
         private System.Windows.Forms.ListBox listBoxSourceTeam;
         private System.Windows.Forms.ListBox listBoxDestinationTeam;
         private System.Windows.Forms.ComboBox comboBoxMode;
-        private Tis.Controls.LabelLineWithText labelLineWithText4;
+        private editor.Controls.LabelLineWithText labelLineWithText4;
     }
 }

@@ -42,5 +42,23 @@ namespace editor.Framework
             int icRed = Convert.ToInt16(red, 2) * 0xff / 0x1f;
             return Color.FromArgb(icRed, icGreen, icBlue);
         }
+
+        /// <summary>
+        /// The two-byte kit colour (low byte first) as a Color.
+        /// </summary>
+        public static Color PesColorFormatToColor(byte[] bytes)
+        {
+            return int_2_PEScolor(bytes[0] + (bytes[1] << 8));
+        }
+
+        /// <summary>
+        /// Reverse of PesColorFormatToColor: each channel scaled to 0 to 31, red in the lowest five
+        /// bits, then green, then blue.
+        /// </summary>
+        public static byte[] ColorToPesColorFormat(Color c)
+        {
+            int value = (c.R * 0x1f / 0xff) | ((c.G * 0x1f / 0xff) << 5) | ((c.B * 0x1f / 0xff) << 10);
+            return new byte[] { (byte)value, (byte)(value >> 8) };
+        }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Drawing.Design;
-using PlayerBodyMetrics;
 
 namespace editor.Framework
 {

@@ -7,7 +7,7 @@ using System.ComponentModel;
 namespace editor.Model
 {
     [Browsable(false), EditorBrowsable(EditorBrowsableState.Never),]
-    sealed class InternalFile : hlavni_okno.InternalFile
+    sealed class InternalFile : MainWindow.InternalFile
     {
 
         internal InternalFile()
