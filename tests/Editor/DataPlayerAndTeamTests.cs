@@ -17,6 +17,8 @@ namespace Tests.Editor
             record[122] = 80;        // attack
             record[123] = 128 + 72;  // defence 72, with the flag bit set
             record[126] = 85;        // top speed
+            record[160] = 180 - 148; // height 180 cm
+            record[161] = 75;        // weight 75 kg
             return record;
         }
 
@@ -34,6 +36,7 @@ namespace Tests.Editor
             Assert.Equal(80, player.Attack);
             Assert.Equal(72, player.Defence);
             Assert.Equal(85, player.TopSpeed);
+            Assert.Equal(180, player.Height);
             Assert.Equal(7, player.indexHraceOF);
         }
 

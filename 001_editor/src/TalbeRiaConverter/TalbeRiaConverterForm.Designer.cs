@@ -131,11 +131,11 @@ namespace TalbeRiaConverter
             infoLabel = Add(detailsGroup, new Label(), "Shirt Name", 5, 45, 60);
             ShirtNameBox = Add(detailsGroup, new TextBox(), "", 70, 42, 120);
             heightLabel = Add(detailsGroup, new Label(), "Height", 5, 70, 60);
-            HeightBox = Add(detailsGroup, new MaskedTextBox("000"), "", 70, 67, 40);
+            HeightBox = Add(detailsGroup, new MaskedTextBox("999"), "", 70, 67, 40);
             unitLabel = Add(detailsGroup, new Label(), "Weight", 5, 95, 60);
-            WeightBox = Add(detailsGroup, new MaskedTextBox("000"), "", 70, 92, 40);
+            WeightBox = Add(detailsGroup, new MaskedTextBox("999"), "", 70, 92, 40);
             ageLabel = Add(detailsGroup, new Label(), "Age", 5, 120, 60);
-            AgeBox = Add(detailsGroup, new MaskedTextBox("00"), "", 70, 117, 40);
+            AgeBox = Add(detailsGroup, new MaskedTextBox("99"), "", 70, 117, 40);
             contractLabel = Add(detailsGroup, new Label(), "Nationality", 5, 145, 60);
             wageCombo = Add(detailsGroup, new ComboBox(), "", 70, 142, 120);
             valueLabel = Add(detailsGroup, new Label(), "Side", 5, 170, 60);

@@ -1044,8 +1044,8 @@ namespace editor
 
         /// <summary>
         /// Overwrites the game player's ratings from the football-manager player and returns a
-        /// report line. The first flag chooses Tuning/Substitution or TuningEx/SubstitutionEx.
-        /// onlyUpgrade picks the Tuning form of each pair.
+        /// report line. The first flag chooses KeepGeneralSettingsAndPositions/Complete or
+        /// MainFormUpdate/MainFormCreate. onlyUpgrade picks the first form of each pair.
         /// </summary>
         private string RecalculatePlayerLine(long p_id, long FM_id, bool v2_calculationBasedOnOFB, bool onlyUpgrade)
         {
@@ -1055,9 +1055,9 @@ namespace editor
             string vystupniText = playerPES.PlayerName + ";" + playerPES.ClubName2 + " (" + playerPES.klubNarodak + "); << == ;";
 
             if (v2_calculationBasedOnOFB == true)
-                playerPES.RecalculateByFmStats(playerFM, onlyUpgrade ? FmCalculationType.Tuning : FmCalculationType.Substitution);
+                playerPES.RecalculateByFmStats(playerFM, onlyUpgrade ? FmCalculationType.KeepGeneralSettingsAndPositions : FmCalculationType.Complete);
             else
-                playerPES.RecalculateByFmStats(playerFM, onlyUpgrade ? FmCalculationType.TuningEx : FmCalculationType.SubstitutionEx);
+                playerPES.RecalculateByFmStats(playerFM, onlyUpgrade ? FmCalculationType.MainFormUpdate : FmCalculationType.MainFormCreate);
 
             // When the detail box is checked, the face mode is forced to "Build".
             if (transferDetailCheckBox.Checked == true) playerPES.FaceMode = "Build";

@@ -741,7 +741,7 @@ namespace editor
 
         private void StadiumSelectionReset(Object sender, EventArgs e)
         {
-            if (comboBox_TeamAdjust_Type.Text == "Home ground (Stadium)")
+            if (TeamSettingCombo.Text == "Home ground (Stadium)")
             {
                 comboBoxAdjustProperty.Items.Clear();
                 comboBoxAdjustProperty.Items.Add("=");
@@ -753,7 +753,7 @@ namespace editor
 
         private void PopulateStadiumItems(Object sender, EventArgs e)
         {
-            if (comboBox_TeamAdjust_Type.Text == "Home ground (Stadium)")
+            if (TeamSettingCombo.Text == "Home ground (Stadium)")
             {
                 comboBox_TeamAdjust_Value.Items.Clear();
                 // "Random" takes index 0, so stadium n in _ListOfStadiums is item n + 1. Each

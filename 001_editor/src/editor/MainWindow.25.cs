@@ -59,7 +59,6 @@ namespace editor
         private NumericUpDown JJiq46Plpu { get { return numericUpDownMaximum; } }
         private TextBox gprIRcagUc { get { return PlayerNameBox16; } }
         private ComboBox sovysMA1rH { get { return TeamSettingCombo; } }
-        private ComboBox comboBox_TeamAdjust_Type { get { return TeamSettingCombo; } }
         private NumericUpDown app1ZwV8Ko { get { return adjustValueUpDown; } }
         private GroupBox CPPA9PNxY9 { get { return importOptionsGroup; } }
         private CheckBox tPvAvpripg { get { return kitStyleCheckSix; } }
@@ -296,26 +295,31 @@ namespace editor
         /// <summary>
         /// Fills the squad list of a team combo (FirstTeamComboBox or teamComboBox): one row per
         /// slot with the name ("..." for an empty slot), id, shirt number, nationality and the
-        /// player's index in _ListOfPlayers.
+        /// player's index in _ListOfPlayers; the position list beside it gets each row's
+        /// registered position.
         /// </summary>
         private void s_listbox_Tymy_SelectedIndexChanged(object sender, EventArgs e)
         {
             ComboBox combo = (ComboBox)sender;
             ListView seznam = combo == FirstTeamComboBox ? FirstTeamPlayersList : ClubPlayerList;
+            ListView pozice = combo == FirstTeamComboBox ? leagueListView : kitListView;
             if (combo.SelectedIndex < 0 || combo.SelectedIndex >= _ListOfTeams.Count) return;
             TeamPES tym = _ListOfTeams[combo.SelectedIndex];
             int pocetMist = tym.TeamType == TeamType.National ? _TYM_narodak_pocetHracu : 32;
             seznam.BeginUpdate();
             seznam.Items.Clear();
+            pozice.Items.Clear();
             for (int i = 0; i < pocetMist; i++)
             {
                 int index = _ListOfPlayers.FindIndex(p => p.Id == tym.seznamHracuArray2[i]);
-                ListViewItem radek = new ListViewItem(tym.seznamHracuArray2[i] == 0 || index < 0 ? "..." : _ListOfPlayers[index].PlayerName);
+                bool prazdne = tym.seznamHracuArray2[i] == 0 || index < 0;
+                ListViewItem radek = new ListViewItem(prazdne ? "..." : _ListOfPlayers[index].PlayerName);
                 radek.SubItems.Add(tym.seznamHracuArray2[i].ToString());
                 radek.SubItems.Add(tym.cislaNaDresech[i].ToString());
-                radek.SubItems.Add(index < 0 ? "0" : _ListOfPlayers[index].Nationality.ToString());
-                radek.SubItems.Add(index < 0 ? "-1" : index.ToString());
+                radek.SubItems.Add(prazdne ? "0" : _ListOfPlayers[index].Nationality.ToString());
+                radek.SubItems.Add(prazdne ? "-1" : index.ToString());
                 seznam.Items.Add(radek);
+                pozice.Items.Add(prazdne ? string.Empty : _ListOfPlayers[index].RegisteredPosition);
             }
             seznam.EndUpdate();
         }
@@ -426,20 +430,20 @@ namespace editor
         }
 
         /// <summary>
-        /// The title of the chart list names the focused player of the squad list.
+        /// The title of the position list names the focused player of the squad list.
         /// </summary>
-        private void UpdateSpiderChartTitle(ListView graf, ListView seznam)
+        private void UpdateSpiderChartTitle(ListView pozice, ListView seznam)
         {
-            if (seznam.FocusedItem != null && graf.Columns.Count > 0) graf.Columns[0].Text = seznam.FocusedItem.Text;
+            if (seznam.FocusedItem != null && pozice.Columns.Count > 0) pozice.Columns[0].Text = seznam.FocusedItem.Text;
         }
 
         /// <summary>
-        /// Marks in the squad list the rows of the first eleven, whose players make the chart.
+        /// Marks in the position list the rows of the first eleven, whose players make the chart.
         /// </summary>
-        private void HighlightSpiderCategories(ListView graf, ListView seznam)
+        private void HighlightSpiderCategories(ListView pozice, ListView seznam)
         {
-            for (int i = 0; i < seznam.Items.Count && i < 11; i++)
-                if (seznam.Items[i].Text != "...") seznam.Items[i].BackColor = System.Drawing.Color.LightYellow;
+            for (int i = 0; i < pozice.Items.Count && i < seznam.Items.Count && i < 11; i++)
+                pozice.Items[i].BackColor = seznam.Items[i].Text != "..." ? System.Drawing.Color.LightYellow : System.Drawing.Color.Empty;
         }
 
         #endregion

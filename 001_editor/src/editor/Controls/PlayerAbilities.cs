@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace editor.Controls
 {
     /// <summary>
-    /// The abilities of a player in the player editor (editace_hrace), one box each, 1 to 99.
+    /// The abilities of a player in the player editor (editace_hrace), one box each, 0 to 99.
     /// </summary>
     public class PlayerAbilities : UserControl
     {
@@ -40,7 +40,7 @@ namespace editor.Controls
             string[] names = new string[] { "Attack", "Defence", "Body Balance", "Stamina", "Top Speed", "Explosive Power", "Responsiveness", "Ball Control", "Dribble Accuracy", "Dribble Speed", "Short Pass Accuracy", "Short Pass Speed", "Long Pass Accuracy", "Long Pass Speed", "Shot Accuracy", "Kicking Power", "Swerve", "Place Kicking", "Header Accuracy", "Jump", "Goal Keeping Skills", "Teamwork", "Tenacity" };
             for (int i = 0; i < boxes.Length; i++)
             {
-                boxes[i].Minimum = 1;
+                boxes[i].Minimum = 0;
                 boxes[i].Maximum = 99;
                 boxes[i].Width = 50;
                 boxes[i].Location = new Point(130 + (i / 12) * 190, 5 + (i % 12) * 24);

@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using editor;
+using editor.Data;
+using Xunit;
+
+namespace Tests.Editor
+{
+    // File > Open and File > Save of the editor's main window on a hand-made option file: the file
+    // is encrypted by the editor's own EncryptFile (decrypt.exe), LoadOptionFile decrypts and parses
+    // it, SaveOptionFileClick writes a changed player back and encrypts it again.
+    public class MainWindowOptionFileTests : IClassFixture<MainWindowOptionFileTests.Okno>
+    {
+        private const BindingFlags Soukrome = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        // One window for the class: its constructor fills the static lists of the cfg files.
+        public class Okno : IDisposable
+        {
+            public readonly MainWindow Window = new MainWindow();
+
+            public void Dispose() { Window.Dispose(); }
+        }
+
+        private readonly MainWindow okno;
+
+        public MainWindowOptionFileTests(Okno fixture) { okno = fixture.Window; }
+
+        private object Call(string metoda, params object[] argumenty)
+        {
+            return typeof(MainWindow).GetMethod(metoda, Soukrome).Invoke(okno, argumenty);
+        }
+
+        // An option file of the checked size with one player (id 4711) in slot 1, encrypted.
+        private string HandMadeOptionFile()
+        {
+            byte[] of = new byte[Hodnoty.VELIKOST_OF_PC];
+            int hrac = Hodnoty._offsetStartHRACI + 1 * Hodnoty._velikostHRAC;
+            BitConverter.GetBytes(4711).CopyTo(of, hrac);                // id
+            Encoding.UTF8.GetBytes("Pavel Nedved").CopyTo(of, hrac + 50); // name
+            Encoding.UTF8.GetBytes("NEDVED").CopyTo(of, hrac + 96);       // shirt name
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bin");
+            File.WriteAllBytes(path, of);
+            Call("EncryptFile", path);
+            return path;
+        }
+
+        private void Open(string path)
+        {
+            Call("LoadOptionFile", path, OptionFileType.OF1, MainWindow._ListOfPlayers, MainWindow._ListOfTeams,
+                MainWindow._ListOfStadiums, MainWindow._ListOfLeagues, MainWindow._ListOfEmblems);
+        }
+
+        private static bool Encrypted(string path)
+        {
+            byte[] b = File.ReadAllBytes(path);
+            return b[768] != 0 || b[769] != 0 || b[770] != 0 || b[771] != 0 || b[790] != 0 || b[791] != 0;
+        }
+
+        [Fact]
+        public void OpenReadsThePlayersOfAHandMadeOptionFile()
+        {
+            string path = HandMadeOptionFile();
+
+            Open(path);
+
+            Assert.Equal(Hodnoty._pocetHRACU, MainWindow._ListOfPlayers.Count);
+            Assert.Equal(4711L, MainWindow._ListOfPlayers[1].Id);
+            Assert.Equal("Pavel Nedved", MainWindow._ListOfPlayers[1].PlayerName);
+            Assert.Equal("NEDVED", MainWindow._ListOfPlayers[1].ShirtName);
+            Assert.True(Encrypted(path)); // the file on disk is encrypted again after the load
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void SaveWritesAChangedPlayerThatTheNextOpenReads()
+        {
+            string path = HandMadeOptionFile();
+            Open(path);
+
+            MainWindow._ListOfPlayers[1].PlayerName = "Jan Koller";
+            Call("SaveOptionFileClick", null, EventArgs.Empty);
+            Assert.True(Encrypted(path));
+            Open(path);
+
+            Assert.Equal("Jan Koller", MainWindow._ListOfPlayers[1].PlayerName);
+            Assert.Equal(4711L, MainWindow._ListOfPlayers[1].Id);
+            File.Delete(path);
+        }
+    }
+}
