@@ -7,6 +7,22 @@ namespace PES2010_ScoreboardEditor
 {
 	public partial class Form1 : System.Windows.Forms.Form
 	{
+		private System.Windows.Forms.MenuStrip _MenuStrip1;
+		private System.Windows.Forms.ToolStripMenuItem _FileToolStripMenuItem, _OpenToolStripMenuItem, _SaveToolStripMenuItem,
+			_ExitToolStripMenuItem, _HelpToolStripMenuItem, _AboutToolStripMenuItem;
+		private System.Windows.Forms.ToolStripSeparator _ToolStripSeparator1;
+		private System.Windows.Forms.StatusStrip _StatusStrip1;
+		private System.Windows.Forms.ToolStripStatusLabel _ToolStripStatusLabel1;
+		private System.Windows.Forms.TabControl _TabControl1;
+		private System.Windows.Forms.TabPage _TabPage1, _TabPage2, _TabPage3;
+		private System.Windows.Forms.Button _Button1, _Reset, _StartUV;
+		private System.Windows.Forms.PictureBox _PictureBox1, _PictureBox2;
+		private System.Windows.Forms.GroupBox _GroupBox1, _GroupBox2, _GroupBox3, _GroupBox5, _GroupBox4, _GroupBox9, _GroupBox10, _GroupBox17;
+		private System.Windows.Forms.TextBox _PointA, _PointD, _PointC, _PointB, _PointD2, _PointC2, _PointB2, _PointA2;
+		private System.Windows.Forms.Label _Label6, _Label5, _Label4, _Label3, _Label7, _Label8, _Label11, _Label12, _Label13, _Label14, _Label10,
+			_Label9, _Label2, _Label1, _Label24, _Label25, _Label26, _Label27, _Label50, _Label51, _Label55, _Label56, _Label57;
+		private System.Windows.Forms.NumericUpDown _XMain, _YMain, _XSBValue, _YSBValue, _XDoppel, _YDoppel, _XTimeNT4;
+		private System.Windows.Forms.RadioButton _RadioButton4, _RadioButton3, _RadioButton2, _RadioButton1;
 		internal virtual System.Windows.Forms.MenuStrip MenuStrip1 {
 			[System.Diagnostics.DebuggerNonUserCode()]
 			get { return _MenuStrip1; }

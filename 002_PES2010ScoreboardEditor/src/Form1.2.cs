@@ -9,6 +9,19 @@ namespace PES2010_ScoreboardEditor
 {
 	public partial class Form1 : Form
 	{
+		// The byte offsets read from Positions.xml, as text.
+		private string OPointA, OPointB, OPointC, OPointD, OXScoreboard, OYScoreboard, OXMain, OYMain, OPointATV, OPointBTV, OPointCTV, OPointDTV,
+			OXTV, OYTV, OXDoppel, OYDoppel, OXMainScore, OYMainScore, OXScore1, OYScore1, OXScore2, OYScore2, OXScore3, OYScore3, OXScore4, OYScore4,
+			OXScore5, OYScore5, OXScore6, OYScore6, OXFlagH, OYFlagH, OXFlagA, OYFlagA, OXTimeNT1, OYTimeNT1, OXTimeNT2, OYTimeNT2, OXTimeNT3,
+			OYTimeNT3, OXTimeNT4, OYTimeNT4, OXMainET, OYMainET, OXLPointA, OYLPointA, OXLPointB, OYLPointB, OXLPointC, OYLPointC, OXLPointD,
+			OYLPointD, OXLoss, OYLoss;
+		// The opened .BIN file, which Save writes to.
+		private string Pfad;
+		// While points are picked on the picture: the X and Y boxes of points A-D, the next of them and the label that asks for it.
+		private TextBox[] UVPoints;
+		private int UVPoint;
+		private Label UVLabel;
+
 		/// <summary>
 		/// Reads the byte offsets that the save handler uses. Every offset is kept as text and only
 		/// parsed when saving, so a malformed value in Positions.xml causes no error until the user
@@ -512,6 +525,199 @@ namespace PES2010_ScoreboardEditor
 			saveFileDialog = null;
 		}
 
+		private void OpenToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			OpenFileDialog openFileDialog1 = new OpenFileDialog();
+			openFileDialog1.FileName = "*.BIN";
+			openFileDialog1.Filter = "Bin File (*.BIN)|*.BIN";
+			openFileDialog1.Title = "Select the bin file to import";
+			if (openFileDialog1.ShowDialog() == DialogResult.OK)
+			{
+				Pfad = openFileDialog1.FileName;
+				ReadBin();
+			}
+		}
+
+		/// <summary>
+		/// Shows the values stored in the file at Pfad in the boxes that Save writes from, read the
+		/// way Save writes them.
+		/// </summary>
+		private void ReadBin()
+		{
+			BinaryReader binReader = new BinaryReader(File.Open(Pfad, FileMode.Open));
+			PointA.Text = Conversions.ToString(ReadAt(binReader, OPointA, 0.0) / 8.0);
+			PointA2.Text = Conversions.ToString(ReadAt(binReader, OPointA, 2.0) / 8.0);
+			PointB.Text = Conversions.ToString(ReadAt(binReader, OPointB, 0.0) / 8.0);
+			PointB2.Text = Conversions.ToString(ReadAt(binReader, OPointB, 2.0) / 8.0);
+			PointC.Text = Conversions.ToString(ReadAt(binReader, OPointC, 0.0) / 8.0);
+			PointC2.Text = Conversions.ToString(ReadAt(binReader, OPointC, 2.0) / 8.0);
+			PointD.Text = Conversions.ToString(ReadAt(binReader, OPointD, 0.0) / 8.0);
+			PointD2.Text = Conversions.ToString(ReadAt(binReader, OPointD, 2.0) / 8.0);
+			PointATV.Text = Conversions.ToString(ReadAt(binReader, OPointATV, 0.0) / 8.0);
+			PointATV2.Text = Conversions.ToString(ReadAt(binReader, OPointATV, 2.0) / 8.0);
+			PointBTV.Text = Conversions.ToString(ReadAt(binReader, OPointBTV, 0.0) / 8.0);
+			PointBTV2.Text = Conversions.ToString(ReadAt(binReader, OPointBTV, 2.0) / 8.0);
+			PointCTV.Text = Conversions.ToString(ReadAt(binReader, OPointCTV, 0.0) / 8.0);
+			PointCTV2.Text = Conversions.ToString(ReadAt(binReader, OPointCTV, 2.0) / 8.0);
+			PointDTV.Text = Conversions.ToString(ReadAt(binReader, OPointDTV, 0.0) / 8.0);
+			PointDTV2.Text = Conversions.ToString(ReadAt(binReader, OPointDTV, 2.0) / 8.0);
+			XMain.Value = ReadAt(binReader, OXMain, 0.0);
+			YMain.Value = ReadAt(binReader, OYMain, 0.0);
+			XSBValue.Value = ReadAt(binReader, OXScoreboard, 0.0);
+			YSBValue.Value = ReadAt(binReader, OYScoreboard, 0.0);
+			XTV.Value = ReadAt(binReader, OXTV, 0.0);
+			YTV.Value = ReadAt(binReader, OYTV, 0.0);
+			XDoppel.Value = ReadAt(binReader, OXDoppel, 0.0);
+			YDoppel.Value = ReadAt(binReader, OYDoppel, 0.0);
+			XMainScore.Value = ReadAt(binReader, OXMainScore, 0.0);
+			YMainScore.Value = ReadAt(binReader, OYMainScore, 0.0);
+			XScore1.Value = ReadAt(binReader, OXScore1, 0.0);
+			YScore1.Value = ReadAt(binReader, OYScore1, 0.0);
+			XScore2.Value = ReadAt(binReader, OXScore2, 0.0);
+			YScore2.Value = ReadAt(binReader, OYScore2, 0.0);
+			XScore3.Value = ReadAt(binReader, OXScore3, 0.0);
+			YScore3.Value = ReadAt(binReader, OYScore3, 0.0);
+			XScore4.Value = ReadAt(binReader, OXScore4, 0.0);
+			YScore4.Value = ReadAt(binReader, OYScore4, 0.0);
+			XScore5.Value = ReadAt(binReader, OXScore5, 0.0);
+			YScore5.Value = ReadAt(binReader, OYScore5, 0.0);
+			XScore6.Value = ReadAt(binReader, OXScore6, 0.0);
+			YScore6.Value = ReadAt(binReader, OYScore6, 0.0);
+			XFlagH.Value = ReadAt(binReader, OXFlagH, 0.0);
+			YFlagH.Value = ReadAt(binReader, OYFlagH, 0.0);
+			XFlagA.Value = ReadAt(binReader, OXFlagA, 0.0);
+			YFlagA.Value = ReadAt(binReader, OYFlagA, 0.0);
+			XTimeNT1.Value = ReadAt(binReader, OXTimeNT1, 0.0);
+			YTimeNT1.Value = ReadAt(binReader, OYTimeNT1, 0.0);
+			XTimeNT2.Value = ReadAt(binReader, OXTimeNT2, 0.0);
+			YTimeNT2.Value = ReadAt(binReader, OYTimeNT2, 0.0);
+			XTimeNT3.Value = ReadAt(binReader, OXTimeNT3, 0.0);
+			YTimeNT3.Value = ReadAt(binReader, OYTimeNT3, 0.0);
+			XTimeNT4.Value = ReadAt(binReader, OXTimeNT4, 0.0);
+			YTimeNT4.Value = ReadAt(binReader, OYTimeNT4, 0.0);
+			XMainET.Value = ReadAt(binReader, OXMainET, 0.0);
+			YMainET.Value = ReadAt(binReader, OYMainET, 0.0);
+			XLPointA.Text = Conversions.ToString(ReadAt(binReader, OXLPointA, 0.0) / 8.0);
+			YLPointA.Text = Conversions.ToString(ReadAt(binReader, OYLPointA, 0.0) / 8.0);
+			XLPointB.Text = Conversions.ToString(ReadAt(binReader, OXLPointB, 0.0) / 8.0);
+			YLPointB.Text = Conversions.ToString(ReadAt(binReader, OYLPointB, 0.0) / 8.0);
+			XLPointC.Text = Conversions.ToString(ReadAt(binReader, OXLPointC, 0.0) / 8.0);
+			YLPointC.Text = Conversions.ToString(ReadAt(binReader, OYLPointC, 0.0) / 8.0);
+			XLPointD.Text = Conversions.ToString(ReadAt(binReader, OXLPointD, 0.0) / 8.0);
+			YLPointD.Text = Conversions.ToString(ReadAt(binReader, OYLPointD, 0.0) / 8.0);
+			XLoss.Value = ReadAt(binReader, OXLoss, 0.0);
+			YLoss.Value = ReadAt(binReader, OYLoss, 0.0);
+			binReader.Close();
+			Label149.Text = Pfad;
+			Button1.Enabled = true;
+		}
+
+		/// <summary>
+		/// Reads the little-endian ushort at the offset (plus two for a mapping point's second
+		/// coordinate).
+		/// </summary>
+		private ushort ReadAt(BinaryReader binReader, string offset, double plus)
+		{
+			binReader.BaseStream.Position = checked((long)Math.Round(unchecked(Conversions.ToDouble(offset) + plus)));
+			return binReader.ReadUInt16();
+		}
+
+		private void ExitToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+		private void AboutToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			MessageBox.Show(ToolStripStatusLabel1.Text, Text, MessageBoxButtons.OK);
+		}
+
+		private void Button1_Click(object sender, EventArgs e)
+		{
+			OpenFileDialog openFileDialog1 = new OpenFileDialog();
+			openFileDialog1.Filter = "Picture (*.png;*.bmp;*.jpg;*.gif)|*.png;*.bmp;*.jpg;*.gif";
+			openFileDialog1.Title = "Open youre Scoreboard Graphic";
+			if (openFileDialog1.ShowDialog() == DialogResult.OK)
+			{
+				LoadPicture(openFileDialog1.FileName);
+			}
+		}
+
+		/// <summary>
+		/// Shows the picture at its own size, so a click on it gives the pixel position, and lets
+		/// the points be picked.
+		/// </summary>
+		private void LoadPicture(string fileName)
+		{
+			PictureBox1.Image = System.Drawing.Image.FromFile(fileName);
+			Label7.Text = fileName;
+			StartUV.Enabled = true;
+			Button3.Enabled = true;
+			Button9.Enabled = true;
+		}
+
+		/// <summary>
+		/// Each click on the picture fills the X and Y boxes of the next point, A to D, with the
+		/// pixel position. After point D the picture takes no more clicks.
+		/// </summary>
+		private void PictureBox1_MouseDown(object sender, MouseEventArgs e)
+		{
+			UVPoints[UVPoint].Text = Conversions.ToString(e.X);
+			UVPoints[checked(UVPoint + 1)].Text = Conversions.ToString(e.Y);
+			UVPoint = checked(UVPoint + 2);
+			PictureBox1.Enabled = UVPoint < UVPoints.Length;
+			UVLabel.Text = PictureBox1.Enabled ? "Click on Point " + "ABCD"[UVPoint / 2] : "";
+		}
+
+		/// <summary>
+		/// Starts picking points A to D on the picture into the given boxes.
+		/// </summary>
+		private void StartPicking(TextBox[] points, Label label, Button reset)
+		{
+			UVPoints = points;
+			UVPoint = 0;
+			UVLabel = label;
+			UVLabel.Text = "Click on Point A";
+			reset.Enabled = true;
+			PictureBox1.Enabled = true;
+		}
+
+		private void StartUV_Click(object sender, EventArgs e)
+		{
+			StartPicking(new TextBox[] { PointA, PointA2, PointB, PointB2, PointC, PointC2, PointD, PointD2 }, Label8, Reset);
+		}
+
+		private void CancelUV_Click(object sender, EventArgs e)
+		{
+			PictureBox1.Enabled = false;
+			Label8.Text = "";
+			Reset.Enabled = false;
+		}
+
+		private void Button3_Click_1(object sender, EventArgs e)
+		{
+			StartPicking(new TextBox[] { PointATV, PointATV2, PointBTV, PointBTV2, PointCTV, PointCTV2, PointDTV, PointDTV2 }, Label15, Button2);
+		}
+
+		private void Button2_Click_1(object sender, EventArgs e)
+		{
+			PictureBox1.Enabled = false;
+			Label15.Text = "";
+			Button2.Enabled = false;
+		}
+
+		private void Button9_Click(object sender, EventArgs e)
+		{
+			StartPicking(new TextBox[] { XLPointA, YLPointA, XLPointB, YLPointB, XLPointC, YLPointC, XLPointD, YLPointD }, Label139, Button8);
+		}
+
+		private void Button8_Click(object sender, EventArgs e)
+		{
+			PictureBox1.Enabled = false;
+			Label139.Text = "";
+			Button8.Enabled = false;
+		}
+
 		/// <summary>
 		/// Sets the step for the main, scoreboard, TV and Doppel position boxes to 1. The other
 		/// position boxes keep their own step. CheckedChanged fires both when the button is checked
@@ -527,6 +733,42 @@ namespace PES2010_ScoreboardEditor
 			YTV.Increment = decimal.One;
 			XDoppel.Increment = decimal.One;
 			YDoppel.Increment = decimal.One;
+		}
+
+		private void RadioButton2_CheckedChanged(object sender, EventArgs e)
+		{
+			XMain.Increment = new decimal(100L);
+			YMain.Increment = new decimal(100L);
+			XSBValue.Increment = new decimal(100L);
+			YSBValue.Increment = new decimal(100L);
+			XTV.Increment = new decimal(100L);
+			YTV.Increment = new decimal(100L);
+			XDoppel.Increment = new decimal(100L);
+			YDoppel.Increment = new decimal(100L);
+		}
+
+		private void RadioButton3_CheckedChanged(object sender, EventArgs e)
+		{
+			XMain.Increment = new decimal(250L);
+			YMain.Increment = new decimal(250L);
+			XSBValue.Increment = new decimal(250L);
+			YSBValue.Increment = new decimal(250L);
+			XTV.Increment = new decimal(250L);
+			YTV.Increment = new decimal(250L);
+			XDoppel.Increment = new decimal(250L);
+			YDoppel.Increment = new decimal(250L);
+		}
+
+		private void RadioButton4_CheckedChanged(object sender, EventArgs e)
+		{
+			XMain.Increment = new decimal(500L);
+			YMain.Increment = new decimal(500L);
+			XSBValue.Increment = new decimal(500L);
+			YSBValue.Increment = new decimal(500L);
+			XTV.Increment = new decimal(500L);
+			YTV.Increment = new decimal(500L);
+			XDoppel.Increment = new decimal(500L);
+			YDoppel.Increment = new decimal(500L);
 		}
 	}
 }

@@ -4,6 +4,19 @@ namespace PES2010_ScoreboardEditor
 {
     partial class Form1 : global::System.Windows.Forms.Form
     {
+        private global::System.Windows.Forms.NumericUpDown _YTimeNT4, _XTimeNT3, _YTimeNT3, _XTimeNT1, _YTimeNT1, _XTimeNT2, _YTimeNT2, _XTimeET4,
+            _YTimeET4, _XTimeET3, _YTimeET3, _XTimeET1, _YTimeET1, _XTimeET2, _YTimeET2;
+        private global::System.Windows.Forms.GroupBox _GroupBox16, _GroupBox14, _GroupBox13, _GroupBox26, _GroupBox27, _GroupBox28, _GroupBox29,
+            _GroupBox30;
+        private global::System.Windows.Forms.Label _Label45, _Label46, _Label47, _Label48, _Label49, _Label54, _Label36, _Label37, _Label38,
+            _Label39, _Label53, _Label32, _Label33, _Label34, _Label35, _Label90, _Label91, _Label92, _Label93, _Label94, _Label95, _Label96,
+            _Label97, _Label98, _Label99, _Label100, _Label101, _Label102, _Label103, _Label104, _Label105, _Label106, _Label107, _Label108,
+            _Label109, _Label115, _Label116, _Label117, _Label118, _Label119;
+        private global::System.Windows.Forms.TabPage _TabPage4, _TabPage5, _TabPage6, _TabPage7;
+        private global::System.Windows.Forms.TabControl _TabControl2;
+        private global::System.Windows.Forms.TextBox _TextBox9, _TextBox10, _TextBox11, _TextBox12, _TextBox13, _TextBox14, _TextBox15, _TextBox16,
+            _TextBox1;
+        private global::System.Windows.Forms.Button _Button6, _Button7;
         internal virtual global::System.Windows.Forms.NumericUpDown YTimeNT4
         {
             [global::System.Diagnostics.DebuggerNonUserCode()]

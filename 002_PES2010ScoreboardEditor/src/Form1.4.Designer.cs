@@ -92,6 +92,17 @@ namespace PES2010_ScoreboardEditor
 		internal virtual System.Windows.Forms.Label Label89 { get; set; }
 		internal virtual System.Windows.Forms.NumericUpDown XScore3 { get; set; }
 		internal virtual System.Windows.Forms.NumericUpDown YScore3 { get; set; }
+		// The list's last slice, declared nowhere else.
+		internal virtual System.Windows.Forms.Label Label144 { get; set; }
+		internal virtual System.Windows.Forms.GroupBox GroupBox18 { get; set; }
+		internal virtual System.Windows.Forms.Label Label145 { get; set; }
+		internal virtual System.Windows.Forms.Label Label146 { get; set; }
+		internal virtual System.Windows.Forms.Label Label147 { get; set; }
+		internal virtual System.Windows.Forms.Label Label148 { get; set; }
+		internal virtual System.Windows.Forms.NumericUpDown XLoss { get; set; }
+		internal virtual System.Windows.Forms.NumericUpDown YLoss { get; set; }
+		internal virtual System.Windows.Forms.Panel Panel8 { get; set; }
+		internal virtual System.Windows.Forms.Label Label149 { get; set; }
 
 	}
 

@@ -3,6 +3,16 @@ namespace PES2010_ScoreboardEditor
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
+        private System.Windows.Forms.GroupBox _GroupBox19, _GroupBox20, _GroupBox21, _GroupBox22, _GroupBox6, _GroupBox11;
+        private System.Windows.Forms.Label _Label60, _Label61, _Label62, _Label63, _Label64, _Label65, _Label66, _Label67, _Label68, _Label69,
+            _Label70, _Label71, _Label72, _Label73, _Label74, _Label75, _Label76, _Label77, _Label78, _Label79, _Label133, _Label134, _Label136,
+            _Label135, _Label137, _Label138, _Label15, _Label16, _Label17, _Label18, _Label19, _Label139, _Label140, _Label141, _Label142, _Label143;
+        private System.Windows.Forms.NumericUpDown _XScore6, _YScore6, _XScore5, _YScore5, _XScore1, _YScore1, _XScore2, _YScore2;
+        private System.Windows.Forms.Panel _Panel1, _Panel2, _Panel4, _Panel3, _Panel5, _Panel6, _Panel7;
+        private System.Windows.Forms.TabPage _TabPage8;
+        private System.Windows.Forms.TextBox _PointDTV2, _PointCTV2, _PointBTV2, _PointATV2, _PointDTV, _PointCTV, _PointBTV, _PointATV, _YLPointD,
+            _YLPointC, _YLPointB, _YLPointA, _XLPointD, _XLPointC, _XLPointB, _XLPointA;
+        private System.Windows.Forms.Button _Button2, _Button3, _Button8, _Button9;
         internal virtual System.Windows.Forms.GroupBox GroupBox19
         {
             [System.Diagnostics.DebuggerNonUserCode()]
