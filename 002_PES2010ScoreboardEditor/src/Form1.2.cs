@@ -610,6 +610,7 @@ namespace PES2010_ScoreboardEditor
 			binReader.Close();
 			Label149.Text = Pfad;
 			Button1.Enabled = true;
+			SaveToolStripMenuItem.Enabled = true;
 		}
 
 		/// <summary>
