@@ -28,12 +28,12 @@ namespace App.Players
 		/// </summary>
 		public void ReadHeader(BinaryReader c)
 		{
-			Stream output = StreamAccessor.Invoke(c);
-			long d = InstanceHolder048.Invoke(output);
-			Stream input = StreamAccessor.Invoke(c);
-			long position = Holder001.Invoke(input, Offset, SeekOrigin.Begin);
+			Stream output = c.BaseStream;
+			long d = output.Position;
+			Stream input = c.BaseStream;
+			long position = input.Seek(Offset, SeekOrigin.Begin);
 			ArchiveEntry archiveEntry = this;
-			byte[] array = archiveEntry.Data = Holder056.Invoke(c, (int)Length);
+			byte[] array = archiveEntry.Data = c.ReadBytes((int)Length);
 			// Only data longer than 8 bytes is checked for a packed signature.
 			if (Data.Length > 8)
 			{
@@ -41,15 +41,15 @@ namespace App.Players
 				if (num >= 0)
 				{
 					isPacked = true;
-					MemoryStream stream = StaticHolder038.InvokeStatic();
+					MemoryStream stream = new MemoryStream();
 					MemoryStream memoryStream = stream;
 					try
 					{
 						MemoryStream fromStream = memoryStream;
-						MemoryStream toStream = Holder14.InvokeStatic(Data);
+						MemoryStream toStream = new MemoryStream(Data);
 						bool num2 = PayloadPacker.Unpack(fromStream, toStream, ref KeyState);
 						ArchiveEntry archiveEntry2 = this;
-						byte[] array2 = archiveEntry2.Data = BeaconCatalog.Invoke(stream);
+						byte[] array2 = archiveEntry2.Data = stream.ToArray();
 					}
 					catch (Exception)
 					{
@@ -58,31 +58,31 @@ namespace App.Players
 				}
 			}
 			ulong num3 = DataLimit;
-			Stream input2 = StreamAccessor.Invoke(c);
-			long num4 = GableHolder.Invoke(input2);
+			Stream input2 = c.BaseStream;
+			long num4 = input2.Length;
 			// A name is read only when DataLimit lies inside the stream. It stops at the first
 			// zero byte or at 50 bytes.
 			if ((long)num3 < num4)
 			{
-				Stream input3 = StreamAccessor.Invoke(c);
-				long position2 = Holder001.Invoke(input3, DataLimit, SeekOrigin.Begin);
+				Stream input3 = c.BaseStream;
+				long position2 = input3.Seek(DataLimit, SeekOrigin.Begin);
 				byte[] array3 = new byte[50];
 				for (int i = 0; i < array3.Length; i++)
 				{
-					array3[i] = Holder083.Invoke(c);
+					array3[i] = c.ReadByte();
 					if (array3[i] == 0)
 					{
 						break;
 					}
 				}
-				Name = Holder095.Invoke(InstanceHolder023.Invoke(InstanceHolder0512.Invoke(EncodingProvider.InvokeStatic(), array3), '\0', ' '));
+				Name = Encoding.UTF8.GetString(array3).Replace('\0', ' ').Trim();
 			}
 			else
 			{
-				Name = VortexRegistry.InvokeStatic(StringBlob.ReadBlobString(10), Index, StringBlob.ReadBlobString(21505));
+				Name = string.Concat(StringBlob.ReadBlobString(10), Index, StringBlob.ReadBlobString(21505));
 			}
-			Stream input4 = StreamAccessor.Invoke(c);
-			long position3 = Holder001.Invoke(input4, d, SeekOrigin.Begin);
+			Stream input4 = c.BaseStream;
+			long position3 = input4.Seek(d, SeekOrigin.Begin);
 		}
 		/// <summary>
 		/// Packed entries are repacked with their own KeyState on every call.
@@ -93,9 +93,9 @@ namespace App.Players
 			{
 				return Data;
 			}
-			MemoryStream memoryStream = StaticHolder038.InvokeStatic();
-			PayloadPacker.Pack(memoryStream, Holder14.InvokeStatic(Data), KeyState);
-			return BeaconCatalog.Invoke(memoryStream);
+			MemoryStream memoryStream = new MemoryStream();
+			PayloadPacker.Pack(memoryStream, new MemoryStream(Data), KeyState);
+			return memoryStream.ToArray();
 		}
 	}
 }

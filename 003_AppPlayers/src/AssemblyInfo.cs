@@ -1,1 +1,2 @@
 [assembly: App.Players.AssemblyInfo("PES Foundation")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]

@@ -12,15 +12,15 @@ namespace App.Players
             {
                 if (embeddedAssembly == null)
                 {
-                    System.Reflection.Assembly assembly = InstanceHolder1152.InvokeStatic();
-                    string resourceName = Holder02.Invoke(Holder08.Invoke(assembly));
-                    foreach (string name in StaticHolder094.Invoke(assembly))
+                    System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
+                    string resourceName = assembly.GetName().Name;
+                    foreach (string name in assembly.GetManifestResourceNames())
                     {
-                        if (VortexIndex.InvokeStatic(resourceName, name))
+                        if (resourceName.Contains(name))
                         {
-                            System.IO.Stream stream = ZephyrCatalog.Invoke(assembly, resourceName);
+                            System.IO.Stream stream = assembly.GetManifestResourceStream(resourceName);
                             byte[] data = ResourceDecoder.Decode(stream);
-                            embeddedAssembly = InstanceHolder115.InvokeStatic(data);
+                            embeddedAssembly = System.Reflection.Assembly.Load(data);
                             return;
                         }
                     }
@@ -35,7 +35,7 @@ namespace App.Players
         {
             // Calling this triggers the static constructor, so the embedded assembly is ready
             // before the handler can run.
-            Holder017.Invoke(Holder077.InvokeStatic(), new System.ResolveEventHandler(OnAssemblyResolve));
+            System.AppDomain.CurrentDomain.AssemblyResolve += new System.ResolveEventHandler(OnAssemblyResolve);
         }
         /// <summary>
         /// Hands back embeddedAssembly only when one of its names matches the request; returns null
@@ -46,9 +46,9 @@ namespace App.Players
             {
                 if (embeddedAssembly != null)
                 {
-                    foreach (string name in StaticHolder094.Invoke(embeddedAssembly))
+                    foreach (string name in embeddedAssembly.GetManifestResourceNames())
                     {
-                        if (VortexIndex.InvokeStatic(name, StaticHolder055.Invoke(args)))
+                        if (name.Contains(args.Name))
                         {
                             return embeddedAssembly;
                         }

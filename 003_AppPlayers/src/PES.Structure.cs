@@ -6,7 +6,8 @@ namespace App.Players {
     public sealed class PayloadPacker {
 
         private static string formatName;
-        private static byte[] PESVersion5;
+        // The 0x57 marker and "ESYS", the same header run that 001_editor checks at offsets 3 to 7.
+        private static byte[] PESVersion5 = { 0x57, 0x45, 0x53, 0x59, 0x53 };
 
         public PayloadPacker() {
         }

@@ -17,7 +17,7 @@ namespace App.Players
         public void SetIndex(int index)
         {
             Index = index;
-            Name = VortexRegistry.InvokeStatic(StringBlob.ReadBlobString(10), Index, StringBlob.ReadBlobString(27));
+            Name = string.Concat(StringBlob.ReadBlobString(10), Index, StringBlob.ReadBlobString(27));
         }
     }
 }

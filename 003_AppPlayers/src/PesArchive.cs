@@ -29,7 +29,7 @@ namespace App.Players
 		/// </summary>
 		public PesArchive(Stream c, uint d, long e)
 		{
-			InstanceHolder028.Invoke(Entries);
+			Entries.Clear();
 			Load(c, d, e);
 		}
 		/// <summary>
@@ -38,8 +38,8 @@ namespace App.Players
 		public PesArchive(string c, uint d, long e)
 		{
 			FilePath = c;
-			InstanceHolder028.Invoke(Entries);
-			FileStream f = InstanceHolder0572.InvokeStatic(FilePath);
+			Entries.Clear();
+			FileStream f = File.OpenRead(FilePath);
 			try
 			{
 				Load(f, d, e);
@@ -48,7 +48,7 @@ namespace App.Players
 			{
 				if (f != null)
 				{
-					InstanceHolder024.Invoke(f);
+					f.Close();
 				}
 			}
 		}
@@ -57,7 +57,7 @@ namespace App.Players
 		/// </summary>
 		public void Load(Stream c, uint d, long e)
 		{
-			MemoryStream stream = StaticHolder038.InvokeStatic();
+			MemoryStream stream = new MemoryStream();
 			PesArchive archive = this;
 			MemoryStream fromStream = stream;
 			Stream toStream = c;
@@ -70,7 +70,7 @@ namespace App.Players
 			}
 			else
 			{
-				length = GableHolder.Invoke(c);
+				length = c.Length;
 			}
 			archive.LoadSucceeded = PayloadPacker.Unpack(stream, toStream, ref settings, srcOffset, length);
 			if (!LoadSucceeded)
@@ -78,14 +78,14 @@ namespace App.Players
 				EntryCount = 0;
 				return;
 			}
-			long position = Holder001.Invoke(stream, 0, SeekOrigin.Begin);
-			BinaryReader reader = InstanceHolder083.InvokeStatic(stream);
+			long position = stream.Seek(0, SeekOrigin.Begin);
+			BinaryReader reader = new BinaryReader(stream);
 			// A nonzero flag means an entry table follows; otherwise the whole payload is one
 			// entry.
 			if (KeyState.flags[1] != 0)
 			{
 				long streamLength = stream.Length;
-				EntryCount = Holder039.Invoke(reader);
+				EntryCount = reader.ReadInt32();
 				// The 8-byte header plus 12 bytes per record must fit, so a 104-byte stream allows
 				// at most 8 entries.
 				if (EntryCount < 0 || EntryCount > (streamLength - 8) / 12)
@@ -94,13 +94,13 @@ namespace App.Players
 					return;
 				}
 				// Skips the second header word, which BuildStream always writes as 8.
-				long num = Holder001.Invoke(StreamAccessor.Invoke(reader), 4L, SeekOrigin.Current);
+				long num = reader.BaseStream.Seek(4L, SeekOrigin.Current);
 				for (int i = 0; i < EntryCount; i++)
 				{
 					ArchiveEntry entry = new ArchiveEntry();
-					entry.Offset = InstanceHolder1272.Invoke(reader);
-					entry.Length = InstanceHolder1272.Invoke(reader);
-					entry.DataLimit = InstanceHolder1272.Invoke(reader);
+					entry.Offset = reader.ReadUInt32();
+					entry.Length = reader.ReadUInt32();
+					entry.DataLimit = reader.ReadUInt32();
 					// Compared as Length > streamLength - Offset so a large Offset plus Length
 					// cannot wrap around.
 					if (entry.Offset > streamLength || entry.Length > streamLength - entry.Offset)
@@ -110,7 +110,7 @@ namespace App.Players
 					}
 					entry.Index = i;
 					entry.ReadHeader(reader);
-					AnchorTable.Invoke(Entries, entry);
+					Entries.Add(entry);
 				}
 			}
 			else
@@ -118,15 +118,15 @@ namespace App.Players
 				EntryCount = 1;
 				ArchiveEntry c2 = new ArchiveEntry();
 				c2.Offset = 0u;
-				c2.Length = (uint)GableHolder.Invoke(StreamAccessor.Invoke(reader));
+				c2.Length = (uint)reader.BaseStream.Length;
 				// DataLimit sits past the stream end, so ReadHeader generates the name from the
 				// index instead of reading it.
 				c2.DataLimit = c2.Length + 5u;
 				c2.Index = 0;
 				c2.ReadHeader(reader);
-				AnchorTable.Invoke(Entries, c2);
+				Entries.Add(c2);
 			}
-			Holder036.Invoke(reader);
+			reader.Close();
 		}
 		/// <summary>
 		/// Clears entries added before the bad record so a rejected archive never exposes part of
@@ -137,7 +137,7 @@ namespace App.Players
 			Entries.Clear();
 			EntryCount = 0;
 			LoadSucceeded = false;
-			Holder036.Invoke(reader);
+			reader.Close();
 		}
 		/// <summary>
 		/// FileMode.Truncate needs an existing file at FilePath, which only the path constructor
@@ -146,7 +146,7 @@ namespace App.Players
 		public void Save()
 		{
 			MemoryStream fromStream = BuildStream();
-			FileStream toStream = StaticHolder097.InvokeStatic(FilePath, FileMode.Truncate);
+			FileStream toStream = new FileStream(FilePath, FileMode.Truncate);
 			try
 			{
 				PayloadPacker.Pack(toStream, fromStream, KeyState);
@@ -155,14 +155,14 @@ namespace App.Players
 			{
 				if (toStream != null)
 				{
-					InstanceHolder024.Invoke(toStream);
+					toStream.Close();
 				}
 			}
-			StaticHolder056.Invoke(fromStream);
+			fromStream.Close();
 		}
 		public MemoryStream SaveToMemory()
 		{
-			MemoryStream memoryStream = StaticHolder038.InvokeStatic();
+			MemoryStream memoryStream = new MemoryStream();
 			PayloadPacker.Pack(memoryStream, BuildStream(), KeyState);
 			return memoryStream;
 		}
@@ -172,55 +172,55 @@ namespace App.Players
 		/// </summary>
 		public MemoryStream BuildStream()
 		{
-			MemoryStream stream = StaticHolder038.InvokeStatic();
-			BinaryWriter writer = Holder034.InvokeStatic(stream);
-			IntWriter.Invoke(writer, EntryCount);
-			IntWriter.Invoke(writer, 8);
+			MemoryStream stream = new MemoryStream();
+			BinaryWriter writer = new BinaryWriter(stream);
+			writer.Write(EntryCount);
+			writer.Write(8);
 			// Data starts at the 16-aligned end of the table: 3 entries give 44, rounded up to 48.
 			uint num = PayloadPacker.AlignTo16((uint)(EntryCount * 12 + 8));
 			for (int i = 0; i < EntryCount; i++)
 			{
-				long position = Holder001.Invoke(DeltaHolder.Invoke(writer), 8 + i * 12, SeekOrigin.Begin);
-				MantleTable.Invoke(writer, num);
-				InstanceHolder0822.Invoke(Entries, i).Offset = num;
-				byte[] array = InstanceHolder0822.Invoke(Entries, i).GetData();
-				InstanceHolder0822.Invoke(Entries, i).Length = (uint)array.Length;
-				MantleTable.Invoke(writer, (uint)array.Length);
-				long position2 = Holder001.Invoke(DeltaHolder.Invoke(writer), num, SeekOrigin.Begin);
-				ByteWriter.Invoke(writer, array);
+				long position = writer.BaseStream.Seek(8 + i * 12, SeekOrigin.Begin);
+				writer.Write(num);
+				Entries[i].Offset = num;
+				byte[] array = Entries[i].GetData();
+				Entries[i].Length = (uint)array.Length;
+				writer.Write((uint)array.Length);
+				long position2 = writer.BaseStream.Seek(num, SeekOrigin.Begin);
+				writer.Write(array);
 				// Every entry but the last starts on a 16-byte boundary. Names follow the last
 				// entry's data directly.
 				if (i != EntryCount - 1)
 				{
-					num += PayloadPacker.AlignTo16(InstanceHolder0822.Invoke(Entries, i).Length);
+					num += PayloadPacker.AlignTo16(Entries[i].Length);
 				}
 				else
 				{
-					num += InstanceHolder0822.Invoke(Entries, i).Length;
+					num += Entries[i].Length;
 				}
 			}
 			for (int j = 0; j < EntryCount; j++)
 			{
-				long position3 = Holder001.Invoke(DeltaHolder.Invoke(writer), 8 + j * 12 + 8, SeekOrigin.Begin);
+				long position3 = writer.BaseStream.Seek(8 + j * 12 + 8, SeekOrigin.Begin);
 				// An entry with this name gets the fixed name offset 0xFFFFFFF0 and no stored
 				// name.
-				if (InstanceHolder034.Invoke(InstanceHolder0822.Invoke(Entries, j).Name, StringBlob.ReadBlobString(10)))
+				if (Entries[j].Name == StringBlob.ReadBlobString(10))
 				{
-					MantleTable.Invoke(writer, 4294967280u);
+					writer.Write(4294967280u);
 					continue;
 				}
-				MantleTable.Invoke(writer, num);
-				long position4 = Holder001.Invoke(DeltaHolder.Invoke(writer), num, SeekOrigin.Begin);
-				byte[] value = InstanceHolder1282.Invoke(EncodingProvider.InvokeStatic(), HollowIndex.InvokeStatic(InstanceHolder0822.Invoke(Entries, j).Name, (object)'\0'));
-				ByteWriter.Invoke(writer, value);
+				writer.Write(num);
+				long position4 = writer.BaseStream.Seek(num, SeekOrigin.Begin);
+				byte[] value = Encoding.UTF8.GetBytes(string.Concat(Entries[j].Name, (object)'\0'));
+				writer.Write(value);
 				num += (uint)value.Length;
 			}
-			long position5 = Holder001.Invoke(stream, num, SeekOrigin.Begin);
+			long position5 = stream.Seek(num, SeekOrigin.Begin);
 			// Zero-pads the whole stream to a 16-byte multiple.
 			uint num2 = PayloadPacker.AlignTo16(num) - num;
 			for (int k = 0; k < num2; k++)
 			{
-				JasperHolder.Invoke(stream, 0);
+				stream.WriteByte(0);
 			}
 			return stream;
 		}

@@ -34,7 +34,7 @@ namespace App.Players
 		{
 			if (progressHandler != null)
 			{
-				bool d = StaticHolder102.Invoke(progressHandler, c);
+				bool d = progressHandler(c);
 				counter = c;
 			}
 		}
@@ -47,14 +47,14 @@ namespace App.Players
 		{
 			if (messageHandler != null)
 			{
-				bool d = InstanceHolder052.Invoke(messageHandler, c);
+				bool d = messageHandler(c);
 			}
 		}
 		public void SetStep(int c)
 		{
 			if (stepHandler != null)
 			{
-				bool d = StaticHolder102.Invoke(stepHandler, c);
+				bool d = stepHandler(c);
 			}
 		}
 	}
