@@ -11,13 +11,14 @@ namespace App.Players
         public int Width;
         public int Height;
         public System.Drawing.Image Picture;
-        public static byte[] HeaderMagic;
-        public static byte[] PreambleTag;
+        // The PNG signature and chunk types that the reader below walks (PNG specification).
+        public static byte[] HeaderMagic = { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A };
+        public static byte[] PreambleTag = System.Text.Encoding.ASCII.GetBytes("IHDR");
         public static byte[] ExtraTag;
-        public static byte[] RawChunkTag;
-        public static byte[] PixelTag;
-        public static byte[] IndexTag;
-        public static byte[] EndTag;
+        public static byte[] RawChunkTag = System.Text.Encoding.ASCII.GetBytes("PLTE");
+        public static byte[] PixelTag = System.Text.Encoding.ASCII.GetBytes("tRNS");
+        public static byte[] IndexTag = System.Text.Encoding.ASCII.GetBytes("IDAT");
+        public static byte[] EndTag = System.Text.Encoding.ASCII.GetBytes("IEND");
         public byte BitDepth;
         public byte ColorType = 6;
         public byte FlagC;
@@ -29,21 +30,21 @@ namespace App.Players
         public ImageAsset(string path)
         {
             LoadState = 1;
-            BinaryReader reader = new System.IO.BinaryReader(InstanceHolder0572.Call(path));
+            BinaryReader reader = new System.IO.BinaryReader(File.OpenRead(path));
             try
             {
-                if (!Enumerable.SequenceEqual(Holder056.Invoke(reader, HeaderMagic.Length), HeaderMagic))
+                if (!Enumerable.SequenceEqual(reader.ReadBytes(HeaderMagic.Length), HeaderMagic))
                 {
                     return;
                 }
-                Holder001.Invoke(StreamAccessor.Invoke(reader), 4 + PreambleTag.Length, System.IO.SeekOrigin.Current);
-                Width = Holder075.Call(Holder039.Invoke(reader));
-                Height = Holder075.Call(Holder039.Invoke(reader));
-                BitDepth = Holder083.Invoke(reader);
-                ColorType = Holder083.Invoke(reader);
-                FlagC = Holder083.Invoke(reader);
-                FlagD = Holder083.Invoke(reader);
-                FlagE = Holder083.Invoke(reader);
+                reader.BaseStream.Seek(4 + PreambleTag.Length, System.IO.SeekOrigin.Current);
+                Width = System.Net.IPAddress.NetworkToHostOrder(reader.ReadInt32());
+                Height = System.Net.IPAddress.NetworkToHostOrder(reader.ReadInt32());
+                BitDepth = reader.ReadByte();
+                ColorType = reader.ReadByte();
+                FlagC = reader.ReadByte();
+                FlagD = reader.ReadByte();
+                FlagE = reader.ReadByte();
                 if (ColorType == 3)
                 {
                     Palette = new System.Collections.Generic.List<System.Drawing.Color>();
@@ -52,9 +53,9 @@ namespace App.Players
                     int chunkLength = 0;
                     while (true)
                     {
-                        Holder001.Invoke(StreamAccessor.Invoke(reader), 4, System.IO.SeekOrigin.Current);
-                        chunkLength = Holder075.Call(Holder039.Invoke(reader));
-                        byte[] chunkType = Holder056.Invoke(reader, 4);
+                        reader.BaseStream.Seek(4, System.IO.SeekOrigin.Current);
+                        chunkLength = System.Net.IPAddress.NetworkToHostOrder(reader.ReadInt32());
+                        byte[] chunkType = reader.ReadBytes(4);
                         if (Enumerable.SequenceEqual(chunkType, EndTag))
                         {
                             break;
@@ -63,56 +64,46 @@ namespace App.Players
                         {
                             for (int index = 0; index < chunkLength/3; index++)
                             {
-                                ColorListAdder.Invoke(Palette,
-                                                      InstanceHolder046.Call(
-                                                          Holder083.Invoke(reader),
-                                                          Holder083.Invoke(reader),
-                                                          Holder083.Invoke(reader)));
+                                Palette.Add(System.Drawing.Color.FromArgb(reader.ReadByte(), reader.ReadByte(), reader.ReadByte()));
                             }
                             continue;
                         }
                         if (Enumerable.SequenceEqual(chunkType, PixelTag))
                         {
-                            if (chunkLength > ColorListCount.Invoke(Palette))
+                            if (chunkLength > Palette.Count)
                             {
                                 throw new Exception();
                             }
                             for (int index = 0; index < chunkLength; index++)
                             {
-                                byte alpha = Holder083.Invoke(reader);
-                                System.Drawing.Color entry = InstanceHolder008.Invoke(Palette, index);
-                                Holder78.Invoke(Palette, index,
-                                                InstanceHolder127.Call(
-                                                    alpha,
-                                                    DeltaCatalog.Call(ref entry),
-                                                    RidgeIndex.Call(ref entry),
-                                                    Holder74.Call(ref entry)));
+                                byte alpha = reader.ReadByte();
+                                System.Drawing.Color entry = Palette[index];
+                                Palette[index] = System.Drawing.Color.FromArgb(alpha, entry.R, entry.G, entry.B);
                             }
                             continue;
                         }
                         else if (Enumerable.SequenceEqual(chunkType, IndexTag))
                         {
-                            CinderTable.Invoke(compressed, Holder056.Invoke(reader, chunkLength));
+                            compressed.AddRange(reader.ReadBytes(chunkLength));
                             continue;
                         }
-                        Holder001.Invoke(StreamAccessor.Invoke(reader), chunkLength, System.IO.SeekOrigin.Current);
+                        reader.BaseStream.Seek(chunkLength, System.IO.SeekOrigin.Current);
                     }
-                    if (Holder85.Invoke(compressed) == 0)
+                    if (compressed.Count == 0)
                     {
                         throw new Exception();
                     }
-                    CinderTable.Invoke(Pixels, PayloadPacker.EncryptBytes(OrchidIndex.Invoke(compressed)));
+                    Pixels.AddRange(PayloadPacker.EncryptBytes(compressed.ToArray()));
                     for (int row = 0; row < Height; row++)
                     {
-                        byte filter = Holder066.Invoke(Pixels, row*Width);
-                        ByteListRemover.Invoke(Pixels, row*Width);
+                        byte filter = Pixels[row*Width];
+                        Pixels.RemoveAt(row*Width);
                         if (filter == 1)
                         {
                             for (int index = row*Width + 1; index < (row + 1)*Width; index++)
                             {
-                                InstanceHolder016.Invoke(Pixels, index,
-                                                         (byte)(Holder066.Invoke(Pixels, index) +
-                                                                Holder066.Invoke(Pixels, index - 1)));
+                                Pixels[index] = (byte)(Pixels[index] +
+                                                                Pixels[index - 1]);
                             }
                         }
                         else if (filter == 2)
@@ -121,9 +112,8 @@ namespace App.Players
                             {
                                 for (int index = row*Width; index < (row + 1)*Width; index++)
                                 {
-                                    InstanceHolder016.Invoke(Pixels, index,
-                                                             (byte)(Holder066.Invoke(Pixels, index) +
-                                                                    Holder066.Invoke(Pixels, index - Width)));
+                                    Pixels[index] = (byte)(Pixels[index] +
+                                                                    Pixels[index - Width]);
                                 }
                             }
                         }
@@ -133,13 +123,12 @@ namespace App.Players
                             {
                                 byte left = index - row*Width == 0
                                                 ? (byte)0
-                                                : Holder066.Invoke(Pixels, index - 1);
+                                                : Pixels[index - 1];
                                 byte up = index < Width
                                               ? (byte)0
-                                              : Holder066.Invoke(Pixels, index - Width);
-                                InstanceHolder016.Invoke(Pixels, index,
-                                                         (byte)(Holder066.Invoke(Pixels, index) +
-                                                                (byte)((left + up)/2)));
+                                              : Pixels[index - Width];
+                                Pixels[index] = (byte)(Pixels[index] +
+                                                                (byte)((left + up)/2));
                             }
                         }
                         else if (filter == 4)
@@ -148,33 +137,30 @@ namespace App.Players
                             {
                                 byte left = index - row*Width == 0
                                                 ? (byte)0
-                                                : Holder066.Invoke(Pixels, index - 1);
+                                                : Pixels[index - 1];
                                 byte up = index < Width
                                               ? (byte)0
-                                              : Holder066.Invoke(Pixels, index - Width);
+                                              : Pixels[index - Width];
                                 byte upperLeft = index < Width || index - row*Width == 0
                                                      ? (byte)0
-                                                     : Holder066.Invoke(Pixels, index - Width - 1);
+                                                     : Pixels[index - Width - 1];
 
                                 int estimate = (left + up - upperLeft);
 
-                                int distanceLeft = Holder110.Call(estimate - left);
-                                int distanceUp = Holder110.Call(estimate - up);
-                                int distanceUpperLeft = Holder110.Call(estimate - upperLeft);
+                                int distanceLeft = Math.Abs(estimate - left);
+                                int distanceUp = Math.Abs(estimate - up);
+                                int distanceUpperLeft = Math.Abs(estimate - upperLeft);
                                 if (distanceLeft <= distanceUp && distanceLeft <= distanceUpperLeft)
                                 {
-                                    InstanceHolder016.Invoke(Pixels, index,
-                                                             (byte)(Holder066.Invoke(Pixels, index) + left));
+                                    Pixels[index] = (byte)(Pixels[index] + left);
                                 }
                                 else if (distanceUp <= distanceUpperLeft)
                                 {
-                                    InstanceHolder016.Invoke(Pixels, index,
-                                                             (byte)(Holder066.Invoke(Pixels, index) + up));
+                                    Pixels[index] = (byte)(Pixels[index] + up);
                                 }
                                 else
                                 {
-                                    InstanceHolder016.Invoke(Pixels, index,
-                                                             (byte)(Holder066.Invoke(Pixels, index) + upperLeft));
+                                    Pixels[index] = (byte)(Pixels[index] + upperLeft);
                                 }
                             }
                         }
@@ -194,12 +180,12 @@ namespace App.Players
             {
                 if (reader != null)
                 {
-                    InstanceHolder024.Invoke(reader);
+                    reader.Close();
                 }
             }
             if (Picture == null)
             {
-                Picture = Holder45.Call(path);
+                Picture = System.Drawing.Image.FromFile(path);
             }
         }
         public ImageAsset(byte[] data)
@@ -224,42 +210,36 @@ namespace App.Players
             FlagD = 0;
             FlagE = 0;
             BinaryReader reader = new System.IO.BinaryReader(new System.IO.MemoryStream(data));
-            Holder001.Invoke(StreamAccessor.Invoke(reader), 8, System.IO.SeekOrigin.Begin);
-            Width = Holder037.Invoke(reader);
-            Height = Holder037.Invoke(reader);
-            Holder001.Invoke(StreamAccessor.Invoke(reader), 4, System.IO.SeekOrigin.Current);
+            reader.BaseStream.Seek(8, System.IO.SeekOrigin.Begin);
+            Width = reader.ReadUInt16();
+            Height = reader.ReadUInt16();
+            reader.BaseStream.Seek(4, System.IO.SeekOrigin.Current);
             Palette = new System.Collections.Generic.List<System.Drawing.Color>();
             Pixels = new System.Collections.Generic.List<byte>();
             for (int index = 0; index < 256; index++)
             {
-                byte red = Holder083.Invoke(reader);
-                byte green = Holder083.Invoke(reader);
-                byte blue = Holder083.Invoke(reader);
-                byte alpha = Holder083.Invoke(reader);
-                System.Drawing.Color color = InstanceHolder127.Call(alpha, red, green, blue);
-                ColorListAdder.Invoke(Palette, color);
+                byte red = reader.ReadByte();
+                byte green = reader.ReadByte();
+                byte blue = reader.ReadByte();
+                byte alpha = reader.ReadByte();
+                System.Drawing.Color color = System.Drawing.Color.FromArgb(alpha, red, green, blue);
+                Palette.Add(color);
             }
-            CinderTable.Invoke(Pixels, Holder056.Invoke(reader, Height*Width));
+            Pixels.AddRange(reader.ReadBytes(Height*Width));
             BuildIndexedImage();
-            Holder036.Invoke(reader);
+            reader.Close();
         }
         private void LoadArgbImage(byte[] data)
         {
-            System.IO.BinaryReader reader = InstanceHolder083.Call(Holder14.Call(data));
-            Holder001.Invoke(StreamAccessor.Invoke(reader), 8, System.IO.SeekOrigin.Begin);
-            Width = Holder037.Invoke(reader);
-            Height = Holder037.Invoke(reader);
-            Holder001.Invoke(StreamAccessor.Invoke(reader), 4, System.IO.SeekOrigin.Current);
-            Bitmap bitmap = BitmapFactory.Call(
-                Width,
-                Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-            System.Drawing.Imaging.BitmapData bitmapData = StaticHolder024.Invoke(bitmap,
-                                                                                  new System.Drawing.Rectangle(0, 0, Width, Height),
-                                                                                  System.Drawing.Imaging.ImageLockMode.WriteOnly,
-                                                                                  System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            System.IO.BinaryReader reader = new BinaryReader(new MemoryStream(data));
+            reader.BaseStream.Seek(8, System.IO.SeekOrigin.Begin);
+            Width = reader.ReadUInt16();
+            Height = reader.ReadUInt16();
+            reader.BaseStream.Seek(4, System.IO.SeekOrigin.Current);
+            Bitmap bitmap = new Bitmap(Width, Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            System.Drawing.Imaging.BitmapData bitmapData = bitmap.LockBits(new System.Drawing.Rectangle(0, 0, Width, Height), System.Drawing.Imaging.ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             byte[] pixelBytes =
-                Holder056.Invoke(reader,
-                                 Width*Height*4);
+                reader.ReadBytes(Width*Height*4);
             for (int index = 0; index < pixelBytes.Length; index += 4)
             {
                 byte swap = pixelBytes[index];
@@ -267,36 +247,27 @@ namespace App.Players
                 pixelBytes[index + 2] = swap;
             }
             int copyLength = Math.Min(pixelBytes.Length, bitmapData.Stride*Height);
-            MarshalCopier.Call(
-                pixelBytes, 0, StaticHolder116.Invoke(
-                                   bitmapData), copyLength);
-            BitmapUnlocker.Invoke(bitmap, bitmapData);
+            System.Runtime.InteropServices.Marshal.Copy(pixelBytes, 0, bitmapData.Scan0, copyLength);
+            bitmap.UnlockBits(bitmapData);
             Picture = bitmap;
         }
         private void BuildIndexedImage()
         {
-            System.Drawing.Bitmap bitmap = BitmapFactory.Call
-                (Width
-               , Height, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
-            System.Drawing.Imaging.ColorPalette colorPalette = BitmapPaletteGetter.Invoke(bitmap);
-            for (int index = 0; index < ColorListCount.Invoke(Palette); index++)
+            System.Drawing.Bitmap bitmap = new Bitmap(Width, Height, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
+            System.Drawing.Imaging.ColorPalette colorPalette = bitmap.Palette;
+            for (int index = 0; index < Palette.Count; index++)
             {
-                InstanceHolder0332.Invoke(colorPalette)[index] = InstanceHolder008.Invoke(Palette, index);
+                colorPalette.Entries[index] = Palette[index];
             }
-            for (int index = ColorListCount.Invoke(Palette); index < 255; index++)
+            for (int index = Palette.Count; index < 255; index++)
             {
-                InstanceHolder0332.Invoke(colorPalette)[index] = Holder124.Call(255, DeltaTable.Call());
+                colorPalette.Entries[index] = System.Drawing.Color.FromArgb(255, System.Drawing.Color.Black);
             }
-            BitmapPaletteSetter.Invoke(bitmap, colorPalette);
-            System.Drawing.Imaging.BitmapData bitmapData = StaticHolder024.Invoke(
-                bitmap,
-                new System.Drawing.Rectangle(0, 0, Width, Height),
-                System.Drawing.Imaging.ImageLockMode.WriteOnly,
-                System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
-            int copyLength = Math.Min(Holder85.Invoke(Pixels), bitmapData.Stride*Height);
-            MarshalCopier.Call(OrchidIndex.Invoke(Pixels), 0, StaticHolder116.Invoke(bitmapData),
-                               copyLength);
-            BitmapUnlocker.Invoke(bitmap, bitmapData);
+            bitmap.Palette = colorPalette;
+            System.Drawing.Imaging.BitmapData bitmapData = bitmap.LockBits(new System.Drawing.Rectangle(0, 0, Width, Height), System.Drawing.Imaging.ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
+            int copyLength = Math.Min(Pixels.Count, bitmapData.Stride*Height);
+            System.Runtime.InteropServices.Marshal.Copy(Pixels.ToArray(), 0, bitmapData.Scan0, copyLength);
+            bitmap.UnlockBits(bitmapData);
             Picture = bitmap;
         }
         public byte[] GetImageBytes()
@@ -313,11 +284,11 @@ namespace App.Players
         }
         public static int ReadWidth(byte[] data)
         {
-            return InstanceHolder1392.Call(data, 8);
+            return BitConverter.ToUInt16(data, 8);
         }
         public static int ReadHeight(byte[] data)
         {
-            return InstanceHolder1392.Call(data, 10);
+            return BitConverter.ToUInt16(data, 10);
         }
         public static System.Windows.Controls.Image ToImageControl(ImageAsset asset)
         {
@@ -325,21 +296,14 @@ namespace App.Players
             {
                 return null;
             }
-            MemoryStream stream = StaticHolder038.Call
-                ();
-            Holder109.Invoke(
-                asset.Picture
-              , stream, Holder138.Call
-                            ());
-            System.Windows.Media.Imaging.BitmapImage bitmapImage = InstanceHolder1402.Call
-                ();
-            Holder41.Invoke(bitmapImage);
-            Holder023.Invoke
-                (bitmapImage,
-                 Holder14.Call(BeaconCatalog.Invoke(stream)));
-            SableHolder.Invoke(bitmapImage);
-            System.Windows.Controls.Image image = StaticHolder110.Call();
-            InstanceHolder082.Invoke(image, bitmapImage);
+            MemoryStream stream = new MemoryStream();
+            asset.Picture.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+            System.Windows.Media.Imaging.BitmapImage bitmapImage = new System.Windows.Media.Imaging.BitmapImage();
+            bitmapImage.BeginInit();
+            bitmapImage.StreamSource = new MemoryStream(stream.ToArray());
+            bitmapImage.EndInit();
+            System.Windows.Controls.Image image = new System.Windows.Controls.Image();
+            image.Source = bitmapImage;
             return image;
         }
     }
