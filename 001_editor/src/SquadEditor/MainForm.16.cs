@@ -73,9 +73,9 @@ namespace SquadEditor
                         // Processed is cleared for every player, not only for members of checked
                         // teams. Without this, a flag left over from an earlier run would make
                         // this run skip players it should change.
-                        for (num = 0; num < this.Players.Count; num++)
+                        for (num = 0; num < Players.Count; num++)
                         {
-                            this.Players[num].Processed = false;
+                            Players[num].Processed = false;
                         }
                         // All items are walked and Checked is tested on each, rather than reading
                         // CheckedItems, because item2.Index is what finds the team. The list rows
@@ -104,9 +104,9 @@ namespace SquadEditor
                                     // Example: 3 checked teams of 23 ids over 5,000 players make
                                     // 345,000 comparisons. The scan does not stop at the first
                                     // match.
-                                    for (num2 = 0; num2 < this.Players.Count; num2++)
+                                    for (num2 = 0; num2 < Players.Count; num2++)
                                     {
-                                        data = this.Players[num2];
+                                        data = Players[num2];
                                         // The Processed test means a player listed by more than
                                         // one checked team is changed only once per click. The
                                         // first checked team, in list order, that lists the player
@@ -775,9 +775,9 @@ namespace SquadEditor
                         {
                             // Each entry of Players is visited exactly once, so no duplicate guard
                             // is needed.
-                            for (num3 = 0; num3 < this.Players.Count; num3++)
+                            for (num3 = 0; num3 < Players.Count; num3++)
                             {
-                                data3 = this.Players[num3];
+                                data3 = Players[num3];
                                 // Index 0 writes all 42 flags. Any other entry is matched by exact
                                 // label in the chain below.
                                 if (this.roleBox.SelectedIndex == 0)
@@ -1006,9 +1006,9 @@ namespace SquadEditor
                         {
                             // In this filtered pass over all players, the league test is made per
                             // player before any role test.
-                            for (num4 = 0; num4 < this.Players.Count; num4++)
+                            for (num4 = 0; num4 < Players.Count; num4++)
                             {
-                                data4 = this.Players[num4];
+                                data4 = Players[num4];
                                 // Only the exact text "=" picks equality. Anything else in
                                 // ConditionComboBox means not equal.
                                 if (this.ConditionComboBox.Text == "=")
@@ -1397,9 +1397,9 @@ namespace SquadEditor
                             }
                             // Every roster id costs a full pass over Players. Example: 23 ids over
                             // 5,000 players make 115,000 comparisons.
-                            for (num4 = 0; num4 < this.Players.Count; num4++)
+                            for (num4 = 0; num4 < Players.Count; num4++)
                             {
-                                data5 = this.Players[num4];
+                                data5 = Players[num4];
                                 // This mode has no Processed test. If one roster lists the same id
                                 // twice, the second write stores the same value again, so the
                                 // result does not change.

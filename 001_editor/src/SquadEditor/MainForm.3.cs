@@ -7,8 +7,6 @@ namespace SquadEditor
 {
 	internal partial class MainForm : Form
 	{
-		private IContainer components;
-
 		/// <summary>
 		/// These lists are static, so every form shares one copy for the whole process. Clear them
 		/// before loading another file, or the new records are appended to the old ones.

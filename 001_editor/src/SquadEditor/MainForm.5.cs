@@ -145,13 +145,13 @@ namespace SquadEditor
                             // All four lists are emptied before reading. Each index in these lists
                             // must equal the record's position in the file, because players and
                             // teams are looked up by that position later.
-                            this.Players.RemoveRange(0, this.Players.Count);
+                            Players.RemoveRange(0, Players.Count);
 
                             this.Teams.RemoveRange(0, this.Teams.Count);
 
-                            this.Leagues.RemoveRange(0, this.Leagues.Count);
+                            Leagues.RemoveRange(0, Leagues.Count);
 
-                            this.Stadiums.RemoveRange(0, this.Stadiums.Count);
+                            Stadiums.RemoveRange(0, Stadiums.Count);
 
 
 
@@ -1808,13 +1808,13 @@ namespace SquadEditor
 
 
 
-                            this.Players.RemoveRange(0, this.Players.Count);
+                            Players.RemoveRange(0, Players.Count);
 
                             this.Teams.RemoveRange(0, this.Teams.Count);
 
-                            this.Leagues.RemoveRange(0, this.Leagues.Count);
+                            Leagues.RemoveRange(0, Leagues.Count);
 
-                            this.Stadiums.RemoveRange(0, this.Stadiums.Count);
+                            Stadiums.RemoveRange(0, Stadiums.Count);
 
 
 

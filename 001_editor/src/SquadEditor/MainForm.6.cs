@@ -32,12 +32,12 @@ namespace SquadEditor
 						FileInfo fileInfo = new FileInfo(this.openFileDialog.FileName);
 						// Only a file of exactly ExpectedFileSize2 bytes is read. Any other length
 						// leaves the current lists untouched and just reports the error.
-						if (fileInfo.Length != this.ExpectedFileSize2)
+						if (fileInfo.Length != ExpectedFileSize2)
 						{
 							this.Cursor = Cursors.Default;
 							progress.Close();
-							this.StatusBox.Text = "Corrupted or no " + Game.ToString() + " [" + this.Platform + "] option file ...";
-							MessageBox.Show("This is not " + Game.ToString() + " [" + this.Platform + "] option file or corrupted file ...", "Error", MessageBoxButtons.OK, this.ErrorIcon);
+							this.StatusBox.Text = "Corrupted or no " + Game.ToString() + " [" + Platform + "] option file ...";
+							MessageBox.Show("This is not " + Game.ToString() + " [" + Platform + "] option file or corrupted file ...", "Error", MessageBoxButtons.OK, this.ErrorIcon);
 						}
 						else
 						{
@@ -45,10 +45,10 @@ namespace SquadEditor
 							// The lists are cleared only after the size check passes, so a
 							// rejected file never wipes the data already loaded.
 							this.playerList.RemoveRange(0, this.playerList.Count);
-							this.FormationOptions.RemoveRange(0, this.FormationOptions.Count);
-							if (this.NoticeText == "OF2")
+							FormationOptions.RemoveRange(0, FormationOptions.Count);
+							if (NoticeText == "OF2")
 							{
-								this.DayCounter = 0;
+								DayCounter = 0;
 							}
 							progress.Show();
 							// The form stays disabled while loading so the DoEvents calls below
@@ -59,11 +59,11 @@ namespace SquadEditor
 							progress.progressBar.Visible = true;
 							progress.progressBar.Minimum = 0;
 							progress.progressBar.Value = 0;
-							progress.progressBar.Maximum = this.PlayerCount;
+							progress.progressBar.Maximum = PlayerCount;
 							progress.messageLabel.Text = "Loading players data ...";
 							progress.Refresh();
 							this.fileData = File.ReadAllBytes(this.openFileDialog.FileName);
-							if (this.Platform == "XBOX")
+							if (Platform == "XBOX")
 							{
 								// The XBOX file is repacked into one contiguous buffer so every
 								// later offset is the same as for other platforms. Pieces: 256
@@ -112,15 +112,15 @@ namespace SquadEditor
 							}
 							// The version label is kept in CurrentUser and shown again in the info
 							// and status text once loading succeeds.
-							this.CurrentUser = version;
-							for (int i = 0; i < this.PlayerCount; ++i)
+							CurrentUser = version;
+							for (int i = 0; i < PlayerCount; ++i)
 							{
 								System.Windows.Forms.Application.DoEvents();
 								// Each player gets a fresh buffer of ExpectedFileSize bytes.
 								// Record i starts at PlayerDataOffset + i * ExpectedFileSize, so
 								// with a size of 124, record 3 starts 372 bytes after the offset.
-								SetIvData(new byte[this.ExpectedFileSize]);
-								Buffer.BlockCopy(this.fileData, this.PlayerDataOffset + i * this.ExpectedFileSize, GetIvData(), 0, this.ExpectedFileSize);
+								SetIvData(new byte[ExpectedFileSize]);
+								Buffer.BlockCopy(this.fileData, PlayerDataOffset + i * ExpectedFileSize, GetIvData(), 0, ExpectedFileSize);
 								PlayerData.PlayerBytesReader m = new PlayerData.PlayerBytesReader();
 								m.Data = GetIvData();
 								PlayerRecord h = new PlayerRecord();
@@ -261,14 +261,14 @@ namespace SquadEditor
 								h.Field98 = m.ReadField98();
 								// RawData keeps its own copy of the record, because the shared
 								// buffer returned by GetIvData is replaced on the next iteration.
-								h.RawData = new byte[this.ExpectedFileSize];
-								Buffer.BlockCopy(GetIvData(), 0, h.RawData, 0, this.ExpectedFileSize);
+								h.RawData = new byte[ExpectedFileSize];
+								Buffer.BlockCopy(GetIvData(), 0, h.RawData, 0, ExpectedFileSize);
 								// The category rules run in order and each later match overrides
 								// an earlier one. Index at or above EditIdThreshold gives "Edit".
 								// Ids 50000 to 51484 give "ML Young". Ids above 51484 below the
 								// threshold give "Extended". Id 0 always ends as "Unusable".
 								h.Category = "Normal";
-								if (h.Index >= this.EditIdThreshold)
+								if (h.Index >= EditIdThreshold)
 								{
 									h.Category = "Edit";
 								}
@@ -276,7 +276,7 @@ namespace SquadEditor
 								{
 									h.Category = "ML Young";
 								}
-								if (h.Id > 51484L && h.Index < this.EditIdThreshold)
+								if (h.Id > 51484L && h.Index < EditIdThreshold)
 								{
 									h.Category = "Extended";
 								}
@@ -301,7 +301,7 @@ namespace SquadEditor
 							for (int i = 0; i < this.TeamCount; ++i)
 							{
 								System.Windows.Forms.Application.DoEvents();
-								SetCipherData(new byte[this.ExportAttempts]);
+								SetCipherData(new byte[ExportAttempts]);
 								byte[] orderBytes = new byte[32];
 								byte[] idTable = new byte[128];
 								byte[] takerBytes = new byte[7];
@@ -331,7 +331,7 @@ namespace SquadEditor
 								// Team block i starts at TrainingCostBase + i * ExportAttempts.
 								// All the sub-offsets that follow are relative to that block, so
 								// ExportAttempts must be larger than 0x01F2.
-								Buffer.BlockCopy(this.GetSaltData(), this.TrainingCostBase + i * this.ExportAttempts, this.GetCipherData(), 0, this.ExportAttempts);
+								Buffer.BlockCopy(this.GetSaltData(), TrainingCostBase + i * ExportAttempts, this.GetCipherData(), 0, ExportAttempts);
 								Buffer.BlockCopy(this.GetCipherData(), 0x004c, orderBytes, 0, 32);
 								Buffer.BlockCopy(this.GetCipherData(), 0x006c, idTable, 0, 128);
 								Buffer.BlockCopy(this.GetCipherData(), 0x00f8, takerBytes, 0, 7);
@@ -458,23 +458,23 @@ namespace SquadEditor
 								// Each call to SetCipherData replaces the working buffer. Every
 								// section reads from GetCipherData only after its own copy into
 								// that buffer.
-								SetCipherData(new byte[this.SponsorBonusUnit]);
+								SetCipherData(new byte[SponsorBonusUnit]);
 								int kitLength = 46;
 								byte[] byKit = new byte[kitLength];
 								byte[] byYea = new byte[3];
 								byte[] btStdx = new byte[1];
-								Buffer.BlockCopy(this.GetSaltData(), this.TicketPriceBase + i * this.SponsorBonusUnit, this.GetCipherData(), 0, this.SponsorBonusUnit);
+								Buffer.BlockCopy(this.GetSaltData(), TicketPriceBase + i * SponsorBonusUnit, this.GetCipherData(), 0, SponsorBonusUnit);
 								Buffer.BlockCopy(this.GetCipherData(), 0, byKit, 0, kitLength);
 								Buffer.BlockCopy(this.GetCipherData(), 0x0046, byYea, 0, 3);
 								Buffer.BlockCopy(this.GetCipherData(), 0x0054, btStdx, 0, 1);
 								h.BadgeId = DecodeWord(System.BitConverter.ToUInt16(this.GetCipherData(), 0x004c));
 								// The category is one byte at SalaryCapBase + i * SalaryCapStep,
 								// not part of the block read above.
-								h.Category = Convert.ToInt32(this.GetSaltData()[this.SalaryCapBase + i * this.SalaryCapStep]);
+								h.Category = Convert.ToInt32(this.GetSaltData()[SalaryCapBase + i * SalaryCapStep]);
 								h.Colors = new byte[6];
 								Buffer.BlockCopy(this.GetCipherData(), 0x004e, h.Colors, 0, 6);
-								int recordSize = this.SponsorBonusUnit;
-								int nameOffset = this.TicketPriceBase;
+								int recordSize = SponsorBonusUnit;
+								int nameOffset = TicketPriceBase;
 								// The name is at most 70 bytes of UTF-8, cut at the first NUL. A
 								// name filling all 70 bytes has no terminator and is taken whole.
 								string teamName = new UTF8Encoding().GetString(this.fileData, nameOffset + i * recordSize, 70).Split('\0')[0];
@@ -522,10 +522,10 @@ namespace SquadEditor
 								// StadiumId is the raw byte value from 0 to 255. Going through
 								// ToString and back gives the same number.
 								h.StadiumId = Convert.ToInt32(btStdx[0].ToString());
-								SetCipherData(new byte[this.MerchUnit]);
-								byte[] rosterBytes = new byte[this.MerchUnit];
-								Buffer.BlockCopy(this.GetSaltData(), this.KitCostBase + i * this.MerchUnit, this.GetCipherData(), 0, this.MerchUnit);
-								Buffer.BlockCopy(this.GetCipherData(), 0, rosterBytes, 0, this.MerchUnit);
+								SetCipherData(new byte[MerchUnit]);
+								byte[] rosterBytes = new byte[MerchUnit];
+								Buffer.BlockCopy(this.GetSaltData(), KitCostBase + i * MerchUnit, this.GetCipherData(), 0, MerchUnit);
+								Buffer.BlockCopy(this.GetCipherData(), 0, rosterBytes, 0, MerchUnit);
 								h.Id = 0;
 								for (int slot = 0; slot < 32; ++slot)
 								{
@@ -534,7 +534,7 @@ namespace SquadEditor
 									// On XBOX each 4-byte roster id has its bytes reversed before
 									// conversion, because the repacking above moved blocks but did
 									// not change byte order.
-									if (this.Platform == "XBOX")
+									if (Platform == "XBOX")
 									{
 										byte[] swapped = new byte[4];
 										Buffer.BlockCopy(idBytes, 0, swapped, 3, 1);
@@ -554,7 +554,7 @@ namespace SquadEditor
 								}
 								SetCipherData(new byte[32]);
 								byte[] numberBytes = new byte[32];
-								Buffer.BlockCopy(this.GetSaltData(), this.WageBase + i * 32, this.GetCipherData(), 0, 32);
+								Buffer.BlockCopy(this.GetSaltData(), WageBase + i * 32, this.GetCipherData(), 0, 32);
 								Buffer.BlockCopy(this.GetCipherData(), 0, numberBytes, 0, 32);
 								// Id is set to 0 twice while the team is being read. It is set
 								// back to the loop index just before the team is added, so the
@@ -574,21 +574,21 @@ namespace SquadEditor
 								// into each record, read from fileData rather than the salt copy.
 								int stride = 328;
 								int half = 164;
-								Buffer.BlockCopy(this.fileData, this.TransferFeeBase + i * stride, h.KitBytes1, 0, 2);
-								Buffer.BlockCopy(this.fileData, this.TransferFeeBase + half + i * stride, h.KitBytes2, 0, 2);
-								Buffer.BlockCopy(this.fileData, this.LoanFeeBase + i * stride, h.KitBytes3, 0, 2);
-								Buffer.BlockCopy(this.fileData, this.LoanFeeBase + half + i * stride, h.KitBytes4, 0, 2);
+								Buffer.BlockCopy(this.fileData, TransferFeeBase + i * stride, h.KitBytes1, 0, 2);
+								Buffer.BlockCopy(this.fileData, TransferFeeBase + half + i * stride, h.KitBytes2, 0, 2);
+								Buffer.BlockCopy(this.fileData, LoanFeeBase + i * stride, h.KitBytes3, 0, 2);
+								Buffer.BlockCopy(this.fileData, LoanFeeBase + half + i * stride, h.KitBytes4, 0, 2);
 								h.Id = i;
-								this.FormationOptions.Add(h);
+								FormationOptions.Add(h);
 								progress.progressBar.Value += 1;
 							}
 							progress.progressBar.Minimum = 0;
 							progress.progressBar.Value = 0;
-							progress.progressBar.Maximum = this.DefaultSquadSize;
+							progress.progressBar.Maximum = DefaultSquadSize;
 							progress.messageLabel.Text = "Loading stadiums data ...";
 							progress.Refresh();
 							System.Windows.Forms.Application.DoEvents();
-							for (int i = 0; i < this.DefaultSquadSize; ++i)
+							for (int i = 0; i < DefaultSquadSize; ++i)
 							{
 								// Slot 10 always gets a placeholder marked unused, so list
 								// positions still match stadium indices.
@@ -598,30 +598,30 @@ namespace SquadEditor
 									stadium.Id = i;
 									// A stadium name is at most 64 bytes, cut at the first NUL.
 									// The stride between names is RowHeight.
-									stadium.Name = new UTF8Encoding().GetString(this.fileData, this.ReserveFeeBase + i * this.RowHeight, 64).Split('\0')[0];
-									this.Fixtures.Add(stadium);
+									stadium.Name = new UTF8Encoding().GetString(this.fileData, ReserveFeeBase + i * RowHeight, 64).Split('\0')[0];
+									Fixtures.Add(stadium);
 								}
 								else
 								{
 									StadiumRecord placeholder = new StadiumRecord();
 									placeholder.IsUsed = false;
-									this.Fixtures.Add(placeholder);
+									Fixtures.Add(placeholder);
 								}
 								progress.progressBar.Value += 1;
 							}
 							progress.progressBar.Minimum = 0;
 							progress.progressBar.Value = 0;
-							progress.progressBar.Maximum = this.DefaultRosterSize;
+							progress.progressBar.Maximum = DefaultRosterSize;
 							progress.messageLabel.Text = "Loading leagues data ...";
 							progress.Refresh();
-							for (int z = 0; z < this.DefaultRosterSize; ++z)
+							for (int z = 0; z < DefaultRosterSize; ++z)
 							{
 								LeagueRecord league = new LeagueRecord();
 								// A league name is at most 26 bytes, cut at the first NUL. The
 								// stride between names is FontSize.
-								league.Name = new UTF8Encoding().GetString(this.fileData, this.ContractFeeBase + z * this.FontSize, 26).Split('\0')[0];
+								league.Name = new UTF8Encoding().GetString(this.fileData, ContractFeeBase + z * FontSize, 26).Split('\0')[0];
 								league.Id = z;
-								this.CompetitionSeasons.Add(league);
+								CompetitionSeasons.Add(league);
 								progress.progressBar.Value += 1;
 							}
 							progress.messageLabel.Text = "Sorting data ...";
@@ -634,10 +634,10 @@ namespace SquadEditor
 								// roster slots. Teams from ButtonWidth to TeamCount fill
 								// SecondTeam, checking all 32 slots. If a player appears in
 								// several teams of one range, the last match in that range wins.
-								for (int x = 0; x < this.ButtonWidth; ++x)
+								for (int x = 0; x < ButtonWidth; ++x)
 								{
-									TeamRecord team = this.FormationOptions[x];
-									for (int slot = 0; slot < this.MinAge; ++slot)
+									TeamRecord team = FormationOptions[x];
+									for (int slot = 0; slot < MinAge; ++slot)
 									{
 										// The break leaves only the slot loop, so the scan moves
 										// on to the remaining teams.
@@ -648,9 +648,9 @@ namespace SquadEditor
 										}
 									}
 								}
-								for (int x = this.ButtonWidth; x < this.TeamCount; ++x)
+								for (int x = ButtonWidth; x < this.TeamCount; ++x)
 								{
-									TeamRecord team = this.FormationOptions[x];
+									TeamRecord team = FormationOptions[x];
 									for (int slot = 0; slot < 32; ++slot)
 									{
 										if (player.Id == team.RosterIds[slot])
@@ -663,24 +663,24 @@ namespace SquadEditor
 							}
 							// EventQueue ends as the sorted, distinct, non-empty team names found
 							// for players.
-							this.EventQueue.RemoveRange(0, this.EventQueue.Count);
+							EventQueue.RemoveRange(0, EventQueue.Count);
 							for (int x = 0; x < this.playerList.Count; ++x)
 							{
-								if (!this.EventQueue.Contains(this.playerList[x].SecondTeam) && this.playerList[x].SecondTeam != "" && this.playerList[x].SecondTeam != null)
+								if (!EventQueue.Contains(this.playerList[x].SecondTeam) && this.playerList[x].SecondTeam != "" && this.playerList[x].SecondTeam != null)
 								{
-									this.EventQueue.Add(this.playerList[x].SecondTeam);
+									EventQueue.Add(this.playerList[x].SecondTeam);
 								}
-								if (!this.EventQueue.Contains(this.playerList[x].FirstTeam) && this.playerList[x].FirstTeam != "" && this.playerList[x].FirstTeam != null)
+								if (!EventQueue.Contains(this.playerList[x].FirstTeam) && this.playerList[x].FirstTeam != "" && this.playerList[x].FirstTeam != null)
 								{
-									this.EventQueue.Add(this.playerList[x].FirstTeam);
+									EventQueue.Add(this.playerList[x].FirstTeam);
 								}
 							}
-							this.EventQueue.Sort();
+							EventQueue.Sort();
 							this.startPanel.Visible = false;
 							this.mainPanel.Visible = true;
 							this.EnableAllControls();
-							this.fileInfoLabel.Text = "|| [" + this.Platform + "] OF2 || version " + version + " ||\n|| path: " + this.openFileDialog.FileName + " ||";
-							this.StatusBox.Text = "|| [" + this.Platform + "] OF2 succesfully loaded || version " + version + " ||";
+							this.fileInfoLabel.Text = "|| [" + Platform + "] OF2 || version " + version + " ||\n|| path: " + this.openFileDialog.FileName + " ||";
+							this.StatusBox.Text = "|| [" + Platform + "] OF2 succesfully loaded || version " + version + " ||";
 							this.Cursor = Cursors.Default;
 							this.Enabled = true;
 							progress.Close();

@@ -43,32 +43,32 @@ namespace SquadEditor
 				// The assignment runs right to left, so Minimum is set to 0 before Value is reset
 				// to 0.
 				progress.progressBar.Value = progress.progressBar.Minimum = 0;
-				progress.progressBar.Maximum = this.PlayerCount;
+				progress.progressBar.Maximum = PlayerCount;
 				progress.messageLabel.Text = "   Saving players ...";
 				progress.Refresh();
-				byte[] data = this.DecompressedDatabase;
-				byte[] record = new byte[this.ExpectedFileSize];
-				for (int i = 0; i < this.PlayerCount; i++)
+				byte[] data = DecompressedDatabase;
+				byte[] record = new byte[ExpectedFileSize];
+				for (int i = 0; i < PlayerCount; i++)
 				{
 					// DoEvents keeps the progress dialog painting during the long loop, and the
 					// form stays disabled so no clicks reach it.
 					Application.DoEvents();
-					MainForm.PlayerRecord player = this.Players[i];
+					MainForm.PlayerRecord player = Players[i];
 					// The existing record is copied out first, so that every byte no setter
 					// touches keeps its value from the file.
-					Buffer.BlockCopy(data, this.PlayerDataOffset + i * this.ExpectedFileSize, record, 0, this.ExpectedFileSize);
+					Buffer.BlockCopy(data, PlayerDataOffset + i * ExpectedFileSize, record, 0, ExpectedFileSize);
 					PlayerData.PlayerBytesReader writer = new PlayerData.PlayerBytesReader();
 					if (player.HasRawData)
 					{
 						// Raw data stored on the player replaces the file bytes entirely before
 						// the setters run. It must be at least ExpectedFileSize bytes long.
-						Buffer.BlockCopy(player.RawData, 0, record, 0, this.ExpectedFileSize);
+						Buffer.BlockCopy(player.RawData, 0, record, 0, ExpectedFileSize);
 					}
 					writer.Data = record;
 					// XBOX records get a shorter set of fields. Id, callname, name flags, alias,
 					// initials, traits, boots, skin and face data keep whatever the copied record
 					// already holds.
-					if (this.Platform == "XBOX")
+					if (Platform == "XBOX")
 					{
 						writer.SetName(player.Name);
 						writer.SetShirtName(player.ShirtName);
@@ -451,41 +451,41 @@ namespace SquadEditor
 					}
 					// The edited record is written back into the same slot it was read from, at
 					// PlayerDataOffset + i * ExpectedFileSize.
-					Buffer.BlockCopy(record, 0, data, this.PlayerDataOffset + i * this.ExpectedFileSize, this.ExpectedFileSize);
+					Buffer.BlockCopy(record, 0, data, PlayerDataOffset + i * ExpectedFileSize, ExpectedFileSize);
 					writer = null;
 					progress.progressBar.Value++;
 				}
 				progress.progressBar.Value = progress.progressBar.Minimum = 0;
-				progress.progressBar.Maximum = this.ClubTeamCount + this.AwayListCount + this.FooterOffset;
+				progress.progressBar.Maximum = this.ClubTeamCount + AwayListCount + FooterOffset;
 				progress.messageLabel.Text = "     Saving teams ...";
 				progress.Refresh();
 				// Team indices run in this order: club teams first, then the away list, then
 				// FooterOffset further teams. Each group has its own base offset, so the sub-index
 				// is t, then t - ClubTeamCount, then t - ClubTeamCount - AwayListCount.
-				for (int t = 0; t < this.ClubTeamCount + this.AwayListCount + this.FooterOffset; t++)
+				for (int t = 0; t < this.ClubTeamCount + AwayListCount + FooterOffset; t++)
 				{
 					Application.DoEvents();
 					MainForm.TeamRecord team = this.Teams[t];
-					if (t < this.ClubTeamCount + this.AwayListCount)
+					if (t < this.ClubTeamCount + AwayListCount)
 					{
 						if (t < this.ClubTeamCount)
 						{
 							// The team's raw block is written before the individual fields, so
 							// every field written afterwards overrides the matching bytes of
 							// RawBlock.
-							Buffer.BlockCopy(team.RawBlock, 0, data, this.TrainingCostBase + t * this.ExportAttempts, this.ExportAttempts);
+							Buffer.BlockCopy(team.RawBlock, 0, data, TrainingCostBase + t * ExportAttempts, ExportAttempts);
 						}
 						else
 						{
-							Buffer.BlockCopy(team.RawBlock, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts, this.ExportAttempts);
+							Buffer.BlockCopy(team.RawBlock, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts, ExportAttempts);
 						}
 						byte[] shortName = new byte[3];
 						byte[] nameFlag = new byte[1];
 						if (t < this.ClubTeamCount)
 						{
-							int nameOffset = this.TicketPriceBase;
+							int nameOffset = TicketPriceBase;
 							int nameLength = 70;
-							int stride = this.SponsorBonusUnit;
+							int stride = SponsorBonusUnit;
 							// The name is padded with NUL to 70 characters, and only the first 70
 							// bytes of its UTF-8 encoding are copied. Multibyte characters
 							// therefore cut the text, and a name longer than 70 characters is
@@ -494,9 +494,9 @@ namespace SquadEditor
 						}
 						else
 						{
-							int nameOffset = this.SponsorFeeBase;
+							int nameOffset = SponsorFeeBase;
 							int nameLength = 70;
-							int stride = this.SponsorBonusUnit;
+							int stride = SponsorBonusUnit;
 							Buffer.BlockCopy(new UTF8Encoding().GetBytes(team.Name.PadRight(nameLength, '\0')), 0, data, nameOffset + stride * (t - this.ClubTeamCount), nameLength);
 						}
 						// The short name buffer holds three bytes, so a ShortName longer than
@@ -510,45 +510,45 @@ namespace SquadEditor
 						division[0] = Convert.ToByte(team.Division);
 						// The division byte table is indexed by t across clubs and the away list
 						// together, with SalaryCapStep bytes per entry.
-						Buffer.BlockCopy(division, 0, data, this.SalaryCapBase + t * this.SalaryCapStep, 1);
+						Buffer.BlockCopy(division, 0, data, SalaryCapBase + t * SalaryCapStep, 1);
 						if (t < this.ClubTeamCount)
 						{
-							Buffer.BlockCopy(shortName, 0, data, this.TicketPriceBase + t * this.SponsorBonusUnit + 70, 3);
-							Buffer.BlockCopy(nameFlag, 0, data, this.TicketPriceBase + t * this.SponsorBonusUnit + 84, 1);
+							Buffer.BlockCopy(shortName, 0, data, TicketPriceBase + t * SponsorBonusUnit + 70, 3);
+							Buffer.BlockCopy(nameFlag, 0, data, TicketPriceBase + t * SponsorBonusUnit + 84, 1);
 							// A NationalityCode of -1 or anything of 345 and above leaves the
 							// stored code unchanged.
 							if (team.NationalityCode != -1 && team.NationalityCode < 345)
 							{
 								// Only the first two bytes of the converted code are stored, in
 								// the machine's byte order, which is little-endian on x86.
-								Buffer.BlockCopy(BitConverter.GetBytes(this.ConvertTeamCode(team.NationalityCode)), 0, data, this.TicketPriceBase + t * this.SponsorBonusUnit + 76, 2);
+								Buffer.BlockCopy(BitConverter.GetBytes(this.ConvertTeamCode(team.NationalityCode)), 0, data, TicketPriceBase + t * SponsorBonusUnit + 76, 2);
 							}
-							Buffer.BlockCopy(team.Colours, 0, data, this.TicketPriceBase + t * this.SponsorBonusUnit + 78, 6);
+							Buffer.BlockCopy(team.Colours, 0, data, TicketPriceBase + t * SponsorBonusUnit + 78, 6);
 							// The kit tables use 328 bytes per team, with the second entry at
 							// +164. They are indexed by t rather than the sub-index, so away-list
 							// kits follow the club kits in one table.
 							int kitStride = 328;
 							int kitHalf = 164;
-							Buffer.BlockCopy(team.KitHome, 0, data, this.TransferFeeBase + t * kitStride, 2);
-							Buffer.BlockCopy(team.KitHomeAlt, 0, data, this.TransferFeeBase + t * kitStride + kitHalf, 2);
-							Buffer.BlockCopy(team.KitAway, 0, data, this.LoanFeeBase + t * kitStride, 2);
-							Buffer.BlockCopy(team.KitAwayAlt, 0, data, this.LoanFeeBase + t * kitStride + kitHalf, 2);
+							Buffer.BlockCopy(team.KitHome, 0, data, TransferFeeBase + t * kitStride, 2);
+							Buffer.BlockCopy(team.KitHomeAlt, 0, data, TransferFeeBase + t * kitStride + kitHalf, 2);
+							Buffer.BlockCopy(team.KitAway, 0, data, LoanFeeBase + t * kitStride, 2);
+							Buffer.BlockCopy(team.KitAwayAlt, 0, data, LoanFeeBase + t * kitStride + kitHalf, 2);
 						}
 						else
 						{
-							Buffer.BlockCopy(shortName, 0, data, this.SponsorFeeBase + (t - this.ClubTeamCount) * this.SponsorBonusUnit + 70, 3);
-							Buffer.BlockCopy(nameFlag, 0, data, this.SponsorFeeBase + (t - this.ClubTeamCount) * this.SponsorBonusUnit + 84, 1);
+							Buffer.BlockCopy(shortName, 0, data, SponsorFeeBase + (t - this.ClubTeamCount) * SponsorBonusUnit + 70, 3);
+							Buffer.BlockCopy(nameFlag, 0, data, SponsorFeeBase + (t - this.ClubTeamCount) * SponsorBonusUnit + 84, 1);
 							if (team.NationalityCode != -1 && team.NationalityCode < 345)
 							{
-								Buffer.BlockCopy(BitConverter.GetBytes(this.ConvertTeamCode(team.NationalityCode)), 0, data, this.SponsorFeeBase + (t - this.ClubTeamCount) * this.SponsorBonusUnit + 76, 2);
+								Buffer.BlockCopy(BitConverter.GetBytes(this.ConvertTeamCode(team.NationalityCode)), 0, data, SponsorFeeBase + (t - this.ClubTeamCount) * SponsorBonusUnit + 76, 2);
 							}
-							Buffer.BlockCopy(team.Colours, 0, data, this.SponsorFeeBase + (t - this.ClubTeamCount) * this.SponsorBonusUnit + 78, 6);
+							Buffer.BlockCopy(team.Colours, 0, data, SponsorFeeBase + (t - this.ClubTeamCount) * SponsorBonusUnit + 78, 6);
 							int kitStride = 328;
 							int kitHalf = 164;
-							Buffer.BlockCopy(team.KitHome, 0, data, this.TransferFeeBase + t * kitStride, 2);
-							Buffer.BlockCopy(team.KitHomeAlt, 0, data, this.TransferFeeBase + t * kitStride + kitHalf, 2);
-							Buffer.BlockCopy(team.KitAway, 0, data, this.LoanFeeBase + t * kitStride, 2);
-							Buffer.BlockCopy(team.KitAwayAlt, 0, data, this.LoanFeeBase + t * kitStride + kitHalf, 2);
+							Buffer.BlockCopy(team.KitHome, 0, data, TransferFeeBase + t * kitStride, 2);
+							Buffer.BlockCopy(team.KitHomeAlt, 0, data, TransferFeeBase + t * kitStride + kitHalf, 2);
+							Buffer.BlockCopy(team.KitAway, 0, data, LoanFeeBase + t * kitStride, 2);
+							Buffer.BlockCopy(team.KitAwayAlt, 0, data, LoanFeeBase + t * kitStride + kitHalf, 2);
 						}
 						// Room for 32 player slots: 32 × 4 = 128 id bytes, plus 32 shirt numbers
 						// and 32 squad slots. More than 32 PlayerIds would throw.
@@ -560,9 +560,9 @@ namespace SquadEditor
 							byte[] playerIdBytes = new byte[4];
 							// This is a linear search per slot. An id with no matching player
 							// leaves four zero bytes in that slot.
-							for (int p = 0; p < this.Players.Count; p++)
+							for (int p = 0; p < Players.Count; p++)
 							{
-								MainForm.PlayerRecord member = this.Players[p];
+								MainForm.PlayerRecord member = Players[p];
 								if (member.Id == team.PlayerIds[k])
 								{
 									playerIdBytes = member.IdBytes;
@@ -570,7 +570,7 @@ namespace SquadEditor
 								}
 							}
 							// XBOX stores player ids in the reverse byte order of PC.
-							if (this.Platform == "XBOX")
+							if (Platform == "XBOX")
 							{
 								idBytes[4 * k] = playerIdBytes[3];
 								idBytes[4 * k + 1] = playerIdBytes[2];
@@ -589,27 +589,27 @@ namespace SquadEditor
 						}
 						if (t < this.ClubTeamCount)
 						{
-							Buffer.BlockCopy(idBytes, 0, data, this.KitCostBase + t * this.MerchUnit, this.MerchUnit);
-							Buffer.BlockCopy(numbers, 0, data, this.WageBase + t * 32, 32);
-							if (this.Platform == "XBOX")
+							Buffer.BlockCopy(idBytes, 0, data, KitCostBase + t * MerchUnit, MerchUnit);
+							Buffer.BlockCopy(numbers, 0, data, WageBase + t * 32, 32);
+							if (Platform == "XBOX")
 							{
 								// On XBOX the second id list inside the team block at +108 is
 								// zeroed instead of filled.
-								byte[] empty = new byte[this.MerchUnit];
-								Buffer.BlockCopy(empty, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 108, this.MerchUnit);
+								byte[] empty = new byte[MerchUnit];
+								Buffer.BlockCopy(empty, 0, data, TrainingCostBase + t * ExportAttempts + 108, MerchUnit);
 							}
 							else
 							{
-								Buffer.BlockCopy(idBytes, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 108, this.MerchUnit);
+								Buffer.BlockCopy(idBytes, 0, data, TrainingCostBase + t * ExportAttempts + 108, MerchUnit);
 							}
-							Buffer.BlockCopy(slots, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 76, 32);
+							Buffer.BlockCopy(slots, 0, data, TrainingCostBase + t * ExportAttempts + 76, 32);
 						}
 						else
 						{
-							Buffer.BlockCopy(idBytes, 0, data, this.MerchFeeBase + (t - this.ClubTeamCount) * this.MerchUnit, this.MerchUnit);
-							Buffer.BlockCopy(numbers, 0, data, this.WageCapBase + (t - this.ClubTeamCount) * 32, 32);
-							Buffer.BlockCopy(idBytes, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 108, this.MerchUnit);
-							Buffer.BlockCopy(slots, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 76, 32);
+							Buffer.BlockCopy(idBytes, 0, data, MerchFeeBase + (t - this.ClubTeamCount) * MerchUnit, MerchUnit);
+							Buffer.BlockCopy(numbers, 0, data, WageCapBase + (t - this.ClubTeamCount) * 32, 32);
+							Buffer.BlockCopy(idBytes, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 108, MerchUnit);
+							Buffer.BlockCopy(slots, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 76, 32);
 						}
 						byte[] takers = new byte[7];
 						takers[0] = Convert.ToByte(team.Captain);
@@ -621,11 +621,11 @@ namespace SquadEditor
 						takers[6] = Convert.ToByte(team.RightCornerTaker);
 						if (t < this.ClubTeamCount)
 						{
-							Buffer.BlockCopy(takers, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 248, 7);
+							Buffer.BlockCopy(takers, 0, data, TrainingCostBase + t * ExportAttempts + 248, 7);
 						}
 						else
 						{
-							Buffer.BlockCopy(takers, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 248, 7);
+							Buffer.BlockCopy(takers, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 248, 7);
 						}
 						byte[] formation = new byte[20];
 						// A formation is ten (x, y) pairs, 20 bytes, stored at block offset 256.
@@ -636,11 +636,11 @@ namespace SquadEditor
 						}
 						if (t < this.ClubTeamCount)
 						{
-							Buffer.BlockCopy(formation, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 255 + 1, 20);
+							Buffer.BlockCopy(formation, 0, data, TrainingCostBase + t * ExportAttempts + 255 + 1, 20);
 						}
 						else
 						{
-							Buffer.BlockCopy(formation, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 255 + 1, 20);
+							Buffer.BlockCopy(formation, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 255 + 1, 20);
 						}
 						byte[] roles = new byte[11];
 						byte[] attack = new byte[11];
@@ -653,15 +653,15 @@ namespace SquadEditor
 						}
 						if (t < this.ClubTeamCount)
 						{
-							Buffer.BlockCopy(roles, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 276, 11);
-							Buffer.BlockCopy(attack, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 287, 11);
-							Buffer.BlockCopy(defence, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 298, 11);
+							Buffer.BlockCopy(roles, 0, data, TrainingCostBase + t * ExportAttempts + 276, 11);
+							Buffer.BlockCopy(attack, 0, data, TrainingCostBase + t * ExportAttempts + 287, 11);
+							Buffer.BlockCopy(defence, 0, data, TrainingCostBase + t * ExportAttempts + 298, 11);
 						}
 						else
 						{
-							Buffer.BlockCopy(roles, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 276, 11);
-							Buffer.BlockCopy(attack, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 287, 11);
-							Buffer.BlockCopy(defence, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 298, 11);
+							Buffer.BlockCopy(roles, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 276, 11);
+							Buffer.BlockCopy(attack, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 287, 11);
+							Buffer.BlockCopy(defence, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 298, 11);
 						}
 						byte[] style = new byte[1];
 						byte[] pressure = new byte[1];
@@ -671,13 +671,13 @@ namespace SquadEditor
 						{
 							// Style goes to +332 and pressure to +334. Byte +333 is not written
 							// here.
-							Buffer.BlockCopy(style, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 332, 1);
-							Buffer.BlockCopy(pressure, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 334, 1);
+							Buffer.BlockCopy(style, 0, data, TrainingCostBase + t * ExportAttempts + 332, 1);
+							Buffer.BlockCopy(pressure, 0, data, TrainingCostBase + t * ExportAttempts + 334, 1);
 						}
 						else
 						{
-							Buffer.BlockCopy(style, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 332, 1);
-							Buffer.BlockCopy(pressure, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 334, 1);
+							Buffer.BlockCopy(style, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 332, 1);
+							Buffer.BlockCopy(pressure, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 334, 1);
 						}
 						formation = new byte[20];
 						for (int m = 0; m < 20; m += 2)
@@ -690,11 +690,11 @@ namespace SquadEditor
 							// Formation B is 82 bytes after A (337 - 255), and formation C is 164
 							// bytes after A (419 - 255). For example, roles sit at 276, 358 and
 							// 440.
-							Buffer.BlockCopy(formation, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 337 - 255 + 255 + 1, 20);
+							Buffer.BlockCopy(formation, 0, data, TrainingCostBase + t * ExportAttempts + 337 - 255 + 255 + 1, 20);
 						}
 						else
 						{
-							Buffer.BlockCopy(formation, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 337 - 255 + 255 + 1, 20);
+							Buffer.BlockCopy(formation, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 337 - 255 + 255 + 1, 20);
 						}
 						roles = new byte[11];
 						attack = new byte[11];
@@ -707,15 +707,15 @@ namespace SquadEditor
 						}
 						if (t < this.ClubTeamCount)
 						{
-							Buffer.BlockCopy(roles, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 337 - 255 + 276, 11);
-							Buffer.BlockCopy(attack, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 337 - 255 + 287, 11);
-							Buffer.BlockCopy(defence, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 337 - 255 + 298, 11);
+							Buffer.BlockCopy(roles, 0, data, TrainingCostBase + t * ExportAttempts + 337 - 255 + 276, 11);
+							Buffer.BlockCopy(attack, 0, data, TrainingCostBase + t * ExportAttempts + 337 - 255 + 287, 11);
+							Buffer.BlockCopy(defence, 0, data, TrainingCostBase + t * ExportAttempts + 337 - 255 + 298, 11);
 						}
 						else
 						{
-							Buffer.BlockCopy(roles, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 337 - 255 + 276, 11);
-							Buffer.BlockCopy(attack, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 337 - 255 + 287, 11);
-							Buffer.BlockCopy(defence, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 337 - 255 + 298, 11);
+							Buffer.BlockCopy(roles, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 337 - 255 + 276, 11);
+							Buffer.BlockCopy(attack, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 337 - 255 + 287, 11);
+							Buffer.BlockCopy(defence, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 337 - 255 + 298, 11);
 						}
 						style = new byte[1];
 						pressure = new byte[1];
@@ -723,13 +723,13 @@ namespace SquadEditor
 						pressure[0] = Convert.ToByte(team.FormationBPressure);
 						if (t < this.ClubTeamCount)
 						{
-							Buffer.BlockCopy(style, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 337 - 255 + 332, 1);
-							Buffer.BlockCopy(pressure, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 337 - 255 + 334, 1);
+							Buffer.BlockCopy(style, 0, data, TrainingCostBase + t * ExportAttempts + 337 - 255 + 332, 1);
+							Buffer.BlockCopy(pressure, 0, data, TrainingCostBase + t * ExportAttempts + 337 - 255 + 334, 1);
 						}
 						else
 						{
-							Buffer.BlockCopy(style, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 337 - 255 + 332, 1);
-							Buffer.BlockCopy(pressure, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 337 - 255 + 334, 1);
+							Buffer.BlockCopy(style, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 337 - 255 + 332, 1);
+							Buffer.BlockCopy(pressure, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 337 - 255 + 334, 1);
 						}
 						formation = new byte[20];
 						for (int m = 0; m < 20; m += 2)
@@ -739,11 +739,11 @@ namespace SquadEditor
 						}
 						if (t < this.ClubTeamCount)
 						{
-							Buffer.BlockCopy(formation, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 419 - 255 + 255 + 1, 20);
+							Buffer.BlockCopy(formation, 0, data, TrainingCostBase + t * ExportAttempts + 419 - 255 + 255 + 1, 20);
 						}
 						else
 						{
-							Buffer.BlockCopy(formation, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 419 - 255 + 255 + 1, 20);
+							Buffer.BlockCopy(formation, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 419 - 255 + 255 + 1, 20);
 						}
 						roles = new byte[11];
 						attack = new byte[11];
@@ -756,15 +756,15 @@ namespace SquadEditor
 						}
 						if (t < this.ClubTeamCount)
 						{
-							Buffer.BlockCopy(roles, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 419 - 255 + 276, 11);
-							Buffer.BlockCopy(attack, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 419 - 255 + 287, 11);
-							Buffer.BlockCopy(defence, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 419 - 255 + 298, 11);
+							Buffer.BlockCopy(roles, 0, data, TrainingCostBase + t * ExportAttempts + 419 - 255 + 276, 11);
+							Buffer.BlockCopy(attack, 0, data, TrainingCostBase + t * ExportAttempts + 419 - 255 + 287, 11);
+							Buffer.BlockCopy(defence, 0, data, TrainingCostBase + t * ExportAttempts + 419 - 255 + 298, 11);
 						}
 						else
 						{
-							Buffer.BlockCopy(roles, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 419 - 255 + 276, 11);
-							Buffer.BlockCopy(attack, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 419 - 255 + 287, 11);
-							Buffer.BlockCopy(defence, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 419 - 255 + 298, 11);
+							Buffer.BlockCopy(roles, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 419 - 255 + 276, 11);
+							Buffer.BlockCopy(attack, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 419 - 255 + 287, 11);
+							Buffer.BlockCopy(defence, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 419 - 255 + 298, 11);
 						}
 						style = new byte[1];
 						pressure = new byte[1];
@@ -772,13 +772,13 @@ namespace SquadEditor
 						pressure[0] = Convert.ToByte(team.FormationCPressure);
 						if (t < this.ClubTeamCount)
 						{
-							Buffer.BlockCopy(style, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 419 - 255 + 332, 1);
-							Buffer.BlockCopy(pressure, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 419 - 255 + 334, 1);
+							Buffer.BlockCopy(style, 0, data, TrainingCostBase + t * ExportAttempts + 419 - 255 + 332, 1);
+							Buffer.BlockCopy(pressure, 0, data, TrainingCostBase + t * ExportAttempts + 419 - 255 + 334, 1);
 						}
 						else
 						{
-							Buffer.BlockCopy(style, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 419 - 255 + 332, 1);
-							Buffer.BlockCopy(pressure, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 419 - 255 + 334, 1);
+							Buffer.BlockCopy(style, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 419 - 255 + 332, 1);
+							Buffer.BlockCopy(pressure, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 419 - 255 + 334, 1);
 						}
 						byte[] strategies = new byte[4];
 						byte[] strategyMode = new byte[1];
@@ -800,19 +800,19 @@ namespace SquadEditor
 						{
 							// The tactics bytes 236-245 sit just before the set-piece takers at
 							// 248. Bytes 246 and 247 are left untouched.
-							Buffer.BlockCopy(strategies, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 236, 4);
-							Buffer.BlockCopy(strategyMode, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 240, 1);
-							Buffer.BlockCopy(settings, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 241, 3);
-							Buffer.BlockCopy(attackLevel, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 244, 1);
-							Buffer.BlockCopy(defenceLevel, 0, data, this.TrainingCostBase + t * this.ExportAttempts + 245, 1);
+							Buffer.BlockCopy(strategies, 0, data, TrainingCostBase + t * ExportAttempts + 236, 4);
+							Buffer.BlockCopy(strategyMode, 0, data, TrainingCostBase + t * ExportAttempts + 240, 1);
+							Buffer.BlockCopy(settings, 0, data, TrainingCostBase + t * ExportAttempts + 241, 3);
+							Buffer.BlockCopy(attackLevel, 0, data, TrainingCostBase + t * ExportAttempts + 244, 1);
+							Buffer.BlockCopy(defenceLevel, 0, data, TrainingCostBase + t * ExportAttempts + 245, 1);
 						}
 						else
 						{
-							Buffer.BlockCopy(strategies, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 236, 4);
-							Buffer.BlockCopy(strategyMode, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 240, 1);
-							Buffer.BlockCopy(settings, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 241, 3);
-							Buffer.BlockCopy(attackLevel, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 244, 1);
-							Buffer.BlockCopy(defenceLevel, 0, data, this.ScoutFeeBase + (t - this.ClubTeamCount) * this.ExportAttempts + 245, 1);
+							Buffer.BlockCopy(strategies, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 236, 4);
+							Buffer.BlockCopy(strategyMode, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 240, 1);
+							Buffer.BlockCopy(settings, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 241, 3);
+							Buffer.BlockCopy(attackLevel, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 244, 1);
+							Buffer.BlockCopy(defenceLevel, 0, data, ScoutFeeBase + (t - this.ClubTeamCount) * ExportAttempts + 245, 1);
 						}
 					}
 					else
@@ -822,28 +822,28 @@ namespace SquadEditor
 						// Teams past the away list only get name, short name, flag, nationality,
 						// colours, ids and shirt numbers. They have no block, kits or tactics, and
 						// their ids are always written in PC byte order.
-						Buffer.BlockCopy(new UTF8Encoding().GetBytes(team.Name.PadRight(70, '\0')), 0, data, this.TrainingFeeBase + (t - this.ClubTeamCount - this.AwayListCount) * this.SponsorBonusUnit, 70);
+						Buffer.BlockCopy(new UTF8Encoding().GetBytes(team.Name.PadRight(70, '\0')), 0, data, TrainingFeeBase + (t - this.ClubTeamCount - AwayListCount) * SponsorBonusUnit, 70);
 						for (int j = 0; j < team.ShortName.Length; j++)
 						{
 							shortName[j] = Convert.ToByte(team.ShortName[j]);
 						}
 						nameFlag[0] = Convert.ToByte(team.NameFlag);
-						Buffer.BlockCopy(shortName, 0, data, this.TrainingFeeBase + (t - this.ClubTeamCount - this.AwayListCount) * this.SponsorBonusUnit + 70, 3);
-						Buffer.BlockCopy(nameFlag, 0, data, this.TrainingFeeBase + (t - this.ClubTeamCount - this.AwayListCount) * this.SponsorBonusUnit + 84, 1);
+						Buffer.BlockCopy(shortName, 0, data, TrainingFeeBase + (t - this.ClubTeamCount - AwayListCount) * SponsorBonusUnit + 70, 3);
+						Buffer.BlockCopy(nameFlag, 0, data, TrainingFeeBase + (t - this.ClubTeamCount - AwayListCount) * SponsorBonusUnit + 84, 1);
 						if (team.NationalityCode != -1 && team.NationalityCode < 345)
 						{
-							Buffer.BlockCopy(BitConverter.GetBytes(this.ConvertTeamCode(team.NationalityCode)), 0, data, this.TrainingFeeBase + (t - this.ClubTeamCount - this.AwayListCount) * this.SponsorBonusUnit + 76, 2);
+							Buffer.BlockCopy(BitConverter.GetBytes(this.ConvertTeamCode(team.NationalityCode)), 0, data, TrainingFeeBase + (t - this.ClubTeamCount - AwayListCount) * SponsorBonusUnit + 76, 2);
 						}
-						Buffer.BlockCopy(team.Colours, 0, data, this.TrainingFeeBase + (t - this.ClubTeamCount - this.AwayListCount) * this.SponsorBonusUnit + 78, 6);
+						Buffer.BlockCopy(team.Colours, 0, data, TrainingFeeBase + (t - this.ClubTeamCount - AwayListCount) * SponsorBonusUnit + 78, 6);
 						byte[] idBytes = new byte[128];
 						byte[] numbers = new byte[32];
 						byte[] slots = new byte[32];
 						for (int k = 0; k < team.PlayerIds.Length; k++)
 						{
 							byte[] playerIdBytes = new byte[4];
-							for (int p = 0; p < this.Players.Count; p++)
+							for (int p = 0; p < Players.Count; p++)
 							{
-								MainForm.PlayerRecord member = this.Players[p];
+								MainForm.PlayerRecord member = Players[p];
 								if (member.Id == team.PlayerIds[k])
 								{
 									playerIdBytes = member.IdBytes;
@@ -857,60 +857,60 @@ namespace SquadEditor
 							numbers[k] = Convert.ToByte(team.ShirtNumbers[k]);
 							slots[k] = Convert.ToByte(team.SquadSlots[k]);
 						}
-						Buffer.BlockCopy(idBytes, 0, data, this.FacilityCostBase + (t - this.ClubTeamCount - this.AwayListCount) * this.MerchUnit, this.MerchUnit);
-						Buffer.BlockCopy(numbers, 0, data, this.StaffCostBase + (t - this.ClubTeamCount - this.AwayListCount) * 32, 32);
+						Buffer.BlockCopy(idBytes, 0, data, FacilityCostBase + (t - this.ClubTeamCount - AwayListCount) * MerchUnit, MerchUnit);
+						Buffer.BlockCopy(numbers, 0, data, StaffCostBase + (t - this.ClubTeamCount - AwayListCount) * 32, 32);
 					}
 					progress.progressBar.Value++;
 				}
 				// On PC the first team's name is written once more at the start of the club name
 				// table. This repeats what the loop wrote for t = 0.
-				if (this.Platform == "PC")
+				if (Platform == "PC")
 				{
-					int nameOffset = this.TicketPriceBase;
+					int nameOffset = TicketPriceBase;
 					int nameLength = 70;
 					Buffer.BlockCopy(new UTF8Encoding().GetBytes(this.Teams[0].Name.PadRight(nameLength, '\0')), 0, data, nameOffset, nameLength);
 				}
 				progress.progressBar.Value = progress.progressBar.Minimum = 0;
-				progress.progressBar.Maximum = this.DefaultSquadSize;
+				progress.progressBar.Maximum = DefaultSquadSize;
 				progress.messageLabel.Text = "  Saving stadiums ...";
 				progress.Refresh();
 				Application.DoEvents();
-				for (int s = 0; s < this.Stadiums.Count; s++)
+				for (int s = 0; s < Stadiums.Count; s++)
 				{
-					MainForm.StadiumRecord stadium = this.Stadiums[s];
+					MainForm.StadiumRecord stadium = Stadiums[s];
 					// Only edited stadiums are written, each padded with NUL to RowHeight bytes at
 					// a stride of RowHeight.
 					if (stadium.Edited)
 					{
-						int nameOffset = this.ReserveFeeBase;
-						int nameLength = this.RowHeight;
-						Buffer.BlockCopy(new UTF8Encoding().GetBytes(stadium.Name.PadRight(nameLength, '\0')), 0, data, nameOffset + this.RowHeight * s, nameLength);
+						int nameOffset = ReserveFeeBase;
+						int nameLength = RowHeight;
+						Buffer.BlockCopy(new UTF8Encoding().GetBytes(stadium.Name.PadRight(nameLength, '\0')), 0, data, nameOffset + RowHeight * s, nameLength);
 					}
 					progress.progressBar.Value++;
 				}
 				progress.progressBar.Value = progress.progressBar.Minimum = 0;
-				progress.progressBar.Maximum = this.DefaultRosterSize;
+				progress.progressBar.Maximum = DefaultRosterSize;
 				progress.messageLabel.Text = "   Saving leagues ...";
 				progress.Refresh();
-				for (int l = 0; l < this.Leagues.Count; l++)
+				for (int l = 0; l < Leagues.Count; l++)
 				{
-					MainForm.LeagueRecord league = this.Leagues[l];
-					int nameOffset = this.ContractFeeBase;
+					MainForm.LeagueRecord league = Leagues[l];
+					int nameOffset = ContractFeeBase;
 					int nameLength = 77;
-					Buffer.BlockCopy(new UTF8Encoding().GetBytes(league.Name.PadRight(nameLength, '\0')), 0, data, nameOffset + this.FontSize * l, nameLength);
+					Buffer.BlockCopy(new UTF8Encoding().GetBytes(league.Name.PadRight(nameLength, '\0')), 0, data, nameOffset + FontSize * l, nameLength);
 					// The 77-byte name copy also covers byte 76, so the flag must be written after
 					// it: 0 for an empty name, 2 otherwise.
 					if (league.Name == "")
 					{
 						byte[] value = new byte[1];
 						value[0] = Convert.ToByte(0);
-						Buffer.BlockCopy(value, 0, data, nameOffset + this.FontSize * l + 76, 1);
+						Buffer.BlockCopy(value, 0, data, nameOffset + FontSize * l + 76, 1);
 					}
 					else
 					{
 						byte[] value = new byte[1];
 						value[0] = Convert.ToByte(2);
-						Buffer.BlockCopy(value, 0, data, nameOffset + this.FontSize * l + 76, 1);
+						Buffer.BlockCopy(value, 0, data, nameOffset + FontSize * l + 76, 1);
 					}
 					progress.progressBar.Value++;
 				}
@@ -918,7 +918,7 @@ namespace SquadEditor
 				// fixed position.
 				for (int l = 0; l < 3; l++)
 				{
-					MainForm.LeagueRecord league = this.Leagues[this.DefaultRosterSize - 3 + l];
+					MainForm.LeagueRecord league = Leagues[DefaultRosterSize - 3 + l];
 					int modeOffset = 1775024;
 					if (league.Mode == 0)
 					{
@@ -943,24 +943,24 @@ namespace SquadEditor
 					// was saved together with its checksum.
 					if (fileWriter.WriteFileWithChecksum(ref data, true, this.GetStatusText()))
 					{
-						if (this.Platform == "XBOX")
+						if (Platform == "XBOX")
 						{
-							this.DecompressedDatabase = File.ReadAllBytes(this.GetStatusText() + "_tmp");
+							DecompressedDatabase = File.ReadAllBytes(this.GetStatusText() + "_tmp");
 							// The XBOX save is rebuilt by splicing consecutive pieces of the
 							// decompressed data into fixed offsets of the container. Sources run
 							// 0, 256, 692480, and so on, each ending where the next begins (256 +
 							// 692224 = 692480). The temporary file is deleted afterwards.
-							Buffer.BlockCopy(this.DecompressedDatabase, 0, this.CompressedDatabase, 1042, 256);
-							Buffer.BlockCopy(this.DecompressedDatabase, 256, this.CompressedDatabase, 53248, 692224);
-							Buffer.BlockCopy(this.DecompressedDatabase, 692480, this.CompressedDatabase, 761856, 696320);
-							Buffer.BlockCopy(this.DecompressedDatabase, 1388800, this.CompressedDatabase, 1466368, 696320);
-							Buffer.BlockCopy(this.DecompressedDatabase, 2085120, this.CompressedDatabase, 2170880, 696320);
-							Buffer.BlockCopy(this.DecompressedDatabase, 2781440, this.CompressedDatabase, 2875392, 696320);
-							Buffer.BlockCopy(this.DecompressedDatabase, 3477760, this.CompressedDatabase, 3579904, 269840);
+							Buffer.BlockCopy(DecompressedDatabase, 0, CompressedDatabase, 1042, 256);
+							Buffer.BlockCopy(DecompressedDatabase, 256, CompressedDatabase, 53248, 692224);
+							Buffer.BlockCopy(DecompressedDatabase, 692480, CompressedDatabase, 761856, 696320);
+							Buffer.BlockCopy(DecompressedDatabase, 1388800, CompressedDatabase, 1466368, 696320);
+							Buffer.BlockCopy(DecompressedDatabase, 2085120, CompressedDatabase, 2170880, 696320);
+							Buffer.BlockCopy(DecompressedDatabase, 2781440, CompressedDatabase, 2875392, 696320);
+							Buffer.BlockCopy(DecompressedDatabase, 3477760, CompressedDatabase, 3579904, 269840);
 							// The container is written and then reread, so CompressedDatabase
 							// reflects the file on disk.
-							File.WriteAllBytes(this.GetStatusText(), this.CompressedDatabase);
-							this.CompressedDatabase = File.ReadAllBytes(this.GetStatusText());
+							File.WriteAllBytes(this.GetStatusText(), CompressedDatabase);
+							CompressedDatabase = File.ReadAllBytes(this.GetStatusText());
 							File.Delete(this.GetStatusText() + "_tmp");
 							this.StatusBox.Text = "OF saved successfully";
 							this.Cursor = Cursors.Default;
@@ -970,7 +970,7 @@ namespace SquadEditor
 						}
 						else
 						{
-							this.DecompressedDatabase = File.ReadAllBytes(this.GetStatusText());
+							DecompressedDatabase = File.ReadAllBytes(this.GetStatusText());
 							this.StatusBox.Text = "OF saved successfully";
 							this.Cursor = Cursors.Default;
 							base.Enabled = true;
@@ -1013,27 +1013,27 @@ namespace SquadEditor
 				Application.DoEvents();
 				progress.progressBar.Visible = true;
 				progress.progressBar.Value = progress.progressBar.Minimum = 0;
-				progress.progressBar.Maximum = this.PlayerCount;
+				progress.progressBar.Maximum = PlayerCount;
 				progress.messageLabel.Text = "   Saving players ...";
 				progress.Refresh();
-				byte[] data = this.DecompressedDatabase;
-				byte[] record = new byte[this.ExpectedFileSize];
-				for (int i = 0; i < this.PlayerCount; i++)
+				byte[] data = DecompressedDatabase;
+				byte[] record = new byte[ExpectedFileSize];
+				for (int i = 0; i < PlayerCount; i++)
 				{
 					Application.DoEvents();
-					MainForm.PlayerRecord player = this.Players[i];
-					Buffer.BlockCopy(data, this.PlayerDataOffset + i * this.ExpectedFileSize, record, 0, this.ExpectedFileSize);
+					MainForm.PlayerRecord player = Players[i];
+					Buffer.BlockCopy(data, PlayerDataOffset + i * ExpectedFileSize, record, 0, ExpectedFileSize);
 					// The bundle is created over the record before raw data may overwrite it, and
 					// Load then rereads the final contents.
 					Encoding2.PlayerBundleReader bundle = new Encoding2.PlayerBundleReader(record, "PC");
 					if (player.HasRawData)
 					{
-						Buffer.BlockCopy(player.RawData, 0, record, 0, this.ExpectedFileSize);
+						Buffer.BlockCopy(player.RawData, 0, record, 0, ExpectedFileSize);
 					}
 					bundle.Load(record);
 					// For PES2010 only PC records receive the edited fields. On other platforms
 					// the record, or the player's raw data, is written back unchanged.
-					if (!(this.Platform == "XBOX") && this.Platform == "PC")
+					if (!(Platform == "XBOX") && Platform == "PC")
 					{
 						bundle.Identity.SetId((int)player.Id);
 						bundle.Identity.SetName(player.Name);
@@ -1123,7 +1123,7 @@ namespace SquadEditor
 						bundle.Boots.SetBootsId(player.BootsId);
 						bundle.Appearance.SetSkinColour(player.SkinColour);
 					}
-					Buffer.BlockCopy(record, 0, data, this.PlayerDataOffset + i * this.ExpectedFileSize, this.ExpectedFileSize);
+					Buffer.BlockCopy(record, 0, data, PlayerDataOffset + i * ExpectedFileSize, ExpectedFileSize);
 					bundle = null;
 					progress.progressBar.Value++;
 				}
@@ -1137,7 +1137,7 @@ namespace SquadEditor
 					// WriteFileWithChecksum.
 					if (fileWriter.WriteFile(ref data, true, this.GetStatusText()))
 					{
-						this.DecompressedDatabase = File.ReadAllBytes(this.GetStatusText());
+						DecompressedDatabase = File.ReadAllBytes(this.GetStatusText());
 						this.StatusBox.Text = "OF saved successfully";
 						this.Cursor = Cursors.Default;
 						base.Enabled = true;

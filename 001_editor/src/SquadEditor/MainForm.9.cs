@@ -11,20 +11,6 @@ namespace SquadEditor {
         
         private ListView playerList2;
         
-        public static List<MainForm.PlayerRecord> Players;
-        
-        private static long AutoSaveIntervalMs;
-        
-        private static long TimerIntervalMs;
-        
-        private static long DefaultRangeStart;
-        
-        private static long DefaultRangeEnd;
-        
-        private static long SecondDefaultRangeStart;
-        
-        private static long EndYear;
-        
         private void RebuildPlayerList(Object sender, EventArgs e) {
             // The list is emptied before every rebuild, so a category switch never appends to the
             // previous result.

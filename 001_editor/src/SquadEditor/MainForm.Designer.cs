@@ -20,15 +20,15 @@ namespace SquadEditor
 			}
 
 			int teamIndex = combo.SelectedIndex;
-			bool fixedSquad = (teamIndex < this.ButtonWidth || teamIndex > this.PanelWidth && teamIndex < this.ClubTeamEnd) && teamIndex != this.PanelWidth + 2;
+			bool fixedSquad = (teamIndex < ButtonWidth || teamIndex > PanelWidth && teamIndex < this.ClubTeamEnd) && teamIndex != PanelWidth + 2;
 			if (fixedSquad)
 			{
-				if (this.CountTeamPlayers(teamIndex) <= this.MaxAge)
+				if (this.CountTeamPlayers(teamIndex) <= MaxAge)
 				{
 					MessageBox.Show("Player(s) can't be removed from National or Special team [only replaced] or count of player is too small.");
 					return;
 				}
-				RemovePlayerFromTeam(team, sourceList, playerId, teamIndex, this.MinAge, 11);
+				RemovePlayerFromTeam(team, sourceList, playerId, teamIndex, MinAge, 11);
 			}
 			else
 			{
@@ -41,13 +41,13 @@ namespace SquadEditor
 			{
 				this.RebuildPlayerList(this.CategoryComboBox, e);
 			}
-			for (int i = 0; i < this.Players.Count; i++)
+			for (int i = 0; i < Players.Count; i++)
 			{
-				if (this.Players[i].Id == playerId)
+				if (Players[i].Id == playerId)
 				{
-					this.Players[i].TeamNames = this.Players[i].TeamNames.Replace(combo.Text + " + ", "");
-					this.Players[i].TeamNames = this.Players[i].TeamNames.Replace(" + " + combo.Text, "");
-					this.Players[i].TeamNames = this.Players[i].TeamNames.Replace(combo.Text, "");
+					Players[i].TeamNames = Players[i].TeamNames.Replace(combo.Text + " + ", "");
+					Players[i].TeamNames = Players[i].TeamNames.Replace(" + " + combo.Text, "");
+					Players[i].TeamNames = Players[i].TeamNames.Replace(combo.Text, "");
 					break;
 				}
 			}
@@ -150,34 +150,34 @@ namespace SquadEditor
 			{
 				case "GK":
 					index = Convert.ToInt32(row.SubItems[4].Text);
-					return this.Players[index].CanGK;
+					return Players[index].CanGK;
 				case "SW":
 				case "CB":
 					index = Convert.ToInt32(row.SubItems[4].Text);
-					return this.Players[index].CanCB || this.Players[index].CanSW;
+					return Players[index].CanCB || Players[index].CanSW;
 				case "SB":
 				case "WB":
 					index = Convert.ToInt32(row.SubItems[4].Text);
-					return this.Players[index].CanSB || this.Players[index].CanWB;
+					return Players[index].CanSB || Players[index].CanWB;
 				case "SM":
 					index = Convert.ToInt32(row.SubItems[4].Text);
-					return this.Players[index].CanWB || this.Players[index].CanSM || this.Players[index].CanWF;
+					return Players[index].CanWB || Players[index].CanSM || Players[index].CanWF;
 				case "WF":
 					index = Convert.ToInt32(row.SubItems[4].Text);
-					return this.Players[index].CanSM || this.Players[index].CanWF;
+					return Players[index].CanSM || Players[index].CanWF;
 				case "DM":
 					index = Convert.ToInt32(row.SubItems[4].Text);
-					return this.Players[index].CanCM || this.Players[index].CanDM;
+					return Players[index].CanCM || Players[index].CanDM;
 				case "CM":
 					index = Convert.ToInt32(row.SubItems[4].Text);
-					return this.Players[index].CanCM || this.Players[index].CanAM || this.Players[index].CanDM;
+					return Players[index].CanCM || Players[index].CanAM || Players[index].CanDM;
 				case "AM":
 					index = Convert.ToInt32(row.SubItems[4].Text);
-					return this.Players[index].CanAM || this.Players[index].CanSS || this.Players[index].CanCM;
+					return Players[index].CanAM || Players[index].CanSS || Players[index].CanCM;
 				case "SS":
 				case "CF":
 					index = Convert.ToInt32(row.SubItems[4].Text);
-					return this.Players[index].CanSS || this.Players[index].CanWF || this.Players[index].CanCF;
+					return Players[index].CanSS || Players[index].CanWF || Players[index].CanCF;
 				default:
 					return false;
 			}
