@@ -2,7 +2,6 @@ using PlayerAttributes3;
 using PlayerProfiles;
 using PlayerData3;
 using PlayerPositionSettings;
-using Appearance;
 using KitPatching;
 using FaceEditing;
 using PesDataEditor;
@@ -22,7 +21,7 @@ namespace PesPlayerData
         public PlayerAttributes2.PlayerAttributePatch Contract;
         public PlayerRecord Career;
         public PlayerSettings Skills;
-        public PlayerAppearance Abilities;
+        public PlayerCards Abilities;
         public PesKitPatch Roles;
         public FaceData Kit;
         public PlayerStyleSettings Training;
@@ -30,7 +29,7 @@ namespace PesPlayerData
         void InitializeComponents()
         {
             this.Stats = new PlayerSkills();
-            this.Abilities = new PlayerAppearance();
+            this.Abilities = new PlayerCards();
             this.Career = new PlayerRecord();
             this.Fitness = new PlayerFieldEditor();
             this.Skills = new PlayerSettings();

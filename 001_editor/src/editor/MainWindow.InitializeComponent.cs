@@ -64,7 +64,7 @@ namespace editor
                 return box;
             }
 
-            this.openPesDialog = new OpenFileDialog { Filter = "Option file (*.bin)|*.bin|All files (*.*)|*.*", Title = "Open option file" };
+            this.openPesDialog = new OpenFileDialog { Filter = "Option file (*.*)|*.*", Title = "Open option file" };
             this.importFileDialog = new OpenFileDialog();
             this.csvFileDialog = new OpenFileDialog();
             this.csvSaveDialog = new SaveFileDialog();
@@ -82,7 +82,7 @@ namespace editor
             this.mO1Isug19C = new TextBox();
             Button removePrefixButton = new Button { Text = "Remove name prefix" };
             removePrefixButton.Click += this.RemovePlayerNamePrefix;
-            this.playerListView = List(new ListView(), 420, 520, "Name", "ID", "Index", "Nationality", "Club");
+            this.playerListView = List(new ListView(), 420, 520, "Name", "ID", "Index", "Nationality");
             this.playerListView.SelectedIndexChanged += this.listView_Transfery_SelectedIndexChanged;
             this.playerListView.DoubleClick += this.OnSourceListClick;
             this.logoMenuItemTwentyThree = Item("Increase abilities", this.ApplyAbilityChange);
@@ -681,8 +681,8 @@ namespace editor
             #endregion
 
             #region Menu
-            this.openItem = new ToolStripMenuItem("&Open...", null, this.OpenOptionFileClick, Keys.Control | Keys.O);
-            this.saveItem = new ToolStripMenuItem("&Save", null, this.SaveOptionFileClick, Keys.Control | Keys.S);
+            this.openItem = new ToolStripMenuItem("&Open...", null, this.OpenOptionFileClick) { ShortcutKeys = Keys.Control | Keys.O };
+            this.saveItem = new ToolStripMenuItem("&Save", null, this.SaveOptionFileClick) { ShortcutKeys = Keys.Control | Keys.S };
             this.exitItem = new ToolStripMenuItem("E&xit", null, (sender, e) => this.Close());
             this.fileMenu = new ToolStripMenuItem("&File", null, this.openItem, this.saveItem, new ToolStripSeparator(), this.exitItem);
 
