@@ -29,6 +29,7 @@ namespace Tests.Editor
                 MethodInfo upravit = typ.GetMethod("AdjustTeamStyle", Soukrome);
                 utok.Value = 50;
                 presun.Value = 95;
+                int strategiePred = strategie.Value;
 
                 upravit.Invoke(form, new object[] { pole("actionButton3"), EventArgs.Empty }); // +%
                 Assert.Equal(55, utok.Value);
@@ -41,7 +42,7 @@ namespace Tests.Editor
                 upravit.Invoke(form, new object[] { pole("actionButton4"), EventArgs.Empty }); // -
                 upravit.Invoke(form, new object[] { pole("actionButton4"), EventArgs.Empty });
                 Assert.Equal(0, utok.Value);
-                Assert.Equal(0, strategie.Value); // the 0-1 strategy slider is left alone
+                Assert.Equal(strategiePred, strategie.Value); // the 0-1 strategy slider is left alone
             }
         }
     }

@@ -18,7 +18,23 @@ namespace Tests.Editor
         // One window for the class: its constructor fills the static lists of the cfg files.
         public class Okno : IDisposable
         {
-            public readonly MainWindow Window = new MainWindow();
+            public readonly MainWindow Window;
+
+            // The window reads cfg\ and runs decrypt.exe beside the program that runs it, here the
+            // test host: they are copied there from the tests' output folder.
+            public Okno()
+            {
+                string odkud = Path.GetDirectoryName(typeof(Okno).Assembly.Location);
+                string kam = System.Windows.Forms.Application.StartupPath;
+                foreach (string soubor in Directory.GetFiles(odkud, "*", SearchOption.AllDirectories))
+                    if (soubor.Contains("/cfg/") || soubor.Contains("/docs/") || soubor.EndsWith("/decrypt.exe"))
+                    {
+                        string cil = kam + soubor.Substring(odkud.Length);
+                        Directory.CreateDirectory(Path.GetDirectoryName(cil));
+                        File.Copy(soubor, cil, true);
+                    }
+                Window = new MainWindow();
+            }
 
             public void Dispose() { Window.Dispose(); }
         }

@@ -12,10 +12,9 @@ namespace Tests.Editor
         {
             byte[] record = new byte[editor.Data.Hodnoty._velikostHRAC];
             record[0xe0] = 32;          // height 180 (148 + 32)
-            record[0xa5] = 0x80 | 37;   // weight: upper seven bits 37; the top bit belongs to another field
+            record[0xa5] = 0x80 | 37;   // weight: upper seven bits 37; the top bit is the untucked shirt
             record[0xa4] = 0x80;        // weight: lowest bit in the top bit of this byte
             record[205] = 13;           // boot 3 in the upper six bits, 1 in the low two
-            record[165] = 0x85;         // untucked shirt: top bit set
             record[199] = 0x7F;         // tight kit: top bit clear
             PesPlayerData.PlayerSaveData player = new PesPlayerData.PlayerSaveData(record, "PC");
 
