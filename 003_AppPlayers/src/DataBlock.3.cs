@@ -20,16 +20,16 @@ namespace App.Players
         {
             foreach (int offset in NotifiedNameOffsets)
             {
-                StaticHolder083.Execute(propertyChanged, this, Holder132.Invoke(StringBlob.ReadBlobString(offset)));
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(StringBlob.ReadBlobString(offset)));
             }
         }
         public object Clone()
         {
-            DataBlock block = (DataBlock)InstanceHolder0052.Invoke(this);
-            Holder030.Execute(block, (bool[])LumenTable.Execute(Holder080.Invoke(this)));
-            InstanceHolder0362.Execute(block, (bool[])LumenTable.Execute(InstanceHolder0642.Invoke(this)));
-            InstanceHolder0562.Execute(block, (bool[])LumenTable.Execute(BeaconHolder.Invoke(this)));
-            Holder143.Execute(block, (bool[])LumenTable.Execute(InstanceHolder044.Invoke(this)));
+            DataBlock block = (DataBlock)this.MemberwiseClone();
+            block.Preferences = (bool[])this.Preferences.Clone();
+            block.Slots = (bool[])this.Slots.Clone();
+            block.Hidden = (bool[])this.Hidden.Clone();
+            block.positions = (bool[])this.positions.Clone();
             return block;
         }
         public string[] GetGrades()
@@ -37,12 +37,12 @@ namespace App.Players
             double[] array = new double[4];
             // XenonIndex is counted in both sums, so it carries a weight of 0.786 + 1.5. With all
             // ten inputs at 70: (7·70·0.786 + 3·70·1.5) / 10 = (385.14 + 315) / 10 = 70.014.
-            array[0] = Holder007.Invoke(((InstanceHolder055.Invoke(this) + InstanceHolder0792.Invoke(this) + RiskFactor15.Invoke(this) + Holder66.Invoke(this) + Holder013.Invoke(this) + KestrelCatalog.Invoke(this) + XenonIndex.Invoke(this)) * 0.786 + (OrchidLedger.Invoke(this) + InstanceHolder0902.Invoke(this) + XenonIndex.Invoke(this)) * 1.5) / 10.0, 1);
-            array[1] = Holder007.Invoke((InstanceHolder134.Invoke(this) + Holder136.Invoke(this) + StaticHolder127.Invoke(this) + InstanceHolder096.Invoke(this)) / 4.0, 1);
-            array[2] = Holder007.Invoke((Holder004.Invoke(this) + InstanceHolder0442.Invoke(this) + RiskFactor18.Invoke(this) + InstanceHolder126.Invoke(this)) / 4.0, 1);
+            array[0] = Math.Round(((this.Ability20 + this.Ability12 + this.Ability13 + this.Ability14 + this.Ability15 + this.Ability18 + this.Ability23) * 0.786 + (this.Ability09 + this.Ability11 + this.Ability23) * 1.5) / 10.0, 1);
+            array[1] = Math.Round((this.Ability07 + this.Ability08 + this.Ability10 + this.Ability05) / 4.0, 1);
+            array[2] = Math.Round((this.Ability03 + this.Ability04 + this.Ability16 + this.Ability21) / 4.0, 1);
             // The weights 0.4 and 1.6 add up to 2, so this is a weighted mean. For example, 60 and
             // 80 give (24 + 128) / 2 = 76.
-            array[3] = Holder007.Invoke((StaticHolder089.Invoke(this) * 0.4 + InstanceHolder014.Invoke(this) * 1.6) / 2.0, 1);
+            array[3] = Math.Round((this.Ability25 * 0.4 + this.Ability22 * 1.6) / 2.0, 1);
             string[] array2 = new string[4];
             for (int i = 0; i < 4; i++)
             {
@@ -70,109 +70,109 @@ namespace App.Players
         {
             int num = 0;
             string[] array = new string[Headers.Length];
-            array[num] = StaticHolder138.Invoke(IdentityReader.Invoke(this));
+            array[num] = this.id.ToString();
             num++;
-            array[num] = NimbusHolder.Invoke(this);
+            array[num] = this.name;
             num++;
-            array[num] = Holder032.Invoke(this);
+            array[num] = this.shirt_name;
             num++;
-            array[num] = (ListCounter.Execute(Tags) != 0) ? "" : "";
+            array[num] = (Tags.Count != 0) ? "" : "";
             num++;
             // The argument picks the name table. If the lookup returns null, the cell is left
             // empty rather than null.
-            array[num] = LabelLookup.Execute(PaletteCodec.NameTables[i], InstanceHolder1082.Invoke(this)) ?? "";
+            array[num] = (PaletteCodec.NameTables[i].ContainsKey(this.nationality) ? PaletteCodec.NameTables[i][this.nationality] : null) ?? "";
             num++;
-            array[num] = StaticHolder138.Invoke(Holder71.Invoke(this));
+            array[num] = this.Age.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(Holder52.Invoke(this));
+            array[num] = this.height.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(ZephyrIndex.Invoke(this));
+            array[num] = this.Attribute15.ToString();
             num++;
-            array[num] = (DeltaIndex.Invoke(this) == 1) ? StringBlob.ReadBlobString(16386) : StringBlob.ReadBlobString(16383);
+            array[num] = (this.stronger_foot == 1) ? StringBlob.ReadBlobString(16386) : StringBlob.ReadBlobString(16383);
             num++;
             // Any value other than 0 or 1 falls through to the third string.
-            array[num] = (Holder108.Invoke(this) == 0) ? StringBlob.ReadBlobString(16383) : ((Holder108.Invoke(this) == 1) ? StringBlob.ReadBlobString(16386) : StringBlob.ReadBlobString(15781));
+            array[num] = (this.favorite_side == 0) ? StringBlob.ReadBlobString(16383) : ((this.favorite_side == 1) ? StringBlob.ReadBlobString(16386) : StringBlob.ReadBlobString(15781));
             num++;
             // The value is used directly as an index into FieldNames, so a value outside that
             // range throws.
-            array[num] = FieldNames[(int)InstanceHolder0782.Invoke(this)];
+            array[num] = FieldNames[(int)this.registred_pos];
             num++;
             array[num] = JoinEnabledNames();
             num++;
-            array[num] = StaticHolder138.Invoke(InstanceHolder070.Invoke(this));
+            array[num] = this.Attribute07.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(InstanceHolder1092.Invoke(this));
+            array[num] = this.Ability01.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(RecordFieldReaderE.Invoke(this));
+            array[num] = this.Ability02.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(Holder004.Invoke(this));
+            array[num] = this.Ability03.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(InstanceHolder0442.Invoke(this));
+            array[num] = this.Ability04.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(InstanceHolder096.Invoke(this));
+            array[num] = this.Ability05.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(InstanceHolder134.Invoke(this));
+            array[num] = this.Ability07.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(Holder136.Invoke(this));
+            array[num] = this.Ability08.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(OrchidLedger.Invoke(this));
+            array[num] = this.Ability09.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(StaticHolder127.Invoke(this));
+            array[num] = this.Ability10.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(InstanceHolder0902.Invoke(this));
+            array[num] = this.Ability11.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(InstanceHolder0792.Invoke(this));
+            array[num] = this.Ability12.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(RiskFactor15.Invoke(this));
+            array[num] = this.Ability13.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(Holder66.Invoke(this));
+            array[num] = this.Ability14.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(Holder013.Invoke(this));
+            array[num] = this.Ability15.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(RiskFactor18.Invoke(this));
+            array[num] = this.Ability16.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(KestrelCatalog.Invoke(this));
+            array[num] = this.Ability18.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(Holder044.Invoke(this));
+            array[num] = this.Ability19.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(InstanceHolder055.Invoke(this));
+            array[num] = this.Ability20.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(InstanceHolder126.Invoke(this));
+            array[num] = this.Ability21.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(XenonIndex.Invoke(this));
+            array[num] = this.Ability23.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(StaticHolder089.Invoke(this));
+            array[num] = this.Ability25.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(InstanceHolder003.Invoke(this));
+            array[num] = this.Ability26.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(InstanceHolder014.Invoke(this));
+            array[num] = this.Ability22.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(StaticHolder131.Invoke(this));
+            array[num] = this.Attribute09.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(Holder22.Invoke(this));
+            array[num] = this.Attribute10.ToString();
             num++;
-            array[num] = StaticHolder138.Invoke(InstanceHolder1122.Invoke(this));
+            array[num] = this.Attribute08.ToString();
             num++;
             int j = 0;
             // Each flag is written as 1 or 0. The order here is Holder080, BeaconHolder,
             // InstanceHolder0642, which is not the order used in Clone.
-            while (j < Holder080.Invoke(this).Length)
+            while (j < this.Preferences.Length)
             {
-                array[num] = StaticHolder138.Invoke(Holder080.Invoke(this)[j] ? 1 : 0);
+                array[num] = (this.Preferences[j] ? 1 : 0).ToString();
                 num++;
                 j++;
             }
             int k = 0;
-            while (k < BeaconHolder.Invoke(this).Length)
+            while (k < this.Hidden.Length)
             {
-                array[num] = StaticHolder138.Invoke(BeaconHolder.Invoke(this)[k] ? 1 : 0);
+                array[num] = (this.Hidden[k] ? 1 : 0).ToString();
                 num++;
                 k++;
             }
             int l = 0;
-            while (l < InstanceHolder0642.Invoke(this).Length)
+            while (l < this.Slots.Length)
             {
-                array[num] = StaticHolder138.Invoke(InstanceHolder0642.Invoke(this)[l] ? 1 : 0);
+                array[num] = (this.Slots[l] ? 1 : 0).ToString();
                 num++;
                 l++;
             }

@@ -18,21 +18,21 @@ namespace App.Players
             string[] linearr = line.Split(';');
             int i = 1; //first index is not needed
 
-            OverclockProfileName = linearr[i]; i++;
-            OverclockProfileInfo = linearr[i]; i++;
+            name = linearr[i]; i++;
+            shirt_name = linearr[i]; i++;
             // These two fields are skipped but still occupy positions.
             i++;
             i++;
 
             // Convert.ToByte throws on non-numeric text or values outside 0..255.
-            OverclockProfilePreLoadCommand = Convert.ToByte(linearr[i]); i++;
-            OverclockProfileProcessCommand = Convert.ToByte(linearr[i]); i++;
-            OverclockProfileExitCommand = Convert.ToByte(linearr[i]); i++;
+            Age = Convert.ToByte(linearr[i]); i++;
+            height = Convert.ToByte(linearr[i]); i++;
+            Attribute15 = Convert.ToByte(linearr[i]); i++;
 
-            ExecuteAtos = (byte)(linearr[i].Equals(StringBlob.ReadBlobString(16386)) ? 1 : 0); i++;
+            stronger_foot = (byte)(linearr[i].Equals(StringBlob.ReadBlobString(16386)) ? 1 : 0); i++;
 
             // Any value other than the two matched strings maps to 2.
-            AtosMemoryType = (byte)(linearr[i].Equals(StringBlob.ReadBlobString(16383)) ? 0 : (linearr[i].Equals(StringBlob.ReadBlobString(16386)) ? 1 : 2)); i++;
+            favorite_side = (byte)(linearr[i].Equals(StringBlob.ReadBlobString(16383)) ? 0 : (linearr[i].Equals(StringBlob.ReadBlobString(16386)) ? 1 : 2)); i++;
 
             // There is no break, so the last matching name wins. With no match, the previous value
             // stays.
@@ -40,7 +40,7 @@ namespace App.Players
             {
                 if (linearr[i].Equals(FieldNames[je]))
                 {
-                    OverclockProfilePrimaryRamType = (byte)je;
+                    registred_pos = (byte)je;
                 }
             }
             i++;
@@ -49,7 +49,7 @@ namespace App.Players
 
             // A character missing from temp makes IndexOf return -1, which the byte cast turns
             // into 255. An empty field throws on [0].
-            OverclockProfileRequiredFileSize = (byte)temp.IndexOf(linearr[i][0]); i++;
+            Attribute07 = (byte)temp.IndexOf(linearr[i][0]); i++;
 
             Ability01 = Convert.ToByte(linearr[i]); i++;
             Ability02 = Convert.ToByte(linearr[i]); i++;
@@ -80,17 +80,17 @@ namespace App.Players
 
             // Each element consumes one field, so these array lengths fix the total field count
             // and the order of the three groups.
-            for (int je = 0; je < OverclockProfileLoadoutDescription.Length; je++)
+            for (int je = 0; je < Preferences.Length; je++)
             {
-                OverclockProfileLoadoutDescription[je] = linearr[i].Equals(StringBlob.ReadBlobString(16396)); i++;
+                Preferences[je] = linearr[i].Equals(StringBlob.ReadBlobString(16396)); i++;
             }
-            for (int je = 0; je < OverclockProfileReleaseoutDescription.Length; je++)
+            for (int je = 0; je < Hidden.Length; je++)
             {
-                OverclockProfileReleaseoutDescription[je] = linearr[i].Equals(StringBlob.ReadBlobString(16396)); i++;
+                Hidden[je] = linearr[i].Equals(StringBlob.ReadBlobString(16396)); i++;
             }
-            for (int je = 0; je < OverclockProfileSetupDescription.Length; je++)
+            for (int je = 0; je < Slots.Length; je++)
             {
-                OverclockProfileSetupDescription[je] = linearr[i].Equals(StringBlob.ReadBlobString(16396)); i++;
+                Slots[je] = linearr[i].Equals(StringBlob.ReadBlobString(16396)); i++;
             }
         }
 
@@ -103,7 +103,7 @@ namespace App.Players
             string rettxt = "";
             for (int je = 0; je < FieldNames.Length; je++)
             {
-                if (OverclockProfileRamType[je])
+                if (positions[je])
                 {
                     // The separator goes before every name, so a non-empty result starts with it.
                     // With no flags set, the result is empty.
@@ -123,7 +123,7 @@ namespace App.Players
             {
                 // This is a substring test, so a name contained inside another listed name also
                 // counts as enabled.
-                OverclockProfileRamType[je] = c.Contains(FieldNames[je]);
+                positions[je] = c.Contains(FieldNames[je]);
             }
         }
 

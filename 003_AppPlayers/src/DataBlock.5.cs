@@ -22,161 +22,150 @@ namespace App.Players
 				// afterwards as an exact integer. Here the weights total 1.237, so four offsets of
 				// 50 give 61.85 before rounding. Either rounded value plus 40 passes 99, so the
 				// cap below applies.
-				score = 40 + (int)UmbraCatalog.Round(
-					0.218 * OffsetAboveBase(Holder004.Get(this)) +
-					0.353 * OffsetAboveBase(InstanceHolder134.Get(this)) +
-					0.162 * OffsetAboveBase(Holder136.Get(this)) +
-					0.504 * OffsetAboveBase(InstanceHolder003.Get(this)));
+				score = 40 + (int)Math.Round(0.218 * OffsetAboveBase(this.Ability03) +
+					0.353 * OffsetAboveBase(this.Ability07) +
+					0.162 * OffsetAboveBase(this.Ability08) +
+					0.504 * OffsetAboveBase(this.Ability26));
 			}
 			if (position == 1)
 			{
-				score = 25 + (int)UmbraCatalog.Round(
-					0.452 * OffsetAboveBase(RecordFieldReaderE.Get(this)) +
-					0.452 * OffsetAboveBase(Holder004.Get(this)) +
-					0.298 * OffsetAboveBase(InstanceHolder0442.Get(this)) +
-					0.198 * OffsetAboveBase(InstanceHolder096.Get(this)) +
-					0.099 * OffsetAboveBase(InstanceHolder055.Get(this)) +
-					0.298 * OffsetAboveBase(InstanceHolder126.Get(this)));
+				score = 25 + (int)Math.Round(0.452 * OffsetAboveBase(this.Ability02) +
+					0.452 * OffsetAboveBase(this.Ability03) +
+					0.298 * OffsetAboveBase(this.Ability04) +
+					0.198 * OffsetAboveBase(this.Ability05) +
+					0.099 * OffsetAboveBase(this.Ability20) +
+					0.298 * OffsetAboveBase(this.Ability21));
 			}
 			if (position == 2)
 			{
-				score = 25 + (int)UmbraCatalog.Round(
-					0.485 * OffsetAboveBase(RecordFieldReaderE.Get(this)) +
-					0.441 * OffsetAboveBase(Holder004.Get(this)) +
-					0.298 * OffsetAboveBase(InstanceHolder0442.Get(this)) +
-					0.162 * OffsetAboveBase(InstanceHolder134.Get(this)) +
-					0.099 * OffsetAboveBase(InstanceHolder096.Get(this)) +
-					0.298 * OffsetAboveBase(InstanceHolder126.Get(this)));
+				score = 25 + (int)Math.Round(0.485 * OffsetAboveBase(this.Ability02) +
+					0.441 * OffsetAboveBase(this.Ability03) +
+					0.298 * OffsetAboveBase(this.Ability04) +
+					0.162 * OffsetAboveBase(this.Ability07) +
+					0.099 * OffsetAboveBase(this.Ability05) +
+					0.298 * OffsetAboveBase(this.Ability21));
 			}
 			// Positions 3 and 4 share one weight set, so changing it changes both ratings.
 			if (position == 3 || position == 4)
 			{
-				score = 25 + (int)UmbraCatalog.Round(
-					0.146 * OffsetAboveBase(InstanceHolder1092.Get(this)) +
-					0.195 * OffsetAboveBase(RecordFieldReaderE.Get(this)) +
-					0.146 * OffsetAboveBase(Holder004.Get(this)) +
-					0.22 * OffsetAboveBase(InstanceHolder096.Get(this)) +
-					0.22 * OffsetAboveBase(InstanceHolder0442.Get(this)) +
-					0.244 * OffsetAboveBase(OrchidLedger.Get(this)) +
-					0.244 * OffsetAboveBase(StaticHolder127.Get(this)) +
-					0.195 * OffsetAboveBase(RiskFactor15.Get(this)) +
-					0.146 * OffsetAboveBase(Holder66.Get(this)) +
-					0.154 * OffsetAboveBase(Holder136.Get(this)) +
-					0.122 * OffsetAboveBase(InstanceHolder134.Get(this)));
+				score = 25 + (int)Math.Round(0.146 * OffsetAboveBase(this.Ability01) +
+					0.195 * OffsetAboveBase(this.Ability02) +
+					0.146 * OffsetAboveBase(this.Ability03) +
+					0.22 * OffsetAboveBase(this.Ability05) +
+					0.22 * OffsetAboveBase(this.Ability04) +
+					0.244 * OffsetAboveBase(this.Ability09) +
+					0.244 * OffsetAboveBase(this.Ability10) +
+					0.195 * OffsetAboveBase(this.Ability13) +
+					0.146 * OffsetAboveBase(this.Ability14) +
+					0.154 * OffsetAboveBase(this.Ability08) +
+					0.122 * OffsetAboveBase(this.Ability07));
 			}
 			if (position == 5)
 			{
-				score = 18 + (int)UmbraCatalog.Round(
-					0.098 * OffsetAboveBase(InstanceHolder1092.Get(this)) +
-					0.244 * OffsetAboveBase(RecordFieldReaderE.Get(this)) +
-					0.171 * OffsetAboveBase(Holder004.Get(this)) +
-					0.341 * OffsetAboveBase(InstanceHolder0442.Get(this)) +
-					0.146 * OffsetAboveBase(OrchidLedger.Get(this)) +
-					0.146 * OffsetAboveBase(StaticHolder127.Get(this)) +
-					0.195 * OffsetAboveBase(InstanceHolder0902.Get(this)) +
-					0.195 * OffsetAboveBase(InstanceHolder0792.Get(this)) +
-					0.244 * OffsetAboveBase(RiskFactor15.Get(this)) +
-					0.244 * OffsetAboveBase(Holder66.Get(this)) +
-					0.049 * OffsetAboveBase(InstanceHolder126.Get(this)) +
-					0.098 * OffsetAboveBase(XenonIndex.Get(this)));
+				score = 18 + (int)Math.Round(0.098 * OffsetAboveBase(this.Ability01) +
+					0.244 * OffsetAboveBase(this.Ability02) +
+					0.171 * OffsetAboveBase(this.Ability03) +
+					0.341 * OffsetAboveBase(this.Ability04) +
+					0.146 * OffsetAboveBase(this.Ability09) +
+					0.146 * OffsetAboveBase(this.Ability10) +
+					0.195 * OffsetAboveBase(this.Ability11) +
+					0.195 * OffsetAboveBase(this.Ability12) +
+					0.244 * OffsetAboveBase(this.Ability13) +
+					0.244 * OffsetAboveBase(this.Ability14) +
+					0.049 * OffsetAboveBase(this.Ability21) +
+					0.098 * OffsetAboveBase(this.Ability23));
 			}
 			if (position == 6)
 			{
-				score = 16 + (int)UmbraCatalog.Round(
-					0.098 * OffsetAboveBase(InstanceHolder1092.Get(this)) +
-					0.171 * OffsetAboveBase(RecordFieldReaderE.Get(this)) +
-					0.22 * OffsetAboveBase(Holder004.Get(this)) +
-					0.341 * OffsetAboveBase(InstanceHolder0442.Get(this)) +
-					0.268 * OffsetAboveBase(OrchidLedger.Get(this)) +
-					0.244 * OffsetAboveBase(StaticHolder127.Get(this)) +
-					0.22 * OffsetAboveBase(InstanceHolder0902.Get(this)) +
-					0.195 * OffsetAboveBase(InstanceHolder0792.Get(this)) +
-					0.22 * OffsetAboveBase(RiskFactor15.Get(this)) +
-					0.146 * OffsetAboveBase(Holder66.Get(this)) +
-					0.122 * OffsetAboveBase(XenonIndex.Get(this)));
+				score = 16 + (int)Math.Round(0.098 * OffsetAboveBase(this.Ability01) +
+					0.171 * OffsetAboveBase(this.Ability02) +
+					0.22 * OffsetAboveBase(this.Ability03) +
+					0.341 * OffsetAboveBase(this.Ability04) +
+					0.268 * OffsetAboveBase(this.Ability09) +
+					0.244 * OffsetAboveBase(this.Ability10) +
+					0.22 * OffsetAboveBase(this.Ability11) +
+					0.195 * OffsetAboveBase(this.Ability12) +
+					0.22 * OffsetAboveBase(this.Ability13) +
+					0.146 * OffsetAboveBase(this.Ability14) +
+					0.122 * OffsetAboveBase(this.Ability23));
 			}
 			// Positions 7 and 8 share one weight set.
 			if (position == 7 || position == 8)
 			{
-				score = 16 + (int)UmbraCatalog.Round(
-					0.22 * OffsetAboveBase(InstanceHolder1092.Get(this)) +
-					0.146 * OffsetAboveBase(Holder004.Get(this)) +
-					0.195 * OffsetAboveBase(InstanceHolder0442.Get(this)) +
-					0.293 * OffsetAboveBase(InstanceHolder096.Get(this)) +
-					0.195 * OffsetAboveBase(OrchidLedger.Get(this)) +
-					0.22 * OffsetAboveBase(StaticHolder127.Get(this)) +
-					0.122 * OffsetAboveBase(InstanceHolder0902.Get(this)) +
-					0.122 * OffsetAboveBase(InstanceHolder0792.Get(this)) +
-					0.244 * OffsetAboveBase(RiskFactor15.Get(this)) +
-					0.098 * OffsetAboveBase(Holder66.Get(this)) +
-					0.049 * OffsetAboveBase(XenonIndex.Get(this)) +
-					0.244 * OffsetAboveBase(Holder136.Get(this)));
+				score = 16 + (int)Math.Round(0.22 * OffsetAboveBase(this.Ability01) +
+					0.146 * OffsetAboveBase(this.Ability03) +
+					0.195 * OffsetAboveBase(this.Ability04) +
+					0.293 * OffsetAboveBase(this.Ability05) +
+					0.195 * OffsetAboveBase(this.Ability09) +
+					0.22 * OffsetAboveBase(this.Ability10) +
+					0.122 * OffsetAboveBase(this.Ability11) +
+					0.122 * OffsetAboveBase(this.Ability12) +
+					0.244 * OffsetAboveBase(this.Ability13) +
+					0.098 * OffsetAboveBase(this.Ability14) +
+					0.049 * OffsetAboveBase(this.Ability23) +
+					0.244 * OffsetAboveBase(this.Ability08));
 			}
 			if (position == 9)
 			{
-				score = 13 + (int)UmbraCatalog.Round(
-					0.2 * OffsetAboveBase(InstanceHolder1092.Get(this)) +
-					0.15 * OffsetAboveBase(Holder004.Get(this)) +
-					0.2 * OffsetAboveBase(InstanceHolder0442.Get(this)) +
-					0.15 * OffsetAboveBase(InstanceHolder096.Get(this)) +
-					0.24 * OffsetAboveBase(OrchidLedger.Get(this)) +
-					0.15 * OffsetAboveBase(StaticHolder127.Get(this)) +
-					0.24 * OffsetAboveBase(InstanceHolder0902.Get(this)) +
-					0.24 * OffsetAboveBase(InstanceHolder0792.Get(this)) +
-					0.1 * OffsetAboveBase(RiskFactor15.Get(this)) +
-					0.1 * OffsetAboveBase(Holder66.Get(this)) +
-					0.27 * OffsetAboveBase(XenonIndex.Get(this)) +
-					0.1 * OffsetAboveBase(RiskFactor18.Get(this)));
+				score = 13 + (int)Math.Round(0.2 * OffsetAboveBase(this.Ability01) +
+					0.15 * OffsetAboveBase(this.Ability03) +
+					0.2 * OffsetAboveBase(this.Ability04) +
+					0.15 * OffsetAboveBase(this.Ability05) +
+					0.24 * OffsetAboveBase(this.Ability09) +
+					0.15 * OffsetAboveBase(this.Ability10) +
+					0.24 * OffsetAboveBase(this.Ability11) +
+					0.24 * OffsetAboveBase(this.Ability12) +
+					0.1 * OffsetAboveBase(this.Ability13) +
+					0.1 * OffsetAboveBase(this.Ability14) +
+					0.27 * OffsetAboveBase(this.Ability23) +
+					0.1 * OffsetAboveBase(this.Ability16));
 			}
 			// Positions 10 and 11 share one weight set.
 			if (position == 10 || position == 11)
 			{
-				score = 17 + (int)UmbraCatalog.Round(
-					0.098 * OffsetAboveBase(InstanceHolder1092.Get(this)) +
-					0.146 * OffsetAboveBase(Holder004.Get(this)) +
-					0.098 * OffsetAboveBase(InstanceHolder0442.Get(this)) +
-					0.22 * OffsetAboveBase(InstanceHolder096.Get(this)) +
-					0.22 * OffsetAboveBase(Holder136.Get(this)) +
-					0.22 * OffsetAboveBase(OrchidLedger.Get(this)) +
-					0.22 * OffsetAboveBase(StaticHolder127.Get(this)) +
-					0.122 * OffsetAboveBase(InstanceHolder0902.Get(this)) +
-					0.098 * OffsetAboveBase(InstanceHolder0792.Get(this)) +
-					0.146 * OffsetAboveBase(RiskFactor15.Get(this)) +
-					0.098 * OffsetAboveBase(Holder66.Get(this)) +
-					0.22 * OffsetAboveBase(RiskFactor18.Get(this)) +
-					0.146 * OffsetAboveBase(Holder013.Get(this)));
+				score = 17 + (int)Math.Round(0.098 * OffsetAboveBase(this.Ability01) +
+					0.146 * OffsetAboveBase(this.Ability03) +
+					0.098 * OffsetAboveBase(this.Ability04) +
+					0.22 * OffsetAboveBase(this.Ability05) +
+					0.22 * OffsetAboveBase(this.Ability08) +
+					0.22 * OffsetAboveBase(this.Ability09) +
+					0.22 * OffsetAboveBase(this.Ability10) +
+					0.122 * OffsetAboveBase(this.Ability11) +
+					0.098 * OffsetAboveBase(this.Ability12) +
+					0.146 * OffsetAboveBase(this.Ability13) +
+					0.098 * OffsetAboveBase(this.Ability14) +
+					0.22 * OffsetAboveBase(this.Ability16) +
+					0.146 * OffsetAboveBase(this.Ability15));
 			}
 			if (position == 12)
 			{
-				score = 11 + (int)UmbraCatalog.Round(
-					0.122 * OffsetAboveBase(InstanceHolder1092.Get(this)) +
-					0.098 * OffsetAboveBase(Holder004.Get(this)) +
-					0.195 * OffsetAboveBase(InstanceHolder096.Get(this)) +
-					0.22 * OffsetAboveBase(OrchidLedger.Get(this)) +
-					0.146 * OffsetAboveBase(StaticHolder127.Get(this)) +
-					0.171 * OffsetAboveBase(InstanceHolder0902.Get(this)) +
-					0.171 * OffsetAboveBase(InstanceHolder0792.Get(this)) +
-					0.268 * OffsetAboveBase(Holder013.Get(this)) +
-					0.195 * OffsetAboveBase(XenonIndex.Get(this)) +
-					0.098 * OffsetAboveBase(InstanceHolder134.Get(this)) +
-					0.244 * OffsetAboveBase(Holder136.Get(this)) +
-					0.195 * OffsetAboveBase(RiskFactor18.Get(this)));
+				score = 11 + (int)Math.Round(0.122 * OffsetAboveBase(this.Ability01) +
+					0.098 * OffsetAboveBase(this.Ability03) +
+					0.195 * OffsetAboveBase(this.Ability05) +
+					0.22 * OffsetAboveBase(this.Ability09) +
+					0.146 * OffsetAboveBase(this.Ability10) +
+					0.171 * OffsetAboveBase(this.Ability11) +
+					0.171 * OffsetAboveBase(this.Ability12) +
+					0.268 * OffsetAboveBase(this.Ability15) +
+					0.195 * OffsetAboveBase(this.Ability23) +
+					0.098 * OffsetAboveBase(this.Ability07) +
+					0.244 * OffsetAboveBase(this.Ability08) +
+					0.195 * OffsetAboveBase(this.Ability16));
 			}
 			if (position == 13)
 			{
-				score = 11 + (int)UmbraCatalog.Round(
-					0.195 * OffsetAboveBase(InstanceHolder1092.Get(this)) +
-					0.317 * OffsetAboveBase(Holder004.Get(this)) +
-					0.195 * OffsetAboveBase(InstanceHolder096.Get(this)) +
-					0.171 * OffsetAboveBase(OrchidLedger.Get(this)) +
-					0.098 * OffsetAboveBase(StaticHolder127.Get(this)) +
-					0.22 * OffsetAboveBase(Holder013.Get(this)) +
-					0.268 * OffsetAboveBase(RiskFactor18.Get(this)) +
-					0.146 * OffsetAboveBase(InstanceHolder055.Get(this)) +
-					0.146 * OffsetAboveBase(InstanceHolder126.Get(this)) +
-					0.122 * OffsetAboveBase(InstanceHolder0902.Get(this)) +
-					0.122 * OffsetAboveBase(InstanceHolder0792.Get(this)) +
-					0.122 * OffsetAboveBase(XenonIndex.Get(this)));
+				score = 11 + (int)Math.Round(0.195 * OffsetAboveBase(this.Ability01) +
+					0.317 * OffsetAboveBase(this.Ability03) +
+					0.195 * OffsetAboveBase(this.Ability05) +
+					0.171 * OffsetAboveBase(this.Ability09) +
+					0.098 * OffsetAboveBase(this.Ability10) +
+					0.22 * OffsetAboveBase(this.Ability15) +
+					0.268 * OffsetAboveBase(this.Ability16) +
+					0.146 * OffsetAboveBase(this.Ability20) +
+					0.146 * OffsetAboveBase(this.Ability21) +
+					0.122 * OffsetAboveBase(this.Ability11) +
+					0.122 * OffsetAboveBase(this.Ability12) +
+					0.122 * OffsetAboveBase(this.Ability23));
 			}
 			// Only an upper cap is applied here. No lower bound is enforced, so the result follows
 			// whatever the weighted sum produces.

@@ -17,19 +17,19 @@ namespace App.Players
             Stream stream = reader.BaseStream;
             // For example, index 2 starts at baseOffset + 456.
             stream.Seek(baseOffset + index * 228, SeekOrigin.Begin);
-            Id = reader.ReadInt32();
+            id = reader.ReadInt32();
             Index = (short)index;
             // The id occupies bytes 0-3. This skip puts the 46-byte name at offset 50 and the
             // 16-byte shirt name at offset 96.
             stream.Seek(46L, SeekOrigin.Current);
-            Name = PaletteCodec.TrimAtNull(Encoding.UTF8.GetString(reader.ReadBytes(46)));
-            ShirtName = PaletteCodec.TrimAtNull(Encoding.UTF8.GetString(reader.ReadBytes(16)));
+            name = PaletteCodec.TrimAtNull(Encoding.UTF8.GetString(reader.ReadBytes(46)));
+            shirt_name = PaletteCodec.TrimAtNull(Encoding.UTF8.GetString(reader.ReadBytes(16)));
             stream.Seek(8L, SeekOrigin.Current);
 
-            // Bit 0 is Attribute01. Bits 1-4 plus one give 1..16 for Attribute02, and bits 5-7
+            // Bit 0 is stronger_foot. Bits 1-4 plus one give 1..16 for Attribute02, and bits 5-7
             // plus one give 1..8 for Attribute03.
             byte value = reader.ReadByte();
-            Attribute01 = (byte)(value & 1);
+            stronger_foot = (byte)(value & 1);
             Attribute02 = (byte)(value >> 1 & 15);
             Attribute02++;
             Attribute03 = (byte)(value >> 5);
@@ -38,96 +38,96 @@ namespace App.Players
             value = reader.ReadByte();
             // The high nibble gives 0..15. Bits 0-1 and bits 2-3 each become 1..4 after the
             // increment.
-            Attribute04 = (byte)((value & 240) >> 4);
+            registred_pos = (byte)((value & 240) >> 4);
             Attribute05 = (byte)(value & 3);
             Attribute05++;
             Attribute06 = (byte)(value >> 2 & 3);
             Attribute06++;
 
             // The next 26 bytes share one layout: the low 7 bits hold a rating from 0 to 127, and
-            // the top bit is a flag. The flags are spread over AbilityFlags, SkillCards and
-            // StyleCards at indexes fixed per byte. For example, 0xC8 gives a rating of 72 with
+            // the top bit is a flag. The flags are spread over positions, Slots and
+            // Preferences at indexes fixed per byte. For example, 0xC8 gives a rating of 72 with
             // the flag set.
             value = reader.ReadByte();
             Ability01 = (byte)(value & 127);
-            AbilityFlags[0] = value >> 7 == 1;
+            positions[0] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability02 = (byte)(value & 127);
-            AbilityFlags[1] = value >> 7 == 1;
+            positions[1] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability03 = (byte)(value & 127);
-            AbilityFlags[2] = value >> 7 == 1;
+            positions[2] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability04 = (byte)(value & 127);
-            SkillCards[27] = value >> 7 == 1;
+            Slots[27] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability05 = (byte)(value & 127);
-            AbilityFlags[5] = value >> 7 == 1;
+            positions[5] = value >> 7 == 1;
             value = reader.ReadByte();
             // Only bits 0-1 are used here, plus one, so the range is 1..4. The top bit is still a
             // flag.
             Ability06 = (byte)((value & 3) + 1);
-            SkillCards[25] = value >> 7 == 1;
+            Slots[25] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability07 = (byte)(value & 127);
-            AbilityFlags[6] = value >> 7 == 1;
+            positions[6] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability08 = (byte)(value & 127);
-            SkillCards[26] = value >> 7 == 1;
+            Slots[26] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability09 = (byte)(value & 127);
-            AbilityFlags[9] = value >> 7 == 1;
+            positions[9] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability10 = (byte)(value & 127);
-            SkillCards[28] = value >> 7 == 1;
+            Slots[28] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability11 = (byte)(value & 127);
-            AbilityFlags[12] = value >> 7 == 1;
+            positions[12] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability12 = (byte)(value & 127);
-            AbilityFlags[13] = value >> 7 == 1;
+            positions[13] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability13 = (byte)(value & 127);
-            SkillCards[3] = value >> 7 == 1;
+            Slots[3] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability14 = (byte)(value & 127);
-            AbilityFlags[3] = value >> 7 == 1;
+            positions[3] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability15 = (byte)(value & 127);
-            AbilityFlags[4] = value >> 7 == 1;
+            positions[4] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability16 = (byte)(value & 127);
-            AbilityFlags[7] = value >> 7 == 1;
+            positions[7] = value >> 7 == 1;
             value = reader.ReadByte();
-            AbilityFlags[8] = value >> 7 == 1;
+            positions[8] = value >> 7 == 1;
             Ability17 = (byte)(value & 127);
             value = reader.ReadByte();
             Ability18 = (byte)(value & 127);
-            SkillCards[0] = value >> 7 == 1;
+            Slots[0] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability19 = (byte)(value & 127);
-            AbilityFlags[10] = value >> 7 == 1;
+            positions[10] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability20 = (byte)(value & 127);
-            SkillCards[1] = value >> 7 == 1;
+            Slots[1] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability21 = (byte)(value & 127);
-            AbilityFlags[11] = value >> 7 == 1;
+            positions[11] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability22 = (byte)(value & 127);
-            SkillCards[2] = value >> 7 == 1;
+            Slots[2] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability23 = (byte)(value & 127);
-            StyleCards[20] = value >> 7 == 1;
+            Preferences[20] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability24 = (byte)((value & 3) + 1);
-            StyleCards[19] = value >> 7 == 1;
+            Preferences[19] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability25 = (byte)(value & 127);
-            StyleCards[22] = value >> 7 == 1;
+            Preferences[22] = value >> 7 == 1;
             value = reader.ReadByte();
             Ability26 = (byte)(value & 127);
-            StyleCards[21] = value >> 7 == 1;
+            Preferences[21] = value >> 7 == 1;
 
             // Bits 6-7 give 0..3, and bits 3-5 plus one give 1..8. Bits 0-2 are not read.
             value = reader.ReadByte();
@@ -136,61 +136,61 @@ namespace App.Players
             value = reader.ReadByte();
             Attribute09 = (byte)(1 + (value & 7));
             Attribute10 = (byte)(1 + ((value & 56) >> 3));
-            Attribute11 = (byte)(value >> 6 & 3);
+            favorite_side = (byte)(value >> 6 & 3);
 
-            // The bits are read least significant first, so bit i sets SkillCards[4 + i], covering
+            // The bits are read least significant first, so bit i sets Slots[4 + i], covering
             // indexes 4..11.
             value = reader.ReadByte();
             for (int bit = 0; bit < 8; bit++)
             {
-                SkillCards[4 + bit] = (value >> bit & 1) == 1;
+                Slots[4 + bit] = (value >> bit & 1) == 1;
             }
 
             value = reader.ReadByte();
             Ability27 = (byte)(value & 127);
-            SkillCards[22] = (value >> 7 & 1) == 1;
+            Slots[22] = (value >> 7 & 1) == 1;
             value = reader.ReadByte();
             Ability28 = (byte)(value & 127);
-            SkillCards[12] = (value >> 7 & 1) == 1;
+            Slots[12] = (value >> 7 & 1) == 1;
             value = reader.ReadByte();
-            SkillCards[16] = (value >> 7 & 1) == 1;
-            SkillCards[24] = (value >> 6 & 1) == 1;
+            Slots[16] = (value >> 7 & 1) == 1;
+            Slots[24] = (value >> 6 & 1) == 1;
             // This byte is read and discarded only to advance the position by one.
             reader.ReadByte();
             value = reader.ReadByte();
-            SkillCards[15] = (value >> 2 & 1) == 1;
-            SkillCards[17] = (value >> 7 & 1) == 1;
-            SkillCards[23] = (value >> 1 & 1) == 1;
+            Slots[15] = (value >> 2 & 1) == 1;
+            Slots[17] = (value >> 7 & 1) == 1;
+            Slots[23] = (value >> 1 & 1) == 1;
             value = reader.ReadByte();
-            SkillCards[18] = (value & 1) == 1;
-            SkillCards[19] = (value >> 1 & 1) == 1;
+            Slots[18] = (value & 1) == 1;
+            Slots[19] = (value >> 1 & 1) == 1;
             value = reader.ReadByte();
-            SkillCards[14] = (value >> 3 & 1) == 1;
-            SkillCards[20] = (value >> 4 & 1) == 1;
-            ComStyles[0] = (value >> 5 & 1) == 1;
-            ComStyles[1] = (value >> 6 & 1) == 1;
-            StyleCards[0] = (value >> 7 & 1) == 1;
+            Slots[14] = (value >> 3 & 1) == 1;
+            Slots[20] = (value >> 4 & 1) == 1;
+            Hidden[0] = (value >> 5 & 1) == 1;
+            Hidden[1] = (value >> 6 & 1) == 1;
+            Preferences[0] = (value >> 7 & 1) == 1;
 
             value = reader.ReadByte();
             for (int bit = 0; bit < 8; bit++)
             {
-                StyleCards[1 + bit] = (value >> bit & 1) == 1;
+                Preferences[1 + bit] = (value >> bit & 1) == 1;
             }
             value = reader.ReadByte();
             for (int bit = 0; bit < 8; bit++)
             {
-                StyleCards[9 + bit] = (value >> bit & 1) == 1;
+                Preferences[9 + bit] = (value >> bit & 1) == 1;
             }
 
             // This byte is read and discarded only to advance the position by one.
             reader.ReadByte();
             value = reader.ReadByte();
-            StyleCards[17] = (value & 1) == 1;
-            StyleCards[18] = (value >> 1 & 1) == 1;
+            Preferences[17] = (value & 1) == 1;
+            Preferences[18] = (value >> 1 & 1) == 1;
             value = reader.ReadByte();
-            SkillCards[13] = (value & 1) == 1;
+            Slots[13] = (value & 1) == 1;
             Attribute12 = (byte)(value >> 1 & 7);
-            SkillCards[21] = (value >> 4 & 1) == 1;
+            Slots[21] = (value >> 4 & 1) == 1;
 
             stream.Seek(1L, SeekOrigin.Current);
             // BinaryReader reads this word little-endian. Attribute15 takes bits 7-13 (0..127),
@@ -201,7 +201,7 @@ namespace App.Players
             Attribute15 = (byte)(packed >> 7 & 127);
             value = reader.ReadByte();
             Attribute16 = (byte)(value & 15);
-            BodyShape01 = DecodeSignedNibble((byte)(value >> 4));
+            neck_length = DecodeSignedNibble((byte)(value >> 4));
             value = reader.ReadByte();
             Option01 = (value & 64) != 0;
             // The low 11 bits of each 16-bit half hold one code, each in the range 0..2047.
@@ -218,18 +218,18 @@ namespace App.Players
             // PaletteCodec.SortedLevels, and each rebuild keeps the channels already set, so the
             // three steps must stay in this order.
             ushort colorBits = reader.ReadUInt16();
-            CustomColor = Color.FromRgb(PaletteCodec.SortedLevels[colorBits >> 7 & 63], 0, 0);
+            hair_color = Color.FromRgb(PaletteCodec.SortedLevels[colorBits >> 7 & 63], 0, 0);
             Option03 = (colorBits >> 13 & 1) == 1;
             Attribute18 = (byte)(colorBits >> 14);
             stream.Seek(1L, SeekOrigin.Current);
             value = reader.ReadByte();
             Attribute19 = (byte)(value & 7);
             colorBits = reader.ReadUInt16();
-            Color color = CustomColor;
-            CustomColor = Color.FromRgb(color.R, PaletteCodec.SortedLevels[colorBits >> 3 & 63], 0);
+            Color color = hair_color;
+            hair_color = Color.FromRgb(color.R, PaletteCodec.SortedLevels[colorBits >> 3 & 63], 0);
             colorBits = reader.ReadUInt16();
-            color = CustomColor;
-            CustomColor = Color.FromRgb(color.R, color.G, PaletteCodec.SortedLevels[colorBits >> 4 & 63]);
+            color = hair_color;
+            hair_color = Color.FromRgb(color.R, color.G, PaletteCodec.SortedLevels[colorBits >> 4 & 63]);
 
             stream.Seek(5L, SeekOrigin.Current);
             value = reader.ReadByte();
@@ -259,39 +259,39 @@ namespace App.Players
             Attribute25 = reader.ReadByte();
 
             value = reader.ReadByte();
-            BodyShape02 = DecodeSignedNibble((byte)(value >> 4));
+            neck_width = DecodeSignedNibble((byte)(value >> 4));
             value = reader.ReadByte();
-            BodyShape03 = DecodeSignedNibble((byte)(value & 15));
-            BodyShape04 = DecodeSignedNibble((byte)(value >> 4));
+            shoulder_height = DecodeSignedNibble((byte)(value & 15));
+            shoulder_width = DecodeSignedNibble((byte)(value >> 4));
             value = reader.ReadByte();
-            BodyShape05 = DecodeSignedNibble((byte)(value & 15));
-            BodyShape06 = DecodeSignedNibble((byte)(value >> 4));
+            chest_measurement = DecodeSignedNibble((byte)(value & 15));
+            waist_circumference = DecodeSignedNibble((byte)(value >> 4));
             value = reader.ReadByte();
-            BodyShape07 = DecodeSignedNibble((byte)(value & 15));
-            BodyShape08 = DecodeSignedNibble((byte)(value >> 4));
+            arm_circumference = DecodeSignedNibble((byte)(value & 15));
+            leg_circumference = DecodeSignedNibble((byte)(value >> 4));
             value = reader.ReadByte();
-            BodyShape09 = DecodeSignedNibble((byte)(value & 15));
-            BodyShape10 = DecodeSignedNibble((byte)(value >> 4));
+            calf_circumference = DecodeSignedNibble((byte)(value & 15));
+            leg_length = DecodeSignedNibble((byte)(value >> 4));
             value = reader.ReadByte();
-            BodyShape11 = DecodeSignedNibble((byte)(value & 15));
-            BodyShape12 = DecodeSignedNibble((byte)(value >> 4));
+            head_length = DecodeSignedNibble((byte)(value & 15));
+            head_width = DecodeSignedNibble((byte)(value >> 4));
             value = reader.ReadByte();
-            BodyShape13 = DecodeSignedNibble((byte)(value & 15));
+            head_depth = DecodeSignedNibble((byte)(value & 15));
 
             value = reader.ReadByte();
             // Option10 is true when bit 4 is clear, the reverse of the other options.
             Option10 = (value >> 4 & 1) != 1;
             stream.Seek(2L, SeekOrigin.Current);
             // Only the low 12 bits are kept, giving 0..4095.
-            Code03 = (short)(reader.ReadInt16() & 4095);
+            nationality = (short)(reader.ReadInt16() & 4095);
             value = reader.ReadByte();
             // Age is 15 plus the low 5 bits, so the range is 15..46. For example, a raw value of
             // 10 gives 25.
             Age = (byte)(15 + (value & 31));
             Option11 = (value & 32) != 0;
             stream.Seek(5L, SeekOrigin.Current);
-            // Height is stored as an offset from 148. For example, a raw value of 32 gives 180.
-            Height = (byte)(reader.ReadByte() + 148);
+            // height is stored as an offset from 148. For example, a raw value of 32 gives 180.
+            height = (byte)(reader.ReadByte() + 148);
         }
     }
 }

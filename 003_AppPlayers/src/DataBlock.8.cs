@@ -9,8 +9,8 @@ namespace App.Players
             var e = d.SourceLayout;
             // Writes 4 bytes past record start (X + Index*Y); X=0x100, Y=0x20, Index 3 gives
             // 0x164.
-            var f = InstanceHolder092.Seek(c, e.X + this.Index * e.Y + 0x4, SeekOrigin.Begin);
-            ByteWriter.WriteBytes(c, this.Payload);
+            var f = c.Seek(e.X + this.Index * e.Y + 0x4, SeekOrigin.Begin);
+            c.Write(this.Payload);
             // Cached bytes are released once written.
             this.Payload = null;
         }

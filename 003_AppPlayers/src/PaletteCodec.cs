@@ -25,7 +25,7 @@ namespace App.Players
         public string Notes = "";
         public static byte[] ChannelLevels;
         public static byte[] SortedLevels;
-        public readonly static uint[] Crc32Table;
+        public readonly static uint[] Crc32Table = Crc32.crcTable;
         public static ShapeData[] Sections;
         protected int ItemCount;
         protected bool UseExclusions;
@@ -271,19 +271,19 @@ namespace App.Players
                 {
                     Progress.SetProgress(index);
                     DataBlock block = new DataBlock(reader, layout.X, index, pass);
-                    if (block.Id != 0)
+                    if (block.id != 0)
                     {
                         // Excluded ids are dropped only when first seen. On a later pass an id
                         // that already exists replaces the stored block. On pass 0 a duplicate
                         // keeps the first block.
-                        if (!EntriesById.ContainsKey(block.Id)
-                            && !(UseExclusions && ExcludedIds.Contains(block.Id)))
+                        if (!EntriesById.ContainsKey(block.id)
+                            && !(UseExclusions && ExcludedIds.Contains(block.id)))
                         {
-                            EntriesById.Add(block.Id, block);
+                            EntriesById.Add(block.id, block);
                         }
-                        else if (pass > 0 && EntriesById.ContainsKey(block.Id))
+                        else if (pass > 0 && EntriesById.ContainsKey(block.id))
                         {
-                            EntriesById[block.Id] = block;
+                            EntriesById[block.id] = block;
                         }
 
                         // Yield the rest of the time slice between records.
@@ -326,7 +326,7 @@ namespace App.Players
                             // A new team starts with DefaultPayload as its trailer. Later records
                             // with the same id add to the existing team.
                             team.trailer = DefaultPayload;
-                            team.Id = id;
+                            team.TeamId = id;
                             team.ReadPlayerEntries(reader, layout.X, index, this, pass);
                             ObjectsByKey.Add(id, team);
                         }
