@@ -86,36 +86,36 @@ namespace App.Players
             // LoadExtended passes an empty string.
             if (slot == 0 || slot == 2)
             {
-                this.EntriesById = Holder006.Invoke();
-                this.ObjectsByKey = Holder65.Invoke();
-                BinaryReader reader = InstanceHolder083.Invoke(InstanceHolder0572.Invoke(path));
+                this.EntriesById = new Dictionary<int, DataBlock>();
+                this.ObjectsByKey = new Dictionary<short, TeamData>();
+                BinaryReader reader = new BinaryReader(File.OpenRead(path));
                 this.banks[bank] = new PackageIndex(reader, path);
-                Holder036.Call(reader);
+                reader.Close();
             }
             // Slot s uses SlotOffsets[s*6] to [s*6+5], one per section kind: 0 source, 1 file, 2
             // data, 3 record, 4 index, 5 entries. For example, slot 3 (bank 1 extended) uses 18 to
             // 23, the same indices OpenArchives reaches as 1*12+6 to 1*12+11. Sections are read in
             // the order 0, 2, 1, 3, 4, 5.
-            PesArchive archive = new PesArchive(this.banks[bank].FilePath, Holder104.Call(this.banks[bank].Entries, ArchiveBank.SlotOffsets[slot * 6]).Offset, (long)Holder104.Call(this.banks[bank].Entries, ArchiveBank.SlotOffsets[slot * 6]).Size);
-            this.ReadPlainRecords(Holder14.Invoke(InstanceHolder0822.Call(archive.Entries, 0).Data), this.SourceLayout, slot);
-            archive = new PesArchive(this.banks[bank].FilePath, Holder104.Call(this.banks[bank].Entries, ArchiveBank.SlotOffsets[2 + slot * 6]).Offset, (long)Holder104.Call(this.banks[bank].Entries, ArchiveBank.SlotOffsets[2 + slot * 6]).Size);
-            this.ReadKeyedRecords(Holder14.Invoke(InstanceHolder0822.Call(archive.Entries, 0).Data), this.DataLayout, slot);
-            archive = new PesArchive(this.banks[bank].FilePath, Holder104.Call(this.banks[bank].Entries, ArchiveBank.SlotOffsets[1 + slot * 6]).Offset, (long)Holder104.Call(this.banks[bank].Entries, ArchiveBank.SlotOffsets[1 + slot * 6]).Size);
-            this.ReadLinkedRecords(Holder14.Invoke(InstanceHolder0822.Call(archive.Entries, 0).Data), this.FileLayout, slot);
-            archive = new PesArchive(this.banks[bank].FilePath, Holder104.Call(this.banks[bank].Entries, ArchiveBank.SlotOffsets[3 + slot * 6]).Offset, (long)Holder104.Call(this.banks[bank].Entries, ArchiveBank.SlotOffsets[3 + slot * 6]).Size);
-            this.ReadNamedRecords(Holder14.Invoke(InstanceHolder0822.Call(archive.Entries, 0).Data), this.RecordLayout, slot);
-            archive = new PesArchive(this.banks[bank].FilePath, Holder104.Call(this.banks[bank].Entries, ArchiveBank.SlotOffsets[4 + slot * 6]).Offset, (long)Holder104.Call(this.banks[bank].Entries, ArchiveBank.SlotOffsets[4 + slot * 6]).Size);
-            this.ReadDirectRecords(Holder14.Invoke(InstanceHolder0822.Call(archive.Entries, 0).Data), this.IndexLayout, slot);
-            archive = new PesArchive(this.banks[bank].FilePath, Holder104.Call(this.banks[bank].Entries, ArchiveBank.SlotOffsets[5 + slot * 6]).Offset, (long)Holder104.Call(this.banks[bank].Entries, ArchiveBank.SlotOffsets[5 + slot * 6]).Size);
+            PesArchive archive = new PesArchive(this.banks[bank].FilePath, this.banks[bank].Entries[ArchiveBank.SlotOffsets[slot * 6]].Offset, (long)this.banks[bank].Entries[ArchiveBank.SlotOffsets[slot * 6]].Size);
+            this.ReadPlainRecords(new MemoryStream(archive.Entries[0].Data), this.SourceLayout, slot);
+            archive = new PesArchive(this.banks[bank].FilePath, this.banks[bank].Entries[ArchiveBank.SlotOffsets[2 + slot * 6]].Offset, (long)this.banks[bank].Entries[ArchiveBank.SlotOffsets[2 + slot * 6]].Size);
+            this.ReadKeyedRecords(new MemoryStream(archive.Entries[0].Data), this.DataLayout, slot);
+            archive = new PesArchive(this.banks[bank].FilePath, this.banks[bank].Entries[ArchiveBank.SlotOffsets[1 + slot * 6]].Offset, (long)this.banks[bank].Entries[ArchiveBank.SlotOffsets[1 + slot * 6]].Size);
+            this.ReadLinkedRecords(new MemoryStream(archive.Entries[0].Data), this.FileLayout, slot);
+            archive = new PesArchive(this.banks[bank].FilePath, this.banks[bank].Entries[ArchiveBank.SlotOffsets[3 + slot * 6]].Offset, (long)this.banks[bank].Entries[ArchiveBank.SlotOffsets[3 + slot * 6]].Size);
+            this.ReadNamedRecords(new MemoryStream(archive.Entries[0].Data), this.RecordLayout, slot);
+            archive = new PesArchive(this.banks[bank].FilePath, this.banks[bank].Entries[ArchiveBank.SlotOffsets[4 + slot * 6]].Offset, (long)this.banks[bank].Entries[ArchiveBank.SlotOffsets[4 + slot * 6]].Size);
+            this.ReadDirectRecords(new MemoryStream(archive.Entries[0].Data), this.IndexLayout, slot);
+            archive = new PesArchive(this.banks[bank].FilePath, this.banks[bank].Entries[ArchiveBank.SlotOffsets[5 + slot * 6]].Offset, (long)this.banks[bank].Entries[ArchiveBank.SlotOffsets[5 + slot * 6]].Size);
             this.BuildEntries(archive, slot);
             // Emblems and extras load only when the slot has an ExtraCodes entry. The emblem
             // section is chosen by bank through SlotCodes, and the extras section by slot through
             // ExtraCodes.
             if (slot < ArchiveBank.ExtraCodes.Length)
             {
-                archive = new PesArchive(this.banks[bank].FilePath, Holder104.Call(this.banks[bank].Entries, ArchiveBank.SlotCodes[bank]).Offset, (long)Holder104.Call(this.banks[bank].Entries, ArchiveBank.SlotCodes[bank]).Size);
+                archive = new PesArchive(this.banks[bank].FilePath, this.banks[bank].Entries[ArchiveBank.SlotCodes[bank]].Offset, (long)this.banks[bank].Entries[ArchiveBank.SlotCodes[bank]].Size);
                 this.ReadEmblemLinks(archive, slot);
-                archive = new PesArchive(this.banks[bank].FilePath, Holder104.Call(this.banks[bank].Entries, ArchiveBank.ExtraCodes[slot]).Offset, (long)Holder104.Call(this.banks[bank].Entries, ArchiveBank.ExtraCodes[slot]).Size);
+                archive = new PesArchive(this.banks[bank].FilePath, this.banks[bank].Entries[ArchiveBank.ExtraCodes[slot]].Offset, (long)this.banks[bank].Entries[ArchiveBank.ExtraCodes[slot]].Size);
                 this.ReadTeamExtras(archive, slot);
             }
         }
@@ -124,21 +124,21 @@ namespace App.Players
         {
             if (slot == 0 || slot == 2)
             {
-                this.EntriesById = Holder006.Invoke();
-                this.ObjectsByKey = Holder65.Invoke();
+                this.EntriesById = new Dictionary<int, DataBlock>();
+                this.ObjectsByKey = new Dictionary<short, TeamData>();
             }
             // Loose files pass offset 0 and size -1, where bank sections pass an entry's offset
             // and size.
             PesArchive archive = new PesArchive(this.chunkNames[slot * 6], 0u, -1L);
-            this.ReadPlainRecords(Holder14.Invoke(InstanceHolder0822.Call(archive.Entries, 0).Data), this.SourceLayout, slot);
+            this.ReadPlainRecords(new MemoryStream(archive.Entries[0].Data), this.SourceLayout, slot);
             archive = new PesArchive(this.chunkNames[slot * 6 + 2], 0u, -1L);
-            this.ReadKeyedRecords(Holder14.Invoke(InstanceHolder0822.Call(archive.Entries, 0).Data), this.DataLayout, slot);
+            this.ReadKeyedRecords(new MemoryStream(archive.Entries[0].Data), this.DataLayout, slot);
             archive = new PesArchive(this.chunkNames[slot * 6 + 1], 0u, -1L);
-            this.ReadLinkedRecords(Holder14.Invoke(InstanceHolder0822.Call(archive.Entries, 0).Data), this.FileLayout, slot);
+            this.ReadLinkedRecords(new MemoryStream(archive.Entries[0].Data), this.FileLayout, slot);
             archive = new PesArchive(this.chunkNames[slot * 6 + 3], 0u, -1L);
-            this.ReadNamedRecords(Holder14.Invoke(InstanceHolder0822.Call(archive.Entries, 0).Data), this.RecordLayout, slot);
+            this.ReadNamedRecords(new MemoryStream(archive.Entries[0].Data), this.RecordLayout, slot);
             archive = new PesArchive(this.chunkNames[slot * 6 + 4], 0u, -1L);
-            this.ReadDirectRecords(Holder14.Invoke(InstanceHolder0822.Call(archive.Entries, 0).Data), this.IndexLayout, slot);
+            this.ReadDirectRecords(new MemoryStream(archive.Entries[0].Data), this.IndexLayout, slot);
             // The entries file is optional for loose slots; when it is absent, BuildEntries does
             // not run for that slot.
             if (this.chunkNames[slot * 6 + 5] != null)
@@ -211,142 +211,142 @@ namespace App.Players
             {
                 // One writer per slot over entry 0 of each section archive; an absent archive
                 // leaves a null writer.
-                sourceWriters[j] = ((sourceArchives[j] == null) ? null : Holder034.Invoke(Holder14.Invoke(InstanceHolder0822.Call(sourceArchives[j].Entries, 0).Data)));
-                fileWriters[j] = ((fileArchives[j] == null) ? null : Holder034.Invoke(Holder14.Invoke(InstanceHolder0822.Call(fileArchives[j].Entries, 0).Data)));
-                dataWriters[j] = ((dataArchives[j] == null) ? null : Holder034.Invoke(Holder14.Invoke(InstanceHolder0822.Call(dataArchives[j].Entries, 0).Data)));
-                recordWriters[j] = ((recordArchives[j] == null) ? null : Holder034.Invoke(Holder14.Invoke(InstanceHolder0822.Call(recordArchives[j].Entries, 0).Data)));
-                indexWriters[j] = ((indexArchives[j] == null) ? null : Holder034.Invoke(Holder14.Invoke(InstanceHolder0822.Call(indexArchives[j].Entries, 0).Data)));
+                sourceWriters[j] = ((sourceArchives[j] == null) ? null : new BinaryWriter(new MemoryStream(sourceArchives[j].Entries[0].Data)));
+                fileWriters[j] = ((fileArchives[j] == null) ? null : new BinaryWriter(new MemoryStream(fileArchives[j].Entries[0].Data)));
+                dataWriters[j] = ((dataArchives[j] == null) ? null : new BinaryWriter(new MemoryStream(dataArchives[j].Entries[0].Data)));
+                recordWriters[j] = ((recordArchives[j] == null) ? null : new BinaryWriter(new MemoryStream(recordArchives[j].Entries[0].Data)));
+                indexWriters[j] = ((indexArchives[j] == null) ? null : new BinaryWriter(new MemoryStream(indexArchives[j].Entries[0].Data)));
             }
             this.Progress.Reset();
             this.Progress.SetMessage(StringBlob.ReadBlobString(14213));
-            this.Progress.SetStep(Holder090.Call(InstanceHolder120.Call(this.EntriesById)));
-            foreach (int id in InstanceHolder120.Call(this.EntriesById))
+            this.Progress.SetStep(this.EntriesById.Keys.Count);
+            foreach (int id in this.EntriesById.Keys)
             {
                 this.Progress.Increment();
                 // teamId is used as the slot index into sourceWriters, so it must be 0 to 3 and
                 // name a slot whose source archive was opened. Otherwise the write method receives
                 // a null writer.
-                if (StaticHolder141.Call(this.EntriesById, id).isDirty)
+                if (this.EntriesById[id].isDirty)
                 {
-                    if (StaticHolder141.Call(this.EntriesById, id).Payload != null)
+                    if (this.EntriesById[id].Payload != null)
                     {
-                        StaticHolder141.Call(this.EntriesById, id).WritePayload(sourceWriters[StaticHolder141.Call(this.EntriesById, id).teamId], this);
+                        this.EntriesById[id].WritePayload(sourceWriters[this.EntriesById[id].teamId], this);
                     }
                     else
                     {
-                        StaticHolder141.Call(this.EntriesById, id).WriteRecord(sourceWriters[StaticHolder141.Call(this.EntriesById, id).teamId], this);
+                        this.EntriesById[id].WriteRecord(sourceWriters[this.EntriesById[id].teamId], this);
                     }
                 }
             }
             this.Progress.Reset();
             this.Progress.SetMessage(StringBlob.ReadBlobString(14242));
-            this.Progress.SetStep(Holder059.Call(InstanceHolder109.Call(this.ObjectsByKey)));
-            foreach (short key in InstanceHolder109.Call(this.ObjectsByKey))
+            this.Progress.SetStep(this.ObjectsByKey.Keys.Count);
+            foreach (short key in this.ObjectsByKey.Keys)
             {
                 this.Progress.Increment();
                 // isLocked marks a changed team. It is cleared at the end of this block, so the
                 // next save skips the team until it changes again.
-                if (Holder130.Call(this.ObjectsByKey, key).isLocked)
+                if (this.ObjectsByKey[key].isLocked)
                 {
                     // If any pending blob is set, only the sections that have one are written,
                     // from those blobs. Otherwise all four sections are rebuilt from the team's
                     // fields.
-                    if (Holder130.Call(this.ObjectsByKey, key).pendingBlobs[0] != null || Holder130.Call(this.ObjectsByKey, key).pendingBlobs[1] != null || Holder130.Call(this.ObjectsByKey, key).pendingBlobs[2] != null || Holder130.Call(this.ObjectsByKey, key).pendingBlobs[3] != null)
+                    if (this.ObjectsByKey[key].pendingBlobs[0] != null || this.ObjectsByKey[key].pendingBlobs[1] != null || this.ObjectsByKey[key].pendingBlobs[2] != null || this.ObjectsByKey[key].pendingBlobs[3] != null)
                     {
-                        if (Holder130.Call(this.ObjectsByKey, key).pendingBlobs[0] != null)
+                        if (this.ObjectsByKey[key].pendingBlobs[0] != null)
                         {
                             // Each sectionSizes value is used directly as the slot index (0 to 3)
                             // of the writer for that section. -2 means the team has no such
                             // section.
-                            if (Holder130.Call(this.ObjectsByKey, key).sectionSizes[0] != -2)
+                            if (this.ObjectsByKey[key].sectionSizes[0] != -2)
                             {
-                                Holder130.Call(this.ObjectsByKey, key).WritePendingSectionZero(fileWriters[Holder130.Call(this.ObjectsByKey, key).sectionSizes[0]], this);
+                                this.ObjectsByKey[key].WritePendingSectionZero(fileWriters[this.ObjectsByKey[key].sectionSizes[0]], this);
                             }
                         }
-                        if (Holder130.Call(this.ObjectsByKey, key).pendingBlobs[1] != null)
+                        if (this.ObjectsByKey[key].pendingBlobs[1] != null)
                         {
-                            if (Holder130.Call(this.ObjectsByKey, key).sectionSizes[1] != -2)
+                            if (this.ObjectsByKey[key].sectionSizes[1] != -2)
                             {
-                                Holder130.Call(this.ObjectsByKey, key).WritePendingSectionOne(dataWriters[Holder130.Call(this.ObjectsByKey, key).sectionSizes[1]], this);
+                                this.ObjectsByKey[key].WritePendingSectionOne(dataWriters[this.ObjectsByKey[key].sectionSizes[1]], this);
                             }
                         }
-                        if (Holder130.Call(this.ObjectsByKey, key).pendingBlobs[2] != null)
+                        if (this.ObjectsByKey[key].pendingBlobs[2] != null)
                         {
-                            if (Holder130.Call(this.ObjectsByKey, key).sectionSizes[2] != -2)
+                            if (this.ObjectsByKey[key].sectionSizes[2] != -2)
                             {
-                                Holder130.Call(this.ObjectsByKey, key).WritePendingSectionTwo(recordWriters[Holder130.Call(this.ObjectsByKey, key).sectionSizes[2]], this);
+                                this.ObjectsByKey[key].WritePendingSectionTwo(recordWriters[this.ObjectsByKey[key].sectionSizes[2]], this);
                             }
                         }
-                        if (Holder130.Call(this.ObjectsByKey, key).pendingBlobs[3] != null && Holder130.Call(this.ObjectsByKey, key).sectionSizes[3] != -2)
+                        if (this.ObjectsByKey[key].pendingBlobs[3] != null && this.ObjectsByKey[key].sectionSizes[3] != -2)
                         {
-                            Holder130.Call(this.ObjectsByKey, key).WritePendingSectionThree(indexWriters[Holder130.Call(this.ObjectsByKey, key).sectionSizes[3]], this);
+                            this.ObjectsByKey[key].WritePendingSectionThree(indexWriters[this.ObjectsByKey[key].sectionSizes[3]], this);
                         }
                     }
                     else
                     {
-                        if (Holder130.Call(this.ObjectsByKey, key).sectionSizes[2] != -2)
+                        if (this.ObjectsByKey[key].sectionSizes[2] != -2)
                         {
-                            Holder130.Call(this.ObjectsByKey, key).WritePositions(recordWriters[Holder130.Call(this.ObjectsByKey, key).sectionSizes[2]], this);
+                            this.ObjectsByKey[key].WritePositions(recordWriters[this.ObjectsByKey[key].sectionSizes[2]], this);
                         }
-                        if (Holder130.Call(this.ObjectsByKey, key).sectionSizes[1] != -2)
+                        if (this.ObjectsByKey[key].sectionSizes[1] != -2)
                         {
-                            Holder130.Call(this.ObjectsByKey, key).WritePlayerEntries(dataWriters[Holder130.Call(this.ObjectsByKey, key).sectionSizes[1]], this);
+                            this.ObjectsByKey[key].WritePlayerEntries(dataWriters[this.ObjectsByKey[key].sectionSizes[1]], this);
                         }
-                        if (Holder130.Call(this.ObjectsByKey, key).sectionSizes[0] != -2)
+                        if (this.ObjectsByKey[key].sectionSizes[0] != -2)
                         {
-                            Holder130.Call(this.ObjectsByKey, key).WritePrimaryHeader(fileWriters[Holder130.Call(this.ObjectsByKey, key).sectionSizes[0]], this);
+                            this.ObjectsByKey[key].WritePrimaryHeader(fileWriters[this.ObjectsByKey[key].sectionSizes[0]], this);
                         }
-                        if (Holder130.Call(this.ObjectsByKey, key).sectionSizes[3] != -2)
+                        if (this.ObjectsByKey[key].sectionSizes[3] != -2)
                         {
-                            Holder130.Call(this.ObjectsByKey, key).WriteKits(indexWriters[Holder130.Call(this.ObjectsByKey, key).sectionSizes[3]], this);
+                            this.ObjectsByKey[key].WriteKits(indexWriters[this.ObjectsByKey[key].sectionSizes[3]], this);
                         }
                     }
                     if (extraArchives != null)
                     {
                         // ReadTeamExtras sets sectionIds[0] to the team's row and sectionIds[1] to
                         // its slot. A negative row skips the extras write.
-                        if (Holder130.Call(this.ObjectsByKey, key).sectionIds[0] >= 0)
+                        if (this.ObjectsByKey[key].sectionIds[0] >= 0)
                         {
-                            this.WriteTeamExtras(extraArchives, Holder130.Call(this.ObjectsByKey, key));
+                            this.WriteTeamExtras(extraArchives, this.ObjectsByKey[key]);
                         }
                     }
                     if (emblemArchive != null)
                     {
                         // rowIndex -1 means ReadEmblemLinks linked no emblem entry to this team.
-                        if (Holder130.Call(this.ObjectsByKey, key).rowIndex != -1)
+                        if (this.ObjectsByKey[key].rowIndex != -1)
                         {
                             // The new name must stay readable by ReadEmblemLinks. The 14267 form
                             // matches only when it is exactly three characters longer than its
                             // prefix. The 14288 form matches only when it is exactly six longer,
                             // with the key in the four characters after the prefix.
-                            if (StaticHolder028.Call(Holder130.Call(this.ObjectsByKey, key)) == 4 || StaticHolder028.Call(Holder130.Call(this.ObjectsByKey, key)) == 5)
+                            if (this.ObjectsByKey[key].teamType == 4 || this.ObjectsByKey[key].teamType == 5)
                             {
-                                InstanceHolder0822.Call(emblemArchive.Entries, Holder130.Call(this.ObjectsByKey, key).rowIndex).Name = Holder75.Invoke(StringBlob.ReadBlobString(14267), Holder18.Call(Holder130.Call(this.ObjectsByKey, key)));
+                                emblemArchive.Entries[this.ObjectsByKey[key].rowIndex].Name = string.Concat(StringBlob.ReadBlobString(14267), this.ObjectsByKey[key].realname);
                             }
                             else
                             {
-                                InstanceHolder0822.Call(emblemArchive.Entries, Holder130.Call(this.ObjectsByKey, key).rowIndex).Name = InstanceHolder0252.Invoke(StringBlob.ReadBlobString(14288), FormatHolder.Invoke(StringBlob.ReadBlobString(14313), ShortReader.Call(Holder130.Call(this.ObjectsByKey, key))), StringBlob.ReadBlobString(14326), (StaticHolder028.Call(Holder130.Call(this.ObjectsByKey, key)) == 7) ? StringBlob.ReadBlobString(14332) : StringBlob.ReadBlobString(14329));
+                                emblemArchive.Entries[this.ObjectsByKey[key].rowIndex].Name = string.Concat(StringBlob.ReadBlobString(14288), string.Format(StringBlob.ReadBlobString(14313), this.ObjectsByKey[key].TeamId), StringBlob.ReadBlobString(14326), (this.ObjectsByKey[key].teamType == 7) ? StringBlob.ReadBlobString(14332) : StringBlob.ReadBlobString(14329));
                             }
                             // The image bytes are replaced wholesale, but bytes 4 and 5 of the
                             // previous data are carried over when either was nonzero. When both
                             // were zero, the new image's own bytes stay. The previous data must be
                             // at least six bytes long.
-                            if (Holder130.Call(this.ObjectsByKey, key).isHidden)
+                            if (this.ObjectsByKey[key].isHidden)
                             {
-                                byte s = InstanceHolder0822.Call(emblemArchive.Entries, Holder130.Call(this.ObjectsByKey, key).rowIndex).Data[4];
-                                byte t = InstanceHolder0822.Call(emblemArchive.Entries, Holder130.Call(this.ObjectsByKey, key).rowIndex).Data[5];
-                                InstanceHolder0822.Call(emblemArchive.Entries, Holder130.Call(this.ObjectsByKey, key).rowIndex).Data = Holder130.Call(this.ObjectsByKey, key).emblemSource.GetImageBytes();
+                                byte s = emblemArchive.Entries[this.ObjectsByKey[key].rowIndex].Data[4];
+                                byte t = emblemArchive.Entries[this.ObjectsByKey[key].rowIndex].Data[5];
+                                emblemArchive.Entries[this.ObjectsByKey[key].rowIndex].Data = this.ObjectsByKey[key].emblemSource.GetImageBytes();
                                 if (s != 0 || t != 0)
                                 {
-                                    InstanceHolder0822.Call(emblemArchive.Entries, Holder130.Call(this.ObjectsByKey, key).rowIndex).Data[4] = s;
-                                    InstanceHolder0822.Call(emblemArchive.Entries, Holder130.Call(this.ObjectsByKey, key).rowIndex).Data[5] = t;
+                                    emblemArchive.Entries[this.ObjectsByKey[key].rowIndex].Data[4] = s;
+                                    emblemArchive.Entries[this.ObjectsByKey[key].rowIndex].Data[5] = t;
                                 }
                                 // Cleared so the image is copied in only once per change.
-                                Holder130.Call(this.ObjectsByKey, key).isHidden = false;
+                                this.ObjectsByKey[key].isHidden = false;
                             }
                         }
                     }
-                    Holder130.Call(this.ObjectsByKey, key).isLocked = false;
+                    this.ObjectsByKey[key].isLocked = false;
                 }
             }
             this.Progress.Reset();
@@ -361,23 +361,23 @@ namespace App.Players
             {
                 if (sourceWriters[k] != null)
                 {
-                    StaticHolder108.Call(sourceWriters[k]);
+                    sourceWriters[k].Close();
                 }
                 if (fileWriters[k] != null)
                 {
-                    StaticHolder108.Call(fileWriters[k]);
+                    fileWriters[k].Close();
                 }
                 if (dataWriters[k] != null)
                 {
-                    StaticHolder108.Call(dataWriters[k]);
+                    dataWriters[k].Close();
                 }
                 if (recordWriters[k] != null)
                 {
-                    StaticHolder108.Call(recordWriters[k]);
+                    recordWriters[k].Close();
                 }
                 if (indexWriters[k] != null)
                 {
-                    StaticHolder108.Call(indexWriters[k]);
+                    indexWriters[k].Close();
                 }
             }
             this.Progress.Reset();
@@ -394,31 +394,31 @@ namespace App.Players
                         this.banks[l].Truncated = true;
                         if (sourceArchives[2 * l] != null)
                         {
-                            Holder104.Call(this.banks[l].Entries, ArchiveBank.SlotOffsets[l * 12]).Data = BeaconCatalog.Call(sourceArchives[2 * l].SaveToMemory());
+                            this.banks[l].Entries[ArchiveBank.SlotOffsets[l * 12]].Data = sourceArchives[2 * l].SaveToMemory().ToArray();
                         }
                         if (fileArchives[2 * l] != null)
                         {
-                            Holder104.Call(this.banks[l].Entries, ArchiveBank.SlotOffsets[l * 12 + 1]).Data = BeaconCatalog.Call(fileArchives[2 * l].SaveToMemory());
+                            this.banks[l].Entries[ArchiveBank.SlotOffsets[l * 12 + 1]].Data = fileArchives[2 * l].SaveToMemory().ToArray();
                         }
                         if (dataArchives[2 * l] != null)
                         {
-                            Holder104.Call(this.banks[l].Entries, ArchiveBank.SlotOffsets[l * 12 + 2]).Data = BeaconCatalog.Call(dataArchives[2 * l].SaveToMemory());
+                            this.banks[l].Entries[ArchiveBank.SlotOffsets[l * 12 + 2]].Data = dataArchives[2 * l].SaveToMemory().ToArray();
                         }
                         if (recordArchives[2 * l] != null)
                         {
-                            Holder104.Call(this.banks[l].Entries, ArchiveBank.SlotOffsets[l * 12 + 3]).Data = BeaconCatalog.Call(recordArchives[2 * l].SaveToMemory());
+                            this.banks[l].Entries[ArchiveBank.SlotOffsets[l * 12 + 3]].Data = recordArchives[2 * l].SaveToMemory().ToArray();
                         }
                         if (indexArchives[2 * l] != null)
                         {
-                            Holder104.Call(this.banks[l].Entries, ArchiveBank.SlotOffsets[l * 12 + 4]).Data = BeaconCatalog.Call(indexArchives[2 * l].SaveToMemory());
+                            this.banks[l].Entries[ArchiveBank.SlotOffsets[l * 12 + 4]].Data = indexArchives[2 * l].SaveToMemory().ToArray();
                         }
                         if (entryArchives[2 * l] != null)
                         {
-                            Holder104.Call(this.banks[l].Entries, ArchiveBank.SlotOffsets[l * 12 + 5]).Data = BeaconCatalog.Call(entryArchives[2 * l].SaveToMemory());
+                            this.banks[l].Entries[ArchiveBank.SlotOffsets[l * 12 + 5]].Data = entryArchives[2 * l].SaveToMemory().ToArray();
                         }
                         if (extraArchives[2 * l] != null)
                         {
-                            Holder104.Call(this.banks[l].Entries, ArchiveBank.ExtraCodes[2 * l]).Data = BeaconCatalog.Call(extraArchives[2 * l].SaveToMemory());
+                            this.banks[l].Entries[ArchiveBank.ExtraCodes[2 * l]].Data = extraArchives[2 * l].SaveToMemory().ToArray();
                         }
                         // Extended sections are written back only after LoadExtended, because
                         // OpenArchives opens them only then; until then those array slots stay
@@ -427,31 +427,31 @@ namespace App.Players
                         {
                             if (sourceArchives[2 * l + 1] != null)
                             {
-                                Holder104.Call(this.banks[l].Entries, ArchiveBank.SlotOffsets[l * 12 + 6]).Data = BeaconCatalog.Call(sourceArchives[2 * l + 1].SaveToMemory());
+                                this.banks[l].Entries[ArchiveBank.SlotOffsets[l * 12 + 6]].Data = sourceArchives[2 * l + 1].SaveToMemory().ToArray();
                             }
                             if (fileArchives[2 * l + 1] != null)
                             {
-                                Holder104.Call(this.banks[l].Entries, ArchiveBank.SlotOffsets[l * 12 + 7]).Data = BeaconCatalog.Call(fileArchives[2 * l + 1].SaveToMemory());
+                                this.banks[l].Entries[ArchiveBank.SlotOffsets[l * 12 + 7]].Data = fileArchives[2 * l + 1].SaveToMemory().ToArray();
                             }
                             if (dataArchives[2 * l + 1] != null)
                             {
-                                Holder104.Call(this.banks[l].Entries, ArchiveBank.SlotOffsets[l * 12 + 8]).Data = BeaconCatalog.Call(dataArchives[2 * l + 1].SaveToMemory());
+                                this.banks[l].Entries[ArchiveBank.SlotOffsets[l * 12 + 8]].Data = dataArchives[2 * l + 1].SaveToMemory().ToArray();
                             }
                             if (recordArchives[2 * l + 1] != null)
                             {
-                                Holder104.Call(this.banks[l].Entries, ArchiveBank.SlotOffsets[l * 12 + 9]).Data = BeaconCatalog.Call(recordArchives[2 * l + 1].SaveToMemory());
+                                this.banks[l].Entries[ArchiveBank.SlotOffsets[l * 12 + 9]].Data = recordArchives[2 * l + 1].SaveToMemory().ToArray();
                             }
                             if (indexArchives[2 * l + 1] != null)
                             {
-                                Holder104.Call(this.banks[l].Entries, ArchiveBank.SlotOffsets[l * 12 + 10]).Data = BeaconCatalog.Call(indexArchives[2 * l + 1].SaveToMemory());
+                                this.banks[l].Entries[ArchiveBank.SlotOffsets[l * 12 + 10]].Data = indexArchives[2 * l + 1].SaveToMemory().ToArray();
                             }
                             if (entryArchives[2 * l + 1] != null)
                             {
-                                Holder104.Call(this.banks[l].Entries, ArchiveBank.SlotOffsets[l * 12 + 11]).Data = BeaconCatalog.Call(entryArchives[2 * l + 1].SaveToMemory());
+                                this.banks[l].Entries[ArchiveBank.SlotOffsets[l * 12 + 11]].Data = entryArchives[2 * l + 1].SaveToMemory().ToArray();
                             }
                             if (extraArchives[2 * l + 1] != null)
                             {
-                                Holder104.Call(this.banks[l].Entries, ArchiveBank.ExtraCodes[2 * l + 1]).Data = BeaconCatalog.Call(extraArchives[2 * l + 1].SaveToMemory());
+                                this.banks[l].Entries[ArchiveBank.ExtraCodes[2 * l + 1]].Data = extraArchives[2 * l + 1].SaveToMemory().ToArray();
                             }
                         }
                         // Only one emblem section is written per save: bank 1's when it exists,
@@ -459,7 +459,7 @@ namespace App.Players
                         // overwrites emblemArchive, so it always holds the last bank opened.
                         if ((l == 0 && this.banks[1] == null) || l > 0)
                         {
-                            Holder104.Call(this.banks[l].Entries, ArchiveBank.SlotCodes[l]).Data = BeaconCatalog.Call(emblemArchive.SaveToMemory());
+                            this.banks[l].Entries[ArchiveBank.SlotCodes[l]].Data = emblemArchive.SaveToMemory().ToArray();
                         }
                         this.banks[l].Save();
                     }
@@ -521,30 +521,30 @@ namespace App.Players
                 {
                     if (this.banks[k] != null)
                     {
-                        sourceArchives[2 * k] = new PesArchive(this.banks[k].FilePath, Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12]).Offset, (long)Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12]).Size);
-                        fileArchives[2 * k] = new PesArchive(this.banks[k].FilePath, Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 1]).Offset, (long)Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 1]).Size);
-                        dataArchives[2 * k] = new PesArchive(this.banks[k].FilePath, Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 2]).Offset, (long)Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 2]).Size);
-                        recordArchives[2 * k] = new PesArchive(this.banks[k].FilePath, Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 3]).Offset, (long)Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 3]).Size);
-                        indexArchives[2 * k] = new PesArchive(this.banks[k].FilePath, Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 4]).Offset, (long)Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 4]).Size);
-                        entryArchives[2 * k] = new PesArchive(this.banks[k].FilePath, Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 5]).Offset, (long)Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 5]).Size);
-                        extraArchives[2 * k] = new PesArchive(this.banks[k].FilePath, Holder104.Call(this.banks[k].Entries, ArchiveBank.ExtraCodes[2 * k]).Offset, (long)Holder104.Call(this.banks[k].Entries, ArchiveBank.ExtraCodes[2 * k]).Size);
+                        sourceArchives[2 * k] = new PesArchive(this.banks[k].FilePath, this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12]].Offset, (long)this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12]].Size);
+                        fileArchives[2 * k] = new PesArchive(this.banks[k].FilePath, this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 1]].Offset, (long)this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 1]].Size);
+                        dataArchives[2 * k] = new PesArchive(this.banks[k].FilePath, this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 2]].Offset, (long)this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 2]].Size);
+                        recordArchives[2 * k] = new PesArchive(this.banks[k].FilePath, this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 3]].Offset, (long)this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 3]].Size);
+                        indexArchives[2 * k] = new PesArchive(this.banks[k].FilePath, this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 4]].Offset, (long)this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 4]].Size);
+                        entryArchives[2 * k] = new PesArchive(this.banks[k].FilePath, this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 5]].Offset, (long)this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 5]].Size);
+                        extraArchives[2 * k] = new PesArchive(this.banks[k].FilePath, this.banks[k].Entries[ArchiveBank.ExtraCodes[2 * k]].Offset, (long)this.banks[k].Entries[ArchiveBank.ExtraCodes[2 * k]].Size);
                         // Each present bank overwrites this, so with two banks the emblem archive
                         // is bank 1's, and team rowIndex values must point into that archive.
-                        emblemArchive = new PesArchive(this.banks[k].FilePath, Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotCodes[k]).Offset, (long)Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotCodes[k]).Size);
+                        emblemArchive = new PesArchive(this.banks[k].FilePath, this.banks[k].Entries[ArchiveBank.SlotCodes[k]].Offset, (long)this.banks[k].Entries[ArchiveBank.SlotCodes[k]].Size);
                         if (this.IsExtended)
                         {
-                            sourceArchives[2 * k + 1] = new PesArchive(this.banks[k].FilePath, Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 6]).Offset, (long)Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 6]).Size);
+                            sourceArchives[2 * k + 1] = new PesArchive(this.banks[k].FilePath, this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 6]].Offset, (long)this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 6]].Size);
 
-                            fileArchives[2 * k + 1] = new PesArchive(this.banks[k].FilePath, Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 7]).Offset, (long)Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 7]).Size);
-                            dataArchives[2 * k + 1] = new PesArchive(this.banks[k].FilePath, Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 8]).Offset, (long)Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 8]).Size);
+                            fileArchives[2 * k + 1] = new PesArchive(this.banks[k].FilePath, this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 7]].Offset, (long)this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 7]].Size);
+                            dataArchives[2 * k + 1] = new PesArchive(this.banks[k].FilePath, this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 8]].Offset, (long)this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 8]].Size);
 
-                            recordArchives[2 * k + 1] = new PesArchive(this.banks[k].FilePath, Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 9]).Offset, (long)Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 9]).Size);
+                            recordArchives[2 * k + 1] = new PesArchive(this.banks[k].FilePath, this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 9]].Offset, (long)this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 9]].Size);
 
-                            indexArchives[2 * k + 1] = new PesArchive(this.banks[k].FilePath, Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 10]).Offset, (long)Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 10]).Size);
+                            indexArchives[2 * k + 1] = new PesArchive(this.banks[k].FilePath, this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 10]].Offset, (long)this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 10]].Size);
 
-                            entryArchives[2 * k + 1] = new PesArchive(this.banks[k].FilePath, Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 11]).Offset, (long)Holder104.Call(this.banks[k].Entries, ArchiveBank.SlotOffsets[k * 12 + 11]).Size);
+                            entryArchives[2 * k + 1] = new PesArchive(this.banks[k].FilePath, this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 11]].Offset, (long)this.banks[k].Entries[ArchiveBank.SlotOffsets[k * 12 + 11]].Size);
 
-                            extraArchives[2 * k + 1] = new PesArchive(this.banks[k].FilePath, Holder104.Call(this.banks[k].Entries, ArchiveBank.ExtraCodes[2 * k + 1]).Offset, (long)Holder104.Call(this.banks[k].Entries, ArchiveBank.ExtraCodes[2 * k + 1]).Size);
+                            extraArchives[2 * k + 1] = new PesArchive(this.banks[k].FilePath, this.banks[k].Entries[ArchiveBank.ExtraCodes[2 * k + 1]].Offset, (long)this.banks[k].Entries[ArchiveBank.ExtraCodes[2 * k + 1]].Size);
                         }
                     }
                 }
@@ -601,58 +601,58 @@ namespace App.Players
         /// </summary>
         private void ReadEmblemLinks(PesArchive archive, int slot)
         {
-            for (int index = 0; index < OrchidTable.Call(archive.Entries); index++)
+            for (int index = 0; index < archive.Entries.Count; index++)
             {
-                if (InstanceHolder0822.Call(archive.Entries, index).Data.Length >= 6)
+                if (archive.Entries[index].Data.Length >= 6)
                 {
-                    if (InstanceHolder0822.Call(archive.Entries, index).Data[6] == 3)
+                    if (archive.Entries[index].Data[6] == 3)
                     {
-                        if (InstanceHolder034.Call(InstanceHolder0822.Call(archive.Entries, index).Name, StringBlob.ReadBlobString(14288)))
+                        if (archive.Entries[index].Name == StringBlob.ReadBlobString(14288))
                         {
-                            if (IvoryCatalog.Call(InstanceHolder0822.Call(archive.Entries, index).Name) == IvoryCatalog.Call(StringBlob.ReadBlobString(14288)) + 6)
+                            if (archive.Entries[index].Name.Length == StringBlob.ReadBlobString(14288).Length + 6)
                             {
-                                short key = StaticHolder107.Invoke(Holder76.Call(InstanceHolder0822.Call(archive.Entries, index).Name, IvoryCatalog.Call(StringBlob.ReadBlobString(14288)), 4));
+                                short key = short.Parse(archive.Entries[index].Name.Substring(StringBlob.ReadBlobString(14288).Length, 4));
                                 // For odd (extended) slots, a team is linked only when its section
                                 // 0 is in this same slot, so the extended pass does not relink
                                 // base teams. For example, slot 3 links only teams whose
                                 // sectionSizes[0] is 3.
-                                if (InstanceHolder109.Call(this.ObjectsByKey).Contains(key) && (slot % 2 != 1 || Holder130.Call(this.ObjectsByKey, key).sectionSizes[0] == slot))
+                                if (this.ObjectsByKey.Keys.Contains(key) && (slot % 2 != 1 || this.ObjectsByKey[key].sectionSizes[0] == slot))
                                 {
-                                    Holder130.Call(this.ObjectsByKey, key).rowIndex = index;
-                                    Holder130.Call(this.ObjectsByKey, key).emblemSource = new ImageAsset(InstanceHolder0822.Call(archive.Entries, index).Data);
+                                    this.ObjectsByKey[key].rowIndex = index;
+                                    this.ObjectsByKey[key].emblemSource = new ImageAsset(archive.Entries[index].Data);
                                 }
                                 // A name matched on the 14288 form is never tried as a 14267 name,
                                 // even when its key is not found.
                                 continue;
                             }
                         }
-                        if (InstanceHolder034.Call(InstanceHolder0822.Call(archive.Entries, index).Name, StringBlob.ReadBlobString(14267)))
+                        if (archive.Entries[index].Name == StringBlob.ReadBlobString(14267))
                         {
-                            if (IvoryCatalog.Call(InstanceHolder0822.Call(archive.Entries, index).Name) == IvoryCatalog.Call(StringBlob.ReadBlobString(14267)) + 3)
+                            if (archive.Entries[index].Name.Length == StringBlob.ReadBlobString(14267).Length + 3)
                             {
-                                IEnumerable<TeamData> source = StaticHolder027.Call(this.ObjectsByKey).Where((TeamData team) => VortexIndex.Invoke(Holder18.Call(team), Holder014.Call(InstanceHolder0822.Call(archive.Entries, index).Name, IvoryCatalog.Call(StringBlob.ReadBlobString(14267)))));
-                                ObservableCollection<TeamData> candidates = StaticHolder084.Invoke(source);
-                                if (GableRegistry.Call(candidates) != 0)
+                                IEnumerable<TeamData> source = this.ObjectsByKey.Values.Where((TeamData team) => team.realname.Contains(archive.Entries[index].Name.Substring(StringBlob.ReadBlobString(14267).Length)));
+                                ObservableCollection<TeamData> candidates = new ObservableCollection<TeamData>(source);
+                                if (candidates.Count != 0)
                                 {
                                     int pick = 0;
                                     // With several candidates, the first one not yet linked
                                     // (rowIndex -1) is chosen. If all are linked, pick ends equal
                                     // to the count and nothing is linked. A single candidate is
                                     // taken even when it is already linked.
-                                    if (GableRegistry.Call(candidates) > 1)
+                                    if (candidates.Count > 1)
                                     {
-                                        for (pick = 0; pick < GableRegistry.Call(candidates); pick++)
+                                        for (pick = 0; pick < candidates.Count; pick++)
                                         {
-                                            if (Holder033.Call(candidates, pick).rowIndex == -1)
+                                            if (candidates[pick].rowIndex == -1)
                                             {
                                                 break;
                                             }
                                         }
                                     }
-                                    if (GableRegistry.Call(candidates) != pick && (slot % 2 != 1 || Holder033.Call(candidates, pick).sectionSizes[0] == slot))
+                                    if (candidates.Count != pick && (slot % 2 != 1 || candidates[pick].sectionSizes[0] == slot))
                                     {
-                                        Holder033.Call(candidates, pick).rowIndex = index;
-                                        Holder033.Call(candidates, pick).emblemSource = new ImageAsset(InstanceHolder0822.Call(archive.Entries, index).Data);
+                                        candidates[pick].rowIndex = index;
+                                        candidates[pick].emblemSource = new ImageAsset(archive.Entries[index].Data);
                                     }
                                 }
                             }
@@ -668,46 +668,46 @@ namespace App.Players
         /// </summary>
         private void ReadTeamExtras(PesArchive archive, int slot)
         {
-            if (OrchidTable.Call(archive.Entries) < 4)
+            if (archive.Entries.Count < 4)
             {
                 return;
             }
-            BinaryReader mainReader = InstanceHolder083.Invoke(Holder14.Invoke(InstanceHolder0822.Call(archive.Entries, 0).Data));
-            BinaryReader nameReader = InstanceHolder083.Invoke(Holder14.Invoke(InstanceHolder0822.Call(archive.Entries, 3).Data));
-            BinaryReader detailReader = InstanceHolder083.Invoke(Holder14.Invoke(InstanceHolder0822.Call(archive.Entries, 1).Data));
+            BinaryReader mainReader = new BinaryReader(new MemoryStream(archive.Entries[0].Data));
+            BinaryReader nameReader = new BinaryReader(new MemoryStream(archive.Entries[3].Data));
+            BinaryReader detailReader = new BinaryReader(new MemoryStream(archive.Entries[1].Data));
             // Rows are counted from entry 0 alone, and a trailing partial row is ignored. For
             // example, 1010 bytes give 50 rows.
-            for (int i = 0; i < InstanceHolder0822.Call(archive.Entries, 0).Data.Length / 20; i++)
+            for (int i = 0; i < archive.Entries[0].Data.Length / 20; i++)
             {
-                long position = Holder001.Call(StreamAccessor.Call(mainReader), (long)(i * 20), SeekOrigin.Begin);
-                short key = StaticHolder106.Call(mainReader);
-                if (InstanceHolder109.Call(this.ObjectsByKey).Contains(key))
+                long position = mainReader.BaseStream.Seek((long)(i * 20), SeekOrigin.Begin);
+                short key = mainReader.ReadInt16();
+                if (this.ObjectsByKey.Keys.Contains(key))
                 {
                     // Row and slot are recorded so WriteTeamExtras can find the same row in the
                     // same slot's extras archive.
-                    Holder130.Call(this.ObjectsByKey, key).sectionIds[0] = i;
-                    Holder130.Call(this.ObjectsByKey, key).sectionIds[1] = slot;
-                    PrismHolder.Call(Holder130.Call(this.ObjectsByKey, key), StaticHolder106.Call(mainReader));
-                    InstanceHolder1292.Call(Holder130.Call(this.ObjectsByKey, key), Holder083.Call(mainReader));
+                    this.ObjectsByKey[key].sectionIds[0] = i;
+                    this.ObjectsByKey[key].sectionIds[1] = slot;
+                    this.ObjectsByKey[key].nationality = mainReader.ReadInt16();
+                    this.ObjectsByKey[key].teamType = mainReader.ReadByte();
                     // WriteTeamExtras skips these same 11 bytes, so they are never rewritten.
-                    long skipped = Holder001.Call(StreamAccessor.Call(mainReader), 11L, SeekOrigin.Current);
-                    FieldHolder.Call(Holder130.Call(this.ObjectsByKey, key), Holder083.Call(mainReader));
-                    InstanceHolder031.Call(Holder130.Call(this.ObjectsByKey, key), Holder083.Call(mainReader));
-                    InstanceHolder0172.Call(Holder130.Call(this.ObjectsByKey, key), Holder083.Call(mainReader));
-                    long namePosition = Holder001.Call(StreamAccessor.Call(nameReader), (long)(i * 152), SeekOrigin.Begin);
+                    long skipped = mainReader.BaseStream.Seek(11L, SeekOrigin.Current);
+                    this.ObjectsByKey[key].bannerslot = mainReader.ReadByte();
+                    this.ObjectsByKey[key].bannerfrequency = mainReader.ReadByte();
+                    this.ObjectsByKey[key].turnament_stage = mainReader.ReadByte();
+                    long namePosition = nameReader.BaseStream.Seek((long)(i * 152), SeekOrigin.Begin);
                     // The name field is ActiveLayout.Y bytes wide and is followed by a 3-byte
                     // field. Both are cut at the first null.
-                    Holder13.Call(Holder130.Call(this.ObjectsByKey, key), PaletteCodec.TrimAtNull(InstanceHolder0512.Call(EncodingProvider.Invoke(), Holder056.Call(nameReader, PaletteCodec.ActiveLayout.Y))));
-                    StaticHolder070.Call(Holder130.Call(this.ObjectsByKey, key), PaletteCodec.TrimAtNull(InstanceHolder0512.Call(EncodingProvider.Invoke(), Holder056.Call(nameReader, 3))));
-                    long detailPosition = Holder001.Call(StreamAccessor.Call(detailReader), (long)(i * 12), SeekOrigin.Begin);
-                    StaticHolder134.Call(Holder130.Call(this.ObjectsByKey, key), Holder083.Call(detailReader));
-                    long detailSkipped = Holder001.Call(StreamAccessor.Call(detailReader), 9L, SeekOrigin.Current);
-                    NimbusCatalog.Call(Holder130.Call(this.ObjectsByKey, key), Holder083.Call(detailReader));
+                    this.ObjectsByKey[key].realname = PaletteCodec.TrimAtNull(Encoding.UTF8.GetString(nameReader.ReadBytes(PaletteCodec.ActiveLayout.Y)));
+                    this.ObjectsByKey[key].realshortname = PaletteCodec.TrimAtNull(Encoding.UTF8.GetString(nameReader.ReadBytes(3)));
+                    long detailPosition = detailReader.BaseStream.Seek((long)(i * 12), SeekOrigin.Begin);
+                    this.ObjectsByKey[key].winner_competition = detailReader.ReadByte();
+                    long detailSkipped = detailReader.BaseStream.Seek(9L, SeekOrigin.Current);
+                    this.ObjectsByKey[key].winner_league = detailReader.ReadByte();
                 }
             }
-            Holder036.Call(mainReader);
-            Holder036.Call(nameReader);
-            Holder036.Call(detailReader);
+            mainReader.Close();
+            nameReader.Close();
+            detailReader.Close();
         }
 
         /// <summary>
@@ -716,25 +716,25 @@ namespace App.Players
         /// </summary>
         private void WriteTeamExtras(PesArchive[] archives, TeamData team)
         {
-            BinaryWriter mainWriter = Holder034.Invoke(Holder14.Invoke(InstanceHolder0822.Call(archives[team.sectionIds[1]].Entries, 0).Data));
-            BinaryWriter detailWriter = Holder034.Invoke(Holder14.Invoke(InstanceHolder0822.Call(archives[team.sectionIds[1]].Entries, 1).Data));
+            BinaryWriter mainWriter = new BinaryWriter(new MemoryStream(archives[team.sectionIds[1]].Entries[0].Data));
+            BinaryWriter detailWriter = new BinaryWriter(new MemoryStream(archives[team.sectionIds[1]].Entries[1].Data));
             int row = team.sectionIds[0];
             // For example, row 5 starts at 5*20+2 = 102, just past the two-byte key that
             // ReadTeamExtras reads first, so the key is never rewritten.
-            long position = Holder001.Call(DeltaHolder.Call(mainWriter), (long)(row * 20 + 2), SeekOrigin.Begin);
-            WriteHolder.Call(mainWriter, Holder060.Call(team));
-            FjordTable.Call(mainWriter, StaticHolder028.Call(team));
-            long skipped = Holder001.Call(DeltaHolder.Call(mainWriter), 11L, SeekOrigin.Current);
-            FjordTable.Call(mainWriter, InstanceHolder037.Call(team));
-            FjordTable.Call(mainWriter, InstanceHolder073.Call(team));
-            FjordTable.Call(mainWriter, InstanceHolder1112.Call(team));
+            long position = mainWriter.BaseStream.Seek((long)(row * 20 + 2), SeekOrigin.Begin);
+            mainWriter.Write(team.nationality);
+            mainWriter.Write(team.teamType);
+            long skipped = mainWriter.BaseStream.Seek(11L, SeekOrigin.Current);
+            mainWriter.Write(team.bannerslot);
+            mainWriter.Write(team.bannerfrequency);
+            mainWriter.Write(team.turnament_stage);
             // Detail rows are 12 bytes, so row 5 starts at 60.
-            long detailPosition = Holder001.Call(DeltaHolder.Call(detailWriter), (long)(row * 12), SeekOrigin.Begin);
-            FjordTable.Call(detailWriter, Holder020.Call(team));
-            long detailSkipped = Holder001.Call(DeltaHolder.Call(detailWriter), 9L, SeekOrigin.Current);
-            FjordTable.Call(detailWriter, InstanceHolder0212.Call(team));
-            StaticHolder108.Call(mainWriter);
-            StaticHolder108.Call(detailWriter);
+            long detailPosition = detailWriter.BaseStream.Seek((long)(row * 12), SeekOrigin.Begin);
+            detailWriter.Write(team.winner_competition);
+            long detailSkipped = detailWriter.BaseStream.Seek(9L, SeekOrigin.Current);
+            detailWriter.Write(team.winner_league);
+            mainWriter.Close();
+            detailWriter.Close();
         }
     }
 }

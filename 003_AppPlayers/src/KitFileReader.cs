@@ -42,15 +42,15 @@ namespace App.Players {
             this.Entries = new DataBlock[32];
             this.EntryCount = 0;
             // Each entry starts with a nonzero Int32, and a zero there ends the list. Entry n
-            // starts at n * SourceLayout.Size + Signature.Length + 1; with a 4-byte signature and
+            // starts at n * SourceLayout.Y + Signature.Length + 1; with a 4-byte signature and
             // size 64, entry 2 starts at 133.
             while ((reader.ReadInt32() != 0)) {
                 this.Entries[this.EntryCount] = new DataBlock(reader, ((this.EntryCount * 
-                    layout.SourceLayout.Size) 
+                    layout.SourceLayout.Y) 
                             + (KitFileReader.Signature.Length + 1)), 0, -1);
                 this.EntryCount = (this.EntryCount + 1);
                 reader.BaseStream.Seek(
-                (this.EntryCount * layout.SourceLayout.Size 
+                (this.EntryCount * layout.SourceLayout.Y 
                             + (KitFileReader.Signature.Length + 1)), 
                 global::System.IO.SeekOrigin.Begin);
             }
@@ -63,44 +63,44 @@ namespace App.Players {
                 reader.BaseStream.Seek(4, 
                             global::System.IO.SeekOrigin.Current);
                 this.Entries[index].Payload = reader.ReadBytes(
-                (layout.SourceLayout.Size - 4));
+                (layout.SourceLayout.Y - 4));
             }
             this.Table = new TeamData();
             // Team data follows the version byte, the signature, the entries, the 4-byte zero
             // marker and 2 more bytes. Three entries of 64 with a 4-byte signature give 203.
-            int tableOffset = ((this.EntryCount * layout.SourceLayout.Size) 
+            int tableOffset = ((this.EntryCount * layout.SourceLayout.Y) 
                         + ((KitFileReader.Signature.Length + (1 + (4 + 2)))));
             this.Table.ReadPrimaryHeader(reader, tableOffset, 0, 
                     layout, -1);
             this.Table.ReadPlayerEntries(reader, 
-                    (tableOffset + layout.FileLayout.Size), 0, layout, -1);
+                    (tableOffset + layout.FileLayout.Y), 0, layout, -1);
             this.Table.ReadPositions(reader, 
-                (tableOffset + (layout.FileLayout.Size + layout.DataLayout.Size)), 0, layout, -1);
+                (tableOffset + (layout.FileLayout.Y + layout.DataLayout.Y)), 0, layout, -1);
             this.Table.ReadKitsData(reader, 
-              (tableOffset + (layout.FileLayout.Size + (layout.DataLayout.Size + layout.RecordLayout.Size))), 
+              (tableOffset + (layout.FileLayout.Y + (layout.DataLayout.Y + layout.RecordLayout.Y))), 
                         0, layout, -1);
             reader.BaseStream.Seek(
             tableOffset, global::System.IO.SeekOrigin.Begin);
             // The header's first two bytes are read by absolute offset, whatever position the
             // section reads left.
-            this.Table.Flags = reader.ReadInt16();
-            this.Flags = this.Table.Flags;
+            this.Table.TeamId = reader.ReadInt16();
+            this.Flags = this.Table.TeamId;
             reader.BaseStream.Seek(
             tableOffset, global::System.IO.SeekOrigin.Begin);
             reader.BaseStream.Seek(
             2, global::System.IO.SeekOrigin.Current);
             this.Table.pendingBlobs[0] = reader.ReadBytes(
-            (layout.FileLayout.Size - 2));
+            (layout.FileLayout.Y - 2));
             this.Table.pendingBlobs[1] = reader.ReadBytes(
-            (layout.DataLayout.Size - 16));
+            (layout.DataLayout.Y - 16));
             reader.BaseStream.Seek(
             18, global::System.IO.SeekOrigin.Current);
             this.Table.pendingBlobs[2] = reader.ReadBytes(
-            (layout.RecordLayout.Size - 2));
+            (layout.RecordLayout.Y - 2));
             reader.BaseStream.Seek(
             2, global::System.IO.SeekOrigin.Current);
             this.Table.pendingBlobs[3] = reader.ReadBytes(
-            (layout.IndexLayout.Size - 2));
+            (layout.IndexLayout.Y - 2));
             reader.Close();
             return true;
         }

@@ -48,5 +48,41 @@ namespace App.Players
                 Entries[(EntryCount - 1)].Size = ((uint)(reader.BaseStream.Length - Entries[(EntryCount - 1)].Offset));
             }
         }
+
+        /// <summary>
+        /// Writes the package back to FilePath. The bytes before the first entry stay as they
+        /// were, the table gets each entry's new offset and allocation, and the entries follow
+        /// one after another; an entry without Data keeps the bytes it had in the file.
+        /// </summary>
+        public void Save()
+        {
+            byte[] file = System.IO.File.ReadAllBytes(FilePath);
+            uint position = ((EntryCount > 0) ? Entries[0].Offset : ((uint)(8 + (EntryCount * 8))));
+            System.IO.MemoryStream output = new System.IO.MemoryStream();
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(output);
+            writer.Write(file, 0, (int)position);
+            for (int i = 0; (i < EntryCount); i++)
+            {
+                PackageEntry entry = Entries[i];
+                byte[] data = entry.Data;
+                if ((data == null))
+                {
+                    data = new byte[entry.Size];
+                    System.Array.Copy(file, entry.Offset, data, 0, entry.Size);
+                }
+                entry.Offset = position;
+                entry.Size = entry.AllocatedSize = ((uint)(data.Length));
+                writer.Write(data);
+                position = (position + entry.Size);
+            }
+            writer.Seek(4, System.IO.SeekOrigin.Begin);
+            writer.Write(EntryCount);
+            for (int i = 0; (i < EntryCount); i++)
+            {
+                writer.Write(Entries[i].Offset);
+                writer.Write(Entries[i].AllocatedSize);
+            }
+            System.IO.File.WriteAllBytes(FilePath, output.ToArray());
+        }
     }
 }

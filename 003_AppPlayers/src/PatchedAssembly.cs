@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
@@ -18,6 +19,7 @@ namespace App.Players
 			HeaderLayout = new IntVector3(7650504, 156, 500);
 			ParentLayout = new IntVector3(7728384, 285, 1);
 			UseExclusions = useExclusions;
+			Progress = new ProgressReporter();
 			ItemCount = itemCount;
 			Title = filePath;
 			this.ReadLayout();
@@ -56,7 +58,7 @@ namespace App.Players
 					((IDisposable)binaryReader).Dispose();
 				}
 			}
-			Holder65.Invoke();
+			new Dictionary<short, TeamData>();
 		}
 
 		public void OnClose()
