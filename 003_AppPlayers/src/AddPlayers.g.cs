@@ -8,153 +8,153 @@ namespace App.Players {
 
         private void MoveRightToLeft(object sender, RoutedEventArgs e)
         {
-            if(GableLedger.Invoke(HistoryList) < 0)
+            if(HistoryList.SelectedIndex < 0)
             {
                 return;
             }
             bool leftTeamMissing;
-            if(InstanceHolder0602.Invoke(LeftLabel) != null && !InstanceHolder034.Invoke(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(LeftLabel)), StringBlob.ReadBlobString(20163)))
+            if(LeftLabel.Content != null && !(LeftLabel.Content.ToString() == StringBlob.ReadBlobString(20163)))
             {
-                leftTeamMissing = VortexIndex.Execute(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(LeftLabel)), StringBlob.ReadBlobString(21192));
+                leftTeamMissing = LeftLabel.Content.ToString().Contains(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 leftTeamMissing = true;
             }
-            short leftTeam = leftTeamMissing ? (short)(-1) : StaticHolder107.Execute(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(LeftLabel)));
+            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Content.ToString());
             bool rightTeamMissing;
-            if(InstanceHolder0602.Invoke(InfoText) != null && !InstanceHolder034.Invoke(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(InfoText)), StringBlob.ReadBlobString(20163)))
+            if(InfoText.Content != null && !(InfoText.Content.ToString() == StringBlob.ReadBlobString(20163)))
             {
-                rightTeamMissing = VortexIndex.Execute(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(InfoText)), StringBlob.ReadBlobString(21192));
+                rightTeamMissing = InfoText.Content.ToString().Contains(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 rightTeamMissing = true;
             }
-            short rightTeam = rightTeamMissing ? (short)(-1) : StaticHolder107.Execute(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(InfoText)));
+            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Content.ToString());
             MovePlayerBetweenLists(HistoryList, LeftList, true, rightTeam, leftTeam);
             UpdatePlayerCounts();
         }
 
         private void CopyLeftToRight(object sender, RoutedEventArgs e)
         {
-            if(GableLedger.Invoke(LeftList) < 0)
+            if(LeftList.SelectedIndex < 0)
             {
                 return;
             }
             bool leftTeamMissing;
-            if(InstanceHolder0602.Invoke(LeftLabel) != null && !InstanceHolder034.Invoke(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(LeftLabel)), StringBlob.ReadBlobString(20163)))
+            if(LeftLabel.Content != null && !(LeftLabel.Content.ToString() == StringBlob.ReadBlobString(20163)))
             {
-                leftTeamMissing = VortexIndex.Execute(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(LeftLabel)), StringBlob.ReadBlobString(21192));
+                leftTeamMissing = LeftLabel.Content.ToString().Contains(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 leftTeamMissing = true;
             }
-            short leftTeam = leftTeamMissing ? (short)(-1) : StaticHolder107.Execute(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(LeftLabel)));
+            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Content.ToString());
             bool rightTeamMissing;
-            if(InstanceHolder0602.Invoke(InfoText) != null && !InstanceHolder034.Invoke(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(InfoText)), StringBlob.ReadBlobString(20163)))
+            if(InfoText.Content != null && !(InfoText.Content.ToString() == StringBlob.ReadBlobString(20163)))
             {
-                rightTeamMissing = VortexIndex.Execute(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(InfoText)), StringBlob.ReadBlobString(21192));
+                rightTeamMissing = InfoText.Content.ToString().Contains(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 rightTeamMissing = true;
             }
-            short rightTeam = rightTeamMissing ? (short)(-1) : StaticHolder107.Execute(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(InfoText)));
+            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Content.ToString());
             MovePlayerBetweenLists(LeftList, HistoryList, false, leftTeam, rightTeam);
             UpdatePlayerCounts();
         }
 
         private void CopyRightToLeft(object sender, RoutedEventArgs e)
         {
-            if(GableLedger.Invoke(HistoryList) < 0)
+            if(HistoryList.SelectedIndex < 0)
             {
                 return;
             }
             bool leftTeamMissing;
-            if(InstanceHolder0602.Invoke(LeftLabel) != null && !InstanceHolder034.Invoke(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(LeftLabel)), StringBlob.ReadBlobString(20163)))
+            if(LeftLabel.Content != null && !(LeftLabel.Content.ToString() == StringBlob.ReadBlobString(20163)))
             {
-                leftTeamMissing = VortexIndex.Execute(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(LeftLabel)), StringBlob.ReadBlobString(21192));
+                leftTeamMissing = LeftLabel.Content.ToString().Contains(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 leftTeamMissing = true;
             }
-            short leftTeam = leftTeamMissing ? (short)(-1) : StaticHolder107.Execute(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(LeftLabel)));
+            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Content.ToString());
             bool rightTeamMissing;
-            if(InstanceHolder0602.Invoke(InfoText) != null && !InstanceHolder034.Invoke(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(InfoText)), StringBlob.ReadBlobString(20163)))
+            if(InfoText.Content != null && !(InfoText.Content.ToString() == StringBlob.ReadBlobString(20163)))
             {
-                rightTeamMissing = VortexIndex.Execute(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(InfoText)), StringBlob.ReadBlobString(21192));
+                rightTeamMissing = InfoText.Content.ToString().Contains(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 rightTeamMissing = true;
             }
-            short rightTeam = rightTeamMissing ? (short)(-1) : StaticHolder107.Execute(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(InfoText)));
+            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Content.ToString());
             MovePlayerBetweenLists(HistoryList, LeftList, false, rightTeam, leftTeam);
             UpdatePlayerCounts();
         }
 
         private void SwapPlayers(object sender, RoutedEventArgs e)
         {
-            int leftIndex = GableLedger.Invoke(LeftList);
-            int rightIndex = GableLedger.Invoke(HistoryList);
-            ObservableCollection<PlayerModel> leftPlayers = InstanceHolder0992.Invoke(LeftList) as ObservableCollection<PlayerModel>;
-            ObservableCollection<PlayerModel> rightPlayers = InstanceHolder0992.Invoke(HistoryList) as ObservableCollection<PlayerModel>;
+            int leftIndex = LeftList.SelectedIndex;
+            int rightIndex = HistoryList.SelectedIndex;
+            ObservableCollection<PlayerModel> leftPlayers = LeftList.ItemsSource as ObservableCollection<PlayerModel>;
+            ObservableCollection<PlayerModel> rightPlayers = HistoryList.ItemsSource as ObservableCollection<PlayerModel>;
             if(rightIndex < 0 || leftIndex < 0)
             {
                 return;
             }
             bool leftTeamMissing;
-            if(InstanceHolder0602.Invoke(LeftLabel) != null && !InstanceHolder034.Invoke(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(LeftLabel)), StringBlob.ReadBlobString(20163)))
+            if(LeftLabel.Content != null && !(LeftLabel.Content.ToString() == StringBlob.ReadBlobString(20163)))
             {
-                leftTeamMissing = VortexIndex.Execute(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(LeftLabel)), StringBlob.ReadBlobString(21192));
+                leftTeamMissing = LeftLabel.Content.ToString().Contains(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 leftTeamMissing = true;
             }
-            short leftTeam = leftTeamMissing ? (short)(-1) : StaticHolder107.Execute(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(LeftLabel)));
+            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Content.ToString());
             bool rightTeamMissing;
-            if(InstanceHolder0602.Invoke(InfoText) != null && !InstanceHolder034.Invoke(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(InfoText)), StringBlob.ReadBlobString(20163)))
+            if(InfoText.Content != null && !(InfoText.Content.ToString() == StringBlob.ReadBlobString(20163)))
             {
-                rightTeamMissing = VortexIndex.Execute(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(InfoText)), StringBlob.ReadBlobString(21192));
+                rightTeamMissing = InfoText.Content.ToString().Contains(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 rightTeamMissing = true;
             }
-            short rightTeam = rightTeamMissing ? (short)(-1) : StaticHolder107.Execute(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(InfoText)));
-            int leftRole = leftIndex < 11 && leftTeam != -1 ? Holder116.Invoke(ListItemAccessor.Invoke(leftPlayers, leftIndex)) : -1;
-            int rightRole = rightIndex < 11 && rightTeam != -1 ? Holder116.Invoke(ListItemAccessor.Invoke(rightPlayers, rightIndex)) : -1;
-            PlayerModel leftPlayer = ListItemAccessor.Invoke(leftPlayers, leftIndex);
-            Holder119.Invoke(leftPlayers, leftIndex, ListItemAccessor.Invoke(rightPlayers, rightIndex));
-            Holder119.Invoke(rightPlayers, rightIndex, leftPlayer);
-            int savedOrder = InstanceHolder0692.Invoke(ListItemAccessor.Invoke(leftPlayers, leftIndex));
-            NimbusLedger.Invoke(ListItemAccessor.Invoke(leftPlayers, leftIndex), InstanceHolder0692.Invoke(ListItemAccessor.Invoke(rightPlayers, rightIndex)));
-            NimbusLedger.Invoke(ListItemAccessor.Invoke(rightPlayers, rightIndex), savedOrder);
-            InstanceHolder006.Invoke(ListItemAccessor.Invoke(leftPlayers, leftIndex), leftRole == -1 ? Holder058.Invoke(ListItemAccessor.Invoke(leftPlayers, leftIndex)) : leftRole);
-            InstanceHolder006.Invoke(ListItemAccessor.Invoke(rightPlayers, rightIndex), rightRole == -1 ? Holder058.Invoke(ListItemAccessor.Invoke(rightPlayers, rightIndex)) : rightRole);
-            SableRegistry.Invoke(LeftList, leftIndex);
-            SableRegistry.Invoke(HistoryList, rightIndex);
+            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Content.ToString());
+            int leftRole = leftIndex < 11 && leftTeam != -1 ? leftPlayers[leftIndex].posID : -1;
+            int rightRole = rightIndex < 11 && rightTeam != -1 ? rightPlayers[rightIndex].posID : -1;
+            PlayerModel leftPlayer = leftPlayers[leftIndex];
+            leftPlayers[leftIndex] = rightPlayers[rightIndex];
+            rightPlayers[rightIndex] = leftPlayer;
+            int savedOrder = leftPlayers[leftIndex].Number;
+            leftPlayers[leftIndex].Number = rightPlayers[rightIndex].Number;
+            rightPlayers[rightIndex].Number = savedOrder;
+            leftPlayers[leftIndex].posID = leftRole == -1 ? leftPlayers[leftIndex].regPosition : leftRole;
+            rightPlayers[rightIndex].posID = rightRole == -1 ? rightPlayers[rightIndex].regPosition : rightRole;
+            LeftList.SelectedIndex = leftIndex;
+            HistoryList.SelectedIndex = rightIndex;
             UpdatePlayerCounts();
             ResetTeamLists(false);
         }
 
         private void MovePlayerBetweenLists(ListView source, ListView target, bool move, short sourceTeam, short targetTeam)
         {
-            int index = GableLedger.Invoke(source);
-            PlayerModel player = NullChecker.Invoke(source) as PlayerModel;
+            int index = source.SelectedIndex;
+            PlayerModel player = source.SelectedItem as PlayerModel;
             if(move)
             {
                 if(index < 11 && sourceTeam > 0)
                 {
                     int slot = -1;
                     int samePosition = 11;
-                    while (samePosition < InstanceHolder077.Invoke(InstanceHolder009.Invoke(source)))
+                    while (samePosition < source.Items.Count)
                     {
-                        if(Holder058.Invoke(player) == Holder058.Invoke(ListItemAccessor.Invoke(InstanceHolder0992.Invoke(source) as ObservableCollection<PlayerModel>, samePosition)))
+                        if(player.regPosition == ((source.ItemsSource as ObservableCollection<PlayerModel>)[samePosition]).regPosition)
                         {
                             slot = samePosition;
                             break;
@@ -164,9 +164,9 @@ namespace App.Players {
                     if(slot < 0)
                     {
                         int canPlay = 11;
-                        while (canPlay < InstanceHolder077.Invoke(InstanceHolder009.Invoke(source)))
+                        while (canPlay < source.Items.Count)
                         {
-                            if(InstanceHolder044.Invoke(InstanceHolder0292.Invoke(ListItemAccessor.Invoke(InstanceHolder0992.Invoke(source) as ObservableCollection<PlayerModel>, canPlay)))[Holder058.Invoke(player)])
+                            if(((source.ItemsSource as ObservableCollection<PlayerModel>)[canPlay]).Club.positions[player.regPosition])
                             {
                                 slot = canPlay;
                                 break;
@@ -178,28 +178,28 @@ namespace App.Players {
                     {
                         slot = 12;
                     }
-                    InstanceHolder006.Invoke(ListItemAccessor.Invoke(InstanceHolder0992.Invoke(source) as ObservableCollection<PlayerModel>, slot), Holder116.Invoke(player));
-                    ListMover.Invoke(InstanceHolder0992.Invoke(source) as ObservableCollection<PlayerModel>, index, slot);
-                    InstanceHolder006.Invoke(player, Holder058.Invoke(player));
-                    ListMover.Invoke(InstanceHolder0992.Invoke(source) as ObservableCollection<PlayerModel>, slot - 1, index);
+                    ((source.ItemsSource as ObservableCollection<PlayerModel>)[slot]).posID = player.posID;
+                    (source.ItemsSource as ObservableCollection<PlayerModel>).Move(index, slot);
+                    player.posID = player.regPosition;
+                    (source.ItemsSource as ObservableCollection<PlayerModel>).Move(slot - 1, index);
                     index = slot;
                 }
-                bool removed = StaticHolder029.Invoke(InstanceHolder0292.Invoke(player).TeamIds, sourceTeam);
+                bool removed = player.Club.Tags.Remove(sourceTeam);
                 if(targetTeam > 0)
                 {
-                    Holder32.Invoke(InstanceHolder0292.Invoke(player).TeamIds, targetTeam);
+                    player.Club.Tags.Add(targetTeam);
                 }
-                Holder07.Invoke(InstanceHolder0992.Invoke(target) as ObservableCollection<PlayerModel>, player);
-                Holder011.Invoke(InstanceHolder0992.Invoke(source) as ObservableCollection<PlayerModel>, index);
+                (target.ItemsSource as ObservableCollection<PlayerModel>).Add(player);
+                (source.ItemsSource as ObservableCollection<PlayerModel>).RemoveAt(index);
             }
             else
             {
-                PlayerModel copy = InstanceHolder0942.Invoke(player) as PlayerModel;
-                InstanceHolder006.Invoke(copy, Holder058.Invoke(copy));
-                if(!InstanceHolder1182.Invoke(InstanceHolder0292.Invoke(copy).TeamIds, targetTeam))
+                PlayerModel copy = player.Clone() as PlayerModel;
+                copy.posID = copy.regPosition;
+                if(!copy.Club.Tags.Contains(targetTeam))
                 {
-                    Holder07.Invoke(InstanceHolder0992.Invoke(target) as ObservableCollection<PlayerModel>, copy);
-                    Holder32.Invoke(InstanceHolder0292.Invoke(copy).TeamIds, targetTeam);
+                    (target.ItemsSource as ObservableCollection<PlayerModel>).Add(copy);
+                    copy.Club.Tags.Add(targetTeam);
                 }
             }
             ResetTeamLists(false);

@@ -64,7 +64,7 @@ namespace App.Players {
             EventManager.RegisterClassHandler(typeof(FrameworkElement), FrameworkElement.ToolTipOpeningEvent, new ToolTipEventHandler(ToolTipHandler));
             // Moving the mouse off any element routes to ClearTooltip.
             EventManager.RegisterClassHandler(typeof(FrameworkElement), UIElement.MouseLeaveEvent, new MouseEventHandler(ClearTooltip));
-            squadPath = HollowIndex.Call(InstanceHolder004.Invoke(Holder077.Call()), Holder123.Invoke(InstanceHolder108.Invoke(StaticHolder109.Call()), StringBlob.ReadBlobString(15437)));
+            squadPath = string.Concat(InstanceHolder004.Invoke(System.AppDomain.CurrentDomain), Holder123.Invoke(InstanceHolder108.Invoke(StaticHolder109.Call()), StringBlob.ReadBlobString(15437)));
             // The default squad loads last, after the caches, lists, controls and tooltip handlers
             // are set up. When the check fails, the window opens with no squad loaded.
             if (StaticHolder139.Call(squadPath)) {

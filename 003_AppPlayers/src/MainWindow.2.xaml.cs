@@ -18,7 +18,7 @@ namespace App.Players
         {
             public void UpdatePageStatus()
             {
-                PageStatusWriter.Invoke(Owner.LoadProgress, pageIndex);
+                Owner.LoadProgress.Value = pageIndex;
             }
         }
 
@@ -32,7 +32,7 @@ namespace App.Players
 
             public void ApplyPageStatus()
             {
-                InstanceHolder041.Invoke(Owner.LoadProgress, pageIndex);
+                Owner.LoadProgress.Value = pageIndex;
             }
         }
 
@@ -45,7 +45,7 @@ namespace App.Players
             public void OnFileSelected()
             {
                 // The first argument is true here and false on the folder path.
-                InstanceHolder0742.Apply(Owner, new ArchiveBank(true, FileDialog.FileName, Holder049.Apply(Owner), false, Owner.CreateFilter(), expectedId));
+                Owner.Codec = new ArchiveBank(true, FileDialog.FileName, Owner.EditOptions, false, Owner.CreateFilter(), expectedId);
                 // Background priority queues the overlay and status update behind pending input
                 // and render work on the window's dispatcher, so it runs after the archive has
                 // loaded.
@@ -58,7 +58,7 @@ namespace App.Players
             /// </summary>
             private void RefreshLoadingState()
             {
-                Holder54.Invoke(Owner.StatusText, StringBlob.ReadBlobString(14364));
+                Owner.StatusText.Text = StringBlob.ReadBlobString(14364);
                 Owner.ProgressBorder.Visibility = Visibility.Collapsed;
                 Owner.RefreshPanels();
             }
@@ -72,13 +72,13 @@ namespace App.Players
 
             public void OnFolderSelected()
             {
-                (InstanceHolder029.Apply(Owner) as ArchiveBank).Initialize(false, FolderDialog.SelectedPath, Holder049.Apply(Owner), false, Owner.CreateFilter(), expectedId);
+                (Owner.Codec as ArchiveBank).Initialize(false, FolderDialog.SelectedPath, Owner.EditOptions, false, Owner.CreateFilter(), expectedId);
                 DispatcherOperation operation = Owner.Dispatcher.BeginInvoke(DispatcherPriority.Background, new Action(RefreshFolderState));
             }
 
             private void RefreshFolderState()
             {
-                Holder54.Invoke(Owner.StatusText, StringBlob.ReadBlobString(14364));
+                Owner.StatusText.Text = StringBlob.ReadBlobString(14364);
                 Owner.ProgressBorder.Visibility = Visibility.Collapsed;
                 Owner.RefreshPanels();
             }
@@ -93,18 +93,18 @@ namespace App.Players
             public bool MatchesKindCode(DataBlock block)
             {
                 // The second check only runs when the kind code matches.
-                if (Holder062.Invoke(block) == kindCode)
+                if (block.Code02 == kindCode)
                 {
-                    return Holder57.Invoke(block);
+                    return block.Option11;
                 }
                 return false;
             }
 
             public bool MatchesTypeCode(DataBlock block)
             {
-                if (InstanceHolder0132.Invoke(block) == typeCode)
+                if (block.Code01 == typeCode)
                 {
-                    return InstanceHolder069.Invoke(block);
+                    return block.Option01;
                 }
                 return false;
             }
@@ -119,12 +119,12 @@ namespace App.Players
             {
                 // Only the first element is compared, so the collection must hold at least one
                 // entry or indexing throws.
-                return StaticHolder069.Invoke(Holder065.Invoke(team)[0]) == valueCode;
+                return team.Kits[0].ModelIndex == valueCode;
             }
 
             public bool MatchesValueCodeLegacy(TeamData team)
             {
-                return StaticHolder069.Invoke(Holder065.Invoke(team)[0]) == valueCode;
+                return team.Kits[0].ModelIndex == valueCode;
             }
         }
 
@@ -134,7 +134,7 @@ namespace App.Players
 
             public bool MatchesExpectedCode(DataBlock block)
             {
-                return InstanceHolder1082.Invoke(block) == expectedCode;
+                return block.nationality == expectedCode;
             }
         }
 
@@ -148,23 +148,23 @@ namespace App.Players
                 // Only blocks whose identity value is strictly greater than the reference's can
                 // match, so the reference never matches itself and each identical pair is reported
                 // once, from the lower one.
-                if (IdentityReader.Invoke(block) > IdentityReader.Invoke(reference))
+                if (block.id > reference.id)
                 {
                     // Every remaining field must be equal too; the first difference returns false
                     // without reading the rest.
-                    if (Holder71.Invoke(block) == Holder71.Invoke(reference))
+                    if (block.Age == reference.Age)
                     {
-                        if (ZephyrIndex.Invoke(block) == ZephyrIndex.Invoke(reference))
+                        if (block.Attribute15 == reference.Attribute15)
                         {
-                            if (Holder52.Invoke(block) == Holder52.Invoke(reference))
+                            if (block.height == reference.height)
                             {
-                                if (InstanceHolder1092.Invoke(block) == InstanceHolder1092.Invoke(reference))
+                                if (block.Ability01 == reference.Ability01)
                                 {
-                                    if (RecordFieldReaderE.Invoke(block) == RecordFieldReaderE.Invoke(reference))
+                                    if (block.Ability02 == reference.Ability02)
                                     {
-                                        if (OrchidLedger.Invoke(block) == OrchidLedger.Invoke(reference))
+                                        if (block.Ability09 == reference.Ability09)
                                         {
-                                            return StaticHolder127.Invoke(block) == StaticHolder127.Invoke(reference);
+                                            return block.Ability10 == reference.Ability10;
                                         }
                                     }
                                 }

@@ -13,89 +13,89 @@ namespace App.Players
         {
             LeagueEditorWindow.PlayerEditState state = new LeagueEditorWindow.PlayerEditState();
             state.Owner = this;
-            if ((PlayerRow)NullChecker.Invoke(this.PlayerList) == null)
+            if ((PlayerRow)this.PlayerList.SelectedItem == null)
             {
                 return;
             }
-            int value = ((PlayerRow)NullChecker.Invoke(this.PlayerList)).Id;
-            var edited = InstanceHolder144.Call(this);
+            int value = ((PlayerRow)this.PlayerList.SelectedItem).Id;
+            var edited = this.SelectedPlayer;
             // A combo value of 0 clears the flag, and any non-zero value sets it.
-            InstanceHolder102.Invoke(edited, GableLedger.Invoke(this.FaceCombo.SecondComboBox) != 0);
-            InstanceHolder1312.Invoke(edited, GableLedger.Invoke(this.FaceCombo.FirstComboBox) != 0);
-            if (Holder57.Invoke(edited))
+            edited.Option01 = this.FaceCombo.SecondComboBox.SelectedIndex != 0;
+            edited.Option11 = this.FaceCombo.FirstComboBox.SelectedIndex != 0;
+            if (edited.Option11)
             {
-                InstanceHolder141.Invoke(edited, (short)GableLedger.Invoke(this.FaceCombo.FirstComboBox));
+                edited.Code02 = (short)this.FaceCombo.FirstComboBox.SelectedIndex;
             }
-            if (InstanceHolder069.Invoke(edited))
+            if (edited.Option01)
             {
-                InstanceHolder094.Invoke(edited, (short)GableLedger.Invoke(this.FaceCombo.SecondComboBox));
+                edited.Code01 = (short)this.FaceCombo.SecondComboBox.SelectedIndex;
             }
             edited.isDirty = true;
             // Read the stored record before PlayerRecordWriter overwrites it, so the old codes can
             // still be compared with the edited ones.
-            var original = StaticHolder141.Invoke(InstanceHolder029.Call(this).Players, value);
-            bool kindChanged = Holder57.Invoke(edited) != Holder57.Invoke(original) || Holder062.Invoke(edited) != Holder062.Invoke(original);
-            bool typeChanged = InstanceHolder069.Invoke(edited) != InstanceHolder069.Invoke(original) || InstanceHolder0132.Invoke(edited) != InstanceHolder0132.Invoke(original);
+            var original = this.Codec.Players[value];
+            bool kindChanged = edited.Option11 != original.Option11 || edited.Code02 != original.Code02;
+            bool typeChanged = edited.Option01 != original.Option01 || edited.Code01 != original.Code01;
             // -1 means there is no old code list to refresh: the code did not change, or the
             // original had no flag set.
-            state.kindCode = (kindChanged && Holder57.Invoke(original)) ? Holder062.Invoke(original) : (short)-1;
-            state.typeCode = (typeChanged && InstanceHolder069.Invoke(original)) ? InstanceHolder0132.Invoke(original) : (short)-1;
+            state.kindCode = (kindChanged && original.Option11) ? original.Code02 : (short)-1;
+            state.typeCode = (typeChanged && original.Option01) ? original.Code01 : (short)-1;
             // The write comes before any refresh, so the Where filters below see the saved edit.
-            PlayerRecordWriter.Invoke(InstanceHolder029.Call(this).Players, value, (DataBlock)StaticHolder014.Invoke(edited));
+            this.Codec.Players[value] = (DataBlock)edited.Clone();
             // A code of 0 is skipped like -1, so only positive old codes get their combo entry
             // refreshed.
             if (state.kindCode > 0)
             {
-                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)InstanceHolder0722.Invoke(InstanceHolder029.Call(this).Players)).Where(new Func<DataBlock, bool>(state.MatchesKindCode));
+                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)this.Codec.Players.Values).Where(new Func<DataBlock, bool>(state.MatchesKindCode));
                 // The selector is a static cached on first use and reused on later edits.
                 if (LeagueEditorWindow.firstListNameSelector == null)
                 {
                     LeagueEditorWindow.firstListNameSelector = new Func<DataBlock, string>(FirstListName);
                 }
-                this.FormatComboItem(InstanceHolder009.Invoke(this.FaceCombo.FirstComboBox), state.kindCode, matches.Select(LeagueEditorWindow.firstListNameSelector));
+                this.FormatComboItem(this.FaceCombo.FirstComboBox.Items, state.kindCode, matches.Select(LeagueEditorWindow.firstListNameSelector));
             }
             if (state.typeCode > 0)
             {
-                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)InstanceHolder0722.Invoke(InstanceHolder029.Call(this).Players)).Where(new Func<DataBlock, bool>(state.MatchesTypeCode));
+                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)this.Codec.Players.Values).Where(new Func<DataBlock, bool>(state.MatchesTypeCode));
                 if (LeagueEditorWindow.secondListNameSelector == null)
                 {
                     LeagueEditorWindow.secondListNameSelector = new Func<DataBlock, string>(SecondListName);
                 }
-                this.FormatComboItem(InstanceHolder009.Invoke(this.FaceCombo.SecondComboBox), state.typeCode, matches.Select(LeagueEditorWindow.secondListNameSelector));
+                this.FormatComboItem(this.FaceCombo.SecondComboBox.Items, state.typeCode, matches.Select(LeagueEditorWindow.secondListNameSelector));
             }
             // Refresh the entry for the new code only when it changed and the edited player has
             // the flag set.
-            if (kindChanged && Holder57.Invoke(edited))
+            if (kindChanged && edited.Option11)
             {
-                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)InstanceHolder0722.Invoke(InstanceHolder029.Call(this).Players)).Where(new Func<DataBlock, bool>(this.MatchesEditedKindCode));
+                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)this.Codec.Players.Values).Where(new Func<DataBlock, bool>(this.MatchesEditedKindCode));
                 if (LeagueEditorWindow.selectPlayerPosition == null)
                 {
                     LeagueEditorWindow.selectPlayerPosition = new Func<DataBlock, string>(ThirdListName);
                 }
-                this.FormatComboItem(InstanceHolder009.Invoke(this.FaceCombo.FirstComboBox), Holder062.Invoke(edited), matches.Select(LeagueEditorWindow.selectPlayerPosition));
+                this.FormatComboItem(this.FaceCombo.FirstComboBox.Items, edited.Code02, matches.Select(LeagueEditorWindow.selectPlayerPosition));
             }
-            if (typeChanged && InstanceHolder069.Invoke(edited))
+            if (typeChanged && edited.Option01)
             {
-                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)InstanceHolder0722.Invoke(InstanceHolder029.Call(this).Players)).Where(new Func<DataBlock, bool>(this.MatchesEditedTypeCode));
+                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)this.Codec.Players.Values).Where(new Func<DataBlock, bool>(this.MatchesEditedTypeCode));
                 if (LeagueEditorWindow.fourthListNameSelector == null)
                 {
                     LeagueEditorWindow.fourthListNameSelector = new Func<DataBlock, string>(FourthListName);
                 }
-                this.FormatComboItem(InstanceHolder009.Invoke(this.FaceCombo.SecondComboBox), InstanceHolder0132.Invoke(edited), matches.Select(LeagueEditorWindow.fourthListNameSelector));
+                this.FormatComboItem(this.FaceCombo.SecondComboBox.Items, edited.Code01, matches.Select(LeagueEditorWindow.fourthListNameSelector));
             }
         }
         private void tw_Teams_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<Object> e)
         {
             // Do nothing until data is loaded and the selected tree item carries a value to look
             // up.
-            if (InstanceHolder029.Call(this) == null || TreeSelectionReader.Invoke(this.TeamTree) == null || InstanceHolder0602.Invoke(TreeSelectionReader.Invoke(this.TeamTree) as TreeViewItem) == null)
+            if (this.Codec == null || this.TeamTree.SelectedItem == null || (this.TeamTree.SelectedItem as TreeViewItem).Content == null)
             {
                 return;
             }
-            short num = StaticHolder107.Call(InstanceHolder0322.Invoke(InstanceHolder0602.Invoke(TreeSelectionReader.Invoke(this.TeamTree) as TreeViewItem)));
-            var team = Holder130.Invoke(InstanceHolder029.Call(this).Teams, num);
-            StaticHolder043.Call(this, (TeamData)SableCatalog.Invoke(team));
-            ObservableCollection<PlayerModel> observableCollection = QuarryLedger.Call();
+            short num = short.Parse(((this.TeamTree.SelectedItem as TreeViewItem).Content).ToString());
+            var team = this.Codec.Teams[num];
+            this.SelectedTeam = (TeamData)team.Clone();
+            ObservableCollection<PlayerModel> observableCollection = new ObservableCollection<PlayerModel>();
             for (int i = 0; i < 32; i++)
             {
                 // Up to 32 squad slots, read in trailer order; the first player id of 0 ends the
@@ -107,71 +107,71 @@ namespace App.Players
                 }
                 // Ids missing from the player table are skipped, so later players move up in the
                 // list.
-                if (((IEnumerable<int>)InstanceHolder120.Invoke(InstanceHolder029.Call(this).Players)).Contains(num2))
+                if (((IEnumerable<int>)this.Codec.Players.Keys).Contains(num2))
                 {
-                    PlayerModel player = new PlayerModel(StaticHolder141.Invoke(InstanceHolder029.Call(this).Players, num2));
-                    NimbusLedger.Invoke(player, team.header[team.trailer[i]]);
+                    PlayerModel player = new PlayerModel(this.Codec.Players[num2]);
+                    player.Number = team.header[team.trailer[i]];
                     // The first 11 list entries take their kit category from the team's own bytes
                     // and start with 7 cleared role flags. Later entries read theirs from the
                     // player record.
                     if (i < 11)
                     {
-                        InstanceHolder006.Invoke(player, TeamData.GetKitCategory(team.reserved[i]));
-                        InstanceHolder107.Invoke(player, new bool[7]);
+                        player.posID = TeamData.GetKitCategory(team.reserved[i]);
+                        player.TakerFlags = new bool[7];
                     }
                     else
                     {
-                        InstanceHolder006.Invoke(player, InstanceHolder0782.Invoke(StaticHolder141.Invoke(InstanceHolder029.Call(this).Players, num2)));
+                        player.posID = this.Codec.Players[num2].registred_pos;
                     }
-                    Holder07.Invoke(observableCollection, player);
+                    observableCollection.Add(player);
                 }
             }
             for (int j = 0; j < 7; j++)
             {
                 // Each of the 7 role slots must point at a line-up index from 0 to 10, so a stored
                 // 14 becomes 10.
-                if (InstanceHolder0832.Invoke(CurrentTeamAccessor.Call(this))[j] > 10)
+                if (this.SelectedTeam.nibbles[j] > 10)
                 {
-                    InstanceHolder0832.Invoke(CurrentTeamAccessor.Call(this))[j] = 10;
+                    this.SelectedTeam.nibbles[j] = 10;
                 }
-                Holder23.Invoke(ListItemAccessor.Invoke(observableCollection, InstanceHolder0832.Invoke(CurrentTeamAccessor.Call(this))[j]))[j] = true;
+                observableCollection[this.SelectedTeam.nibbles[j]].TakerFlags[j] = true;
             }
-            SableRegistry.Invoke(this.DetailsPanel.PresetComboBox, 0);
-            StaticHolder136.Invoke(this.DetailsPanel.PlayerField, observableCollection);
-            StaticHolder133.Invoke(this.DetailsPanel.PlayerList, observableCollection);
+            this.DetailsPanel.PresetComboBox.SelectedIndex = 0;
+            this.DetailsPanel.PlayerField.Players = observableCollection;
+            this.DetailsPanel.PlayerList.ItemsSource = observableCollection;
             // The handler is attached only after the lists are bound, so the setup above does not
             // trigger it.
-            InstanceHolder1412.Invoke(observableCollection, new NotifyCollectionChangedEventHandler(this.players_CollectionChanged));
+            observableCollection.CollectionChanged += new NotifyCollectionChangedEventHandler(this.players_CollectionChanged);
             // With fewer than 11 entries no line-up positions are applied.
-            if (InstanceHolder077.Invoke(InstanceHolder009.Invoke(this.DetailsPanel.PlayerList)) < 11)
+            if (this.DetailsPanel.PlayerList.Items.Count < 11)
             {
                 return;
             }
-            for (int k = 0; k < InstanceHolder0832.Invoke(team).Length; k++)
+            for (int k = 0; k < team.nibbles.Length; k++)
             {
                 // Position values larger than the list count are reset to 0 before the field is
                 // drawn.
-                if (InstanceHolder0832.Invoke(team)[k] > InstanceHolder077.Invoke(InstanceHolder009.Invoke(this.DetailsPanel.PlayerList)))
+                if (team.nibbles[k] > this.DetailsPanel.PlayerList.Items.Count)
                 {
-                    InstanceHolder0832.Invoke(team)[k] = 0;
+                    team.nibbles[k] = 0;
                 }
             }
-            Holder128.Invoke(this.DetailsPanel.PlayerField, team.positions);
+            this.DetailsPanel.PlayerField.Positions = team.positions;
         }
         private void players_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             // Only the first item in the event is checked. Every role it holds moves to the index
             // the event reports, so roles follow the player when the order changes.
-            if (Holder23.Invoke(StaticHolder119.Invoke(InstanceHolder0892.Invoke(e), 0) as PlayerModel) != null)
+            if ((e.NewItems[0] as PlayerModel).TakerFlags != null)
             {
-                for (int i = 0; i < InstanceHolder0832.Invoke(CurrentTeamAccessor.Call(this)).Length; i++)
+                for (int i = 0; i < this.SelectedTeam.nibbles.Length; i++)
                 {
-                    if (Holder23.Invoke(StaticHolder119.Invoke(InstanceHolder0892.Invoke(e), 0) as PlayerModel)[i])
+                    if ((e.NewItems[0] as PlayerModel).TakerFlags[i])
                     {
-                        InstanceHolder0832.Invoke(CurrentTeamAccessor.Call(this))[i] = (byte)InstanceHolder1302.Invoke(e);
+                        this.SelectedTeam.nibbles[i] = (byte)e.NewStartingIndex;
                     }
                 }
-                CurrentTeamAccessor.Call(this).NotifyPropertiesChanged();
+                this.SelectedTeam.NotifyPropertiesChanged();
             }
         }
     }

@@ -20,10 +20,10 @@ namespace App.Players
 			: base(c)
 		{
 			Rectangle rectangle = new Rectangle();
-			InstanceHolder1192.Invoke(rectangle, e);
-			WidthSetter.Invoke(rectangle, InstanceHolder022.InvokeStatic(ref d));
-			UmbraIndex.Invoke(rectangle, Holder25.InvokeStatic(ref d));
-			InstanceHolder0082.Invoke(rectangle, false);
+			rectangle.Fill = e;
+			rectangle.Width = d.Width;
+			rectangle.Height = d.Height;
+			rectangle.IsHitTestVisible = false;
 			this.rectangle = rectangle;
 		}
 		/// <summary>
@@ -31,9 +31,9 @@ namespace App.Players
 		/// </summary>
 		public override GeneralTransform GetDesiredTransform(GeneralTransform transform)
 		{
-			GeneralTransformGroup generalTransformGroup = StaticHolder007.InvokeStatic();
-			StaticHolder085.Invoke(StaticHolder061.Invoke(generalTransformGroup), StaticHolder145.InvokeStatic(this, transform));
-			StaticHolder085.Invoke(StaticHolder061.Invoke(generalTransformGroup), StaticHolder019.InvokeStatic(width, height));
+			GeneralTransformGroup generalTransformGroup = new GeneralTransformGroup();
+			generalTransformGroup.Children.Add(base.GetDesiredTransform(transform));
+			generalTransformGroup.Children.Add(new TranslateTransform(width, height));
 			return generalTransformGroup;
 		}
 		public double GetWidth()
@@ -62,12 +62,12 @@ namespace App.Players
 		}
 		protected override Size MeasureOverride(Size constraint)
 		{
-			StaticHolder142.Invoke(rectangle, constraint);
-			return Holder69.Invoke(rectangle);
+			rectangle.Measure(constraint);
+			return rectangle.DesiredSize;
 		}
 		protected override Size ArrangeOverride(Size finalSize)
 		{
-			InstanceHolder1232.Invoke(rectangle, new Rect(finalSize));
+			rectangle.Arrange(new Rect(finalSize));
 			return finalSize;
 		}
 		/// <summary>
@@ -90,9 +90,9 @@ namespace App.Players
 		/// </summary>
 		private void UpdateLayer()
 		{
-			if (InstanceHolder1052.InvokeStatic(this) is AdornerLayer c)
+			if (this.Parent is AdornerLayer c)
 			{
-				StaticHolder023.Invoke(c, Holder035.InvokeStatic(this));
+				c.Update(this.AdornedElement);
 			}
 		}
 	}

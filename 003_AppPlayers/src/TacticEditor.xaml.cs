@@ -265,12 +265,6 @@ namespace App.Players {
         
         private bool initialized;
         
-        private PaletteCodec currentSelection;
-        
-        private int[] numbersOffset;
-        
-        private int[] fontsOffset;
-
         private Dictionary<short, Image> imagesByCode;
 
         private Dictionary<string, Image> imagesByName;
@@ -281,13 +275,7 @@ namespace App.Players {
 
         private List<short> ungroupedIds;
 
-        public static Dictionary<short, short> IdMap;
-
         private Thread workerThread;
-
-        public static readonly DependencyProperty SelectedPlayerProperty;
-
-        public static readonly DependencyProperty SelectedTeamProperty;
 
         private static Func<KeyValuePair<short, string>, string> nationalityNameSelector;
 
