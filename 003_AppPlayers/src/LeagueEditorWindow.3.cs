@@ -13,15 +13,15 @@ namespace App.Players
     {
         private void RefreshPanels()
         {
-            HistoryView.DataContext = Codec;
+            HistoryView.DataContext = option;
             NextButton.IsEnabled = true;
             NextButton2.IsEnabled = true;
             ApplyButton.IsEnabled = true;
 
             List<PlayerRow> rows = new List<PlayerRow>();
-            foreach (int id in Codec.EntriesById.Keys)
+            foreach (int id in option.EntriesById.Keys)
             {
-                rows.Add(new PlayerRow(id, Codec.EntriesById[id].Name));
+                rows.Add(new PlayerRow(id, option.EntriesById[id].Name));
             }
             if (selectTeamName == null)
             {
@@ -32,7 +32,7 @@ namespace App.Players
             PlayerList.ItemsSource = rows.OrderBy(selectTeamName);
             BuildMenus();
 
-            if (Codec.ObjectsByKey != null)
+            if (option.ObjectsByKey != null)
             {
                 // Every slot item is reset to white with an empty Tag first, so a repeated refresh
                 // doesn't keep marks or names from earlier data.
@@ -43,9 +43,9 @@ namespace App.Players
                     item.Tag = "";
                 }
                 slotBrush = new SolidColorBrush(PaletteCodec.ParseHexColor(StringBlob.ReadBlobString(20302)));
-                foreach (short key in Codec.ObjectsByKey.Keys)
+                foreach (short key in option.ObjectsByKey.Keys)
                 {
-                    TeamData team = Codec.ObjectsByKey[key];
+                    TeamData team = option.ObjectsByKey[key];
                     int slot = Convert.ToInt32(team.Formations[0]);
                     // Slot 0 is never marked. Any other value of Formations[0] is used directly as
                     // an index into SlotComboBox.Items, so it must be below the item count or the
@@ -56,12 +56,12 @@ namespace App.Players
                         slotItem.Background = slotBrush;
                         // Each team's name is followed by the separator string, so a slot used by
                         // two teams gets both names, with the separator also at the end.
-                        slotItem.Tag = string.Concat(slotItem.Tag, team.Names[LanguageIndex], StringBlob.ReadBlobString(10980));
+                        slotItem.Tag = string.Concat(slotItem.Tag, team.e_name[LanguageIndex], StringBlob.ReadBlobString(10980));
                     }
                 }
             }
 
-            if (Codec.EntriesById != null)
+            if (option.EntriesById != null)
             {
                 SolidColorBrush faceBrush = new SolidColorBrush(Color.FromRgb(255, 255, 255));
                 foreach (ComboBoxItem item in FaceCombo.SecondComboBox.Items)
@@ -75,9 +75,9 @@ namespace App.Players
                     item.Tag = "";
                 }
                 faceBrush = new SolidColorBrush(PaletteCodec.ParseHexColor(StringBlob.ReadBlobString(20302)));
-                foreach (int id in Codec.EntriesById.Keys)
+                foreach (int id in option.EntriesById.Keys)
                 {
-                    DataBlock entry = Codec.EntriesById[id];
+                    DataBlock entry = option.EntriesById[id];
                     if (entry.UsesFirstSlot)
                     {
                         // FirstSlot must be a valid index into FirstComboBox.Items. The same holds
@@ -105,12 +105,12 @@ namespace App.Players
                 }
             }
 
-            if (Codec.Entries != null)
+            if (option.Entries != null)
             {
                 // Clearing first keeps repeated refreshes from adding duplicates. Labels are
                 // numbered from 1, so three entries give suffixes 1, 2, 3.
                 LeagueCombo.Items.Clear();
-                for (int i = 0; i < Codec.Entries.Count; i++)
+                for (int i = 0; i < option.Entries.Count; i++)
                 {
                     LeagueCombo.Items.Add(string.Concat(StringBlob.ReadBlobString(20322), (object)(i + 1)));
                 }

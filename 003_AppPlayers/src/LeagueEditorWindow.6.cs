@@ -25,7 +25,7 @@ namespace App.Players {
             }
             MainWindow main = ((MainWindow)(this.Owner));
             this.CurrentTeam.positions = this.DetailsPanel.PlayerField.Positions;
-            this.CurrentTeam.Names[this.LanguageIndex] = this.DetailsPanel.NameTextBox.Text;
+            this.CurrentTeam.e_name[this.LanguageIndex] = this.DetailsPanel.NameTextBox.Text;
             // The previous first-slot id is captured before the stored team is replaced, because
             // it is lost afterwards. -1 means the first slot is unchanged.
             filter.valueCode = (this.CurrentTeam.Slots[0].Id != main.Teams[c].Slots[0].Id) ? main.Teams[c].Slots[0].Id : ((short)(-1));
@@ -134,7 +134,7 @@ namespace App.Players {
             System.Windows.Forms.SaveFileDialog saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             saveFileDialog1.Title = StringBlob.ReadBlobString(21037);
             // The default file name is the team's first name, whatever the current language is.
-            saveFileDialog1.FileName = this.CurrentTeam.Names[0];
+            saveFileDialog1.FileName = this.CurrentTeam.e_name[0];
             saveFileDialog1.CheckPathExists = true;
             if ((saveFileDialog1.ShowDialog() != System.Windows.Forms.DialogResult.OK)) {
                 return;

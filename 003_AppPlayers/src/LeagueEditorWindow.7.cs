@@ -15,21 +15,21 @@ namespace App.Players
         {
             int indx = LeagueCombo.SelectedIndex;
 
-            if (indx < 0 || indx >= Database.Leagues.Count)
+            if (indx < 0 || indx >= option.Entries.Count)
             {
                 return;
             }
 
             ObservableCollection<PageItem> col = new ObservableCollection<PageItem>();
-            for (int i = 0; i < Database.Leagues[indx].TeamIDs.Count; i++)
+            for (int i = 0; i < option.Entries[indx].Items.Count; i++)
             {
-                if (Database.Teams.Keys.Contains(Database.Leagues[indx].TeamIDs[i]))
+                if (option.ObjectsByKey.Keys.Contains(option.Entries[indx].Items[i]))
                 {
                     col.Add(new PageItem
                     {
-                        TeamName = Database.Teams[Database.Leagues[indx].TeamIDs[i]].Names[LanguageIndex],
-                        TeamID = Database.Leagues[indx].TeamIDs[i],
-                        TeamCode = Database.Teams[Database.Leagues[indx].TeamIDs[i]].Code
+                        TeamName = option.ObjectsByKey[option.Entries[indx].Items[i]].e_name[LanguageIndex],
+                        TeamID = option.Entries[indx].Items[i],
+                        TeamCode = option.ObjectsByKey[option.Entries[indx].Items[i]].Code
                     });
                 }
                 else
@@ -39,8 +39,8 @@ namespace App.Players
                     // string blob.
                     col.Add(new PageItem
                     {
-                        TeamID = Database.Leagues[indx].TeamIDs[i],
-                        TeamCode = Convert.ToString((object)Database.Leagues[indx].TeamIDs[i]),
+                        TeamID = option.Entries[indx].Items[i],
+                        TeamCode = Convert.ToString((object)option.Entries[indx].Items[i]),
                         TeamName = StringBlob.ReadBlobString(21200)
                     });
                 }
@@ -61,9 +61,9 @@ namespace App.Players
             ObservableCollection<PageItem> ic = (StatsList.ItemsSource as ObservableCollection<PageItem>);
             PageItem ti = new PageItem();
 
-            ti.TeamName = Database.Teams[idx].Names[LanguageIndex];
+            ti.TeamName = option.ObjectsByKey[idx].e_name[LanguageIndex];
             ti.TeamID = idx;
-            ti.TeamCode = Database.Teams[idx].Code;
+            ti.TeamCode = option.ObjectsByKey[idx].Code;
             // The team is appended at the end, and an ID already in the list is added again.
             ic.Add(ti);
         }
@@ -86,18 +86,18 @@ namespace App.Players
             }
 
             int indx = LeagueCombo.SelectedIndex;
-            if (indx < 0 || indx >= Database.Leagues.Count)
+            if (indx < 0 || indx >= option.Entries.Count)
             {
                 return;
             }
 
             // The league's list is rebuilt from the grid, so the displayed order, including any
             // sort, becomes the saved order. Adds, removes and sorts reach the league only here.
-            Database.Leagues[indx].TeamIDs.Clear();
+            option.Entries[indx].Items.Clear();
 
             for (int i = 0; i < StatsList.Items.Count; ++i)
             {
-                Database.Leagues[indx].TeamIDs.Add((short)(StatsList.Items[i] as PageItem).TeamID);
+                option.Entries[indx].Items.Add((short)(StatsList.Items[i] as PageItem).TeamID);
             }
         }
 
@@ -112,7 +112,7 @@ namespace App.Players
             List<PageItem> ls2 = new List<PageItem>();
             for (int i = 0; i < StatsList.Items.Count; i++)
             {
-                if (!Database.Teams.Keys.Contains((short)(StatsList.Items[i] as PageItem).TeamID))
+                if (!option.ObjectsByKey.Keys.Contains((short)(StatsList.Items[i] as PageItem).TeamID))
                 {
                     ls1.Add(StatsList.Items[i] as PageItem);
                 }
@@ -144,17 +144,17 @@ namespace App.Players
             for (int i = 0; i < StatsList.Items.Count; i++)
             {
                 short tid = (short)(StatsList.Items[i] as PageItem).TeamID;
-                if (!Database.Teams.Keys.Contains(tid))
+                if (!option.ObjectsByKey.Keys.Contains(tid))
                 {
                     ls.Add(StatsList.Items[i] as PageItem);
                 }
                 else
                 {
-                    if (!ds.Keys.Contains(Database.Teams[tid].Nation))
+                    if (!ds.Keys.Contains(option.ObjectsByKey[tid].Nation))
                     {
-                        ds.Add(Database.Teams[tid].Nation, new List<PageItem>());
+                        ds.Add(option.ObjectsByKey[tid].Nation, new List<PageItem>());
                     }
-                    ds[Database.Teams[tid].Nation].Add(StatsList.Items[i] as PageItem);
+                    ds[option.ObjectsByKey[tid].Nation].Add(StatsList.Items[i] as PageItem);
                 }
             }
             // Nation groups come out in Dictionary key order, which is not sorted by nation value.
@@ -172,15 +172,15 @@ namespace App.Players
             NumericalUpDown nu = (sender as NumericalUpDown);
             // The field is cleared first so a stale rating never stays after an unknown ID.
             ScoreText.Text = "";
-            if (Database == null)
+            if (option == null)
             {
                 return;
             }
 
-            if (Database.Players.Keys.Contains((int)nu.Value))
+            if (option.EntriesById.Keys.Contains((int)nu.Value))
             {
                 // A null Eval shows as empty text.
-                ScoreText.Text = Database.Players[(int)nu.Value].Eval ?? "";
+                ScoreText.Text = option.EntriesById[(int)nu.Value].Eval ?? "";
             }
         }
     }

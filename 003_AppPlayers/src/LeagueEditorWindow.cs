@@ -13,7 +13,7 @@ namespace App.Players {
             imagesByName = new Dictionary<string, Image>();
             // If the call returns anything other than a string array, the "as" cast yields null
             // and the List constructor throws ArgumentNullException.
-            leagueNames = new List<string>((IEnumerable<string>)(Holder80.Invoke(StaticHolder109.Call(), StringBlob.ReadBlobString(21383)) as string[]));
+            leagueNames = new List<string>((IEnumerable<string>)(Application.Current.FindResource(StringBlob.ReadBlobString(21383)) as string[]));
             string squadPath;
             // Codes can repeat across groups: 1247, 1248, 1249, 1252, 1254 and 136 sit in both the
             // thirteenth and the last list. The seventeenth list is empty.
@@ -52,22 +52,22 @@ namespace App.Players {
             int[] firstArgs = new int[2];
             firstArgs[0] = PaletteCodec.PageCountLimit;
             firstArgs[1] = PaletteCodec.TimeoutMs;
-            Holder12.Call(this, firstArgs);
+            this.NumbersOffset = firstArgs;
             int[] secondArgs = new int[2];
             secondArgs[0] = PaletteCodec.RecordSize;
             secondArgs[1] = PaletteCodec.FlagsMask;
-            InstanceHolder106.Call(this, secondArgs);
-            StaticHolder140.Call(this);
+            this.FontsOffset = secondArgs;
+            this.InitializeComponent();
             WireControls();
             // Class handlers fire for every FrameworkElement in the application, not only those in
             // this window, and stay registered for the life of the process.
             EventManager.RegisterClassHandler(typeof(FrameworkElement), FrameworkElement.ToolTipOpeningEvent, new ToolTipEventHandler(ToolTipHandler));
             // Moving the mouse off any element routes to ClearTooltip.
             EventManager.RegisterClassHandler(typeof(FrameworkElement), UIElement.MouseLeaveEvent, new MouseEventHandler(ClearTooltip));
-            squadPath = string.Concat(InstanceHolder004.Invoke(System.AppDomain.CurrentDomain), Holder123.Invoke(InstanceHolder108.Invoke(StaticHolder109.Call()), StringBlob.ReadBlobString(15437)));
+            squadPath = string.Concat(System.AppDomain.CurrentDomain.BaseDirectory, Application.Current.Resources[StringBlob.ReadBlobString(15437)]);
             // The default squad loads last, after the caches, lists, controls and tooltip handlers
             // are set up. When the check fails, the window opens with no squad loaded.
-            if (StaticHolder139.Call(squadPath)) {
+            if (System.IO.File.Exists(squadPath)) {
                 LoadSquad(squadPath);
             }
         }

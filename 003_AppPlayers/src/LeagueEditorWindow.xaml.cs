@@ -35,9 +35,9 @@ namespace App.Players
             otherTreeItem.Header = Application.Current.FindResource(StringBlob.ReadBlobString(20210)) as string;
             TeamTree.Items.Add(otherTreeItem);
 
-            if (Database.Teams != null)
+            if (option.ObjectsByKey != null)
             {
-                foreach (short teamId in Database.Teams.Keys)
+                foreach (short teamId in option.ObjectsByKey.Keys)
                 {
                     if (ungroupedIds.Contains(teamId))
                         continue;
@@ -51,12 +51,12 @@ namespace App.Players
 
                     MenuItem teamMenuItem = new MenuItem();
                     teamMenuItem.Tag = string.Format(StringBlob.ReadBlobString(20251), (object)teamId);
-                    teamMenuItem.Header = Database.Teams[teamId].Names[LanguageIndex];
+                    teamMenuItem.Header = option.ObjectsByKey[teamId].e_name[LanguageIndex];
                     teamMenuItem.Click += new RoutedEventHandler(FilterSearch_Click);
 
                     TreeViewItem teamTreeItem = new TreeViewItem();
                     teamTreeItem.Tag = teamId;
-                    teamTreeItem.Header = Database.Teams[teamId].Names[LanguageIndex];
+                    teamTreeItem.Header = option.ObjectsByKey[teamId].e_name[LanguageIndex];
 
                     (TeamTree.Items[group] as TreeViewItem).Items.Add(teamTreeItem);
                     ((TeamContextMenu.Items[1] as MenuItem).Items[group] as MenuItem).Items.Add(teamMenuItem);

@@ -108,7 +108,7 @@ namespace App.Players
                         int SevenRealTeamsIndex = PaletteCodec.PageCountLimit + 2 + StringIndex * 4;
                         int EightRealTeamsIndex = PaletteCodec.PageCountLimit + 3 + StringIndex * 4;
 
-                        String TeamFilenameWithPath = StringBlob.ReadBlobString(21305) + ResultQbThrowOrderByteArray.Names[0] + RenamingColumnTitle;
+                        String TeamFilenameWithPath = StringBlob.ReadBlobString(21305) + ResultQbThrowOrderByteArray.e_name[0] + RenamingColumnTitle;
 
                         // There is no catch here, so a failing move ends the whole handler. Files
                         // already moved stay in QUSTOM.

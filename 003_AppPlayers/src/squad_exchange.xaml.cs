@@ -41,7 +41,7 @@ namespace App.Players
                 return;
             }
 
-            lblCaptain.Text = GameData.Teams[nTeamID].Names[LanguageIndex];
+            lblCaptain.Text = GameData.Teams[nTeamID].e_name[LanguageIndex];
             // A squad has at most 32 slots, and a zero player id ends it early. trailer[i] picks
             // the index used in both sectionFlags and header. Ids missing from Players are skipped
             // without ending the loop.
