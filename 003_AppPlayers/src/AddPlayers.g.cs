@@ -13,25 +13,25 @@ namespace App.Players {
                 return;
             }
             bool leftTeamMissing;
-            if(LeftLabel.Content != null && !(LeftLabel.Content.ToString() == StringBlob.ReadBlobString(20163)))
+            if(LeftLabel.Text != null && !(LeftLabel.Text.ToString() == StringBlob.ReadBlobString(20163)))
             {
-                leftTeamMissing = LeftLabel.Content.ToString().Contains(StringBlob.ReadBlobString(21192));
+                leftTeamMissing = LeftLabel.Text.ToString().Contains(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 leftTeamMissing = true;
             }
-            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Content.ToString());
+            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Text.ToString());
             bool rightTeamMissing;
-            if(InfoText.Content != null && !(InfoText.Content.ToString() == StringBlob.ReadBlobString(20163)))
+            if(InfoText.Text != null && !(InfoText.Text.ToString() == StringBlob.ReadBlobString(20163)))
             {
-                rightTeamMissing = InfoText.Content.ToString().Contains(StringBlob.ReadBlobString(21192));
+                rightTeamMissing = InfoText.Text.ToString().Contains(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 rightTeamMissing = true;
             }
-            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Content.ToString());
+            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Text.ToString());
             MovePlayerBetweenLists(HistoryList, LeftList, true, rightTeam, leftTeam);
             UpdatePlayerCounts();
         }
@@ -43,25 +43,25 @@ namespace App.Players {
                 return;
             }
             bool leftTeamMissing;
-            if(LeftLabel.Content != null && !(LeftLabel.Content.ToString() == StringBlob.ReadBlobString(20163)))
+            if(LeftLabel.Text != null && !(LeftLabel.Text.ToString() == StringBlob.ReadBlobString(20163)))
             {
-                leftTeamMissing = LeftLabel.Content.ToString().Contains(StringBlob.ReadBlobString(21192));
+                leftTeamMissing = LeftLabel.Text.ToString().Contains(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 leftTeamMissing = true;
             }
-            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Content.ToString());
+            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Text.ToString());
             bool rightTeamMissing;
-            if(InfoText.Content != null && !(InfoText.Content.ToString() == StringBlob.ReadBlobString(20163)))
+            if(InfoText.Text != null && !(InfoText.Text.ToString() == StringBlob.ReadBlobString(20163)))
             {
-                rightTeamMissing = InfoText.Content.ToString().Contains(StringBlob.ReadBlobString(21192));
+                rightTeamMissing = InfoText.Text.ToString().Contains(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 rightTeamMissing = true;
             }
-            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Content.ToString());
+            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Text.ToString());
             MovePlayerBetweenLists(LeftList, HistoryList, false, leftTeam, rightTeam);
             UpdatePlayerCounts();
         }
@@ -73,25 +73,25 @@ namespace App.Players {
                 return;
             }
             bool leftTeamMissing;
-            if(LeftLabel.Content != null && !(LeftLabel.Content.ToString() == StringBlob.ReadBlobString(20163)))
+            if(LeftLabel.Text != null && !(LeftLabel.Text.ToString() == StringBlob.ReadBlobString(20163)))
             {
-                leftTeamMissing = LeftLabel.Content.ToString().Contains(StringBlob.ReadBlobString(21192));
+                leftTeamMissing = LeftLabel.Text.ToString().Contains(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 leftTeamMissing = true;
             }
-            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Content.ToString());
+            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Text.ToString());
             bool rightTeamMissing;
-            if(InfoText.Content != null && !(InfoText.Content.ToString() == StringBlob.ReadBlobString(20163)))
+            if(InfoText.Text != null && !(InfoText.Text.ToString() == StringBlob.ReadBlobString(20163)))
             {
-                rightTeamMissing = InfoText.Content.ToString().Contains(StringBlob.ReadBlobString(21192));
+                rightTeamMissing = InfoText.Text.ToString().Contains(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 rightTeamMissing = true;
             }
-            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Content.ToString());
+            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Text.ToString());
             MovePlayerBetweenLists(HistoryList, LeftList, false, rightTeam, leftTeam);
             UpdatePlayerCounts();
         }
@@ -107,25 +107,25 @@ namespace App.Players {
                 return;
             }
             bool leftTeamMissing;
-            if(LeftLabel.Content != null && !(LeftLabel.Content.ToString() == StringBlob.ReadBlobString(20163)))
+            if(LeftLabel.Text != null && !(LeftLabel.Text.ToString() == StringBlob.ReadBlobString(20163)))
             {
-                leftTeamMissing = LeftLabel.Content.ToString().Contains(StringBlob.ReadBlobString(21192));
+                leftTeamMissing = LeftLabel.Text.ToString().Contains(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 leftTeamMissing = true;
             }
-            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Content.ToString());
+            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Text.ToString());
             bool rightTeamMissing;
-            if(InfoText.Content != null && !(InfoText.Content.ToString() == StringBlob.ReadBlobString(20163)))
+            if(InfoText.Text != null && !(InfoText.Text.ToString() == StringBlob.ReadBlobString(20163)))
             {
-                rightTeamMissing = InfoText.Content.ToString().Contains(StringBlob.ReadBlobString(21192));
+                rightTeamMissing = InfoText.Text.ToString().Contains(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 rightTeamMissing = true;
             }
-            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Content.ToString());
+            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Text.ToString());
             int leftRole = leftIndex < 11 && leftTeam != -1 ? leftPlayers[leftIndex].posID : -1;
             int rightRole = rightIndex < 11 && rightTeam != -1 ? rightPlayers[rightIndex].posID : -1;
             PlayerModel leftPlayer = leftPlayers[leftIndex];

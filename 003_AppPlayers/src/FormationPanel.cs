@@ -104,9 +104,9 @@ namespace App.Players {
             if (index < 0) {
                 return;
             }
-            PlayerField.Positions = PaletteCodec.Sections[index].positions;
+            PlayerField.Positions = PaletteCodec.Sections[index].Points;
             for (int i = 0; i < 11; i++) {
-                (PlayerList.Items[i] as PlayerModel).Position = TeamData.GetKitCategory(PaletteCodec.Sections[index].reserved[i]);
+                (PlayerList.Items[i] as PlayerModel).Position = TeamData.GetKitCategory(PaletteCodec.Sections[index].Payload[i]);
             }
         }
         
@@ -118,11 +118,11 @@ namespace App.Players {
             TeamData ctrlPostions = DataContext as TeamData;
             //Grabs button number, which is processed as follows.
             int value = int.Parse((sender as System.Windows.Controls.Button).Tag.ToString());
-            PlayerModel pl = (PlayerList.Items[ctrlPostions.Takers[value]] as PlayerModel);
-            pl.TakerFlags[value] = false; //Removes the previous player from standard taker
+            PlayerModel pl = (PlayerList.Items[ctrlPostions.nibbles[value]] as PlayerModel);
+            pl.standarts[value] = false; //Removes the previous player from standard taker
             PlayerModel pl2 = (PlayerList.SelectedItem as PlayerModel);
-            pl2.TakerFlags[value] = false;
-            ctrlPostions.Takers[value] = ((byte)(PlayerList.SelectedIndex));
+            pl2.standarts[value] = false;
+            ctrlPostions.nibbles[value] = ((byte)(PlayerList.SelectedIndex));
             ctrlPostions.NotifyPropertiesChanged();
         }
         
@@ -134,7 +134,7 @@ namespace App.Players {
             TeamData ctrlPostions = DataContext as TeamData;
             //Grabs button number, which is processed as follows.
             int value = int.Parse((sender as System.Windows.Controls.Button).Tag.ToString());
-            ctrlPostions.GoUpPlayers[value] = ((byte)(PlayerList.SelectedIndex));
+            ctrlPostions.players_go_up[value] = ((byte)(PlayerList.SelectedIndex));
             ctrlPostions.NotifyPropertiesChanged();
         }
         

@@ -21,7 +21,7 @@ namespace App.Players
             List<PlayerRow> rows = new List<PlayerRow>();
             foreach (int id in option.EntriesById.Keys)
             {
-                rows.Add(new PlayerRow(id, option.EntriesById[id].Name));
+                rows.Add(new PlayerRow(id, option.EntriesById[id].name));
             }
             if (selectTeamName == null)
             {
@@ -56,7 +56,7 @@ namespace App.Players
                         slotItem.Background = slotBrush;
                         // Each team's name is followed by the separator string, so a slot used by
                         // two teams gets both names, with the separator also at the end.
-                        slotItem.Tag = string.Concat(slotItem.Tag, team.e_name[LanguageIndex], StringBlob.ReadBlobString(10980));
+                        slotItem.Tag = string.Concat(slotItem.Tag, team.e_name[OptionLanguage], StringBlob.ReadBlobString(10980));
                     }
                 }
             }
@@ -90,7 +90,7 @@ namespace App.Players
                         {
                             firstItem.Tag = string.Concat(firstItem.Tag, StringBlob.ReadBlobString(20317));
                         }
-                        firstItem.Tag = string.Concat(firstItem.Tag, entry.Name);
+                        firstItem.Tag = string.Concat(firstItem.Tag, entry.name);
                     }
                     if (entry.UsesSecondSlot)
                     {
@@ -100,7 +100,7 @@ namespace App.Players
                         {
                             secondItem.Tag = string.Concat(secondItem.Tag, StringBlob.ReadBlobString(20317));
                         }
-                        secondItem.Tag = string.Concat(secondItem.Tag, entry.Name);
+                        secondItem.Tag = string.Concat(secondItem.Tag, entry.name);
                     }
                 }
             }

@@ -38,7 +38,7 @@ namespace App.Players
                             // The key is checked before the lookup so an unknown id writes the
                             // element with only its id attribute and no name text.
                             if (Enumerable.Contains<short>(option.ObjectsByKey.Keys, this.indexGroups[i][k]))
-                                xmlWriter.WriteString(option.ObjectsByKey[this.indexGroups[i][k]].e_name[LanguageIndex] ?? "");
+                                xmlWriter.WriteString(option.ObjectsByKey[this.indexGroups[i][k]].e_name[OptionLanguage] ?? "");
                         }
                         xmlWriter.WriteEndElement();
                     }
@@ -52,7 +52,7 @@ namespace App.Players
                     xmlWriter.WriteAttributeString(StringBlob.ReadBlobString(16485), this.ungroupedIds[j].ToString());
                     if (option != null) {
                         if (Enumerable.Contains<short>(option.ObjectsByKey.Keys, this.ungroupedIds[j]))
-                            xmlWriter.WriteString(option.ObjectsByKey[this.ungroupedIds[j]].e_name[LanguageIndex] ?? "");
+                            xmlWriter.WriteString(option.ObjectsByKey[this.ungroupedIds[j]].e_name[OptionLanguage] ?? "");
                     }
                     xmlWriter.WriteEndElement();
                 }
@@ -167,14 +167,14 @@ namespace App.Players
         private void PlayerSelected(object sender, SelectionChangedEventArgs e) {
             if (((PlayerRow)PlayerList.SelectedItem) == null)
                 return;
-            var playerIndex = ((PlayerRow)PlayerList.SelectedItem).ComboBoxIndex;
+            var playerIndex = ((PlayerRow)PlayerList.SelectedItem).Id;
             var p = option.EntriesById[playerIndex];
             // The DataContext gets the result of Clone, not the stored entry itself.
             this.DataContext = (DataBlock)p.Clone();
             string p3 = "";
 
             foreach (short p2 in p.Tags)
-                p3 += option.ObjectsByKey[p2].e_name[LanguageIndex] + StringBlob.ReadBlobString(12372);
+                p3 += option.ObjectsByKey[p2].e_name[OptionLanguage] + StringBlob.ReadBlobString(12372);
             FaceCombo.LoadHairStyle(p, p3);
         }
         private void PlayerFilterTyping(object sender, TextChangedEventArgs e) {

@@ -24,12 +24,12 @@ namespace App.Players {
                 return;
             }
             MainWindow main = ((MainWindow)(this.Owner));
-            this.CurrentTeam.positions = this.DetailsPanel.PlayerField.Positions;
-            this.CurrentTeam.e_name[this.LanguageIndex] = this.DetailsPanel.NameTextBox.Text;
+            this.SelectedTeam.positions = this.DetailsPanel.PlayerField.Positions;
+            this.SelectedTeam.e_name[this.OptionLanguage] = this.DetailsPanel.NameTextBox.Text;
             // The previous first-slot id is captured before the stored team is replaced, because
             // it is lost afterwards. -1 means the first slot is unchanged.
-            filter.valueCode = (this.CurrentTeam.Slots[0].Id != main.Teams[c].Slots[0].Id) ? main.Teams[c].Slots[0].Id : ((short)(-1));
-            main.Teams[c] = ((TeamData)(this.CurrentTeam.Clone()));
+            filter.valueCode = (this.SelectedTeam.Slots[0].Id != main.Teams[c].Slots[0].Id) ? main.Teams[c].Slots[0].Id : ((short)(-1));
+            main.Teams[c] = ((TeamData)(this.SelectedTeam.Clone()));
             TeamData d = main.Teams[c];
             d.isLocked = true;
             // When the first slot changed, the combo entries for both the old id and the new id
@@ -54,7 +54,7 @@ namespace App.Players {
         private bool BuildSeatTable(System.Collections.ObjectModel.ObservableCollection<PlayerModel> c, short d) {
             // A negative d selects the team being edited; otherwise d is a key into the owner's
             // team table.
-            TeamData e = (d < 0) ? this.CurrentTeam : ((MainWindow)(this.Owner)).Teams[d];
+            TeamData e = (d < 0) ? this.SelectedTeam : ((MainWindow)(this.Owner)).Teams[d];
             // Free position codes per role index. Each starter takes the first free code of its
             // role, so a role's list length caps how many starters may hold that role. Role values
             // must index this array (0 to 13).
@@ -128,18 +128,18 @@ namespace App.Players {
         // //////////////////////////////////////////////////////////////////////////////////////
         private void BinaryExport(object sender, System.Windows.RoutedEventArgs e) {
             // Teams with an id of zero or below are not exported.
-            if ((((MainWindow)(this.Owner)) == null) || (this.CurrentTeam.Id <= 0)) {
+            if ((((MainWindow)(this.Owner)) == null) || (this.SelectedTeam.Id <= 0)) {
                 return;
             }
             System.Windows.Forms.SaveFileDialog saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             saveFileDialog1.Title = StringBlob.ReadBlobString(21037);
             // The default file name is the team's first name, whatever the current language is.
-            saveFileDialog1.FileName = this.CurrentTeam.e_name[0];
+            saveFileDialog1.FileName = this.SelectedTeam.e_name[0];
             saveFileDialog1.CheckPathExists = true;
             if ((saveFileDialog1.ShowDialog() != System.Windows.Forms.DialogResult.OK)) {
                 return;
             }
-            ((MainWindow)(this.Owner)).ExportTeam(saveFileDialog1.FileName, this.CurrentTeam.Id);
+            ((MainWindow)(this.Owner)).ExportTeam(saveFileDialog1.FileName, this.SelectedTeam.Id);
         }
     }
 }

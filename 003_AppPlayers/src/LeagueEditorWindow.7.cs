@@ -27,9 +27,9 @@ namespace App.Players
                 {
                     col.Add(new PageItem
                     {
-                        TeamName = option.ObjectsByKey[option.Entries[indx].Items[i]].e_name[LanguageIndex],
-                        TeamID = option.Entries[indx].Items[i],
-                        TeamCode = option.ObjectsByKey[option.Entries[indx].Items[i]].Code
+                        Name = option.ObjectsByKey[option.Entries[indx].Items[i]].e_name[OptionLanguage],
+                        id = option.Entries[indx].Items[i],
+                        Tag = option.ObjectsByKey[option.Entries[indx].Items[i]].e_short_name
                     });
                 }
                 else
@@ -39,9 +39,9 @@ namespace App.Players
                     // string blob.
                     col.Add(new PageItem
                     {
-                        TeamID = option.Entries[indx].Items[i],
-                        TeamCode = Convert.ToString((object)option.Entries[indx].Items[i]),
-                        TeamName = StringBlob.ReadBlobString(21200)
+                        id = option.Entries[indx].Items[i],
+                        Tag = Convert.ToString((object)option.Entries[indx].Items[i]),
+                        Name = StringBlob.ReadBlobString(21200)
                     });
                 }
             }
@@ -61,9 +61,9 @@ namespace App.Players
             ObservableCollection<PageItem> ic = (StatsList.ItemsSource as ObservableCollection<PageItem>);
             PageItem ti = new PageItem();
 
-            ti.TeamName = option.ObjectsByKey[idx].e_name[LanguageIndex];
-            ti.TeamID = idx;
-            ti.TeamCode = option.ObjectsByKey[idx].Code;
+            ti.Name = option.ObjectsByKey[idx].e_name[OptionLanguage];
+            ti.id = idx;
+            ti.Tag = option.ObjectsByKey[idx].e_short_name;
             // The team is appended at the end, and an ID already in the list is added again.
             ic.Add(ti);
         }
@@ -97,7 +97,7 @@ namespace App.Players
 
             for (int i = 0; i < StatsList.Items.Count; ++i)
             {
-                option.Entries[indx].Items.Add((short)(StatsList.Items[i] as PageItem).TeamID);
+                option.Entries[indx].Items.Add((short)(StatsList.Items[i] as PageItem).id);
             }
         }
 
@@ -112,7 +112,7 @@ namespace App.Players
             List<PageItem> ls2 = new List<PageItem>();
             for (int i = 0; i < StatsList.Items.Count; i++)
             {
-                if (!option.ObjectsByKey.Keys.Contains((short)(StatsList.Items[i] as PageItem).TeamID))
+                if (!option.ObjectsByKey.Keys.Contains((short)(StatsList.Items[i] as PageItem).id))
                 {
                     ls1.Add(StatsList.Items[i] as PageItem);
                 }
@@ -124,7 +124,7 @@ namespace App.Players
             // Teams are sorted by name, and IDs with no team entry go to the end in their current
             // order.
             List<PageItem> tmp = ls2;
-            ls2 = tmp.OrderBy(n => n.TeamName).ToList();
+            ls2 = tmp.OrderBy(n => n.Name).ToList();
             ls2.AddRange(ls1);
             // A new collection replaces ItemsSource, so later adds and removes act on the sorted
             // list.
@@ -143,25 +143,25 @@ namespace App.Players
             Dictionary<short, List<PageItem>> ds = new Dictionary<short, List<PageItem>>();
             for (int i = 0; i < StatsList.Items.Count; i++)
             {
-                short tid = (short)(StatsList.Items[i] as PageItem).TeamID;
+                short tid = (short)(StatsList.Items[i] as PageItem).id;
                 if (!option.ObjectsByKey.Keys.Contains(tid))
                 {
                     ls.Add(StatsList.Items[i] as PageItem);
                 }
                 else
                 {
-                    if (!ds.Keys.Contains(option.ObjectsByKey[tid].Nation))
+                    if (!ds.Keys.Contains(option.ObjectsByKey[tid].nationality))
                     {
-                        ds.Add(option.ObjectsByKey[tid].Nation, new List<PageItem>());
+                        ds.Add(option.ObjectsByKey[tid].nationality, new List<PageItem>());
                     }
-                    ds[option.ObjectsByKey[tid].Nation].Add(StatsList.Items[i] as PageItem);
+                    ds[option.ObjectsByKey[tid].nationality].Add(StatsList.Items[i] as PageItem);
                 }
             }
             // Nation groups come out in Dictionary key order, which is not sorted by nation value.
             // Only the names inside each group are sorted.
             foreach (short nid in ds.Keys)
             {
-                nls.AddRange(ds[nid].OrderBy(n => n.TeamName).ToList());
+                nls.AddRange(ds[nid].OrderBy(n => n.Name).ToList());
             }
             nls.AddRange(ls);
             StatsList.ItemsSource = new ObservableCollection<PageItem>(nls);

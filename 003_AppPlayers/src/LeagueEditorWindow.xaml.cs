@@ -51,12 +51,12 @@ namespace App.Players
 
                     MenuItem teamMenuItem = new MenuItem();
                     teamMenuItem.Tag = string.Format(StringBlob.ReadBlobString(20251), (object)teamId);
-                    teamMenuItem.Header = option.ObjectsByKey[teamId].e_name[LanguageIndex];
+                    teamMenuItem.Header = option.ObjectsByKey[teamId].e_name[OptionLanguage];
                     teamMenuItem.Click += new RoutedEventHandler(FilterSearch_Click);
 
                     TreeViewItem teamTreeItem = new TreeViewItem();
                     teamTreeItem.Tag = teamId;
-                    teamTreeItem.Header = option.ObjectsByKey[teamId].e_name[LanguageIndex];
+                    teamTreeItem.Header = option.ObjectsByKey[teamId].e_name[OptionLanguage];
 
                     (TeamTree.Items[group] as TreeViewItem).Items.Add(teamTreeItem);
                     ((TeamContextMenu.Items[1] as MenuItem).Items[group] as MenuItem).Items.Add(teamMenuItem);

@@ -14,43 +14,43 @@ namespace App.Players
         /// </summary>
         private void toolsSetCase(object sender, RoutedEventArgs e)
         {
-            if (currentInstance == null) return;
+            if (option == null) return;
             if (MarkAllRadio.IsChecked == true)
-                foreach (DataBlock plyr in currentInstance.entries.Values)
+                foreach (DataBlock plyr in option.EntriesById.Values)
                 {
                     // Only names that actually change are rewritten, so unchanged players are
                     // never marked dirty.
-                    if (plyr.CommonName != plyr.CommonName.ToUpper())
+                    if (plyr.name != plyr.name.ToUpper())
                     {
-                        plyr.CommonName = plyr.CommonName.ToUpper();
+                        plyr.name = plyr.name.ToUpper();
                         plyr.isDirty = true;
                     }
 
                 }
 
             else if (MarkByNameRadio.IsChecked == true)
-                foreach (DataBlock plyr in currentInstance.entries.Values)
+                foreach (DataBlock plyr in option.EntriesById.Values)
                 {
-                    string janiero = plyr.CommonName.ToLower();
+                    string janiero = plyr.name.ToLower();
 
-                    if (janiero != plyr.CommonName)
+                    if (janiero != plyr.name)
                     {
-                        plyr.CommonName = janiero;
+                        plyr.name = janiero;
                         plyr.isDirty = true;
                     }
 
                 }
 
             else if (SortByDateRadio.IsChecked == true)
-                foreach (TeamData plyr in currentInstance.teams.Values)
+                foreach (TeamData plyr in option.ObjectsByKey.Values)
                 {
                     bool hasBeenModified = false;
-                    for (int i = 0; i < plyr.LastName_.Length; i++)
+                    for (int i = 0; i < plyr.e_name.Length; i++)
                     {
                         // Once a change is found, the comparison is skipped, but every entry is
                         // still converted on the next line.
-                        hasBeenModified = hasBeenModified || (plyr.LastName_[i] != plyr.LastName_[i].ToUpper());
-                        plyr.LastName_[i] = plyr.LastName_[i].ToUpper();
+                        hasBeenModified = hasBeenModified || (plyr.e_name[i] != plyr.e_name[i].ToUpper());
+                        plyr.e_name[i] = plyr.e_name[i].ToUpper();
                     }
                     // A team is flagged only if at least one of its name entries changed case.
                     if (hasBeenModified) plyr.isLocked = true;
@@ -58,13 +58,13 @@ namespace App.Players
                 }
 
             else if (LowerCaseRadio.IsChecked == true)
-                foreach (TeamData plyr in currentInstance.teams.Values)
+                foreach (TeamData plyr in option.ObjectsByKey.Values)
                 {
                     bool hasBeenModified = false;
-                    for (int i = 0; i < plyr.LastName_.Length; i++)
+                    for (int i = 0; i < plyr.e_name.Length; i++)
                     {
-                        hasBeenModified = hasBeenModified || (plyr.LastName_[i] != plyr.LastName_[i].ToLower());
-                        plyr.LastName_[i] = plyr.LastName_[i].ToLower();
+                        hasBeenModified = hasBeenModified || (plyr.e_name[i] != plyr.e_name[i].ToLower());
+                        plyr.e_name[i] = plyr.e_name[i].ToLower();
                     }
                     if (hasBeenModified) plyr.isLocked = true;
                 }
@@ -72,7 +72,7 @@ namespace App.Players
 
         private void RefreshFacesList(object sender, RoutedEventArgs e)
         {
-            if (currentInstance == null) return;
+            if (option == null) return;
             // Empties the old collection before replacing it, so anything still bound to it also
             // shows nothing.
             if (FacesList.ItemsSource != null) (FacesList.ItemsSource as ObservableCollection<string[]>).Clear();
@@ -98,7 +98,7 @@ namespace App.Players
             // Text and Tag are reset before the null check, so the label goes back to the default
             // even with no data loaded.
             NationalityText.Tag = -1;
-            if (currentInstance == null) return;
+            if (option == null) return;
             // Only tags starting with 'n' carry a nationality; "n14" gives 14.
             if ((sender as MenuItem).Tag.ToString()[0] != 'n') return;
             int i = int.Parse((sender as MenuItem).Tag.ToString().Substring(1));
@@ -109,12 +109,12 @@ namespace App.Players
 
         private void SearchIdenticalPlayers(object sender, RoutedEventArgs e)
         {
-            if (currentInstance == null || NationalityText.Tag == null) return;
+            if (option == null || NationalityText.Tag == null) return;
             short nat = short.Parse(NationalityText.Tag.ToString());
             PlayersList.Items.Clear();
             // Materialised once, so the inner search compares against the same list for every
             // player.
-            var FoundPlayers = currentInstance.entries.Values.Where(plyrs => plyrs.Nationality == nat).ToList();
+            var FoundPlayers = option.EntriesById.Values.Where(plyrs => plyrs.Nationality == nat).ToList();
             foreach (var player in FoundPlayers)
             {
                 // Every pair is found from both sides, and only the first match is shown for each
@@ -144,12 +144,12 @@ namespace App.Players
 
             var v2Player = int.Parse((PlayersList.Items[0] as string[])[2]);
 
-            var targetTeams = currentInstance.teams.Values.Where(plyr =>
+            var targetTeams = option.ObjectsByKey.Values.Where(plyr =>
                 plyr.Nationality == v2Player).Select(plyr => plyr.Nationality).ToList();
 
             if (targetTeams.Count == 0) return;
 
-            string result = StringBlob.ReadBlobString(21243) + currentInstance.teams[targetTeams.ElementAt(0)].LastName_[selectedLanguage] + StringBlob.ReadBlobString(12372);
+            string result = StringBlob.ReadBlobString(21243) + option.ObjectsByKey[targetTeams.ElementAt(0)].e_name[OptionLanguage] + StringBlob.ReadBlobString(12372);
 
             foreach (string[] pair in PlayersList.Items)
             {

@@ -88,11 +88,11 @@ namespace App.Players
         {
             // Do nothing until data is loaded and the selected tree item carries a value to look
             // up.
-            if (this.option == null || this.TeamTree.SelectedItem == null || (this.TeamTree.SelectedItem as TreeViewItem).Content == null)
+            if (this.option == null || this.TeamTree.SelectedItem == null || (this.TeamTree.SelectedItem as TreeViewItem).Tag == null)
             {
                 return;
             }
-            short num = short.Parse(((this.TeamTree.SelectedItem as TreeViewItem).Content).ToString());
+            short num = short.Parse(((this.TeamTree.SelectedItem as TreeViewItem).Tag).ToString());
             var team = this.option.ObjectsByKey[num];
             this.SelectedTeam = (TeamData)team.Clone();
             ObservableCollection<PlayerModel> observableCollection = new ObservableCollection<PlayerModel>();
@@ -117,7 +117,7 @@ namespace App.Players
                     if (i < 11)
                     {
                         player.posID = TeamData.GetKitCategory(team.reserved[i]);
-                        player.TakerFlags = new bool[7];
+                        player.standarts = new bool[7];
                     }
                     else
                     {
@@ -134,7 +134,7 @@ namespace App.Players
                 {
                     this.SelectedTeam.nibbles[j] = 10;
                 }
-                observableCollection[this.SelectedTeam.nibbles[j]].TakerFlags[j] = true;
+                observableCollection[this.SelectedTeam.nibbles[j]].standarts[j] = true;
             }
             this.DetailsPanel.PresetComboBox.SelectedIndex = 0;
             this.DetailsPanel.PlayerField.Players = observableCollection;
@@ -162,11 +162,11 @@ namespace App.Players
         {
             // Only the first item in the event is checked. Every role it holds moves to the index
             // the event reports, so roles follow the player when the order changes.
-            if ((e.NewItems[0] as PlayerModel).TakerFlags != null)
+            if ((e.NewItems[0] as PlayerModel).standarts != null)
             {
                 for (int i = 0; i < this.SelectedTeam.nibbles.Length; i++)
                 {
-                    if ((e.NewItems[0] as PlayerModel).TakerFlags[i])
+                    if ((e.NewItems[0] as PlayerModel).standarts[i])
                     {
                         this.SelectedTeam.nibbles[i] = (byte)e.NewStartingIndex;
                     }

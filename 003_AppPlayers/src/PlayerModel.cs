@@ -28,10 +28,10 @@ namespace App.Players
             {
                 // Countries missing from IdMap fall back to the flag stored under key 1376 instead
                 // of throwing.
-                if (!LeagueEditorWindow.IdMap.Keys.Contains(Club.Country))
+                if (!LeagueEditorWindow.IdMap.Keys.Contains(Club.nationality))
                     return LeagueEditorWindow.IdMap[1376];
                 else
-                    return LeagueEditorWindow.IdMap[Club.Country];
+                    return LeagueEditorWindow.IdMap[Club.nationality];
                 
             }
         }
@@ -40,12 +40,12 @@ namespace App.Players
         public Dictionary<string, System.Windows.Media.Color> positions { get; set; }
 
         ///<summary>holds the nationality of player.</summary>
-        public string nationality { get { return PaletteCodec.NameTables[1][Club.Country]; } }
+        public string nationality { get { return PaletteCodec.NameTables[1][Club.nationality]; } }
 
         ///<summary>holds the stronger foot of player.</summary>
         public string strongerfoot
         {
-            get { return ((string[])Club.Parent.getProperty("Feet"))[(int)Club.StrongFoot]; }
+            get { return ((string[])Club.Parent.getProperty("Feet"))[(int)Club.stronger_foot]; }
         }
 
         ///<summary>holds the grades of player as string.</summary>
@@ -63,9 +63,9 @@ namespace App.Players
             string[] posNames = (string[])copy.Parent.getProperty("RegPos");
             // posNames is indexed in step with standarts(), so RegPos needs at least as many names
             // as there are slots. A repeated name makes Add throw.
-            for (int i = 0; i < this.Club.standarts().Length; ++i)
+            for (int i = 0; i < this.Club.positions.Length; ++i)
             {
-                if (this.Club.standarts()[i])
+                if (this.Club.positions[i])
                 {
                     Color col;
                     // Same bands as posID: slot 0, slots 1–4, slots 5–9 and slots 10 upward each
@@ -91,12 +91,12 @@ namespace App.Players
 
         public int regPosition
         {
-            get { return Club.RegPosition; }
+            get { return Club.registred_pos; }
         }
 
         public int id
         {
-            get { return Club.Id; }
+            get { return Club.id; }
         }
 
         public int Rating { get; set; }
@@ -154,7 +154,7 @@ namespace App.Players
 
         public string Name
         {
-            get { return Club.Name; }
+            get { return Club.name; }
         }
 
         #region INotifyPropertyChanged implementation

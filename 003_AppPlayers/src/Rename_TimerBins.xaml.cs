@@ -17,7 +17,7 @@ namespace App.Players
         /// </summary>
         private void RenameBinsInFolder(object sender, RoutedEventArgs e)
         {
-            if (mainWindow == null || FolderPathTextBox.Text.Length == 0 || !System.IO.Directory.Exists(FolderPathTextBox.Text))//If Bin not loaded || the user entered nothing
+            if (option == null || FolderPathTextBox.Text.Length == 0 || !System.IO.Directory.Exists(FolderPathTextBox.Text))//If Bin not loaded || the user entered nothing
                 return;
 
             DirectoryInfo TopDirectory = new DirectoryInfo(FolderPathTextBox.Text);
@@ -35,7 +35,7 @@ namespace App.Players
             {
 
                 String KickingRenamerString = "";
-                foreach (DataBlock CurrentActattBin in mainWindow.EntriesById.Values)
+                foreach (DataBlock CurrentActattBin in option.EntriesById.Values)
                 {
                     // Only kicker entries with BinIndex up to PaletteCodec.StartIndex own files.
                     if ((CurrentActattBin.KickerData) && (CurrentActattBin.BinIndex <= PaletteCodec.StartIndex))
@@ -45,7 +45,7 @@ namespace App.Players
                         int KickPowerNewRealTeamsIndex = CurrentActattBin.BinIndex - 1 + PaletteCodec.ChecksumSeed;
                         int KickAccuracyNewRealTeamsIndex = CurrentActattBin.BinColumn - 1 + PaletteCodec.RetryLimit;
 
-                        String CurrentFilenameWithPath = StringBlob.ReadBlobString(21285) + CurrentActattBin.Name + RenamingColumnTitle;
+                        String CurrentFilenameWithPath = StringBlob.ReadBlobString(21285) + CurrentActattBin.name + RenamingColumnTitle;
 
                         for (int CurrentFile = 0; CurrentFile < BinsFilesArray.Length; CurrentFile++)
                         {
@@ -82,7 +82,7 @@ namespace App.Players
 
             if (AwayRadio.IsChecked == true)
             {
-                foreach (TeamData ResultQbThrowOrderByteArray in mainWindow.ObjectsByKey.Values)
+                foreach (TeamData ResultQbThrowOrderByteArray in option.ObjectsByKey.Values)
                 {
                     if (System.Convert.ToInt32(ResultQbThrowOrderByteArray.ByteArray[0]) >= 0 && System.Convert.ToInt32(ResultQbThrowOrderByteArray.ByteArray[0]) <= PaletteCodec.OffsetBase)
                     {

@@ -20,14 +20,14 @@ namespace App.Players
             if (nTeamID == -1)
             {
                 lblCaptain.Text = Application.Current.FindResource(StringBlob.ReadBlobString(20254)) as string;
-                foreach (var id in GameData.Players.Keys)
+                foreach (var id in option.EntriesById.Keys)
                 {
                     // Players with no tags belong to no squad, so only they are listed for -1.
-                    if (GameData.Players[id].Tags.Count == 0)
+                    if (option.EntriesById[id].Tags.Count == 0)
                     {
-                        var item = new PlayerModel(GameData.Players[id]);
-                        item.ShirtNumber = 99;
-                        item.RoleText = GameData.Players[id].PositionName;
+                        var item = new PlayerModel(option.EntriesById[id]);
+                        item.Number = 99;
+                        item.posID = option.EntriesById[id].registred_pos;
                         obs.Add(item);
                     }
                 }
@@ -41,29 +41,29 @@ namespace App.Players
                 return;
             }
 
-            lblCaptain.Text = GameData.Teams[nTeamID].e_name[LanguageIndex];
+            lblCaptain.Text = option.ObjectsByKey[nTeamID].e_name[OptionLanguage];
             // A squad has at most 32 slots, and a zero player id ends it early. trailer[i] picks
             // the index used in both sectionFlags and header. Ids missing from Players are skipped
             // without ending the loop.
             for (int i = 0; i < 32; ++i)
             {
-                int ix = GameData.Teams[nTeamID].sectionFlags[GameData.Teams[nTeamID].trailer[i]];
+                int ix = option.ObjectsByKey[nTeamID].sectionFlags[option.ObjectsByKey[nTeamID].trailer[i]];
                 if (ix == 0)
                 { break; }
-                if (GameData.Players.Keys.Contains(ix))
+                if (option.EntriesById.Keys.Contains(ix))
                 {
-                    var item = new PlayerModel(GameData.Players[ix]);
-                    item.ShirtNumber = GameData.Teams[nTeamID].header[GameData.Teams[nTeamID].trailer[i]];
+                    var item = new PlayerModel(option.EntriesById[ix]);
+                    item.Number = option.ObjectsByKey[nTeamID].header[option.ObjectsByKey[nTeamID].trailer[i]];
 
                     // The first 11 slots take their role text from reserved[i]; later slots use
                     // the player's position.
                     if (i < 11)
                     {
-                        item.RoleText = TeamData.GetKitCategory(GameData.Teams[nTeamID].reserved[i]);
+                        item.posID = TeamData.GetKitCategory(option.ObjectsByKey[nTeamID].reserved[i]);
                     }
                     else
                     {
-                        item.RoleText = GameData.Players[ix].PositionName;
+                        item.posID = option.EntriesById[ix].registred_pos;
                     }
                     obs.Add(item);
                 }
@@ -126,14 +126,14 @@ namespace App.Players
             ObservableCollection<PlayerModel> obs = new ObservableCollection<PlayerModel>();
             lblCaptain.Text = ReserveGroupNames[nTeamID];
 
-            foreach (var player in GameData.Players.Values)
+            foreach (var player in option.EntriesById.Values)
             {
                 if (player.TeamId == nTeamID)
                 {
                     var item = new PlayerModel(player);
-                    item.ShirtNumber = 99;
-                    item.NumberVisibility = Visibility.Collapsed;
-                    item.RoleText = player.PositionName;
+                    item.Number = 99;
+                    item.showNumber = Visibility.Collapsed;
+                    item.posID = player.registred_pos;
                     obs.Add(item);
                 }
             }
