@@ -355,7 +355,7 @@ namespace App.Players
             // them.
             this.WriteEntries(ref entryArchives);
             this.Progress.SetMessage(StringBlob.ReadBlobString(14364));
-            // StaticHolder108 runs on every writer after all team writes and before any archive
+            // Close runs on every writer after all team writes and before any archive
             // below is serialized or saved. Keep it in that position.
             for (int k = 0; k < 4; k++)
             {

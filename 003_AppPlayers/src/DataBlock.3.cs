@@ -35,7 +35,7 @@ namespace App.Players
         public string[] GetGrades()
         {
             double[] array = new double[4];
-            // XenonIndex is counted in both sums, so it carries a weight of 0.786 + 1.5. With all
+            // Ability23 is counted in both sums, so it carries a weight of 0.786 + 1.5. With all
             // ten inputs at 70: (7·70·0.786 + 3·70·1.5) / 10 = (385.14 + 315) / 10 = 70.014.
             array[0] = Math.Round(((this.Ability20 + this.Ability12 + this.Ability13 + this.Ability14 + this.Ability15 + this.Ability18 + this.Ability23) * 0.786 + (this.Ability09 + this.Ability11 + this.Ability23) * 1.5) / 10.0, 1);
             array[1] = Math.Round((this.Ability07 + this.Ability08 + this.Ability10 + this.Ability05) / 4.0, 1);
@@ -154,8 +154,8 @@ namespace App.Players
             array[num] = this.Attribute08.ToString();
             num++;
             int j = 0;
-            // Each flag is written as 1 or 0. The order here is Holder080, BeaconHolder,
-            // InstanceHolder0642, which is not the order used in Clone.
+            // Each flag is written as 1 or 0. The order here is Preferences, Hidden,
+            // Slots, which is not the order used in Clone.
             while (j < this.Preferences.Length)
             {
                 array[num] = (this.Preferences[j] ? 1 : 0).ToString();
