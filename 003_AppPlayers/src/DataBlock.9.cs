@@ -69,5 +69,31 @@ namespace App.Players
         public bool Option11 { get; set; }
         public short Code01 { get; set; }
         public short Code02 { get; set; }
+
+        // The hair parameters that HairPanel copies and pastes; no reader or writer places them in the record.
+        public byte NodeForceInc { get; set; }
+        public byte Wind { get; set; }
+        public byte WindSync { get; set; }
+        public byte WindForceNone { get; set; }
+        public byte WindForceStrong { get; set; }
+        public byte WindForceStrong2 { get; set; }
+        public byte WindForceNormal { get; set; }
+        public byte WindForceNormal2 { get; set; }
+        public byte WindForceWeak { get; set; }
+        public byte WindForceWeak2 { get; set; }
+        public byte WindForceElse { get; set; }
+        public byte WindForceElse2 { get; set; }
+        public byte WindSpeedLimit { get; set; }
+        public byte Cloth_add1 { get; set; }
+        public byte Cloth_add2 { get; set; }
+        public byte Cloth_multiplier1 { get; set; }
+        public byte Cloth_multiplier2 { get; set; }
+        public byte Cloth_multiplier_limit1 { get; set; }
+        public byte Cloth_multiplier_limit2 { get; set; }
+        public byte ClothXZ1 { get; set; }
+        public byte ClothXZ2 { get; set; }
+        public byte ClothXZ3 { get; set; }
+        public byte ClothXZ_SpeedLimit1 { get; set; }
+        public byte ClothXZ_SpeedLimit2 { get; set; }
     }
 }

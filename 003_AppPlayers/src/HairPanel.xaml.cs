@@ -69,15 +69,15 @@ namespace App.Players
 
         public void LoadHairStyle(DataBlock model, string name)
         {
-            StyleIdLabel.Text = model.Id4.ToString();
-            string id = string.Format(StringBlob.ReadBlobString(10967), model.Id4);
+            StyleIdLabel.Text = model.id.ToString();
+            string id = string.Format(StringBlob.ReadBlobString(10967), model.id);
             // The formatted id must have at least 8 characters, or Substring throws. For example,
             // "12345678" is shown as "12-34-56-78".
             ParameterCodeLabel.Text = id.Substring(0, 2) + "-" + id.Substring(2, 2) + "-" + id.Substring(4, 2) + "-" + id.Substring(6, 2);
             StyleNameLabel.Text = name;
             // 0 selects the shared entry when the model has no value of its own.
-            FirstComboBox.SelectedIndex = model.HasBodyPart ? model.BodyPart : 0;
-            SecondComboBox.SelectedIndex = model.HasHairModel ? model.HairModel : 0;
+            FirstComboBox.SelectedIndex = model.Option11 ? model.Code02 : 0;
+            SecondComboBox.SelectedIndex = model.Option01 ? model.Code01 : 0;
 
         }
 
@@ -107,8 +107,8 @@ namespace App.Players
                 }
             }
             // The field order must match CopyParameters exactly, because position is the only key.
-            model.HairId = data[0];
-            model.BodyPart = data[1];
+            model.hairID = data[0];
+            model.Code02 = data[1];
             model.NodeForceInc = data[2];
             model.Wind = data[3];
             model.WindSync = data[4];
@@ -144,8 +144,8 @@ namespace App.Players
             if (model == null) return;
             string stringToClipboard = "";
             // This order is the clipboard format that PasteParameters reads back.
-            stringToClipboard += model.HairId + "\n";
-            stringToClipboard += model.BodyPart + "\n";
+            stringToClipboard += model.hairID + "\n";
+            stringToClipboard += model.Code02 + "\n";
             stringToClipboard += model.NodeForceInc + "\n";
             stringToClipboard += model.Wind + "\n";
             stringToClipboard += model.WindSync + "\n";

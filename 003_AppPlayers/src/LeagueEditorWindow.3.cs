@@ -78,11 +78,11 @@ namespace App.Players
                 foreach (int id in option.EntriesById.Keys)
                 {
                     DataBlock entry = option.EntriesById[id];
-                    if (entry.UsesFirstSlot)
+                    if (entry.Option11)
                     {
-                        // FirstSlot must be a valid index into FirstComboBox.Items. The same holds
-                        // for SecondSlot below.
-                        ComboBoxItem firstItem = (ComboBoxItem)FaceCombo.FirstComboBox.Items[entry.FirstSlot];
+                        // Code02 must be a valid index into FirstComboBox.Items. The same holds
+                        // for Code01 below.
+                        ComboBoxItem firstItem = (ComboBoxItem)FaceCombo.FirstComboBox.Items[entry.Code02];
                         firstItem.Background = faceBrush;
                         // The separator goes only between names. The first player on an item gets
                         // no leading separator.
@@ -92,9 +92,9 @@ namespace App.Players
                         }
                         firstItem.Tag = string.Concat(firstItem.Tag, entry.name);
                     }
-                    if (entry.UsesSecondSlot)
+                    if (entry.Option01)
                     {
-                        ComboBoxItem secondItem = (ComboBoxItem)FaceCombo.SecondComboBox.Items[entry.SecondSlot];
+                        ComboBoxItem secondItem = (ComboBoxItem)FaceCombo.SecondComboBox.Items[entry.Code01];
                         secondItem.Background = faceBrush;
                         if (Convert.ToString(secondItem.Tag).Length > 0)
                         {

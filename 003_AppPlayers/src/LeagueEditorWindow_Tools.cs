@@ -114,7 +114,7 @@ namespace App.Players
             PlayersList.Items.Clear();
             // Materialised once, so the inner search compares against the same list for every
             // player.
-            var FoundPlayers = option.EntriesById.Values.Where(plyrs => plyrs.Nationality == nat).ToList();
+            var FoundPlayers = option.EntriesById.Values.Where(plyrs => plyrs.nationality == nat).ToList();
             foreach (var player in FoundPlayers)
             {
                 // Every pair is found from both sides, and only the first match is shown for each
@@ -145,7 +145,7 @@ namespace App.Players
             var v2Player = int.Parse((PlayersList.Items[0] as string[])[2]);
 
             var targetTeams = option.ObjectsByKey.Values.Where(plyr =>
-                plyr.Nationality == v2Player).Select(plyr => plyr.Nationality).ToList();
+                plyr.nationality == v2Player).Select(plyr => plyr.nationality).ToList();
 
             if (targetTeams.Count == 0) return;
 

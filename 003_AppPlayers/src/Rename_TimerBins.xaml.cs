@@ -37,13 +37,13 @@ namespace App.Players
                 String KickingRenamerString = "";
                 foreach (DataBlock CurrentActattBin in option.EntriesById.Values)
                 {
-                    // Only kicker entries with BinIndex up to PaletteCodec.StartIndex own files.
-                    if ((CurrentActattBin.KickerData) && (CurrentActattBin.BinIndex <= PaletteCodec.StartIndex))
+                    // Only kicker entries with Code02 up to PaletteCodec.StartIndex own files.
+                    if ((CurrentActattBin.Option11) && (CurrentActattBin.Code02 <= PaletteCodec.StartIndex))
                     {
-                        // Each kicker owns two file numbers. For BinIndex 3 and BinColumn 5 these
+                        // Each kicker owns two file numbers. For Code02 3 and Code01 5 these
                         // are ChecksumSeed + 2 and RetryLimit + 4.
-                        int KickPowerNewRealTeamsIndex = CurrentActattBin.BinIndex - 1 + PaletteCodec.ChecksumSeed;
-                        int KickAccuracyNewRealTeamsIndex = CurrentActattBin.BinColumn - 1 + PaletteCodec.RetryLimit;
+                        int KickPowerNewRealTeamsIndex = CurrentActattBin.Code02 - 1 + PaletteCodec.ChecksumSeed;
+                        int KickAccuracyNewRealTeamsIndex = CurrentActattBin.Code01 - 1 + PaletteCodec.RetryLimit;
 
                         String CurrentFilenameWithPath = StringBlob.ReadBlobString(21285) + CurrentActattBin.name + RenamingColumnTitle;
 

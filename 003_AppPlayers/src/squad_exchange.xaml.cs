@@ -128,7 +128,7 @@ namespace App.Players
 
             foreach (var player in option.EntriesById.Values)
             {
-                if (player.TeamId == nTeamID)
+                if (player.teamId == nTeamID)
                 {
                     var item = new PlayerModel(player);
                     item.Number = 99;

@@ -18,6 +18,14 @@ namespace PESControlsWPF
 			}
 			set { Text = value.ToString(); }
 		}
+
+		/// <summary>
+		/// The value of the given spinner as a whole number.
+		/// </summary>
+		public int getValue(NumericalUpDown c)
+		{
+			return (int)c.Value;
+		}
 	}
 
 	/// <summary>
@@ -26,6 +34,8 @@ namespace PESControlsWPF
 	public class Field : Canvas
 	{
 		public point[] Positions;
+
+		public System.Collections.IEnumerable Players;
 	}
 
 	/// <summary>
