@@ -13,25 +13,25 @@ namespace App.Players {
                 return;
             }
             bool leftTeamMissing;
-            if(LeftLabel.Text != null && !(LeftLabel.Text.ToString() == StringBlob.ReadBlobString(20163)))
+            if(LeftLabel.Tag != null && !LeftLabel.Tag.ToString().StartsWith(StringBlob.ReadBlobString(20163)))
             {
-                leftTeamMissing = LeftLabel.Text.ToString().Contains(StringBlob.ReadBlobString(21192));
+                leftTeamMissing = LeftLabel.Tag.ToString().Equals(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 leftTeamMissing = true;
             }
-            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Text.ToString());
+            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Tag.ToString());
             bool rightTeamMissing;
-            if(InfoText.Text != null && !(InfoText.Text.ToString() == StringBlob.ReadBlobString(20163)))
+            if(InfoText.Tag != null && !InfoText.Tag.ToString().StartsWith(StringBlob.ReadBlobString(20163)))
             {
-                rightTeamMissing = InfoText.Text.ToString().Contains(StringBlob.ReadBlobString(21192));
+                rightTeamMissing = InfoText.Tag.ToString().Equals(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 rightTeamMissing = true;
             }
-            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Text.ToString());
+            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Tag.ToString());
             MovePlayerBetweenLists(HistoryList, LeftList, true, rightTeam, leftTeam);
             UpdatePlayerCounts();
         }
@@ -43,25 +43,25 @@ namespace App.Players {
                 return;
             }
             bool leftTeamMissing;
-            if(LeftLabel.Text != null && !(LeftLabel.Text.ToString() == StringBlob.ReadBlobString(20163)))
+            if(LeftLabel.Tag != null && !LeftLabel.Tag.ToString().StartsWith(StringBlob.ReadBlobString(20163)))
             {
-                leftTeamMissing = LeftLabel.Text.ToString().Contains(StringBlob.ReadBlobString(21192));
+                leftTeamMissing = LeftLabel.Tag.ToString().Equals(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 leftTeamMissing = true;
             }
-            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Text.ToString());
+            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Tag.ToString());
             bool rightTeamMissing;
-            if(InfoText.Text != null && !(InfoText.Text.ToString() == StringBlob.ReadBlobString(20163)))
+            if(InfoText.Tag != null && !InfoText.Tag.ToString().StartsWith(StringBlob.ReadBlobString(20163)))
             {
-                rightTeamMissing = InfoText.Text.ToString().Contains(StringBlob.ReadBlobString(21192));
+                rightTeamMissing = InfoText.Tag.ToString().Equals(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 rightTeamMissing = true;
             }
-            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Text.ToString());
+            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Tag.ToString());
             MovePlayerBetweenLists(LeftList, HistoryList, false, leftTeam, rightTeam);
             UpdatePlayerCounts();
         }
@@ -73,25 +73,25 @@ namespace App.Players {
                 return;
             }
             bool leftTeamMissing;
-            if(LeftLabel.Text != null && !(LeftLabel.Text.ToString() == StringBlob.ReadBlobString(20163)))
+            if(LeftLabel.Tag != null && !LeftLabel.Tag.ToString().StartsWith(StringBlob.ReadBlobString(20163)))
             {
-                leftTeamMissing = LeftLabel.Text.ToString().Contains(StringBlob.ReadBlobString(21192));
+                leftTeamMissing = LeftLabel.Tag.ToString().Equals(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 leftTeamMissing = true;
             }
-            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Text.ToString());
+            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Tag.ToString());
             bool rightTeamMissing;
-            if(InfoText.Text != null && !(InfoText.Text.ToString() == StringBlob.ReadBlobString(20163)))
+            if(InfoText.Tag != null && !InfoText.Tag.ToString().StartsWith(StringBlob.ReadBlobString(20163)))
             {
-                rightTeamMissing = InfoText.Text.ToString().Contains(StringBlob.ReadBlobString(21192));
+                rightTeamMissing = InfoText.Tag.ToString().Equals(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 rightTeamMissing = true;
             }
-            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Text.ToString());
+            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Tag.ToString());
             MovePlayerBetweenLists(HistoryList, LeftList, false, rightTeam, leftTeam);
             UpdatePlayerCounts();
         }
@@ -107,25 +107,25 @@ namespace App.Players {
                 return;
             }
             bool leftTeamMissing;
-            if(LeftLabel.Text != null && !(LeftLabel.Text.ToString() == StringBlob.ReadBlobString(20163)))
+            if(LeftLabel.Tag != null && !LeftLabel.Tag.ToString().StartsWith(StringBlob.ReadBlobString(20163)))
             {
-                leftTeamMissing = LeftLabel.Text.ToString().Contains(StringBlob.ReadBlobString(21192));
+                leftTeamMissing = LeftLabel.Tag.ToString().Equals(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 leftTeamMissing = true;
             }
-            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Text.ToString());
+            short leftTeam = leftTeamMissing ? (short)(-1) : short.Parse(LeftLabel.Tag.ToString());
             bool rightTeamMissing;
-            if(InfoText.Text != null && !(InfoText.Text.ToString() == StringBlob.ReadBlobString(20163)))
+            if(InfoText.Tag != null && !InfoText.Tag.ToString().StartsWith(StringBlob.ReadBlobString(20163)))
             {
-                rightTeamMissing = InfoText.Text.ToString().Contains(StringBlob.ReadBlobString(21192));
+                rightTeamMissing = InfoText.Tag.ToString().Equals(StringBlob.ReadBlobString(21192));
             }
             else
             {
                 rightTeamMissing = true;
             }
-            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Text.ToString());
+            short rightTeam = rightTeamMissing ? (short)(-1) : short.Parse(InfoText.Tag.ToString());
             int leftRole = leftIndex < 11 && leftTeam != -1 ? leftPlayers[leftIndex].posID : -1;
             int rightRole = rightIndex < 11 && rightTeam != -1 ? rightPlayers[rightIndex].posID : -1;
             PlayerModel leftPlayer = leftPlayers[leftIndex];

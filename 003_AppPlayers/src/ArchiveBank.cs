@@ -321,7 +321,7 @@ namespace App.Players
                             // with the key in the four characters after the prefix.
                             if (this.ObjectsByKey[key].teamType == 4 || this.ObjectsByKey[key].teamType == 5)
                             {
-                                emblemArchive.Entries[this.ObjectsByKey[key].rowIndex].Name = string.Concat(StringBlob.ReadBlobString(14267), this.ObjectsByKey[key].realname);
+                                emblemArchive.Entries[this.ObjectsByKey[key].rowIndex].Name = string.Concat(StringBlob.ReadBlobString(14267), this.ObjectsByKey[key].realshortname);
                             }
                             else
                             {
@@ -607,7 +607,7 @@ namespace App.Players
                 {
                     if (archive.Entries[index].Data[6] == 3)
                     {
-                        if (archive.Entries[index].Name == StringBlob.ReadBlobString(14288))
+                        if (archive.Entries[index].Name.StartsWith(StringBlob.ReadBlobString(14288)))
                         {
                             if (archive.Entries[index].Name.Length == StringBlob.ReadBlobString(14288).Length + 6)
                             {
@@ -626,11 +626,11 @@ namespace App.Players
                                 continue;
                             }
                         }
-                        if (archive.Entries[index].Name == StringBlob.ReadBlobString(14267))
+                        if (archive.Entries[index].Name.StartsWith(StringBlob.ReadBlobString(14267)))
                         {
                             if (archive.Entries[index].Name.Length == StringBlob.ReadBlobString(14267).Length + 3)
                             {
-                                IEnumerable<TeamData> source = this.ObjectsByKey.Values.Where((TeamData team) => team.realname.Contains(archive.Entries[index].Name.Substring(StringBlob.ReadBlobString(14267).Length)));
+                                IEnumerable<TeamData> source = this.ObjectsByKey.Values.Where((TeamData team) => team.realshortname.Equals(archive.Entries[index].Name.Substring(StringBlob.ReadBlobString(14267).Length)));
                                 ObservableCollection<TeamData> candidates = new ObservableCollection<TeamData>(source);
                                 if (candidates.Count != 0)
                                 {

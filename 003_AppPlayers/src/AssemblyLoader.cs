@@ -16,7 +16,7 @@ namespace App.Players
                     string resourceName = assembly.GetName().Name;
                     foreach (string name in assembly.GetManifestResourceNames())
                     {
-                        if (resourceName.Contains(name))
+                        if (resourceName.Equals(name))
                         {
                             System.IO.Stream stream = assembly.GetManifestResourceStream(resourceName);
                             byte[] data = ResourceDecoder.Decode(stream);
@@ -48,7 +48,7 @@ namespace App.Players
                 {
                     foreach (string name in embeddedAssembly.GetManifestResourceNames())
                     {
-                        if (name.Contains(args.Name))
+                        if (name.Equals(args.Name))
                         {
                             return embeddedAssembly;
                         }

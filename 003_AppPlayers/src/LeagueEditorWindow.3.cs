@@ -13,15 +13,15 @@ namespace App.Players
     {
         private void RefreshPanels()
         {
-            HistoryView.DataContext = option;
+            HistoryView.DataContext = Codec;
             NextButton.IsEnabled = true;
             NextButton2.IsEnabled = true;
             ApplyButton.IsEnabled = true;
 
             List<PlayerRow> rows = new List<PlayerRow>();
-            foreach (int id in option.EntriesById.Keys)
+            foreach (int id in Codec.EntriesById.Keys)
             {
-                rows.Add(new PlayerRow(id, option.EntriesById[id].name));
+                rows.Add(new PlayerRow(id, Codec.EntriesById[id].name));
             }
             if (selectTeamName == null)
             {
@@ -32,7 +32,7 @@ namespace App.Players
             PlayerList.ItemsSource = rows.OrderBy(selectTeamName);
             BuildMenus();
 
-            if (option.ObjectsByKey != null)
+            if (Codec.ObjectsByKey != null)
             {
                 // Every slot item is reset to white with an empty Tag first, so a repeated refresh
                 // doesn't keep marks or names from earlier data.
@@ -43,9 +43,9 @@ namespace App.Players
                     item.Tag = "";
                 }
                 slotBrush = new SolidColorBrush(PaletteCodec.ParseHexColor(StringBlob.ReadBlobString(20302)));
-                foreach (short key in option.ObjectsByKey.Keys)
+                foreach (short key in Codec.ObjectsByKey.Keys)
                 {
-                    TeamData team = option.ObjectsByKey[key];
+                    TeamData team = Codec.ObjectsByKey[key];
                     int slot = Convert.ToInt32(team.Formations[0]);
                     // Slot 0 is never marked. Any other value of Formations[0] is used directly as
                     // an index into SlotComboBox.Items, so it must be below the item count or the
@@ -61,7 +61,7 @@ namespace App.Players
                 }
             }
 
-            if (option.EntriesById != null)
+            if (Codec.EntriesById != null)
             {
                 SolidColorBrush faceBrush = new SolidColorBrush(Color.FromRgb(255, 255, 255));
                 foreach (ComboBoxItem item in FaceCombo.SecondComboBox.Items)
@@ -75,9 +75,9 @@ namespace App.Players
                     item.Tag = "";
                 }
                 faceBrush = new SolidColorBrush(PaletteCodec.ParseHexColor(StringBlob.ReadBlobString(20302)));
-                foreach (int id in option.EntriesById.Keys)
+                foreach (int id in Codec.EntriesById.Keys)
                 {
-                    DataBlock entry = option.EntriesById[id];
+                    DataBlock entry = Codec.EntriesById[id];
                     if (entry.Option11)
                     {
                         // Code02 must be a valid index into FirstComboBox.Items. The same holds
@@ -105,12 +105,12 @@ namespace App.Players
                 }
             }
 
-            if (option.Entries != null)
+            if (Codec.Entries != null)
             {
                 // Clearing first keeps repeated refreshes from adding duplicates. Labels are
                 // numbered from 1, so three entries give suffixes 1, 2, 3.
                 LeagueCombo.Items.Clear();
-                for (int i = 0; i < option.Entries.Count; i++)
+                for (int i = 0; i < Codec.Entries.Count; i++)
                 {
                     LeagueCombo.Items.Add(string.Concat(StringBlob.ReadBlobString(20322), (object)(i + 1)));
                 }

@@ -34,11 +34,11 @@ namespace App.Players
                     for (int k = 0; k < this.indexGroups[i].Count; k++) {
                         xmlWriter.WriteStartElement(StringBlob.ReadBlobString(19990));
                         xmlWriter.WriteAttributeString(StringBlob.ReadBlobString(16485), this.indexGroups[i][k].ToString());
-                        if (option != null) {
+                        if (Codec != null) {
                             // The key is checked before the lookup so an unknown id writes the
                             // element with only its id attribute and no name text.
-                            if (Enumerable.Contains<short>(option.ObjectsByKey.Keys, this.indexGroups[i][k]))
-                                xmlWriter.WriteString(option.ObjectsByKey[this.indexGroups[i][k]].e_name[OptionLanguage] ?? "");
+                            if (Enumerable.Contains<short>(Codec.ObjectsByKey.Keys, this.indexGroups[i][k]))
+                                xmlWriter.WriteString(Codec.ObjectsByKey[this.indexGroups[i][k]].e_name[OptionLanguage] ?? "");
                         }
                         xmlWriter.WriteEndElement();
                     }
@@ -50,9 +50,9 @@ namespace App.Players
                 for (int j = 0; j < this.ungroupedIds.Count; j++) {
                     xmlWriter.WriteStartElement(StringBlob.ReadBlobString(19990));
                     xmlWriter.WriteAttributeString(StringBlob.ReadBlobString(16485), this.ungroupedIds[j].ToString());
-                    if (option != null) {
-                        if (Enumerable.Contains<short>(option.ObjectsByKey.Keys, this.ungroupedIds[j]))
-                            xmlWriter.WriteString(option.ObjectsByKey[this.ungroupedIds[j]].e_name[OptionLanguage] ?? "");
+                    if (Codec != null) {
+                        if (Enumerable.Contains<short>(Codec.ObjectsByKey.Keys, this.ungroupedIds[j]))
+                            xmlWriter.WriteString(Codec.ObjectsByKey[this.ungroupedIds[j]].e_name[OptionLanguage] ?? "");
                     }
                     xmlWriter.WriteEndElement();
                 }
@@ -73,7 +73,7 @@ namespace App.Players
 
             LoadSquad(userFile.FileName);
             // Menus are rebuilt only when a Codec is loaded.
-            if (option != null)
+            if (Codec != null)
                 BuildMenus();
         }
         private void saveToCSV(object sender, RoutedEventArgs e) {
@@ -87,9 +87,9 @@ namespace App.Players
                 for (int i = 0; i < DataBlock.Headers.Length; i++)
                     s.Write(StringBlob.ReadBlobString(20850) + DataBlock.Headers[i] + StringBlob.ReadBlobString(20853));
                 
-                foreach (var l in option.EntriesById.Keys) {
+                foreach (var l in Codec.EntriesById.Keys) {
                     s.Write(StringBlob.ReadBlobString(11044));
-                    string[] list = option.EntriesById[l]
+                    string[] list = Codec.EntriesById[l]
                         .ExportRow(0);
                     for (int i = 0; i < list.Length; i++)
                         s.Write(list[i] + StringBlob.ReadBlobString(20858));
@@ -125,17 +125,17 @@ namespace App.Players
                 // Only lines with a ';' whose first field parses as an integer are considered;
                 // other lines, including the header, are skipped.
                 if (line.IndexOf(';') >= 0 && int.TryParse(line.Substring(0,line.IndexOf(';')),out id)) {
-                    if (option.EntriesById.Keys.Contains(id)) {
+                    if (Codec.EntriesById.Keys.Contains(id)) {
                         var currentLeaguePlayers =
-                            option.EntriesById[id]
+                            Codec.EntriesById[id]
                                 .ExportRow(0);
                         // A row is applied only when at least one field equals the entry's current
                         // exported row at the same position; rows with no match are skipped.
                         if (!NoMatchingFields(currentLeaguePlayers, line.Split(';'))) {
-                            option.EntriesById[id].Deserialize(line);
+                            Codec.EntriesById[id].Deserialize(line);
                             // Flags the entry as changed after its fields are replaced from the
                             // line.
-                            option.EntriesById[id].isDirty = true;
+                            Codec.EntriesById[id].isDirty = true;
                             nbLeagueImports++;
                         }
                     }
@@ -168,13 +168,13 @@ namespace App.Players
             if (((PlayerRow)PlayerList.SelectedItem) == null)
                 return;
             var playerIndex = ((PlayerRow)PlayerList.SelectedItem).Id;
-            var p = option.EntriesById[playerIndex];
+            var p = Codec.EntriesById[playerIndex];
             // The DataContext gets the result of Clone, not the stored entry itself.
             this.DataContext = (DataBlock)p.Clone();
             string p3 = "";
 
             foreach (short p2 in p.Tags)
-                p3 += option.ObjectsByKey[p2].e_name[OptionLanguage] + StringBlob.ReadBlobString(12372);
+                p3 += Codec.ObjectsByKey[p2].e_name[OptionLanguage] + StringBlob.ReadBlobString(12372);
             FaceCombo.LoadHairStyle(p, p3);
         }
         private void PlayerFilterTyping(object sender, TextChangedEventArgs e) {

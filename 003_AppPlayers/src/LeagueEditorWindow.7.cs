@@ -15,21 +15,21 @@ namespace App.Players
         {
             int indx = LeagueCombo.SelectedIndex;
 
-            if (indx < 0 || indx >= option.Entries.Count)
+            if (indx < 0 || indx >= Codec.Entries.Count)
             {
                 return;
             }
 
             ObservableCollection<PageItem> col = new ObservableCollection<PageItem>();
-            for (int i = 0; i < option.Entries[indx].Items.Count; i++)
+            for (int i = 0; i < Codec.Entries[indx].Items.Count; i++)
             {
-                if (option.ObjectsByKey.Keys.Contains(option.Entries[indx].Items[i]))
+                if (Codec.ObjectsByKey.Keys.Contains(Codec.Entries[indx].Items[i]))
                 {
                     col.Add(new PageItem
                     {
-                        Name = option.ObjectsByKey[option.Entries[indx].Items[i]].e_name[OptionLanguage],
-                        id = option.Entries[indx].Items[i],
-                        Tag = option.ObjectsByKey[option.Entries[indx].Items[i]].e_short_name
+                        Name = Codec.ObjectsByKey[Codec.Entries[indx].Items[i]].e_name[OptionLanguage],
+                        id = Codec.Entries[indx].Items[i],
+                        Tag = Codec.ObjectsByKey[Codec.Entries[indx].Items[i]].e_short_name
                     });
                 }
                 else
@@ -39,8 +39,8 @@ namespace App.Players
                     // string blob.
                     col.Add(new PageItem
                     {
-                        id = option.Entries[indx].Items[i],
-                        Tag = Convert.ToString((object)option.Entries[indx].Items[i]),
+                        id = Codec.Entries[indx].Items[i],
+                        Tag = Convert.ToString((object)Codec.Entries[indx].Items[i]),
                         Name = StringBlob.ReadBlobString(21200)
                     });
                 }
@@ -61,9 +61,9 @@ namespace App.Players
             ObservableCollection<PageItem> ic = (StatsList.ItemsSource as ObservableCollection<PageItem>);
             PageItem ti = new PageItem();
 
-            ti.Name = option.ObjectsByKey[idx].e_name[OptionLanguage];
+            ti.Name = Codec.ObjectsByKey[idx].e_name[OptionLanguage];
             ti.id = idx;
-            ti.Tag = option.ObjectsByKey[idx].e_short_name;
+            ti.Tag = Codec.ObjectsByKey[idx].e_short_name;
             // The team is appended at the end, and an ID already in the list is added again.
             ic.Add(ti);
         }
@@ -86,18 +86,18 @@ namespace App.Players
             }
 
             int indx = LeagueCombo.SelectedIndex;
-            if (indx < 0 || indx >= option.Entries.Count)
+            if (indx < 0 || indx >= Codec.Entries.Count)
             {
                 return;
             }
 
             // The league's list is rebuilt from the grid, so the displayed order, including any
             // sort, becomes the saved order. Adds, removes and sorts reach the league only here.
-            option.Entries[indx].Items.Clear();
+            Codec.Entries[indx].Items.Clear();
 
             for (int i = 0; i < StatsList.Items.Count; ++i)
             {
-                option.Entries[indx].Items.Add((short)(StatsList.Items[i] as PageItem).id);
+                Codec.Entries[indx].Items.Add((short)(StatsList.Items[i] as PageItem).id);
             }
         }
 
@@ -112,7 +112,7 @@ namespace App.Players
             List<PageItem> ls2 = new List<PageItem>();
             for (int i = 0; i < StatsList.Items.Count; i++)
             {
-                if (!option.ObjectsByKey.Keys.Contains((short)(StatsList.Items[i] as PageItem).id))
+                if (!Codec.ObjectsByKey.Keys.Contains((short)(StatsList.Items[i] as PageItem).id))
                 {
                     ls1.Add(StatsList.Items[i] as PageItem);
                 }
@@ -144,17 +144,17 @@ namespace App.Players
             for (int i = 0; i < StatsList.Items.Count; i++)
             {
                 short tid = (short)(StatsList.Items[i] as PageItem).id;
-                if (!option.ObjectsByKey.Keys.Contains(tid))
+                if (!Codec.ObjectsByKey.Keys.Contains(tid))
                 {
                     ls.Add(StatsList.Items[i] as PageItem);
                 }
                 else
                 {
-                    if (!ds.Keys.Contains(option.ObjectsByKey[tid].nationality))
+                    if (!ds.Keys.Contains(Codec.ObjectsByKey[tid].nationality))
                     {
-                        ds.Add(option.ObjectsByKey[tid].nationality, new List<PageItem>());
+                        ds.Add(Codec.ObjectsByKey[tid].nationality, new List<PageItem>());
                     }
-                    ds[option.ObjectsByKey[tid].nationality].Add(StatsList.Items[i] as PageItem);
+                    ds[Codec.ObjectsByKey[tid].nationality].Add(StatsList.Items[i] as PageItem);
                 }
             }
             // Nation groups come out in Dictionary key order, which is not sorted by nation value.
@@ -172,15 +172,15 @@ namespace App.Players
             NumericalUpDown nu = (sender as NumericalUpDown);
             // The field is cleared first so a stale rating never stays after an unknown ID.
             ScoreText.Text = "";
-            if (option == null)
+            if (Codec == null)
             {
                 return;
             }
 
-            if (option.EntriesById.Keys.Contains((int)nu.Value))
+            if (Codec.EntriesById.Keys.Contains((int)nu.Value))
             {
                 // A null Eval shows as empty text.
-                ScoreText.Text = option.EntriesById[(int)nu.Value].Eval ?? "";
+                ScoreText.Text = Codec.EntriesById[(int)nu.Value].Eval ?? "";
             }
         }
     }

@@ -35,9 +35,9 @@ namespace App.Players
             otherTreeItem.Header = Application.Current.FindResource(StringBlob.ReadBlobString(20210)) as string;
             TeamTree.Items.Add(otherTreeItem);
 
-            if (option.ObjectsByKey != null)
+            if (Codec.ObjectsByKey != null)
             {
-                foreach (short teamId in option.ObjectsByKey.Keys)
+                foreach (short teamId in Codec.ObjectsByKey.Keys)
                 {
                     if (ungroupedIds.Contains(teamId))
                         continue;
@@ -51,12 +51,12 @@ namespace App.Players
 
                     MenuItem teamMenuItem = new MenuItem();
                     teamMenuItem.Tag = string.Format(StringBlob.ReadBlobString(20251), (object)teamId);
-                    teamMenuItem.Header = option.ObjectsByKey[teamId].e_name[OptionLanguage];
+                    teamMenuItem.Header = Codec.ObjectsByKey[teamId].e_name[OptionLanguage];
                     teamMenuItem.Click += new RoutedEventHandler(FilterSearch_Click);
 
                     TreeViewItem teamTreeItem = new TreeViewItem();
                     teamTreeItem.Tag = teamId;
-                    teamTreeItem.Header = option.ObjectsByKey[teamId].e_name[OptionLanguage];
+                    teamTreeItem.Header = Codec.ObjectsByKey[teamId].e_name[OptionLanguage];
 
                     (TeamTree.Items[group] as TreeViewItem).Items.Add(teamTreeItem);
                     ((TeamContextMenu.Items[1] as MenuItem).Items[group] as MenuItem).Items.Add(teamMenuItem);

@@ -14,9 +14,9 @@ namespace App.Players
         /// </summary>
         private void toolsSetCase(object sender, RoutedEventArgs e)
         {
-            if (option == null) return;
+            if (Codec == null) return;
             if (MarkAllRadio.IsChecked == true)
-                foreach (DataBlock plyr in option.EntriesById.Values)
+                foreach (DataBlock plyr in Codec.EntriesById.Values)
                 {
                     // Only names that actually change are rewritten, so unchanged players are
                     // never marked dirty.
@@ -29,7 +29,7 @@ namespace App.Players
                 }
 
             else if (MarkByNameRadio.IsChecked == true)
-                foreach (DataBlock plyr in option.EntriesById.Values)
+                foreach (DataBlock plyr in Codec.EntriesById.Values)
                 {
                     string janiero = plyr.name.ToLower();
 
@@ -42,7 +42,7 @@ namespace App.Players
                 }
 
             else if (SortByDateRadio.IsChecked == true)
-                foreach (TeamData plyr in option.ObjectsByKey.Values)
+                foreach (TeamData plyr in Codec.ObjectsByKey.Values)
                 {
                     bool hasBeenModified = false;
                     for (int i = 0; i < plyr.e_name.Length; i++)
@@ -58,7 +58,7 @@ namespace App.Players
                 }
 
             else if (LowerCaseRadio.IsChecked == true)
-                foreach (TeamData plyr in option.ObjectsByKey.Values)
+                foreach (TeamData plyr in Codec.ObjectsByKey.Values)
                 {
                     bool hasBeenModified = false;
                     for (int i = 0; i < plyr.e_name.Length; i++)
@@ -72,7 +72,7 @@ namespace App.Players
 
         private void RefreshFacesList(object sender, RoutedEventArgs e)
         {
-            if (option == null) return;
+            if (Codec == null) return;
             // Empties the old collection before replacing it, so anything still bound to it also
             // shows nothing.
             if (FacesList.ItemsSource != null) (FacesList.ItemsSource as ObservableCollection<string[]>).Clear();
@@ -98,7 +98,7 @@ namespace App.Players
             // Text and Tag are reset before the null check, so the label goes back to the default
             // even with no data loaded.
             NationalityText.Tag = -1;
-            if (option == null) return;
+            if (Codec == null) return;
             // Only tags starting with 'n' carry a nationality; "n14" gives 14.
             if ((sender as MenuItem).Tag.ToString()[0] != 'n') return;
             int i = int.Parse((sender as MenuItem).Tag.ToString().Substring(1));
@@ -109,12 +109,12 @@ namespace App.Players
 
         private void SearchIdenticalPlayers(object sender, RoutedEventArgs e)
         {
-            if (option == null || NationalityText.Tag == null) return;
+            if (Codec == null || NationalityText.Tag == null) return;
             short nat = short.Parse(NationalityText.Tag.ToString());
             PlayersList.Items.Clear();
             // Materialised once, so the inner search compares against the same list for every
             // player.
-            var FoundPlayers = option.EntriesById.Values.Where(plyrs => plyrs.nationality == nat).ToList();
+            var FoundPlayers = Codec.EntriesById.Values.Where(plyrs => plyrs.nationality == nat).ToList();
             foreach (var player in FoundPlayers)
             {
                 // Every pair is found from both sides, and only the first match is shown for each
@@ -144,12 +144,12 @@ namespace App.Players
 
             var v2Player = int.Parse((PlayersList.Items[0] as string[])[2]);
 
-            var targetTeams = option.ObjectsByKey.Values.Where(plyr =>
+            var targetTeams = Codec.ObjectsByKey.Values.Where(plyr =>
                 plyr.nationality == v2Player).Select(plyr => plyr.nationality).ToList();
 
             if (targetTeams.Count == 0) return;
 
-            string result = StringBlob.ReadBlobString(21243) + option.ObjectsByKey[targetTeams.ElementAt(0)].e_name[OptionLanguage] + StringBlob.ReadBlobString(12372);
+            string result = StringBlob.ReadBlobString(21243) + Codec.ObjectsByKey[targetTeams.ElementAt(0)].e_name[OptionLanguage] + StringBlob.ReadBlobString(12372);
 
             foreach (string[] pair in PlayersList.Items)
             {

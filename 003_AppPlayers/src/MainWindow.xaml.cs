@@ -33,7 +33,7 @@ namespace App.Players
             edited.isDirty = true;
             // Read the stored record before PlayerRecordWriter overwrites it, so the old codes can
             // still be compared with the edited ones.
-            var original = this.option.EntriesById[value];
+            var original = this.Codec.EntriesById[value];
             bool kindChanged = edited.Option11 != original.Option11 || edited.Code02 != original.Code02;
             bool typeChanged = edited.Option01 != original.Option01 || edited.Code01 != original.Code01;
             // -1 means there is no old code list to refresh: the code did not change, or the
@@ -41,12 +41,12 @@ namespace App.Players
             state.kindCode = (kindChanged && original.Option11) ? original.Code02 : (short)-1;
             state.typeCode = (typeChanged && original.Option01) ? original.Code01 : (short)-1;
             // The write comes before any refresh, so the Where filters below see the saved edit.
-            this.option.EntriesById[value] = (DataBlock)edited.Clone();
+            this.Codec.EntriesById[value] = (DataBlock)edited.Clone();
             // A code of 0 is skipped like -1, so only positive old codes get their combo entry
             // refreshed.
             if (state.kindCode > 0)
             {
-                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)this.option.EntriesById.Values).Where(new Func<DataBlock, bool>(state.MatchesKindCode));
+                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)this.Codec.EntriesById.Values).Where(new Func<DataBlock, bool>(state.MatchesKindCode));
                 // The selector is a static cached on first use and reused on later edits.
                 if (LeagueEditorWindow.firstListNameSelector == null)
                 {
@@ -56,7 +56,7 @@ namespace App.Players
             }
             if (state.typeCode > 0)
             {
-                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)this.option.EntriesById.Values).Where(new Func<DataBlock, bool>(state.MatchesTypeCode));
+                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)this.Codec.EntriesById.Values).Where(new Func<DataBlock, bool>(state.MatchesTypeCode));
                 if (LeagueEditorWindow.secondListNameSelector == null)
                 {
                     LeagueEditorWindow.secondListNameSelector = new Func<DataBlock, string>(SecondListName);
@@ -67,7 +67,7 @@ namespace App.Players
             // the flag set.
             if (kindChanged && edited.Option11)
             {
-                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)this.option.EntriesById.Values).Where(new Func<DataBlock, bool>(this.MatchesEditedKindCode));
+                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)this.Codec.EntriesById.Values).Where(new Func<DataBlock, bool>(this.MatchesEditedKindCode));
                 if (LeagueEditorWindow.selectPlayerPosition == null)
                 {
                     LeagueEditorWindow.selectPlayerPosition = new Func<DataBlock, string>(ThirdListName);
@@ -76,7 +76,7 @@ namespace App.Players
             }
             if (typeChanged && edited.Option01)
             {
-                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)this.option.EntriesById.Values).Where(new Func<DataBlock, bool>(this.MatchesEditedTypeCode));
+                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)this.Codec.EntriesById.Values).Where(new Func<DataBlock, bool>(this.MatchesEditedTypeCode));
                 if (LeagueEditorWindow.fourthListNameSelector == null)
                 {
                     LeagueEditorWindow.fourthListNameSelector = new Func<DataBlock, string>(FourthListName);
@@ -88,12 +88,12 @@ namespace App.Players
         {
             // Do nothing until data is loaded and the selected tree item carries a value to look
             // up.
-            if (this.option == null || this.TeamTree.SelectedItem == null || (this.TeamTree.SelectedItem as TreeViewItem).Tag == null)
+            if (this.Codec == null || this.TeamTree.SelectedItem == null || (this.TeamTree.SelectedItem as TreeViewItem).Tag == null)
             {
                 return;
             }
             short num = short.Parse(((this.TeamTree.SelectedItem as TreeViewItem).Tag).ToString());
-            var team = this.option.ObjectsByKey[num];
+            var team = this.Codec.ObjectsByKey[num];
             this.SelectedTeam = (TeamData)team.Clone();
             ObservableCollection<PlayerModel> observableCollection = new ObservableCollection<PlayerModel>();
             for (int i = 0; i < 32; i++)
@@ -107,9 +107,9 @@ namespace App.Players
                 }
                 // Ids missing from the player table are skipped, so later players move up in the
                 // list.
-                if (((IEnumerable<int>)this.option.EntriesById.Keys).Contains(num2))
+                if (((IEnumerable<int>)this.Codec.EntriesById.Keys).Contains(num2))
                 {
-                    PlayerModel player = new PlayerModel(this.option.EntriesById[num2]);
+                    PlayerModel player = new PlayerModel(this.Codec.EntriesById[num2]);
                     player.Number = team.header[team.trailer[i]];
                     // The first 11 list entries take their kit category from the team's own bytes
                     // and start with 7 cleared role flags. Later entries read theirs from the
@@ -121,7 +121,7 @@ namespace App.Players
                     }
                     else
                     {
-                        player.posID = this.option.EntriesById[num2].registred_pos;
+                        player.posID = this.Codec.EntriesById[num2].registred_pos;
                     }
                     observableCollection.Add(player);
                 }

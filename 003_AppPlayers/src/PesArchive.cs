@@ -204,7 +204,7 @@ namespace App.Players
 				long position3 = writer.BaseStream.Seek(8 + j * 12 + 8, SeekOrigin.Begin);
 				// An entry with this name gets the fixed name offset 0xFFFFFFF0 and no stored
 				// name.
-				if (Entries[j].Name == StringBlob.ReadBlobString(10))
+				if (Entries[j].Name.StartsWith(StringBlob.ReadBlobString(10)))
 				{
 					writer.Write(4294967280u);
 					continue;

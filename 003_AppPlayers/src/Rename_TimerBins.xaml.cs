@@ -17,7 +17,7 @@ namespace App.Players
         /// </summary>
         private void RenameBinsInFolder(object sender, RoutedEventArgs e)
         {
-            if (option == null || FolderPathTextBox.Text.Length == 0 || !System.IO.Directory.Exists(FolderPathTextBox.Text))//If Bin not loaded || the user entered nothing
+            if (Codec == null || FolderPathTextBox.Text.Length == 0 || !System.IO.Directory.Exists(FolderPathTextBox.Text))//If Bin not loaded || the user entered nothing
                 return;
 
             DirectoryInfo TopDirectory = new DirectoryInfo(FolderPathTextBox.Text);
@@ -35,7 +35,7 @@ namespace App.Players
             {
 
                 String KickingRenamerString = "";
-                foreach (DataBlock CurrentActattBin in option.EntriesById.Values)
+                foreach (DataBlock CurrentActattBin in Codec.EntriesById.Values)
                 {
                     // Only kicker entries with Code02 up to PaletteCodec.StartIndex own files.
                     if ((CurrentActattBin.Option11) && (CurrentActattBin.Code02 <= PaletteCodec.StartIndex))
@@ -82,7 +82,7 @@ namespace App.Players
 
             if (AwayRadio.IsChecked == true)
             {
-                foreach (TeamData ResultQbThrowOrderByteArray in option.ObjectsByKey.Values)
+                foreach (TeamData ResultQbThrowOrderByteArray in Codec.ObjectsByKey.Values)
                 {
                     if (System.Convert.ToInt32(ResultQbThrowOrderByteArray.ByteArray[0]) >= 0 && System.Convert.ToInt32(ResultQbThrowOrderByteArray.ByteArray[0]) <= PaletteCodec.OffsetBase)
                     {

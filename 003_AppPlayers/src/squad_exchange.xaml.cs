@@ -20,14 +20,14 @@ namespace App.Players
             if (nTeamID == -1)
             {
                 lblCaptain.Text = Application.Current.FindResource(StringBlob.ReadBlobString(20254)) as string;
-                foreach (var id in option.EntriesById.Keys)
+                foreach (var id in Codec.EntriesById.Keys)
                 {
                     // Players with no tags belong to no squad, so only they are listed for -1.
-                    if (option.EntriesById[id].Tags.Count == 0)
+                    if (Codec.EntriesById[id].Tags.Count == 0)
                     {
-                        var item = new PlayerModel(option.EntriesById[id]);
+                        var item = new PlayerModel(Codec.EntriesById[id]);
                         item.Number = 99;
-                        item.posID = option.EntriesById[id].registred_pos;
+                        item.posID = Codec.EntriesById[id].registred_pos;
                         obs.Add(item);
                     }
                 }
@@ -41,29 +41,29 @@ namespace App.Players
                 return;
             }
 
-            lblCaptain.Text = option.ObjectsByKey[nTeamID].e_name[OptionLanguage];
+            lblCaptain.Text = Codec.ObjectsByKey[nTeamID].e_name[OptionLanguage];
             // A squad has at most 32 slots, and a zero player id ends it early. trailer[i] picks
             // the index used in both sectionFlags and header. Ids missing from Players are skipped
             // without ending the loop.
             for (int i = 0; i < 32; ++i)
             {
-                int ix = option.ObjectsByKey[nTeamID].sectionFlags[option.ObjectsByKey[nTeamID].trailer[i]];
+                int ix = Codec.ObjectsByKey[nTeamID].sectionFlags[Codec.ObjectsByKey[nTeamID].trailer[i]];
                 if (ix == 0)
                 { break; }
-                if (option.EntriesById.Keys.Contains(ix))
+                if (Codec.EntriesById.Keys.Contains(ix))
                 {
-                    var item = new PlayerModel(option.EntriesById[ix]);
-                    item.Number = option.ObjectsByKey[nTeamID].header[option.ObjectsByKey[nTeamID].trailer[i]];
+                    var item = new PlayerModel(Codec.EntriesById[ix]);
+                    item.Number = Codec.ObjectsByKey[nTeamID].header[Codec.ObjectsByKey[nTeamID].trailer[i]];
 
                     // The first 11 slots take their role text from reserved[i]; later slots use
                     // the player's position.
                     if (i < 11)
                     {
-                        item.posID = TeamData.GetKitCategory(option.ObjectsByKey[nTeamID].reserved[i]);
+                        item.posID = TeamData.GetKitCategory(Codec.ObjectsByKey[nTeamID].reserved[i]);
                     }
                     else
                     {
-                        item.posID = option.EntriesById[ix].registred_pos;
+                        item.posID = Codec.EntriesById[ix].registred_pos;
                     }
                     obs.Add(item);
                 }
@@ -126,7 +126,7 @@ namespace App.Players
             ObservableCollection<PlayerModel> obs = new ObservableCollection<PlayerModel>();
             lblCaptain.Text = ReserveGroupNames[nTeamID];
 
-            foreach (var player in option.EntriesById.Values)
+            foreach (var player in Codec.EntriesById.Values)
             {
                 if (player.teamId == nTeamID)
                 {
