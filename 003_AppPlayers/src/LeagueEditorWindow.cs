@@ -57,7 +57,7 @@ namespace App.Players {
             secondArgs[0] = PaletteCodec.RecordSize;
             secondArgs[1] = PaletteCodec.FlagsMask;
             this.FontsOffset = secondArgs;
-            this.InitializeComponent();
+            StaticHolder140.Call(this);
             WireControls();
             // Class handlers fire for every FrameworkElement in the application, not only those in
             // this window, and stay registered for the life of the process.
