@@ -11,7 +11,7 @@ namespace App.Players {
         private void ApplyTeamEdit(object sender, RoutedEventArgs e) {
             LeagueEditorWindow.ShortValueFilter filter = new LeagueEditorWindow.ShortValueFilter();
             filter.Owner = this;
-            if ((((MainWindow)(this.Owner)) == null)
+            if ((this == null)
                         || (this.TeamTree.SelectedItem == null)
                         || ((this.TeamTree.SelectedItem as TreeViewItem).Tag == null)) {
                 return;
@@ -23,14 +23,14 @@ namespace App.Players {
             if (!this.BuildSeatTable(((object)(this.DetailsPanel.PlayerList.ItemsSource)) as ObservableCollection<PlayerModel>, -1)) {
                 return;
             }
-            MainWindow main = ((MainWindow)(this.Owner));
+            LeagueEditorWindow main = this;
             this.SelectedTeam.positions = this.DetailsPanel.PlayerField.Positions;
             this.SelectedTeam.e_name[this.OptionLanguage] = this.DetailsPanel.NameTextBox.Text;
             // The previous first-slot id is captured before the stored team is replaced, because
             // it is lost afterwards. -1 means the first slot is unchanged.
-            filter.valueCode = (this.SelectedTeam.Slots[0].Id != main.Teams[c].Slots[0].Id) ? main.Teams[c].Slots[0].Id : ((short)(-1));
-            main.Teams[c] = ((TeamData)(this.SelectedTeam.Clone()));
-            TeamData d = main.Teams[c];
+            filter.valueCode = (this.SelectedTeam.Kits[0].ModelIndex != main.Codec.ObjectsByKey[c].Kits[0].ModelIndex) ? main.Codec.ObjectsByKey[c].Kits[0].ModelIndex : ((short)(-1));
+            main.Codec.ObjectsByKey[c] = ((TeamData)(this.SelectedTeam.Clone()));
+            TeamData d = main.Codec.ObjectsByKey[c];
             d.isLocked = true;
             // When the first slot changed, the combo entries for both the old id and the new id
             // are refreshed. Ids of zero or below are skipped.
@@ -38,14 +38,14 @@ namespace App.Players {
                 if ((filter.valueCode > 0)) {
                     System.Windows.Controls.ItemCollection items = this.DetailsPanel.SlotComboBox.Items;
                     short tag = filter.valueCode;
-                    System.Collections.Generic.IEnumerable<TeamData> select = System.Linq.Enumerable.Where(main.Teams.Values, new System.Func<TeamData, bool>(filter.MatchesValueCode));
+                    System.Collections.Generic.IEnumerable<TeamData> select = System.Linq.Enumerable.Where(main.Codec.ObjectsByKey.Values, new System.Func<TeamData, bool>(filter.MatchesValueCode));
                     this.FormatComboItem(items, tag, System.Linq.Enumerable.Select(select, new System.Func<TeamData, string>(GetPlayerName)));
                 }
-                filter.valueCode = main.Teams[c].Slots[0].Id;
+                filter.valueCode = main.Codec.ObjectsByKey[c].Kits[0].ModelIndex;
                 if ((filter.valueCode > 0)) {
                     System.Windows.Controls.ItemCollection items = this.DetailsPanel.SlotComboBox.Items;
                     short tag = filter.valueCode;
-                    System.Collections.Generic.IEnumerable<TeamData> select = System.Linq.Enumerable.Where(main.Teams.Values, new System.Func<TeamData, bool>(filter.MatchesValueCodeLegacy));
+                    System.Collections.Generic.IEnumerable<TeamData> select = System.Linq.Enumerable.Where(main.Codec.ObjectsByKey.Values, new System.Func<TeamData, bool>(filter.MatchesValueCodeLegacy));
                     this.FormatComboItem(items, tag, System.Linq.Enumerable.Select(select, new System.Func<TeamData, string>(GetPlayerLabel)));
                 }
             }
@@ -54,7 +54,7 @@ namespace App.Players {
         private bool BuildSeatTable(System.Collections.ObjectModel.ObservableCollection<PlayerModel> c, short d) {
             // A negative d selects the team being edited; otherwise d is a key into the owner's
             // team table.
-            TeamData e = (d < 0) ? this.SelectedTeam : ((MainWindow)(this.Owner)).Teams[d];
+            TeamData e = (d < 0) ? this.SelectedTeam : this.Codec.ObjectsByKey[d];
             // Free position codes per role index. Each starter takes the first free code of its
             // role, so a role's list length caps how many starters may hold that role. Role values
             // must index this array (0 to 13).
@@ -79,20 +79,20 @@ namespace App.Players {
             for (g = 0; (g < 32); g = (g + 1)) {
                 e.trailer[g] = ((byte)(g));
                 if ((g < c.Count)) {
-                    e.header[g] = ((byte)(c[g].Id));
-                    e.sectionFlags[g] = c[g].Club;
+                    e.header[g] = ((byte)(c[g].Number));
+                    e.sectionFlags[g] = c[g].id;
                     // Only the first eleven players (slots 0 to 10) get a position code.
                     if ((g <= 10)) {
-                        if ((f[c[g].Role].Count > 0)) {
-                            e.reserved[g] = f[c[g].Role][0];
-                            f[c[g].Role].RemoveAt(0);
+                        if ((f[c[g].posID].Count > 0)) {
+                            e.reserved[g] = f[c[g].posID][0];
+                            f[c[g].posID].RemoveAt(0);
                         }
                         else {
                             // When a role's codes run out, the lineup is rejected. Slots before
                             // the failing one have already been written into the team.
-                            System.Windows.MessageBox.Show(((string)(LanguageTable.Current[StringBlob.ReadBlobString(20955)]))
+                            System.Windows.MessageBox.Show(((string)(Application.Current.Resources[StringBlob.ReadBlobString(20955)]))
                                             + StringBlob.ReadBlobString(10980)
-                                            + ((string)(LanguageTable.Current[StringBlob.ReadBlobString(21010) + c[g].RoleLabel])));
+                                            + ((string)(Application.Current.Resources[StringBlob.ReadBlobString(21010) + c[g].Position])));
                             return false;
                         }
                     }
@@ -110,12 +110,12 @@ namespace App.Players {
         private void PlayerDoubleClick(object sender, System.Windows.Input.MouseEventArgs e) {
             System.Collections.Generic.List<PlayerRow> itemCollection = new System.Collections.Generic.List<PlayerRow>();
             PlayerRow selectedItem = new PlayerRow(0, "");
-            MainWindow main = ((MainWindow)(this.Owner));
-            foreach (int key in main.Clubs.Keys) {
-                itemCollection.Add(new PlayerRow(key, main.Clubs[key].Name));
+            LeagueEditorWindow main = this;
+            foreach (int key in main.Codec.EntriesById.Keys) {
+                itemCollection.Add(new PlayerRow(key, main.Codec.EntriesById[key].name));
                 // The club is matched before sorting, so the selection is kept by reference
                 // through the sort. If no club matches, a blank row is selected.
-                if ((((PlayerModel)((sender as System.Windows.Controls.ListView).SelectedItem)).Club == key)) {
+                if ((((PlayerModel)((sender as System.Windows.Controls.ListView).SelectedItem)).id == key)) {
                     selectedItem = itemCollection[(itemCollection.Count - 1)];
                 }
             }
@@ -128,7 +128,7 @@ namespace App.Players {
         // //////////////////////////////////////////////////////////////////////////////////////
         private void BinaryExport(object sender, System.Windows.RoutedEventArgs e) {
             // Teams with an id of zero or below are not exported.
-            if ((((MainWindow)(this.Owner)) == null) || (this.SelectedTeam.Id <= 0)) {
+            if ((this == null) || (this.SelectedTeam.TeamId <= 0)) {
                 return;
             }
             System.Windows.Forms.SaveFileDialog saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
@@ -139,7 +139,7 @@ namespace App.Players {
             if ((saveFileDialog1.ShowDialog() != System.Windows.Forms.DialogResult.OK)) {
                 return;
             }
-            ((MainWindow)(this.Owner)).ExportTeam(saveFileDialog1.FileName, this.SelectedTeam.Id);
+            this.ExportTeam(saveFileDialog1.FileName, this.SelectedTeam.TeamId);
         }
     }
 }

@@ -104,7 +104,7 @@ namespace App.Players
             int i = int.Parse((sender as MenuItem).Tag.ToString().Substring(1));
             // Stored as a string so SearchIdenticalPlayers can short.Parse it.
             NationalityText.Tag = Convert.ToString(i);
-            NationalityText.Text = NationalityText.Text + StringBlob.ReadBlobString(21238) + nationalityData.GetCountryName((short)i);
+            NationalityText.Text = NationalityText.Text + StringBlob.ReadBlobString(21238) + PaletteCodec.NameTables[1][(short)i];
         }
 
         private void SearchIdenticalPlayers(object sender, RoutedEventArgs e)
