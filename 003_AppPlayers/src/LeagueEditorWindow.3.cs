@@ -21,7 +21,7 @@ namespace App.Players
             List<PlayerRow> rows = new List<PlayerRow>();
             foreach (int id in Codec.EntriesById.Keys)
             {
-                rows.Add(new PlayerRow(id, Codec.EntriesById[id].Name));
+                rows.Add(new PlayerRow(id, Codec.EntriesById[id].name));
             }
             if (selectTeamName == null)
             {
@@ -56,7 +56,7 @@ namespace App.Players
                         slotItem.Background = slotBrush;
                         // Each team's name is followed by the separator string, so a slot used by
                         // two teams gets both names, with the separator also at the end.
-                        slotItem.Tag = string.Concat(slotItem.Tag, team.Names[LanguageIndex], StringBlob.ReadBlobString(10980));
+                        slotItem.Tag = string.Concat(slotItem.Tag, team.e_name[OptionLanguage], StringBlob.ReadBlobString(10980));
                     }
                 }
             }
@@ -78,11 +78,11 @@ namespace App.Players
                 foreach (int id in Codec.EntriesById.Keys)
                 {
                     DataBlock entry = Codec.EntriesById[id];
-                    if (entry.UsesFirstSlot)
+                    if (entry.Option11)
                     {
-                        // FirstSlot must be a valid index into FirstComboBox.Items. The same holds
-                        // for SecondSlot below.
-                        ComboBoxItem firstItem = (ComboBoxItem)FaceCombo.FirstComboBox.Items[entry.FirstSlot];
+                        // Code02 must be a valid index into FirstComboBox.Items. The same holds
+                        // for Code01 below.
+                        ComboBoxItem firstItem = (ComboBoxItem)FaceCombo.FirstComboBox.Items[entry.Code02];
                         firstItem.Background = faceBrush;
                         // The separator goes only between names. The first player on an item gets
                         // no leading separator.
@@ -90,17 +90,17 @@ namespace App.Players
                         {
                             firstItem.Tag = string.Concat(firstItem.Tag, StringBlob.ReadBlobString(20317));
                         }
-                        firstItem.Tag = string.Concat(firstItem.Tag, entry.Name);
+                        firstItem.Tag = string.Concat(firstItem.Tag, entry.name);
                     }
-                    if (entry.UsesSecondSlot)
+                    if (entry.Option01)
                     {
-                        ComboBoxItem secondItem = (ComboBoxItem)FaceCombo.SecondComboBox.Items[entry.SecondSlot];
+                        ComboBoxItem secondItem = (ComboBoxItem)FaceCombo.SecondComboBox.Items[entry.Code01];
                         secondItem.Background = faceBrush;
                         if (Convert.ToString(secondItem.Tag).Length > 0)
                         {
                             secondItem.Tag = string.Concat(secondItem.Tag, StringBlob.ReadBlobString(20317));
                         }
-                        secondItem.Tag = string.Concat(secondItem.Tag, entry.Name);
+                        secondItem.Tag = string.Concat(secondItem.Tag, entry.name);
                     }
                 }
             }

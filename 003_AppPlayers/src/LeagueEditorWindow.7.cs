@@ -15,21 +15,21 @@ namespace App.Players
         {
             int indx = LeagueCombo.SelectedIndex;
 
-            if (indx < 0 || indx >= Database.Leagues.Count)
+            if (indx < 0 || indx >= Codec.Entries.Count)
             {
                 return;
             }
 
             ObservableCollection<PageItem> col = new ObservableCollection<PageItem>();
-            for (int i = 0; i < Database.Leagues[indx].TeamIDs.Count; i++)
+            for (int i = 0; i < Codec.Entries[indx].Items.Count; i++)
             {
-                if (Database.Teams.Keys.Contains(Database.Leagues[indx].TeamIDs[i]))
+                if (Codec.ObjectsByKey.Keys.Contains(Codec.Entries[indx].Items[i]))
                 {
                     col.Add(new PageItem
                     {
-                        TeamName = Database.Teams[Database.Leagues[indx].TeamIDs[i]].Names[LanguageIndex],
-                        TeamID = Database.Leagues[indx].TeamIDs[i],
-                        TeamCode = Database.Teams[Database.Leagues[indx].TeamIDs[i]].Code
+                        Name = Codec.ObjectsByKey[Codec.Entries[indx].Items[i]].e_name[OptionLanguage],
+                        id = Codec.Entries[indx].Items[i],
+                        Tag = Codec.ObjectsByKey[Codec.Entries[indx].Items[i]].e_short_name
                     });
                 }
                 else
@@ -39,9 +39,9 @@ namespace App.Players
                     // string blob.
                     col.Add(new PageItem
                     {
-                        TeamID = Database.Leagues[indx].TeamIDs[i],
-                        TeamCode = Convert.ToString((object)Database.Leagues[indx].TeamIDs[i]),
-                        TeamName = StringBlob.ReadBlobString(21200)
+                        id = Codec.Entries[indx].Items[i],
+                        Tag = Convert.ToString((object)Codec.Entries[indx].Items[i]),
+                        Name = StringBlob.ReadBlobString(21200)
                     });
                 }
             }
@@ -61,9 +61,9 @@ namespace App.Players
             ObservableCollection<PageItem> ic = (StatsList.ItemsSource as ObservableCollection<PageItem>);
             PageItem ti = new PageItem();
 
-            ti.TeamName = Database.Teams[idx].Names[LanguageIndex];
-            ti.TeamID = idx;
-            ti.TeamCode = Database.Teams[idx].Code;
+            ti.Name = Codec.ObjectsByKey[idx].e_name[OptionLanguage];
+            ti.id = idx;
+            ti.Tag = Codec.ObjectsByKey[idx].e_short_name;
             // The team is appended at the end, and an ID already in the list is added again.
             ic.Add(ti);
         }
@@ -86,18 +86,18 @@ namespace App.Players
             }
 
             int indx = LeagueCombo.SelectedIndex;
-            if (indx < 0 || indx >= Database.Leagues.Count)
+            if (indx < 0 || indx >= Codec.Entries.Count)
             {
                 return;
             }
 
             // The league's list is rebuilt from the grid, so the displayed order, including any
             // sort, becomes the saved order. Adds, removes and sorts reach the league only here.
-            Database.Leagues[indx].TeamIDs.Clear();
+            Codec.Entries[indx].Items.Clear();
 
             for (int i = 0; i < StatsList.Items.Count; ++i)
             {
-                Database.Leagues[indx].TeamIDs.Add((short)(StatsList.Items[i] as PageItem).TeamID);
+                Codec.Entries[indx].Items.Add((short)(StatsList.Items[i] as PageItem).id);
             }
         }
 
@@ -112,7 +112,7 @@ namespace App.Players
             List<PageItem> ls2 = new List<PageItem>();
             for (int i = 0; i < StatsList.Items.Count; i++)
             {
-                if (!Database.Teams.Keys.Contains((short)(StatsList.Items[i] as PageItem).TeamID))
+                if (!Codec.ObjectsByKey.Keys.Contains((short)(StatsList.Items[i] as PageItem).id))
                 {
                     ls1.Add(StatsList.Items[i] as PageItem);
                 }
@@ -124,7 +124,7 @@ namespace App.Players
             // Teams are sorted by name, and IDs with no team entry go to the end in their current
             // order.
             List<PageItem> tmp = ls2;
-            ls2 = tmp.OrderBy(n => n.TeamName).ToList();
+            ls2 = tmp.OrderBy(n => n.Name).ToList();
             ls2.AddRange(ls1);
             // A new collection replaces ItemsSource, so later adds and removes act on the sorted
             // list.
@@ -143,25 +143,25 @@ namespace App.Players
             Dictionary<short, List<PageItem>> ds = new Dictionary<short, List<PageItem>>();
             for (int i = 0; i < StatsList.Items.Count; i++)
             {
-                short tid = (short)(StatsList.Items[i] as PageItem).TeamID;
-                if (!Database.Teams.Keys.Contains(tid))
+                short tid = (short)(StatsList.Items[i] as PageItem).id;
+                if (!Codec.ObjectsByKey.Keys.Contains(tid))
                 {
                     ls.Add(StatsList.Items[i] as PageItem);
                 }
                 else
                 {
-                    if (!ds.Keys.Contains(Database.Teams[tid].Nation))
+                    if (!ds.Keys.Contains(Codec.ObjectsByKey[tid].nationality))
                     {
-                        ds.Add(Database.Teams[tid].Nation, new List<PageItem>());
+                        ds.Add(Codec.ObjectsByKey[tid].nationality, new List<PageItem>());
                     }
-                    ds[Database.Teams[tid].Nation].Add(StatsList.Items[i] as PageItem);
+                    ds[Codec.ObjectsByKey[tid].nationality].Add(StatsList.Items[i] as PageItem);
                 }
             }
             // Nation groups come out in Dictionary key order, which is not sorted by nation value.
             // Only the names inside each group are sorted.
             foreach (short nid in ds.Keys)
             {
-                nls.AddRange(ds[nid].OrderBy(n => n.TeamName).ToList());
+                nls.AddRange(ds[nid].OrderBy(n => n.Name).ToList());
             }
             nls.AddRange(ls);
             StatsList.ItemsSource = new ObservableCollection<PageItem>(nls);
@@ -172,15 +172,15 @@ namespace App.Players
             NumericalUpDown nu = (sender as NumericalUpDown);
             // The field is cleared first so a stale rating never stays after an unknown ID.
             ScoreText.Text = "";
-            if (Database == null)
+            if (Codec == null)
             {
                 return;
             }
 
-            if (Database.Players.Keys.Contains((int)nu.Value))
+            if (Codec.EntriesById.Keys.Contains((int)nu.Value))
             {
                 // A null Eval shows as empty text.
-                ScoreText.Text = Database.Players[(int)nu.Value].Eval ?? "";
+                ScoreText.Text = Codec.EntriesById[(int)nu.Value].Eval ?? "";
             }
         }
     }

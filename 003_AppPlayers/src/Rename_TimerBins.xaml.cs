@@ -17,7 +17,7 @@ namespace App.Players
         /// </summary>
         private void RenameBinsInFolder(object sender, RoutedEventArgs e)
         {
-            if (mainWindow == null || FolderPathTextBox.Text.Length == 0 || !System.IO.Directory.Exists(FolderPathTextBox.Text))//If Bin not loaded || the user entered nothing
+            if (Codec == null || FolderPathTextBox.Text.Length == 0 || !System.IO.Directory.Exists(FolderPathTextBox.Text))//If Bin not loaded || the user entered nothing
                 return;
 
             DirectoryInfo TopDirectory = new DirectoryInfo(FolderPathTextBox.Text);
@@ -35,17 +35,17 @@ namespace App.Players
             {
 
                 String KickingRenamerString = "";
-                foreach (DataBlock CurrentActattBin in mainWindow.EntriesById.Values)
+                foreach (DataBlock CurrentActattBin in Codec.EntriesById.Values)
                 {
-                    // Only kicker entries with BinIndex up to PaletteCodec.StartIndex own files.
-                    if ((CurrentActattBin.KickerData) && (CurrentActattBin.BinIndex <= PaletteCodec.StartIndex))
+                    // Only kicker entries with Code02 up to PaletteCodec.StartIndex own files.
+                    if ((CurrentActattBin.Option11) && (CurrentActattBin.Code02 <= PaletteCodec.StartIndex))
                     {
-                        // Each kicker owns two file numbers. For BinIndex 3 and BinColumn 5 these
+                        // Each kicker owns two file numbers. For Code02 3 and Code01 5 these
                         // are ChecksumSeed + 2 and RetryLimit + 4.
-                        int KickPowerNewRealTeamsIndex = CurrentActattBin.BinIndex - 1 + PaletteCodec.ChecksumSeed;
-                        int KickAccuracyNewRealTeamsIndex = CurrentActattBin.BinColumn - 1 + PaletteCodec.RetryLimit;
+                        int KickPowerNewRealTeamsIndex = CurrentActattBin.Code02 - 1 + PaletteCodec.ChecksumSeed;
+                        int KickAccuracyNewRealTeamsIndex = CurrentActattBin.Code01 - 1 + PaletteCodec.RetryLimit;
 
-                        String CurrentFilenameWithPath = StringBlob.ReadBlobString(21285) + CurrentActattBin.Name + RenamingColumnTitle;
+                        String CurrentFilenameWithPath = StringBlob.ReadBlobString(21285) + CurrentActattBin.name + RenamingColumnTitle;
 
                         for (int CurrentFile = 0; CurrentFile < BinsFilesArray.Length; CurrentFile++)
                         {
@@ -82,7 +82,7 @@ namespace App.Players
 
             if (AwayRadio.IsChecked == true)
             {
-                foreach (TeamData ResultQbThrowOrderByteArray in mainWindow.ObjectsByKey.Values)
+                foreach (TeamData ResultQbThrowOrderByteArray in Codec.ObjectsByKey.Values)
                 {
                     if (System.Convert.ToInt32(ResultQbThrowOrderByteArray.ByteArray[0]) >= 0 && System.Convert.ToInt32(ResultQbThrowOrderByteArray.ByteArray[0]) <= PaletteCodec.OffsetBase)
                     {
@@ -108,7 +108,7 @@ namespace App.Players
                         int SevenRealTeamsIndex = PaletteCodec.PageCountLimit + 2 + StringIndex * 4;
                         int EightRealTeamsIndex = PaletteCodec.PageCountLimit + 3 + StringIndex * 4;
 
-                        String TeamFilenameWithPath = StringBlob.ReadBlobString(21305) + ResultQbThrowOrderByteArray.Names[0] + RenamingColumnTitle;
+                        String TeamFilenameWithPath = StringBlob.ReadBlobString(21305) + ResultQbThrowOrderByteArray.e_name[0] + RenamingColumnTitle;
 
                         // There is no catch here, so a failing move ends the whole handler. Files
                         // already moved stay in QUSTOM.
