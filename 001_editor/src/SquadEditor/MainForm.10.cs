@@ -25,16 +25,17 @@ namespace SquadEditor {
 				HighlightPosition(7);
 				// SelectedIndex2 is set to -1 before DrawPlayerRadars is called, so the radar is
 				// drawn for "no player".
-				ListIndexBox.Value = PlayerIdBox.Value = -1; SelectedIndex2 = -1; DrawPlayerRadars(SelectedIndex2, -1);
+				ListIndexBox.Value = PlayerIdBox.Value = selectedPlayerIndex = -1; SelectedIndex2 = -1; DrawPlayerRadars(SelectedIndex2, -1);
 				return;
 			}
 
 			if (PlayerModeButton.Checked) {
 				// Sub-item 2 of a list row holds the index into Players as text. Convert.ToInt32
 				// throws if that cell is not a number.
-				PlayerRecord player = Players[Convert.ToInt32(playerList2.FocusedItem.SubItems[2].Text)];
+				selectedPlayerIndex = Convert.ToInt32(playerList2.FocusedItem.SubItems[2].Text);
+				PlayerRecord player = Players[selectedPlayerIndex];
 
-				TotalLabel.Text = player.Total.ToString();
+				TotalLabel.Text = player.AbilityTotal.ToString();
 
 				SelectedIndex2 = player.Id;
 				// The radar is redrawn here only when auto-load is on and the id is not negative.
@@ -42,22 +43,22 @@ namespace SquadEditor {
 				if (AutoLoadEnabled && SelectedIndex2 > -1) { DrawPlayerRadars(SelectedIndex2, -1); }
 				FirstInputBox.Text = player.Name;
 				SecondInputBox.Text = player.ShirtName;
-				ThirdInputBox.Text = Clubs[player.ClubIndex].Name;
+				ThirdInputBox.Text = Clubs[player.ClubIndex].Description;
 				SlotLabel.Text = "empty"; ExtraInputBox.Text = ""; ExtraInputBox.Enabled = false; FirstInputBox.Enabled = SecondInputBox.Enabled = true;
 				// The name of the list that raised the event is recorded, together with the row
 				// index below, so that the source row can be found again later.
 				SourceListLabel.Text = ((ListView)sender).Name;
 				PlayerIdBox.Value = player.Id;
 				ListIndexBox.Value = ((ListView)sender).FocusedItem.Index;
-				ValueLabel01.Text = player.Ability01.ToString();
-				ValueLabel02.Text = player.Ability02.ToString();
-				ValueLabel03.Text = player.Ability03.ToString();
-				ValueLabel04.Text = player.Ability04.ToString();
-				ValueLabel05.Text = player.Ability05.ToString();
-				ValueLabel06.Text = player.Ability06.ToString();
-				ValueLabel07.Text = player.Ability07.ToString();
-				ValueLabel08.Text = player.Ability08.ToString();
-				ValueLabel09.Text = player.Ability09.ToString();
+				ValueLabel01.Text = player.Ability1.ToString();
+				ValueLabel02.Text = player.Ability2.ToString();
+				ValueLabel03.Text = player.Ability3.ToString();
+				ValueLabel04.Text = player.Ability4.ToString();
+				ValueLabel05.Text = player.Ability5.ToString();
+				ValueLabel06.Text = player.Ability6.ToString();
+				ValueLabel07.Text = player.Ability7.ToString();
+				ValueLabel08.Text = player.Ability8.ToString();
+				ValueLabel09.Text = player.Ability9.ToString();
 				ValueLabel10.Text = player.Ability10.ToString();
 				ValueLabel11.Text = player.Ability11.ToString();
 				ValueLabel12.Text = player.Ability12.ToString();
@@ -241,25 +242,25 @@ namespace SquadEditor {
 				// ValueLabel26. For example, row 10 holds Ability04 and row 15 holds Ability01.
 				// The colouring loop below assumes that rows 10 to 35 hold only these numeric
 				// values.
-				CompareList.Items[row].SubItems[column].Text = player.Ability04.ToString();
+				CompareList.Items[row].SubItems[column].Text = player.Ability4.ToString();
 				row++;
-				CompareList.Items[row].SubItems[column].Text = player.Ability07.ToString();
+				CompareList.Items[row].SubItems[column].Text = player.Ability7.ToString();
 				row++;
-				CompareList.Items[row].SubItems[column].Text = player.Ability05.ToString();
+				CompareList.Items[row].SubItems[column].Text = player.Ability5.ToString();
 				row++;
 				CompareList.Items[row].SubItems[column].Text = player.Ability24.ToString();
 				row++;
 				CompareList.Items[row].SubItems[column].Text = player.Ability23.ToString();
 				row++;
-				CompareList.Items[row].SubItems[column].Text = player.Ability01.ToString();
+				CompareList.Items[row].SubItems[column].Text = player.Ability1.ToString();
 				row++;
 				CompareList.Items[row].SubItems[column].Text = player.Ability17.ToString();
 				row++;
-				CompareList.Items[row].SubItems[column].Text = player.Ability02.ToString();
+				CompareList.Items[row].SubItems[column].Text = player.Ability2.ToString();
 				row++;
-				CompareList.Items[row].SubItems[column].Text = player.Ability08.ToString();
+				CompareList.Items[row].SubItems[column].Text = player.Ability8.ToString();
 				row++;
-				CompareList.Items[row].SubItems[column].Text = player.Ability09.ToString();
+				CompareList.Items[row].SubItems[column].Text = player.Ability9.ToString();
 				row++;
 				CompareList.Items[row].SubItems[column].Text = player.Ability18.ToString();
 				row++;
@@ -277,7 +278,7 @@ namespace SquadEditor {
 				row++;
 				CompareList.Items[row].SubItems[column].Text = player.Ability10.ToString();
 				row++;
-				CompareList.Items[row].SubItems[column].Text = player.Ability06.ToString();
+				CompareList.Items[row].SubItems[column].Text = player.Ability6.ToString();
 				row++;
 				CompareList.Items[row].SubItems[column].Text = player.Ability12.ToString();
 				row++;
@@ -285,7 +286,7 @@ namespace SquadEditor {
 				row++;
 				CompareList.Items[row].SubItems[column].Text = player.Ability26.ToString();
 				row++;
-				CompareList.Items[row].SubItems[column].Text = player.Ability03.ToString();
+				CompareList.Items[row].SubItems[column].Text = player.Ability3.ToString();
 				row++;
 				CompareList.Items[row].SubItems[column].Text = player.Ability16.ToString();
 				row++;
@@ -298,7 +299,7 @@ namespace SquadEditor {
 				// This row is the plain sum of all 26 abilities, listed in the same order as the
 				// table rows. For example, 26 ratings of 80 give 2080. It lies outside the
 				// colouring loop, so it gets neither colour nor difference.
-				CompareList.Items[row].SubItems[column].Text = (player.Ability04 + player.Ability07 + player.Ability05 + player.Ability24 + player.Ability23 + player.Ability01 + player.Ability17 + player.Ability02 + player.Ability08 + player.Ability09 + player.Ability18 + player.Ability19 + player.Ability14 + player.Ability15 + player.Ability20 + player.Ability21 + player.Ability22 + player.Ability10 + player.Ability06 + player.Ability12 + player.Ability13 + player.Ability26 + player.Ability03 + player.Ability16 + player.Ability11 + player.Ability25).ToString();
+				CompareList.Items[row].SubItems[column].Text = (player.Ability4 + player.Ability7 + player.Ability5 + player.Ability24 + player.Ability23 + player.Ability1 + player.Ability17 + player.Ability2 + player.Ability8 + player.Ability9 + player.Ability18 + player.Ability19 + player.Ability14 + player.Ability15 + player.Ability20 + player.Ability21 + player.Ability22 + player.Ability10 + player.Ability6 + player.Ability12 + player.Ability13 + player.Ability26 + player.Ability3 + player.Ability16 + player.Ability11 + player.Ability25).ToString();
 
 				row++;
 				row++;

@@ -40,7 +40,7 @@ namespace SquadEditor
 					FirstInputBox.Enabled = SecondInputBox.Enabled = SelectedItemBox.Enabled = false;
 					// NumericUpDown throws ArgumentOutOfRangeException when Value falls outside
 					// Minimum..Maximum, so both controls must allow -1.
-					ListIndexUpDown.Value = PlayerIdUpDown.Value = -1;
+					ListIndexUpDown.Value = PlayerIdUpDown.Value = selectedPlayerIndex = -1;
 					// -1 marks "no player selected" for the radar drawing and later checks.
 					SelectedIndex2 = -1;
 					DrawPlayerRadars(SelectedIndex2, -1);
@@ -48,17 +48,18 @@ namespace SquadEditor
 				}
 				// Column 4 holds the index into Players, not the player's Id. Convert.ToInt32
 				// throws if that text is not numeric.
-				PlayerRecord player = Players[Convert.ToInt32(((ListView)sender).FocusedItem.SubItems[4].Text)];
+				selectedPlayerIndex = Convert.ToInt32(((ListView)sender).FocusedItem.SubItems[4].Text);
+				PlayerRecord player = Players[selectedPlayerIndex];
 				SelectedIndex2 = player.Id;
 				// Radars are redrawn right away only when auto-load is on and a valid Id was read.
 				if (AutoLoadEnabled && SelectedIndex2 > -1)
 				{
 					DrawPlayerRadars(SelectedIndex2, -1);
 				}
-				TotalLabel.Text = player.Total.ToString();
+				TotalLabel.Text = player.AbilityTotal.ToString();
 				FirstInputBox.Text = player.Name;
 				SecondInputBox.Text = player.ShirtName;
-				ThirdInputBox.Text = Clubs[player.ClubIndex].Name;
+				ThirdInputBox.Text = Clubs[player.ClubIndex].Description;
 				FirstInputBox.Enabled = SecondInputBox.Enabled = SelectedItemBox.Enabled = true;
 				// Column 2 of the focused row is mirrored into the editable box.
 				SelectedItemBox.Text = ((ListView)sender).Items[((ListView)sender).FocusedItem.Index].SubItems[2].Text;

@@ -52,8 +52,8 @@ namespace SquadEditor
 				{
 					if (listViewItem.Checked)
 					{
-						// List view rows line up with teamRecords by index.
-						TeamRecord team = teamRecords[listViewItem.Index];
+						// List view rows line up with Teams by index.
+						TeamRecord team = Teams[listViewItem.Index];
 						for (int j = 0; j < team.PlayerIds.Length; j++)
 						{
 							// A zero id ends the team's list, and any ids after it are never
@@ -95,8 +95,8 @@ namespace SquadEditor
 			else
 			{
 				// Combo entry 0 means all players, so team entries are shifted by one. For
-				// example, combo index 3 maps to teamRecords[2].
-				TeamRecord team = teamRecords[GroupComboBox.SelectedIndex - 1];
+				// example, combo index 3 maps to Teams[2].
+				TeamRecord team = Teams[GroupComboBox.SelectedIndex - 1];
 				for (int n = 0; n < team.PlayerIds.Length; n++)
 				{
 					if (team.PlayerIds[n] == 0L)

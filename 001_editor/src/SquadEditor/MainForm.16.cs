@@ -26,7 +26,7 @@ namespace SquadEditor
             // mode. num3 and num4 count over Players in the all-players branch but are reused as
             // roster position and Players position in the single-team branch.
             PlayerRecord data;
-            Team team;
+            TeamRecord team;
             int num2;
             int num3;
             PlayerRecord data3;
@@ -1385,7 +1385,7 @@ namespace SquadEditor
                         // in Teams order, so entry k maps to Teams[k - 1]. Example: the fourth
                         // entry, index 3, edits Teams[2]. This mode needs an entry selected,
                         // because index -1 has no team behind it.
-                        Team data6 = this.Teams[this.GroupComboBox.SelectedIndex - 1];
+                        TeamRecord data6 = this.Teams[this.GroupComboBox.SelectedIndex - 1];
                         // num3 now walks the team's roster and num4 walks Players. Their meanings
                         // differ from the all-players branch above.
                         for (num3 = 0; num3 < data6.PlayerIds.Length; num3++)

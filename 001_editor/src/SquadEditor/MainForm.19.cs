@@ -192,10 +192,10 @@ namespace SquadEditor
                     this.Cursor = Cursors.WaitCursor;
 
                     // import for each csv player
-                    for (int j = 0; j < CsvPlayers.Count; j++)
+                    for (int j = 0; j < csvPlayers.Count; j++)
                     {
                         // if nationality matches source team name
-                        if (CsvPlayers[j].Nationality == Team_Name)
+                        if (string.Equals(Nationalities[csvPlayers[j].Nationality].Name, Team_Name, StringComparison.OrdinalIgnoreCase))
                         {
                             // import same country first
                             for (int i = next; i < 32; i++)
@@ -210,7 +210,7 @@ namespace SquadEditor
                                         if (Players[k].Id == Team.PlayerIds[i])
                                         {
                                             // assign source CSV player / destination OF player
-                                            Player = CsvPlayers[j];
+                                            Player = csvPlayers[j];
 
                                             // corresponding from the left list
                                             if (ConfigurationManager.AppSettings["playerNames"] == "FirstUp")
@@ -359,7 +359,7 @@ namespace SquadEditor
                                             }
 
                                             // input history
-                                            input += Players[k].Name + ";" + Players[k].Club.ToLower() + " (" + Players[k].Nationality.ToLower() + "); << == ;" + Player.Name + ";" + Player.Club.ToLower() + " (" + Player.Nationality.ToLower() + ")" + "\n";
+                                            input += Players[k].Name + ";" + Players[k].Club.ToLower() + " (" + Players[k].Nationality.ToString() + "); << == ;" + Player.Name + ";" + Player.Club.ToLower() + " (" + Player.Nationality.ToString() + ")" + "\n";
 
                                             // copy player number to the team
                                             if (UseCache == true)
@@ -387,7 +387,7 @@ namespace SquadEditor
                             }
                         }
                         // or club matches source team name
-                        else if (CsvPlayers[j].Club == Team_Name)
+                        else if (csvPlayers[j].Club == Team_Name)
                         {
                             // import same club
                             for (int i = next; i < 32; i++)
@@ -402,7 +402,7 @@ namespace SquadEditor
                                         if (Players[k].Id == Team.PlayerIds[i])
                                         {
                                             // assign source CSV player / destination OF player
-                                            Player = CsvPlayers[j];
+                                            Player = csvPlayers[j];
 
                                             // corresponding from the left list
                                             if (ConfigurationManager.AppSettings["playerNames"] == "FirstUp")
@@ -510,7 +510,7 @@ namespace SquadEditor
                                             }
 
                                             // history
-                                            input += Players[k].Name + ";" + Players[k].Club.ToLower() + "(" + Players[k].Nationality.ToLower() + "); << == ;" + Player.Name + ";" + Player.Club + "(" + Player.Nationality + ")" + "\n";
+                                            input += Players[k].Name + ";" + Players[k].Club.ToLower() + "(" + Players[k].Nationality.ToString() + "); << == ;" + Player.Name + ";" + Player.Club + "(" + Player.Nationality + ")" + "\n";
 
                                             // copy player number to the team
                                             if (UseCache == true)

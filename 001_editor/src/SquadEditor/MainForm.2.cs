@@ -195,13 +195,13 @@ namespace SquadEditor
 
             // Each table is read from the docs folder beside the executable, not from the current
             // working directory.
-            if (System.IO.File.Exists(Application.StartupPath + "\\docs\\nationality.csv"))
+            if (System.IO.File.Exists(Application.StartupPath + "/docs/nationality.csv"))
             {
                 try
                 {
                     // Encoding.Default reads the files in the system ANSI code page, so accented
                     // names depend on the machine's locale.
-                    using (System.IO.StreamReader reader = new System.IO.StreamReader(Application.StartupPath + "\\docs\\nationality.csv", Encoding.Default))
+                    using (System.IO.StreamReader reader = new System.IO.StreamReader(Application.StartupPath + "/docs/nationality.csv", Encoding.Default))
                     {
                         while (!reader.EndOfStream)
                         {
@@ -243,11 +243,11 @@ namespace SquadEditor
 
 
             Application.DoEvents();
-            if (System.IO.File.Exists(Application.StartupPath + "\\docs\\chants.csv"))
+            if (System.IO.File.Exists(Application.StartupPath + "/docs/chants.csv"))
             {
                 try
                 {
-                    using (System.IO.StreamReader reader = new System.IO.StreamReader(Application.StartupPath + "\\docs\\chants.csv", Encoding.Default))
+                    using (System.IO.StreamReader reader = new System.IO.StreamReader(Application.StartupPath + "/docs/chants.csv", Encoding.Default))
                     {
                         while (!reader.EndOfStream)
                         {
@@ -278,11 +278,11 @@ namespace SquadEditor
 
 
             Application.DoEvents();
-            if (System.IO.File.Exists(Application.StartupPath + "\\docs\\flags.csv"))
+            if (System.IO.File.Exists(Application.StartupPath + "/docs/flags.csv"))
             {
                 try
                 {
-                    using (System.IO.StreamReader reader = new System.IO.StreamReader(Application.StartupPath + "\\docs\\flags.csv", Encoding.Default))
+                    using (System.IO.StreamReader reader = new System.IO.StreamReader(Application.StartupPath + "/docs/flags.csv", Encoding.Default))
                     {
                         while (!reader.EndOfStream)
                         {
@@ -310,7 +310,7 @@ namespace SquadEditor
             else { MessageBox.Show("File ..\\docs\\flags.csv is missing!", "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 
             Application.DoEvents();
-            if (System.IO.File.Exists(Application.StartupPath + "\\docs\\commentary.csv"))
+            if (System.IO.File.Exists(Application.StartupPath + "/docs/commentary.csv"))
             {
                 // The "<No commentary>" entry goes first with Id 0, so loaded entries take Index
                 // values from 1.
@@ -318,12 +318,12 @@ namespace SquadEditor
                 commentary.Index = 0;
                 commentary.Id = (Int16)(0);     // commentary song - nastavenie defaultnej vlastnosti
                 commentary.Description = "<No commentary>";
-                commentaries.Add(commentary);
+                Clubs.Add(commentary);
 
                 try
                 {
                     Int32 nextIndex = 1;
-                    using (System.IO.StreamReader reader = new System.IO.StreamReader(Application.StartupPath + "\\docs\\commentary.csv", Encoding.Default))
+                    using (System.IO.StreamReader reader = new System.IO.StreamReader(Application.StartupPath + "/docs/commentary.csv", Encoding.Default))
                     {
                         while (!reader.EndOfStream)
                         {
@@ -341,7 +341,7 @@ namespace SquadEditor
                                 // smith".
                                 commentary.Description = commentary.Description[0].ToString().ToUpper() + commentary.Description.Substring(1).ToLower();
                                 nextIndex++;
-                                commentaries.Add(commentary);
+                                Clubs.Add(commentary);
                             }
                         }
                     }
@@ -359,7 +359,7 @@ namespace SquadEditor
                 defaultCommentary.Index = 0;
                 defaultCommentary.Id = (Int16)(0);     // commentary song - nastavenie defaultnej vlastnosti
                 defaultCommentary.Description = "<No commentary>";
-                commentaries.Add(defaultCommentary);
+                Clubs.Add(defaultCommentary);
 
                 MessageBox.Show("File ..\\docs\\commentary.csv is missing!", "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -435,7 +435,7 @@ namespace SquadEditor
             // result.
             if (ConfigurationManager.AppSettings["autoload_CSV"] == "true" && ConfigurationManager.AppSettings["autoload_CSV_PATH"].Length > 0)
             {
-                if (!LoadCsvStats(ConfigurationManager.AppSettings["autoload_CSV_PATH"]))
+                if (!LoadCsv(ConfigurationManager.AppSettings["autoload_CSV_PATH"]))
                 { StatusBox.Text = "Loading of CSV stats file failed ..."; }
                 else { StatusBox.Text = "Loading of CSV stats file passed ..."; }
             }

@@ -226,11 +226,11 @@ namespace SquadEditor
         private void OnNameKeyDown(object sender, KeyEventArgs e)
         {
 
-            if (e.KeyCode == Keys.Enter && selectedPlayerIndex.Value >= 0)
+            if (e.KeyCode == Keys.Enter && selectedPlayerIndex >= 0)
             {
-                if (Players[(int)selectedPlayerIndex.Value].Name != FirstInputBox.Text)
+                if (Players[selectedPlayerIndex].Name != FirstInputBox.Text)
                 {
-                    Players[(int)selectedPlayerIndex.Value].Name = FirstInputBox.Text;
+                    Players[selectedPlayerIndex].Name = FirstInputBox.Text;
 
                     if (autoShirtNameCheck.Checked)
                     {
@@ -242,14 +242,14 @@ namespace SquadEditor
 
                     // When one list row is selected, only its text is changed. Otherwise the
                     // filters and the player list are rebuilt so the new name shows up.
-                    if (selectedItemIndex.Value >= 0)
+                    if (ListIndexBox.Value >= 0)
                     {
                         if (activeListName.Text == "listView_Transfery_Tym1")
-                            BenchList.Items[(int)selectedItemIndex.Value].Text = FirstInputBox.Text;
+                            BenchList.Items[(int)ListIndexBox.Value].Text = FirstInputBox.Text;
                         else if (activeListName.Text == "listView_Transfery_Tym2")
-                            ClubList.Items[(int)selectedItemIndex.Value].Text = FirstInputBox.Text;
+                            ClubList.Items[(int)ListIndexBox.Value].Text = FirstInputBox.Text;
                         else
-                            playerList2.Items[(int)selectedItemIndex.Value].Text = FirstInputBox.Text;
+                            playerList2.Items[(int)ListIndexBox.Value].Text = FirstInputBox.Text;
 
                     }
                     else
@@ -269,10 +269,10 @@ namespace SquadEditor
         private void OnShirtNameKeyDown(object sender, KeyEventArgs e)
         {
 
-            if (e.KeyCode == Keys.Enter && selectedPlayerIndex.Value >= 0)
+            if (e.KeyCode == Keys.Enter && selectedPlayerIndex >= 0)
             {
                 // The stored shirt name is normalised, but the box keeps what was typed.
-                Players[(int)selectedPlayerIndex.Value].ShirtName = RemoveDiacritics(SecondInputBox.Text).ToUpper().Trim();
+                Players[selectedPlayerIndex].ShirtName = RemoveDiacritics(SecondInputBox.Text).ToUpper().Trim();
                 thirdInputBox.Focus();
             }
         }

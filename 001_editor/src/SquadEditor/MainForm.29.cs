@@ -306,7 +306,7 @@ namespace SquadEditor
                 return;
             }
             string log = @"[OF] player name;club (international); << == ;[FM] name;club;reg. position; nationality" + "\n";
-            TeamEntry team = Teams[OfTeamList.FocusedItem.Index];
+            TeamRecord team = Teams[OfTeamList.FocusedItem.Index];
 
             Cursor = Cursors.WaitCursor;
             ProgressDialog progress = new ProgressDialog();

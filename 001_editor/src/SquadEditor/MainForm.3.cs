@@ -13,10 +13,10 @@ namespace SquadEditor
 		/// </summary>
 		public static List<PlayerRecord> Players = new List<PlayerRecord>();
 		public static List<PlayerRecord> OriginalPlayers = new List<PlayerRecord>();
-		public static List<OptionEntry> OptionEntries = new List<OptionEntry>();
-        public static List<OptionEntry> FormationOptions = new List<OptionEntry>();
+		public static List<TeamRecord> OptionEntries = new List<TeamRecord>();
+        public static List<TeamRecord> FormationOptions = new List<TeamRecord>();
 		public static List<PlayerRecord> PlayerSelection = new List<PlayerRecord>();
-		public static List<OptionEntry> KitOptions = new List<OptionEntry>();
+		public static List<TeamRecord> KitOptions = new List<TeamRecord>();
 		public static List<StadiumRecord> Stadiums = new List<StadiumRecord>();
 		public static List<StadiumRecord> Fixtures = new List<StadiumRecord>();
 		public static List<LeagueRecord> Leagues = new List<LeagueRecord>();

@@ -249,15 +249,15 @@ namespace SquadEditor
                     record.Profile04 = profileCode;
                     record.Profile05 = reader.Profile.GetProfile05();
 
-                    record.Ability01 = reader.Abilities.GetAbility01();
-                    record.Ability02 = reader.Abilities.GetAbility02();
-                    record.Ability03 = reader.Abilities.GetAbility03();
-                    record.Ability04 = reader.Abilities.GetAbility04();
-                    record.Ability05 = reader.Abilities.GetAbility05();
-                    record.Ability06 = reader.Abilities.GetAbility06();
-                    record.Ability07 = reader.Abilities.GetAbility07();
-                    record.Ability08 = reader.Abilities.GetAbility08();
-                    record.Ability09 = reader.Abilities.GetAbility09();
+                    record.Ability1 = reader.Abilities.GetAbility1();
+                    record.Ability2 = reader.Abilities.GetAbility2();
+                    record.Ability3 = reader.Abilities.GetAbility3();
+                    record.Ability4 = reader.Abilities.GetAbility4();
+                    record.Ability5 = reader.Abilities.GetAbility5();
+                    record.Ability6 = reader.Abilities.GetAbility6();
+                    record.Ability7 = reader.Abilities.GetAbility7();
+                    record.Ability8 = reader.Abilities.GetAbility8();
+                    record.Ability9 = reader.Abilities.GetAbility9();
                     record.Ability10 = reader.Abilities.GetAbility10();
                     record.Ability11 = reader.Abilities.GetAbility11();
                     record.Ability12 = reader.Abilities.GetAbility12();
@@ -277,11 +277,11 @@ namespace SquadEditor
                     record.Ability26 = reader.Abilities.GetAbility26();
                     // The total adds the 26 main abilities only; abilities 27 to 29 are read later
                     // and left out.
-                    record.AbilityTotal = record.Ability04 + record.Ability06 + record.Ability05 + record.Ability22 + record.Ability26
-                        + record.Ability01 + record.Ability16 + record.Ability03 + record.Ability07 + record.Ability08
+                    record.AbilityTotal = record.Ability4 + record.Ability6 + record.Ability5 + record.Ability22 + record.Ability26
+                        + record.Ability1 + record.Ability16 + record.Ability3 + record.Ability7 + record.Ability8
                         + record.Ability17 + record.Ability18 + record.Ability13 + record.Ability14 + record.Ability19
-                        + record.Ability20 + record.Ability21 + record.Ability09 + record.Ability23 + record.Ability11
-                        + record.Ability12 + record.Ability25 + record.Ability02 + record.Ability15 + record.Ability10
+                        + record.Ability20 + record.Ability21 + record.Ability9 + record.Ability23 + record.Ability11
+                        + record.Ability12 + record.Ability25 + record.Ability2 + record.Ability15 + record.Ability10
                         + record.Ability24;
 
                     record.Position01 = reader.Positions.GetPosition01();

@@ -120,7 +120,7 @@ namespace SquadEditor
 
                                 StatusBox.Text = "Corrupted or no " + Game + " [" + Platform + "] option file ...";
 
-                                MessageBox.Show("This is not " + Game + " [" + Platform + "] option file or corrupted file ...", "Error", MessageBoxButtons.OK, ErrorIcon);
+                                MessageBox.Show("This is not " + Game + " [" + Platform + "] option file or corrupted file ...", "Error", MessageBoxButtons.OK, (MessageBoxIcon)ErrorIcon);
 
                                 return;
 
@@ -1722,7 +1722,7 @@ namespace SquadEditor
 
                         StatusBox.Text = "Loading process failed ...";
 
-                        MessageBox.Show("Loading failed ...\r\n\r\nAre you using " + Game + " [" + Platform + "] file?\n\n\nException: " + ex.Message + "\r\n" + ex.InnerException, "Error", MessageBoxButtons.OK, ErrorIcon);
+                        MessageBox.Show("Loading failed ...\r\n\r\nAre you using " + Game + " [" + Platform + "] file?\n\n\nException: " + ex.Message + "\r\n" + ex.InnerException, "Error", MessageBoxButtons.OK, (MessageBoxIcon)ErrorIcon);
 
                     }
 
@@ -1764,7 +1764,8 @@ namespace SquadEditor
 
 
 
-                        if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                        // The form itself as sender opens the file GetStatusText names without the dialog.
+                        if (sender == this || openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 
                         {
 
@@ -1790,7 +1791,7 @@ namespace SquadEditor
 
                                 StatusBox.Text = "Corrupted or no " + Game + " [" + Platform + "] option file ...";
 
-                                MessageBox.Show("This is not " + Game + " [" + Platform + "] option file or corrupted file ...", "Error", MessageBoxButtons.OK, ErrorIcon);
+                                MessageBox.Show("This is not " + Game + " [" + Platform + "] option file or corrupted file ...", "Error", MessageBoxButtons.OK, (MessageBoxIcon)ErrorIcon);
 
                                 return;
 
@@ -2356,7 +2357,7 @@ namespace SquadEditor
 
                         StatusBox.Text = "Loading process failed ...";
 
-                        MessageBox.Show("Loading failed ...\r\n\r\nAre you using " + Game + " [" + Platform + "] file?\n\n\nException: " + ex.Message + "\r\n" + ex.InnerException, "Error", MessageBoxButtons.OK, ErrorIcon);
+                        MessageBox.Show("Loading failed ...\r\n\r\nAre you using " + Game + " [" + Platform + "] file?\n\n\nException: " + ex.Message + "\r\n" + ex.InnerException, "Error", MessageBoxButtons.OK, (MessageBoxIcon)ErrorIcon);
 
                     }
 

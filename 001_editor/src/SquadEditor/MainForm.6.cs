@@ -37,14 +37,14 @@ namespace SquadEditor
 							this.Cursor = Cursors.Default;
 							progress.Close();
 							this.StatusBox.Text = "Corrupted or no " + Game.ToString() + " [" + Platform + "] option file ...";
-							MessageBox.Show("This is not " + Game.ToString() + " [" + Platform + "] option file or corrupted file ...", "Error", MessageBoxButtons.OK, this.ErrorIcon);
+							MessageBox.Show("This is not " + Game.ToString() + " [" + Platform + "] option file or corrupted file ...", "Error", MessageBoxButtons.OK, (MessageBoxIcon)ErrorIcon);
 						}
 						else
 						{
 							this.SetFooterText(this.openFileDialog.FileName);
 							// The lists are cleared only after the size check passes, so a
 							// rejected file never wipes the data already loaded.
-							this.playerList.RemoveRange(0, this.playerList.Count);
+							this.Of2Players.RemoveRange(0, this.Of2Players.Count);
 							FormationOptions.RemoveRange(0, FormationOptions.Count);
 							if (NoticeText == "OF2")
 							{
@@ -284,7 +284,7 @@ namespace SquadEditor
 								{
 									h.Category = "Unusable";
 								}
-								this.playerList.Add(h);
+								this.Of2Players.Add(h);
 								m = null;
 								progress.progressBar.Value += 1;
 							}
@@ -626,10 +626,10 @@ namespace SquadEditor
 							}
 							progress.messageLabel.Text = "Sorting data ...";
 							progress.Refresh();
-							for (int i = 0; i < this.playerList.Count; ++i)
+							for (int i = 0; i < this.Of2Players.Count; ++i)
 							{
 								System.Windows.Forms.Application.DoEvents();
-								PlayerRecord player = this.playerList[i];
+								PlayerRecord player = this.Of2Players[i];
 								// Teams before ButtonWidth fill FirstTeam, checking only MinAge
 								// roster slots. Teams from ButtonWidth to TeamCount fill
 								// SecondTeam, checking all 32 slots. If a player appears in
@@ -664,15 +664,15 @@ namespace SquadEditor
 							// EventQueue ends as the sorted, distinct, non-empty team names found
 							// for players.
 							EventQueue.RemoveRange(0, EventQueue.Count);
-							for (int x = 0; x < this.playerList.Count; ++x)
+							for (int x = 0; x < this.Of2Players.Count; ++x)
 							{
-								if (!EventQueue.Contains(this.playerList[x].SecondTeam) && this.playerList[x].SecondTeam != "" && this.playerList[x].SecondTeam != null)
+								if (!EventQueue.Contains(this.Of2Players[x].SecondTeam) && this.Of2Players[x].SecondTeam != "" && this.Of2Players[x].SecondTeam != null)
 								{
-									EventQueue.Add(this.playerList[x].SecondTeam);
+									EventQueue.Add(this.Of2Players[x].SecondTeam);
 								}
-								if (!EventQueue.Contains(this.playerList[x].FirstTeam) && this.playerList[x].FirstTeam != "" && this.playerList[x].FirstTeam != null)
+								if (!EventQueue.Contains(this.Of2Players[x].FirstTeam) && this.Of2Players[x].FirstTeam != "" && this.Of2Players[x].FirstTeam != null)
 								{
-									EventQueue.Add(this.playerList[x].FirstTeam);
+									EventQueue.Add(this.Of2Players[x].FirstTeam);
 								}
 							}
 							EventQueue.Sort();
@@ -695,7 +695,7 @@ namespace SquadEditor
 					this.fileInfoLabel.Text = this.StatusBox.Text = "OF2 loading failed";
 					this.mainPanel.Visible = false;
 					this.startPanel.Visible = true;
-					MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, this.ErrorIcon);
+					MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, (MessageBoxIcon)ErrorIcon);
 				}
 			}
 		}

@@ -277,7 +277,7 @@ namespace SquadEditor
 									// This brings a value from the 33-based family down toward the
 									// 17-based family before the same FaceFlag adjustment as above
 									// is applied.
-									writer.Data[159] -= (byte)this.ErrorIcon;
+									writer.Data[159] -= (byte)ErrorIcon;
 									if (player.FaceFlag)
 									{
 										if (writer.Data[159] < 81 || writer.Data[159] > 88)
@@ -332,7 +332,7 @@ namespace SquadEditor
 								// Values outside the scan bands are rebuilt from their remainder
 								// modulo ErrorIcon, placed on base 96 when FaceFlag is set and on
 								// base 32 otherwise.
-								int lowBits = (int)(writer.Data[159] % (byte)this.ErrorIcon);
+								int lowBits = (int)(writer.Data[159] % (byte)ErrorIcon);
 								if (player.FaceFlag)
 								{
 									writer.Data[159] = (byte)(96 + lowBits);
@@ -983,7 +983,7 @@ namespace SquadEditor
 						this.Cursor = Cursors.Default;
 						base.Enabled = true;
 						progress.Close();
-						MessageBox.Show("OF saving process failed", "error", MessageBoxButtons.OK, (MessageBoxIcon)this.ErrorIcon);
+						MessageBox.Show("OF saving process failed", "error", MessageBoxButtons.OK, (MessageBoxIcon)ErrorIcon);
 					}
 				}
 				catch (Exception ex)
@@ -992,7 +992,7 @@ namespace SquadEditor
 					this.Cursor = Cursors.Default;
 					base.Enabled = true;
 					progress.Close();
-					MessageBox.Show("OF saving process failed", "error", MessageBoxButtons.OK, (MessageBoxIcon)this.ErrorIcon);
+					MessageBox.Show("OF saving process failed", "error", MessageBoxButtons.OK, (MessageBoxIcon)ErrorIcon);
 				}
 			}
 			else if (this.Game == GameVersion.PES2010)
@@ -1149,7 +1149,7 @@ namespace SquadEditor
 						this.Cursor = Cursors.Default;
 						base.Enabled = true;
 						progress.Close();
-						MessageBox.Show("OF saving process failed", "error", MessageBoxButtons.OK, (MessageBoxIcon)this.ErrorIcon);
+						MessageBox.Show("OF saving process failed", "error", MessageBoxButtons.OK, (MessageBoxIcon)ErrorIcon);
 					}
 				}
 				catch (Exception ex)
@@ -1158,7 +1158,7 @@ namespace SquadEditor
 					this.Cursor = Cursors.Default;
 					base.Enabled = true;
 					progress.Close();
-					MessageBox.Show("OF saving process failed", "error", MessageBoxButtons.OK, (MessageBoxIcon)this.ErrorIcon);
+					MessageBox.Show("OF saving process failed", "error", MessageBoxButtons.OK, (MessageBoxIcon)ErrorIcon);
 				}
 			}
 		}

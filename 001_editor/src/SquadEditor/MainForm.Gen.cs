@@ -311,7 +311,7 @@ namespace SquadEditor {
                                     player.PostPlayer = IntToFlag(System.Convert.ToInt32(fields[55]));
                                     player.Lines = IntToFlag(System.Convert.ToInt32(fields[56]));
                                     player.MiddleShooting = IntToFlag(System.Convert.ToInt32(fields[57]));
-                                    player.Side = IntToFlag(System.Convert.ToInt32(fields[58]));
+                                    player.SideSkill = IntToFlag(System.Convert.ToInt32(fields[58]));
                                     player.Centre = IntToFlag(System.Convert.ToInt32(fields[59]));
                                     player.Penalties = IntToFlag(System.Convert.ToInt32(fields[60]));
                                     player.OneTouchPass = IntToFlag(System.Convert.ToInt32(fields[61]));

@@ -190,21 +190,21 @@ namespace SquadEditor
                                 // 81–88, 145–152, 209–216, and 33–40, 97–104, 161–168, 225–232.
                                 // Adding 64 moves a value from one band to the next in the same
                                 // family.
-                                if ((((CharacterTable.Bytes[163] >= 17) && (CharacterTable.Bytes[163] <= 24)) 
-                                            || ((CharacterTable.Bytes[163] >= 81) && (CharacterTable.Bytes[163] <= 88)) 
-                                            || ((CharacterTable.Bytes[163] >= 145) && (CharacterTable.Bytes[163] <= 152)) 
-                                            || ((CharacterTable.Bytes[163] >= 209) && (CharacterTable.Bytes[163] <= 216)) 
-                                            || ((CharacterTable.Bytes[163] >= 33) && (CharacterTable.Bytes[163] <= 40)) 
-                                            || ((CharacterTable.Bytes[163] >= 97) && (CharacterTable.Bytes[163] <= 104)) 
-                                            || ((CharacterTable.Bytes[163] >= 161) && (CharacterTable.Bytes[163] <= 168)) 
-                                            || ((CharacterTable.Bytes[163] >= 225) && (CharacterTable.Bytes[163] <= 232))))
+                                if ((((reader.Bytes[163] >= 17) && (reader.Bytes[163] <= 24)) 
+                                            || ((reader.Bytes[163] >= 81) && (reader.Bytes[163] <= 88)) 
+                                            || ((reader.Bytes[163] >= 145) && (reader.Bytes[163] <= 152)) 
+                                            || ((reader.Bytes[163] >= 209) && (reader.Bytes[163] <= 216)) 
+                                            || ((reader.Bytes[163] >= 33) && (reader.Bytes[163] <= 40)) 
+                                            || ((reader.Bytes[163] >= 97) && (reader.Bytes[163] <= 104)) 
+                                            || ((reader.Bytes[163] >= 161) && (reader.Bytes[163] <= 168)) 
+                                            || ((reader.Bytes[163] >= 225) && (reader.Bytes[163] <= 232))))
                                 {
                                     // This is the first family of bands. Values 33–40 and higher
                                     // in the second family fall through to the else branch.
-                                    if ((((CharacterTable.Bytes[163] >= 17) && (CharacterTable.Bytes[163] <= 24)) 
-                                                || ((CharacterTable.Bytes[163] >= 81) && (CharacterTable.Bytes[163] <= 88)) 
-                                                || ((CharacterTable.Bytes[163] >= 145) && (CharacterTable.Bytes[163] <= 152)) 
-                                                || ((CharacterTable.Bytes[163] >= 209) && (CharacterTable.Bytes[163] <= 216))))
+                                    if ((((reader.Bytes[163] >= 17) && (reader.Bytes[163] <= 24)) 
+                                                || ((reader.Bytes[163] >= 81) && (reader.Bytes[163] <= 88)) 
+                                                || ((reader.Bytes[163] >= 145) && (reader.Bytes[163] <= 152)) 
+                                                || ((reader.Bytes[163] >= 209) && (reader.Bytes[163] <= 216))))
                                     {
                                         if (player.AppearanceFlag1)
                                         {
@@ -212,12 +212,12 @@ namespace SquadEditor
                                             // moved up 64. For example, 20 becomes 84 and 150
                                             // becomes 214. Values already in 81–88 or 209–216 are
                                             // left alone.
-                                            if ((((CharacterTable.Bytes[163] < 81) 
-                                                        || (CharacterTable.Bytes[163] > 88)) 
-                                                        && ((CharacterTable.Bytes[163] < 209) 
-                                                        || (CharacterTable.Bytes[163] > 216))))
+                                            if ((((reader.Bytes[163] < 81) 
+                                                        || (reader.Bytes[163] > 88)) 
+                                                        && ((reader.Bytes[163] < 209) 
+                                                        || (reader.Bytes[163] > 216))))
                                             {
-                                                CharacterTable.Bytes[163] += 64;
+                                                reader.Bytes[163] += 64;
                                             }
                                         }
                                         // With flag 1 clear, and Appearance3 in 3832–5226, a value
@@ -225,45 +225,45 @@ namespace SquadEditor
                                         // modulo 256, so 84 becomes 148 and 212 becomes 20 (276 −
                                         // 256).
                                         if (((player.AppearanceFlag1 == false) 
-                                                    && ((CharacterTable.Bytes[163] < 17) || (CharacterTable.Bytes[163] > 24)) 
-                                                    && ((CharacterTable.Bytes[163] < 145) || (CharacterTable.Bytes[163] > 152)) 
-                                                    && ((CharacterTable.Bytes[163] < 17) || (CharacterTable.Bytes[163] > 24)) 
-                                                    && ((CharacterTable.Bytes[163] < 145) || (CharacterTable.Bytes[163] > 152)) 
+                                                    && ((reader.Bytes[163] < 17) || (reader.Bytes[163] > 24)) 
+                                                    && ((reader.Bytes[163] < 145) || (reader.Bytes[163] > 152)) 
+                                                    && ((reader.Bytes[163] < 17) || (reader.Bytes[163] > 24)) 
+                                                    && ((reader.Bytes[163] < 145) || (reader.Bytes[163] > 152)) 
                                                     && ((player.Appearance3 >= 3832) && (player.Appearance3 <= 5226))))
                                         {
-                                            CharacterTable.Bytes[163] += 64;
+                                            reader.Bytes[163] += 64;
                                         }
                                     }
                                     else
                                     {
-                                        if ((((CharacterTable.Bytes[163] >= 33) && (CharacterTable.Bytes[163] <= 40)) 
-                                                    || ((CharacterTable.Bytes[163] >= 97) && (CharacterTable.Bytes[163] <= 104)) 
-                                                    || ((CharacterTable.Bytes[163] >= 161) && (CharacterTable.Bytes[163] <= 168)) 
-                                                    || ((CharacterTable.Bytes[163] >= 225) && (CharacterTable.Bytes[163] <= 232))))
+                                        if ((((reader.Bytes[163] >= 33) && (reader.Bytes[163] <= 40)) 
+                                                    || ((reader.Bytes[163] >= 97) && (reader.Bytes[163] <= 104)) 
+                                                    || ((reader.Bytes[163] >= 161) && (reader.Bytes[163] <= 168)) 
+                                                    || ((reader.Bytes[163] >= 225) && (reader.Bytes[163] <= 232))))
                                         {
                                             // The value is lowered by ErrorIcon before the same
                                             // flag-based adjustment as the first family is
                                             // applied. The result therefore depends on ErrorIcon's
                                             // numeric value.
-                                            CharacterTable.Bytes[163] -= ErrorIcon;
+                                            reader.Bytes[163] -= ErrorIcon;
                                             if (player.AppearanceFlag1)
                                             {
-                                                if ((((CharacterTable.Bytes[163] < 81) 
-                                                            || (CharacterTable.Bytes[163] > 88)) 
-                                                            && ((CharacterTable.Bytes[163] < 209) 
-                                                            || (CharacterTable.Bytes[163] > 216))))
+                                                if ((((reader.Bytes[163] < 81) 
+                                                            || (reader.Bytes[163] > 88)) 
+                                                            && ((reader.Bytes[163] < 209) 
+                                                            || (reader.Bytes[163] > 216))))
                                                 {
-                                                    CharacterTable.Bytes[163] += 64;
+                                                    reader.Bytes[163] += 64;
                                                 }
                                             }
                                             // This repeats the wraparound rule from the first
                                             // family. For example, 216 + 64 = 280 is stored as 24.
                                             if (((player.AppearanceFlag1 == false) 
-                                                        && ((CharacterTable.Bytes[163] < 17) || (CharacterTable.Bytes[163] > 24)) 
-                                                        && ((CharacterTable.Bytes[163] < 145) || (CharacterTable.Bytes[163] > 152)) 
+                                                        && ((reader.Bytes[163] < 17) || (reader.Bytes[163] > 24)) 
+                                                        && ((reader.Bytes[163] < 145) || (reader.Bytes[163] > 152)) 
                                                         && ((player.Appearance3 >= 3832) && (player.Appearance3 <= 5226))))
                                             {
-                                                CharacterTable.Bytes[163] += 64;
+                                                reader.Bytes[163] += 64;
                                             }
                                         }
                                     }
@@ -276,11 +276,11 @@ namespace SquadEditor
                                     if (((player.AppearanceFlag2 == true) 
                                                 && (player.AppearanceFlag1 == false)))
                                     {
-                                        CharacterTable.Bytes[163] = 24;
+                                        reader.Bytes[163] = 24;
                                     }
                                     else
                                     {
-                                        CharacterTable.Bytes[163] = 88;
+                                        reader.Bytes[163] = 88;
                                     }
                                 }
                             }
@@ -288,42 +288,42 @@ namespace SquadEditor
                             {
                                 if (player.FaceType.ToLower().Equals("scan"))
                                 {
-                                    if ((((CharacterTable.Bytes[163] >= 33) && (CharacterTable.Bytes[163] <= 40)) 
-                                                || ((CharacterTable.Bytes[163] >= 97) && (CharacterTable.Bytes[163] <= 104)) 
-                                                || ((CharacterTable.Bytes[163] >= 161) && (CharacterTable.Bytes[163] <= 168)) 
-                                                || ((CharacterTable.Bytes[163] >= 225) && (CharacterTable.Bytes[163] <= 232))))
+                                    if ((((reader.Bytes[163] >= 33) && (reader.Bytes[163] <= 40)) 
+                                                || ((reader.Bytes[163] >= 97) && (reader.Bytes[163] <= 104)) 
+                                                || ((reader.Bytes[163] >= 161) && (reader.Bytes[163] <= 168)) 
+                                                || ((reader.Bytes[163] >= 225) && (reader.Bytes[163] <= 232))))
                                     {
                                         if (player.AppearanceFlag1)
                                         {
                                             // For a scan face with flag 1 set, 33–40 and 161–168
                                             // move up 64. For example, 35 becomes 99. Values in
                                             // 97–104 and 225–232 are kept.
-                                            if (((CharacterTable.Bytes[163] 
+                                            if (((reader.Bytes[163] 
                                                         < 97 
-                                                        || CharacterTable.Bytes[163] 
+                                                        || reader.Bytes[163] 
                                                         > 104) 
-                                                        && (CharacterTable.Bytes[163] 
+                                                        && (reader.Bytes[163] 
                                                         < 225 || 
-                                                        CharacterTable.Bytes[163] 
+                                                        reader.Bytes[163] 
                                                         > 232)))
                                             {
-                                                CharacterTable.Bytes[163] += 64;
+                                                reader.Bytes[163] += 64;
                                             }
                                         }
                                         // For a scan face with flag 1 clear, a value in 97–104 or
                                         // 225–232 is shifted by 64 with byte wraparound. For
                                         // example, 100 becomes 164 and 230 becomes 38.
                                         if (((player.AppearanceFlag1 == false) 
-                                                    && (((CharacterTable.Bytes[163] 
+                                                    && (((reader.Bytes[163] 
                                                     < 33 
-                                                    || CharacterTable.Bytes[163] 
+                                                    || reader.Bytes[163] 
                                                     > 40) 
-                                                    && (CharacterTable.Bytes[163] 
+                                                    && (reader.Bytes[163] 
                                                     < 161 || 
-                                                    CharacterTable.Bytes[163] 
+                                                    reader.Bytes[163] 
                                                     > 168)))))
                                         {
-                                            CharacterTable.Bytes[163] += 64;
+                                            reader.Bytes[163] += 64;
                                         }
                                     }
                                     else
@@ -332,14 +332,14 @@ namespace SquadEditor
                                         // remainder modulo ErrorIcon. The result is 96 + remainder
                                         // with flag 1 set, or 32 + remainder without it, truncated
                                         // to a byte.
-                                        int remainder = (CharacterTable.Bytes[163] % ErrorIcon);
+                                        int remainder = (reader.Bytes[163] % ErrorIcon);
                                         if (player.AppearanceFlag1)
                                         {
-                                            CharacterTable.Bytes[163] = ((byte)((96 + remainder)));
+                                            reader.Bytes[163] = ((byte)((96 + remainder)));
                                         }
                                         else
                                         {
-                                            CharacterTable.Bytes[163] = ((byte)((32 + remainder)));
+                                            reader.Bytes[163] = ((byte)((32 + remainder)));
                                         }
                                     }
                                 }
@@ -349,54 +349,54 @@ namespace SquadEditor
                                     {
                                         // This test covers a build face whose value is in none of
                                         // 1–8, 65–72, 129–136 or 193–200.
-                                        if (((((CharacterTable.Bytes[163] 
+                                        if (((((reader.Bytes[163] 
                                                         < 1) 
-                                                        || CharacterTable.Bytes[163] 
+                                                        || reader.Bytes[163] 
                                                         > 8) 
-                                                        && ((CharacterTable.Bytes[163] 
+                                                        && ((reader.Bytes[163] 
                                                         < 65 
-                                                        || CharacterTable.Bytes[163] 
+                                                        || reader.Bytes[163] 
                                                         > 72) 
-                                                        && ((CharacterTable.Bytes[163] 
+                                                        && ((reader.Bytes[163] 
                                                         < 193 
-                                                        || CharacterTable.Bytes[163] 
+                                                        || reader.Bytes[163] 
                                                         > 200) 
-                                                        && ((CharacterTable.Bytes[163] 
+                                                        && ((reader.Bytes[163] 
                                                         < 129 
-                                                        || CharacterTable.Bytes[163] 
+                                                        || reader.Bytes[163] 
                                                         > 136)))))))
                                         {
                                             // Once the value is set to 72, the flag-1 check below
                                             // finds it inside 65–72 and makes no change. The check
                                             // after that also leaves it at 72.
-                                            CharacterTable.Bytes[163] = 72;
+                                            reader.Bytes[163] = 72;
                                             if (player.AppearanceFlag1)
                                             {
-                                                if (((CharacterTable.Bytes[163] 
+                                                if (((reader.Bytes[163] 
                                                             < 65 
-                                                            || CharacterTable.Bytes[163] 
+                                                            || reader.Bytes[163] 
                                                             > 72) 
-                                                            && ((CharacterTable.Bytes[163] 
+                                                            && ((reader.Bytes[163] 
                                                             < 193) 
-                                                            || (CharacterTable.Bytes[163] 
+                                                            || (reader.Bytes[163] 
                                                             > 200))))
                                                 {
                                                     if (((player.Appearance3 >= 3832) 
                                                                 && (player.Appearance3 <= 5226)))
                                                     {
-                                                        CharacterTable.Bytes[163] = 72;
+                                                        reader.Bytes[163] = 72;
                                                     }
                                                     else
                                                     {
-                                                        CharacterTable.Bytes[163] = 8;
+                                                        reader.Bytes[163] = 8;
                                                     }
                                                 }
                                             }
                                             if (!(player.AppearanceFlag1 
-                                                        || ((CharacterTable.Bytes[163] >= 1) && (CharacterTable.Bytes[163] <= 8)) 
-                                                        || ((CharacterTable.Bytes[163] >= 129) && (CharacterTable.Bytes[163] <= 136))))
+                                                        || ((reader.Bytes[163] >= 1) && (reader.Bytes[163] <= 8)) 
+                                                        || ((reader.Bytes[163] >= 129) && (reader.Bytes[163] <= 136))))
                                             {
-                                                CharacterTable.Bytes[163] = 72;
+                                                reader.Bytes[163] = 72;
                                             }
                                         }
                                         else
@@ -406,31 +406,31 @@ namespace SquadEditor
                                                 // For a build face already in a band, flag 1 moves a
                                                 // value outside 65–72 and 193–200 to 72 when
                                                 // Appearance3 is in 3832–5226, and to 8 otherwise.
-                                                if (((CharacterTable.Bytes[163] 
+                                                if (((reader.Bytes[163] 
                                                             < 65 
-                                                            || CharacterTable.Bytes[163] 
+                                                            || reader.Bytes[163] 
                                                             > 72) 
-                                                            && ((CharacterTable.Bytes[163] 
+                                                            && ((reader.Bytes[163] 
                                                             < 193) 
-                                                            || (CharacterTable.Bytes[163] 
+                                                            || (reader.Bytes[163] 
                                                             > 200))))
                                                 {
                                                     if (((player.Appearance3 >= 3832) 
                                                                 && (player.Appearance3 <= 5226)))
                                                     {
-                                                        CharacterTable.Bytes[163] = 72;
+                                                        reader.Bytes[163] = 72;
                                                     }
                                                     else
                                                     {
-                                                        CharacterTable.Bytes[163] = 8;
+                                                        reader.Bytes[163] = 8;
                                                     }
                                                 }
                                             }
                                             // Byte 211 keeps its low seven bits and always gets
                                             // its top bit set. For example, 5 becomes 133, and 200
                                             // stays 200 (72 + 128).
-                                            int lowBits = (CharacterTable.Bytes[211] % 128);
-                                            CharacterTable.Bytes[211] = System.Convert.ToByte((128.0 
+                                            int lowBits = (reader.Bytes[211] % 128);
+                                            reader.Bytes[211] = System.Convert.ToByte((128.0 
                                                             + System.Convert.ToDouble(lowBits)));
                                         }
                                     }
@@ -440,16 +440,16 @@ namespace SquadEditor
                                         // Any other face type leaves byte 163 untouched.
                                         if (player.FaceType.ToLower().Equals("default"))
                                         {
-                                            if (((CharacterTable.Bytes[163] 
+                                            if (((reader.Bytes[163] 
                                                             < 1 || 
-                                                            CharacterTable.Bytes[163] 
+                                                            reader.Bytes[163] 
                                                             > 8) 
-                                                            && (CharacterTable.Bytes[163] 
+                                                            && (reader.Bytes[163] 
                                                             < 129 || 
-                                                            CharacterTable.Bytes[163] 
+                                                            reader.Bytes[163] 
                                                             > 136)))
                                             {
-                                                CharacterTable.Bytes[163] = 8;
+                                                reader.Bytes[163] = 8;
                                             }
                                         }
                                     }

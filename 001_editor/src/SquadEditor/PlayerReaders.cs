@@ -1,0 +1,2021 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+
+namespace PlayerData
+{
+    /// <summary>
+    /// One 220-byte player record of the 2009/2010 option file. Every accessor reads or writes the
+    /// record's bytes through the Fields table below. The positions of the abilities, positions,
+    /// special abilities, names, ids, feet, styles, physique, age, nationality, face, hair, skin and
+    /// boots are those of the same game year's record (App.PlayerData.PlayerRecord); the other
+    /// accessors use the bytes that layout leaves unused, one byte each, in the table's order.
+    /// On XBOX a rating is stored doubled with its flag in bit 0, on PC with the flag in bit 7.
+    /// </summary>
+    internal class PlayerBytesReader
+    {
+        public byte[] Data;
+
+        protected string platform = SquadEditor.MainForm.Platform;
+
+        private struct Field
+        {
+            public char Kind;
+            public int Offset, Shift, Width;
+        }
+
+        private static Field R(int offset) { return new Field { Kind = 'R', Offset = offset }; }
+        private static Field F(int offset) { return new Field { Kind = 'F', Offset = offset }; }
+        private static Field Byte(int offset) { return Bits(offset, 0, 8); }
+        private static Field Bits(int offset, int shift, int width) { return new Field { Kind = 'B', Offset = offset, Shift = shift, Width = width }; }
+        private static Field W(int offset) { return new Field { Kind = 'W', Offset = offset }; }
+        private static Field D(int offset) { return new Field { Kind = 'D', Offset = offset }; }
+        private static Field T(int offset, int length) { return new Field { Kind = 'T', Offset = offset, Width = length }; }
+        private static Field Foot() { return new Field { Kind = 'f' }; }
+        private static Field Side() { return new Field { Kind = 's' }; }
+        private static Field Injury() { return new Field { Kind = 'i' }; }
+        private static Field FaceType() { return new Field { Kind = 't' }; }
+        private static Field Height() { return new Field { Kind = 'h' }; }
+        private static Field Age() { return new Field { Kind = 'a' }; }
+
+        private static readonly string[] Injuries = { "C", "B", "A" };
+        private static readonly string[] FaceTypes = { "Default", "Special", "Scan" };
+
+        private static readonly Dictionary<string, Field> Fields = new Dictionary<string, Field>
+        {
+            { "Age", Age() },
+            { "BirthData", Age() },
+            { "BirthDate", Age() },
+            { "FreeKickStyle", Bits(116, 1, 4) },
+            { "PenaltyStyle", Bits(116, 5, 3) },
+            { "DribbleStyle", Bits(117, 0, 2) },
+            { "DropKickStyle", Bits(117, 2, 2) },
+            { "RegisteredPosition", Bits(117, 4, 4) },
+            { "Consistency", Bits(144, 0, 3) },
+            { "WeakFootFrequency", Bits(144, 3, 3) },
+            { "Condition", Bits(145, 0, 3) },
+            { "Fitness", Bits(145, 0, 3) },
+            { "WeakFootAccuracy", Bits(145, 3, 3) },
+            { "Outside", Bits(146, 0, 1) },
+            { "Skill22", Bits(146, 0, 1) },
+            { "Special22", Bits(146, 0, 1) },
+            { "OneTouchPass", Bits(146, 1, 1) },
+            { "Skill21", Bits(146, 1, 1) },
+            { "Special21", Bits(146, 1, 1) },
+            { "Marking", Bits(146, 2, 1) },
+            { "Skill17", Bits(146, 2, 1) },
+            { "Special17", Bits(146, 2, 1) },
+            { "DLineControl", Bits(146, 3, 1) },
+            { "Skill19", Bits(146, 3, 1) },
+            { "Special19", Bits(146, 3, 1) },
+            { "Covering", Bits(146, 4, 1) },
+            { "Skill18", Bits(146, 4, 1) },
+            { "Special18", Bits(146, 4, 1) },
+            { "Skill20", Bits(146, 5, 1) },
+            { "SlidingTackle", Bits(146, 5, 1) },
+            { "Special20", Bits(146, 5, 1) },
+            { "OneOnOneStopper", Bits(146, 6, 1) },
+            { "Skill16", Bits(146, 6, 1) },
+            { "Special16", Bits(146, 6, 1) },
+            { "PenaltyStopper", Bits(146, 7, 1) },
+            { "Skill15", Bits(146, 7, 1) },
+            { "Special15", Bits(146, 7, 1) },
+            { "LongThrow", Bits(148, 7, 1) },
+            { "Skill23", Bits(148, 7, 1) },
+            { "Special23", Bits(148, 7, 1) },
+            { "Reputation", Bits(149, 0, 2) },
+            { "Weight", Bits(157, 0, 7) },
+            { "HasCustomFace", Bits(159, 4, 2) },
+            { "BootsData", Bits(200, 5, 3) },
+            { "BootsId", Bits(200, 5, 3) },
+            { "SkinColour", Bits(208, 5, 3) },
+            { "Alias", Byte(114) },
+            { "Field15", Byte(115) },
+            { "Field16", Byte(116) },
+            { "Field17", Byte(117) },
+            { "Field18", Byte(118) },
+            { "Field19", Byte(119) },
+            { "Field20", Byte(120) },
+            { "Field21", Byte(121) },
+            { "Field22", Byte(122) },
+            { "Field23", Byte(123) },
+            { "Field24", Byte(124) },
+            { "Field25", Byte(125) },
+            { "Field26", Byte(126) },
+            { "Field27", Byte(127) },
+            { "Field28", Byte(128) },
+            { "Field29", Byte(129) },
+            { "Field30", Byte(130) },
+            { "Field31", Byte(131) },
+            { "Field32", Byte(132) },
+            { "Field33", Byte(133) },
+            { "Field34", Byte(134) },
+            { "Field35", Byte(135) },
+            { "Field36", Byte(136) },
+            { "Field37", Byte(137) },
+            { "Field38", Byte(138) },
+            { "Field39", Byte(139) },
+            { "Field40", Byte(140) },
+            { "Field41", Byte(141) },
+            { "Field42", Byte(142) },
+            { "Field43", Byte(143) },
+            { "Field44", Byte(144) },
+            { "Field45", Byte(145) },
+            { "Field46", Byte(146) },
+            { "Field47", Byte(147) },
+            { "Field48", Byte(148) },
+            { "Field49", Byte(149) },
+            { "Field50", Byte(150) },
+            { "Growth", Byte(150) },
+            { "GrowthType", Byte(150) },
+            { "Field51", Byte(151) },
+            { "Field52", Byte(152) },
+            { "Appearance6", Byte(153) },
+            { "BallControl", Byte(153) },
+            { "Field53", Byte(153) },
+            { "HjebwDQ0U5", Byte(153) },
+            { "Special26", Byte(153) },
+            { "om", Byte(153) },
+            { "Appearance7", Byte(154) },
+            { "Clearance", Byte(154) },
+            { "Field54", Byte(154) },
+            { "HOcaJKwbA", Byte(154) },
+            { "Special27", Byte(154) },
+            { "sMx7QyXIe", Byte(154) },
+            { "Appearance8", Byte(155) },
+            { "CommandRuns", Byte(155) },
+            { "Field55", Byte(155) },
+            { "IoGinHpXh", Byte(155) },
+            { "Special28", Byte(155) },
+            { "sr5bLlkKbT", Byte(155) },
+            { "Field56", Byte(156) },
+            { "Field57", Byte(157) },
+            { "Appearance9", Byte(158) },
+            { "Corners", Byte(158) },
+            { "Field58", Byte(158) },
+            { "KjCR4bWSc", Byte(158) },
+            { "Special29", Byte(158) },
+            { "X7cgWi0tg", Byte(158) },
+            { "Field59", Byte(159) },
+            { "Field60", Byte(160) },
+            { "Field61", Byte(161) },
+            { "Field62", Byte(162) },
+            { "Field63", Byte(163) },
+            { "Appearance10", Byte(164) },
+            { "Creativity", Byte(164) },
+            { "Field64", Byte(164) },
+            { "Special30", Byte(164) },
+            { "XGpbPwPbfy", Byte(164) },
+            { "liyyPsBuo", Byte(164) },
+            { "Appearance11", Byte(165) },
+            { "DefenceRuns", Byte(165) },
+            { "Field65", Byte(165) },
+            { "Special31", Byte(165) },
+            { "lJJbkCGbgo", Byte(165) },
+            { "xICbN0Kn5l", Byte(165) },
+            { "Appearance12", Byte(166) },
+            { "Field66", Byte(166) },
+            { "FreeKicks", Byte(166) },
+            { "MjfEMfRRL", Byte(166) },
+            { "Special32", Byte(166) },
+            { "XS2H83hBK", Byte(166) },
+            { "Ability27", Byte(167) },
+            { "Appearance13", Byte(167) },
+            { "Field67", Byte(167) },
+            { "Form", Byte(167) },
+            { "Mpg75DokL", Byte(167) },
+            { "ytTDSEv3V", Byte(167) },
+            { "Ability28", Byte(168) },
+            { "Appearance14", Byte(168) },
+            { "Field68", Byte(168) },
+            { "InjuryStatus", Byte(168) },
+            { "MwwdvULof", Byte(168) },
+            { "yYn4DcxZ4", Byte(168) },
+            { "Ability29", Byte(169) },
+            { "AppearanceData", Byte(169) },
+            { "Field69", Byte(169) },
+            { "Morale", Byte(169) },
+            { "NjNCaDAxt", Byte(169) },
+            { "Personal1", Byte(169) },
+            { "EyeColour", Byte(170) },
+            { "Field70", Byte(170) },
+            { "PeakAge", Byte(170) },
+            { "Personal2", Byte(170) },
+            { "PlayingStyle", Byte(170) },
+            { "oHibJKcxP0", Byte(170) },
+            { "AdLevel", Byte(171) },
+            { "FacialHair", Byte(171) },
+            { "Field71", Byte(171) },
+            { "GoalkeeperRuns", Byte(171) },
+            { "OIblCUVUv", Byte(171) },
+            { "Personal3", Byte(171) },
+            { "AttackArrows0", Byte(172) },
+            { "Field72", Byte(172) },
+            { "GlovesData", Byte(172) },
+            { "GoingOut", Byte(172) },
+            { "Personal5", Byte(172) },
+            { "qWVz7EOii", Byte(172) },
+            { "AttackArrowsA", Byte(173) },
+            { "Field73", Byte(173) },
+            { "HairType", Byte(173) },
+            { "Header", Byte(173) },
+            { "Physique1", Byte(173) },
+            { "rlD6s4ssl", Byte(173) },
+            { "AttackArrowsB", Byte(174) },
+            { "Field74", Byte(174) },
+            { "HasCustomHair", Byte(174) },
+            { "Improvement", Byte(174) },
+            { "Physique2", Byte(174) },
+            { "Rwps1S1H3", Byte(174) },
+            { "BackLine0", Byte(175) },
+            { "Build", Byte(175) },
+            { "ChantCount", Byte(175) },
+            { "Field75", Byte(175) },
+            { "Landing", Byte(175) },
+            { "S3EbO6aTvJ", Byte(175) },
+            { "BackLineA", Byte(176) },
+            { "ColorChoice", Byte(176) },
+            { "Field76", Byte(176) },
+            { "InternationalCaps", Byte(176) },
+            { "LongCross", Byte(176) },
+            { "SJ9Sf6ilc", Byte(176) },
+            { "BackLineB", Byte(177) },
+            { "Colors", Byte(177) },
+            { "Field77", Byte(177) },
+            { "LongPass", Byte(177) },
+            { "Position13", Byte(177) },
+            { "Smq4i1KUx", Byte(177) },
+            { "Captain", Byte(178) },
+            { "Field78", Byte(178) },
+            { "Flag", Byte(178) },
+            { "MultiPosition", Byte(178) },
+            { "Position14", Byte(178) },
+            { "tc", Byte(178) },
+            { "CbOverlap", Byte(179) },
+            { "Field79", Byte(179) },
+            { "NearCross", Byte(179) },
+            { "Profile1", Byte(179) },
+            { "ShirtNumber", Byte(179) },
+            { "td", Byte(179) },
+            { "Coordinates0", Byte(180) },
+            { "Field80", Byte(180) },
+            { "Opportunity", Byte(180) },
+            { "Profile2", Byte(180) },
+            { "SquadSlot", Byte(180) },
+            { "te", Byte(180) },
+            { "CoordinatesA", Byte(181) },
+            { "Field81", Byte(181) },
+            { "ParryShots", Byte(181) },
+            { "Profile3", Byte(181) },
+            { "TeamCode", Byte(181) },
+            { "tf", Byte(181) },
+            { "CoordinatesB", Byte(182) },
+            { "Field82", Byte(182) },
+            { "PlayComposure", Byte(182) },
+            { "Profile4", Byte(182) },
+            { "TeamId", Byte(182) },
+            { "uLDWf7Or3", Byte(182) },
+            { "CornerRight", Byte(183) },
+            { "Field83", Byte(183) },
+            { "PositionSense", Byte(183) },
+            { "Profile5", Byte(183) },
+            { "TeamName", Byte(183) },
+            { "USfb24QtI4", Byte(183) },
+            { "DefenceArrows0", Byte(184) },
+            { "Field84", Byte(184) },
+            { "PreferredSide", Byte(184) },
+            { "SecondNationality", Byte(184) },
+            { "Stadium", Byte(184) },
+            { "x5joJMPMw", Byte(184) },
+            { "Condition1", Byte(185) },
+            { "DefenceArrowsA", Byte(185) },
+            { "Field85", Byte(185) },
+            { "LongKick", Byte(185) },
+            { "Saves", Byte(185) },
+            { "ZtfhfLscs", Byte(185) },
+            { "Condition2", Byte(186) },
+            { "DefenceArrowsB", Byte(186) },
+            { "Field86", Byte(186) },
+            { "ScoringDecision", Byte(186) },
+            { "ShortKick", Byte(186) },
+            { "ab", Byte(186) },
+            { "Field87", Byte(187) },
+            { "FreeKick2", Byte(187) },
+            { "Setting1", Byte(187) },
+            { "Shooting", Byte(187) },
+            { "Style3", Byte(187) },
+            { "aH5CW3IRa", Byte(187) },
+            { "Field88", Byte(188) },
+            { "GoUpPlayers", Byte(188) },
+            { "Setting2", Byte(188) },
+            { "SituationPlay", Byte(188) },
+            { "eYbkD2kAC", Byte(188) },
+            { "gqWf8Q29B", Byte(188) },
+            { "Field89", Byte(189) },
+            { "LongFreeKick", Byte(189) },
+            { "OKsi8FF2F", Byte(189) },
+            { "Setting3", Byte(189) },
+            { "Speed", Byte(189) },
+            { "mCgN6OfgT", Byte(189) },
+            { "Field90", Byte(190) },
+            { "OffsideTrap0", Byte(190) },
+            { "Setting4", Byte(190) },
+            { "SquadAttack", Byte(190) },
+            { "TviKN34hR", Byte(190) },
+            { "n1EO0g3ye", Byte(190) },
+            { "Field91", Byte(191) },
+            { "KiTbqL8qX", Byte(191) },
+            { "OffsideTrapA", Byte(191) },
+            { "Setting5", Byte(191) },
+            { "VpHHjNyq5", Byte(191) },
+            { "W65dQfkZK", Byte(191) },
+            { "Field92", Byte(192) },
+            { "Foot1", Byte(192) },
+            { "LEaJuYCgD", Byte(192) },
+            { "OffsideTrapB", Byte(192) },
+            { "Setting6", Byte(192) },
+            { "XgeMBjNdg", Byte(192) },
+            { "Field1", Byte(193) },
+            { "Field93", Byte(193) },
+            { "Flags", Byte(193) },
+            { "Foot2", Byte(193) },
+            { "PenaltyKicker", Byte(193) },
+            { "z", Byte(193) },
+            { "Field10", Byte(194) },
+            { "Field94", Byte(194) },
+            { "Roles0", Byte(194) },
+            { "Style1", Byte(194) },
+            { "aGPgrVbA9", Byte(194) },
+            { "bG8bwaliLQ", Byte(194) },
+            { "Field11", Byte(195) },
+            { "Field95", Byte(195) },
+            { "RolesA", Byte(195) },
+            { "Style2", Byte(195) },
+            { "bLo9XFWr8", Byte(195) },
+            { "nw", Byte(195) },
+            { "C7ZhT5HEg", Byte(196) },
+            { "Field12", Byte(196) },
+            { "Field96", Byte(196) },
+            { "NXjPgnoDL", Byte(196) },
+            { "RolesB", Byte(196) },
+            { "Style4", Byte(196) },
+            { "Field13", Byte(197) },
+            { "Field97", Byte(197) },
+            { "Standing0", Byte(197) },
+            { "Style5", Byte(197) },
+            { "UDR7uyq3F", Byte(197) },
+            { "eGyprbAYM", Byte(197) },
+            { "Field14", Byte(198) },
+            { "Field98", Byte(198) },
+            { "Growth1", Byte(198) },
+            { "StandingA", Byte(198) },
+            { "Style6", Byte(198) },
+            { "elJikCjZ4", Byte(198) },
+            { "Field2", Byte(199) },
+            { "Growth2", Byte(199) },
+            { "StandingB", Byte(199) },
+            { "Style7", Byte(199) },
+            { "elSedTr2v", Byte(199) },
+            { "Field3", Byte(202) },
+            { "Fjeb3CAsre", Byte(202) },
+            { "FormFluctuation", Byte(202) },
+            { "Growth3", Byte(202) },
+            { "Style8", Byte(202) },
+            { "Field4", Byte(203) },
+            { "Fo7yTbKa0", Byte(203) },
+            { "Growth4", Byte(203) },
+            { "InjuryRate", Byte(203) },
+            { "Style9", Byte(203) },
+            { "Field5", Byte(204) },
+            { "Growth5", Byte(204) },
+            { "HfQbFuIJKB", Byte(204) },
+            { "Power", Byte(204) },
+            { "fwcmPHS2u", Byte(204) },
+            { "Field6", Byte(205) },
+            { "Growth6", Byte(205) },
+            { "Skill24", Byte(205) },
+            { "hofWPkhhu", Byte(205) },
+            { "mc", Byte(205) },
+            { "Field7", Byte(206) },
+            { "Identity1", Byte(206) },
+            { "OAxf7C5HU", Byte(206) },
+            { "Skill25", Byte(206) },
+            { "jHuKtN1hq", Byte(206) },
+            { "Field8", Byte(207) },
+            { "Identity2", Byte(207) },
+            { "Skill26", Byte(207) },
+            { "kZDb4Bhpa", Byte(207) },
+            { "uS0kUoE1M", Byte(207) },
+            { "ClubRole", Byte(209) },
+            { "Field9", Byte(209) },
+            { "Identity3", Byte(209) },
+            { "L9tz5ARsW", Byte(209) },
+            { "Skill27", Byte(209) },
+            { "AccessoryData1", Byte(210) },
+            { "Identity4", Byte(210) },
+            { "Skill28", Byte(210) },
+            { "TeamShortName", Byte(210) },
+            { "lkM5Zl93E", Byte(210) },
+            { "AccessoryData2", Byte(211) },
+            { "Initials", Byte(211) },
+            { "LoybYM3NgJ", Byte(211) },
+            { "Skill29", Byte(211) },
+            { "cQnbFKh7Fv", Byte(211) },
+            { "Appearance1", Byte(215) },
+            { "CQpb7SF68", Byte(215) },
+            { "NameFlags", Byte(215) },
+            { "Skill30", Byte(215) },
+            { "nAnsAdwho", Byte(215) },
+            { "Appearance2", Byte(216) },
+            { "Skill31", Byte(216) },
+            { "dmybvLxgm4", Byte(216) },
+            { "of", Byte(216) },
+            { "Appearance3", Byte(217) },
+            { "Skill32", Byte(217) },
+            { "fAqQfiuVn", Byte(217) },
+            { "og", Byte(217) },
+            { "Appearance4", Byte(218) },
+            { "Special24", Byte(218) },
+            { "g42URLKja", Byte(218) },
+            { "oi", Byte(218) },
+            { "Appearance5", Byte(219) },
+            { "Special25", Byte(219) },
+            { "gWAbNg4gxH", Byte(219) },
+            { "oj", Byte(219) },
+            { "Id", D(0) },
+            { "Position1", F(118) },
+            { "PositionGk", F(118) },
+            { "Position2", F(119) },
+            { "PositionSw", F(119) },
+            { "Position3", F(120) },
+            { "PositionCb", F(120) },
+            { "Position4", F(121) },
+            { "PositionSb", F(121) },
+            { "Position5", F(122) },
+            { "PositionDm", F(122) },
+            { "Position6", F(123) },
+            { "PositionWb", F(123) },
+            { "Position7", F(124) },
+            { "PositionCm", F(124) },
+            { "Position8", F(125) },
+            { "PositionSm", F(125) },
+            { "Position9", F(126) },
+            { "PositionAm", F(126) },
+            { "Position10", F(127) },
+            { "PositionWf", F(127) },
+            { "Position11", F(128) },
+            { "PositionSs", F(128) },
+            { "Position12", F(129) },
+            { "PositionCf", F(129) },
+            { "Penalties", F(130) },
+            { "PenaltyTaking", F(130) },
+            { "Skill1", F(130) },
+            { "Special1", F(130) },
+            { "CentreSkill", F(131) },
+            { "Skill2", F(131) },
+            { "Special2", F(131) },
+            { "Dribbling", F(132) },
+            { "Skill3", F(132) },
+            { "Special3", F(132) },
+            { "Skill4", F(133) },
+            { "Special4", F(133) },
+            { "TacticalDribble", F(133) },
+            { "Positioning", F(134) },
+            { "Skill5", F(134) },
+            { "Special5", F(134) },
+            { "Reaction", F(135) },
+            { "Skill6", F(135) },
+            { "Special6", F(135) },
+            { "Playmaking", F(136) },
+            { "Skill7", F(136) },
+            { "Special7", F(136) },
+            { "Passing", F(137) },
+            { "Skill8", F(137) },
+            { "Special8", F(137) },
+            { "Scoring", F(138) },
+            { "Skill9", F(138) },
+            { "Special9", F(138) },
+            { "OneOnOneScoring", F(139) },
+            { "Skill10", F(139) },
+            { "Special10", F(139) },
+            { "PostPlayer", F(140) },
+            { "Skill11", F(140) },
+            { "Special11", F(140) },
+            { "Lines", F(141) },
+            { "Skill12", F(141) },
+            { "Special12", F(141) },
+            { "MiddleShooting", F(142) },
+            { "Skill13", F(142) },
+            { "Special13", F(142) },
+            { "SideSkill", F(143) },
+            { "Skill14", F(143) },
+            { "Special14", F(143) },
+            { "FaceType", FaceType() },
+            { "Foot", Foot() },
+            { "Height", Height() },
+            { "InjuryTolerance", Injury() },
+            { "Ability1", R(118) },
+            { "Attack", R(118) },
+            { "Stat1", R(118) },
+            { "Ability2", R(119) },
+            { "Defence", R(119) },
+            { "Stat2", R(119) },
+            { "Ability3", R(120) },
+            { "Balance", R(120) },
+            { "Stat3", R(120) },
+            { "Ability4", R(121) },
+            { "Stamina", R(121) },
+            { "Stat4", R(121) },
+            { "Ability5", R(122) },
+            { "Stat5", R(122) },
+            { "TopSpeed", R(122) },
+            { "Ability6", R(123) },
+            { "Acceleration", R(123) },
+            { "Stat6", R(123) },
+            { "Ability7", R(124) },
+            { "Response", R(124) },
+            { "Stat7", R(124) },
+            { "Ability8", R(125) },
+            { "Agility", R(125) },
+            { "Stat8", R(125) },
+            { "Ability9", R(126) },
+            { "DribbleAccuracy", R(126) },
+            { "Stat9", R(126) },
+            { "Ability10", R(127) },
+            { "DribbleSpeed", R(127) },
+            { "Stat10", R(127) },
+            { "Ability11", R(128) },
+            { "ShortPassAccuracy", R(128) },
+            { "Stat11", R(128) },
+            { "Ability12", R(129) },
+            { "ShortPassSpeed", R(129) },
+            { "Stat12", R(129) },
+            { "Ability13", R(130) },
+            { "LongPassAccuracy", R(130) },
+            { "Stat13", R(130) },
+            { "Ability14", R(131) },
+            { "LongPassSpeed", R(131) },
+            { "Stat14", R(131) },
+            { "Ability15", R(132) },
+            { "ShotAccuracy", R(132) },
+            { "Stat15", R(132) },
+            { "Ability16", R(133) },
+            { "ShotPower", R(133) },
+            { "Stat16", R(133) },
+            { "Ability17", R(134) },
+            { "ShotTechnique", R(134) },
+            { "Stat17", R(134) },
+            { "Ability18", R(135) },
+            { "FreeKickAccuracy", R(135) },
+            { "Stat18", R(135) },
+            { "Ability19", R(136) },
+            { "Stat19", R(136) },
+            { "Swerve", R(136) },
+            { "Ability20", R(137) },
+            { "Heading", R(137) },
+            { "Stat20", R(137) },
+            { "Ability21", R(138) },
+            { "Jump", R(138) },
+            { "Stat21", R(138) },
+            { "Ability22", R(139) },
+            { "Stat22", R(139) },
+            { "Teamwork", R(139) },
+            { "Ability23", R(140) },
+            { "Stat23", R(140) },
+            { "Technique", R(140) },
+            { "Ability24", R(141) },
+            { "Aggression", R(141) },
+            { "Stat24", R(141) },
+            { "Ability25", R(142) },
+            { "Mentality", R(142) },
+            { "Stat25", R(142) },
+            { "Ability26", R(143) },
+            { "GoalkeeperSkill", R(143) },
+            { "Stat26", R(143) },
+            { "Side", Side() },
+            { "AltName", T(4, 46) },
+            { "CallName", T(4, 46) },
+            { "Name", T(50, 46) },
+            { "ShirtName", T(96, 16) },
+            { "CallnameId", W(112) },
+            { "HairId", W(160) },
+            { "FaceId", W(162) },
+            { "Nationality", W(212) },
+            { "NationalityId", W(212) },
+        };
+
+        private bool Xbox
+        {
+            get { return platform == "XBOX"; }
+        }
+
+        private int BitsOf(int offset, int shift, int width)
+        {
+            return (Data[offset] >> shift) & ((1 << width) - 1);
+        }
+
+        private void SetBits(int offset, int shift, int width, int value)
+        {
+            int mask = ((1 << width) - 1) << shift;
+            Data[offset] = (byte)((Data[offset] & ~mask) | ((value << shift) & mask));
+        }
+
+        protected int GetInt(string key)
+        {
+            Field f = Fields[key];
+            switch (f.Kind)
+            {
+                case 'R': return Xbox ? Data[f.Offset] >> 1 : Data[f.Offset] & 0x7F;
+                case 'F': return Xbox ? Data[f.Offset] & 1 : Data[f.Offset] >> 7;
+                case 'W': return BitConverter.ToUInt16(Data, f.Offset);
+                case 'D': return BitConverter.ToInt32(Data, f.Offset);
+                case 'f': return BitsOf(116, 0, 1);
+                case 's': return BitsOf(145, 6, 2);
+                case 'i': return BitsOf(144, 6, 2);
+                case 't': return BitsOf(159, 4, 2);
+                case 'h': return BitsOf(156, 0, 6) + 148;
+                case 'a': return Data[214] + 15;
+                case 'T': return Convert.ToInt32(GetText(key));
+                default: return BitsOf(f.Offset, f.Shift, f.Width);
+            }
+        }
+
+        protected string GetText(string key)
+        {
+            Field f = Fields[key];
+            switch (f.Kind)
+            {
+                case 'T': return Encoding.UTF8.GetString(Data, f.Offset, f.Width).Split('\0')[0];
+                case 'f': return GetInt(key) == 1 ? "Left" : "Right";
+                case 's': return GetInt(key) == 2 ? "Both" : (GetInt(key) == 1) == (GetInt("Foot") == 1) ? "Right" : "Left";
+                case 'i': return Injuries[Math.Min(GetInt(key), 2)];
+                case 't': return FaceTypes[Math.Min(GetInt(key), 2)];
+                default: return GetInt(key).ToString();
+            }
+        }
+
+        protected bool GetBool(string key) { return GetInt(key) != 0; }
+        protected long GetLong(string key) { return GetInt(key); }
+        protected float GetFloat(string key) { return GetInt(key); }
+
+        protected void Set(string key, int value)
+        {
+            Field f = Fields[key];
+            switch (f.Kind)
+            {
+                case 'R':
+                    Data[f.Offset] = Xbox ? (byte)((value << 1) | (Data[f.Offset] & 1)) : (byte)((value & 0x7F) | (Data[f.Offset] & 0x80));
+                    break;
+                case 'F':
+                    if (Xbox) SetBits(f.Offset, 0, 1, value);
+                    else SetBits(f.Offset, 7, 1, value);
+                    break;
+                case 'W': Buffer.BlockCopy(BitConverter.GetBytes((ushort)value), 0, Data, f.Offset, 2); break;
+                case 'D': Buffer.BlockCopy(BitConverter.GetBytes(value), 0, Data, f.Offset, 4); break;
+                case 'f': SetBits(116, 0, 1, value); break;
+                case 's': SetBits(145, 6, 2, value); break;
+                case 'i': SetBits(144, 6, 2, value); break;
+                case 't': SetBits(159, 4, 2, value); break;
+                case 'h': SetBits(156, 0, 6, value - 148); break;
+                case 'a': Data[214] = (byte)(value - 15); break;
+                case 'T': Set(key, value.ToString()); break;
+                default: SetBits(f.Offset, f.Shift, f.Width, value); break;
+            }
+        }
+
+        protected void Set(string key, bool value) { Set(key, value ? 1 : 0); }
+        protected void Set(string key, long value) { Set(key, (int)value); }
+
+        protected void Set(string key, string value)
+        {
+            Field f = Fields[key];
+            switch (f.Kind)
+            {
+                case 'T':
+                    Array.Clear(Data, f.Offset, f.Width);
+                    byte[] text = Encoding.UTF8.GetBytes(value ?? "");
+                    Buffer.BlockCopy(text, 0, Data, f.Offset, Math.Min(text.Length, f.Width - 1));
+                    break;
+                case 'f': Set(key, value != null && value.StartsWith("L") ? 1 : 0); break;
+                case 's': Set(key, value == "Both" || value == "B" ? 2 : (value != null && value.StartsWith("L")) == (GetInt("Foot") == 1) ? 0 : 1); break;
+                case 'i': Set(key, Math.Max(0, Array.IndexOf(Injuries, value))); break;
+                case 't': Set(key, Math.Max(0, Array.IndexOf(FaceTypes, value))); break;
+                default: Set(key, Convert.ToInt32(value)); break;
+            }
+        }
+
+        public bool GetHasCustomFace() { return GetBool("HasCustomFace"); }
+        public bool GetHasCustomHair() { return GetBool("HasCustomHair"); }
+        public int GetAbility1() { return GetInt("Ability1"); }
+        public int GetAbility10() { return GetInt("Ability10"); }
+        public int GetAbility11() { return GetInt("Ability11"); }
+        public int GetAbility12() { return GetInt("Ability12"); }
+        public int GetAbility13() { return GetInt("Ability13"); }
+        public int GetAbility14() { return GetInt("Ability14"); }
+        public int GetAbility15() { return GetInt("Ability15"); }
+        public int GetAbility16() { return GetInt("Ability16"); }
+        public int GetAbility17() { return GetInt("Ability17"); }
+        public int GetAbility18() { return GetInt("Ability18"); }
+        public int GetAbility19() { return GetInt("Ability19"); }
+        public int GetAbility2() { return GetInt("Ability2"); }
+        public int GetAbility20() { return GetInt("Ability20"); }
+        public int GetAbility21() { return GetInt("Ability21"); }
+        public int GetAbility22() { return GetInt("Ability22"); }
+        public int GetAbility23() { return GetInt("Ability23"); }
+        public int GetAbility24() { return GetInt("Ability24"); }
+        public int GetAbility25() { return GetInt("Ability25"); }
+        public int GetAbility26() { return GetInt("Ability26"); }
+        public int GetAbility3() { return GetInt("Ability3"); }
+        public int GetAbility4() { return GetInt("Ability4"); }
+        public int GetAbility5() { return GetInt("Ability5"); }
+        public int GetAbility6() { return GetInt("Ability6"); }
+        public int GetAbility7() { return GetInt("Ability7"); }
+        public int GetAbility8() { return GetInt("Ability8"); }
+        public int GetAbility9() { return GetInt("Ability9"); }
+        public int GetAccessoryData1() { return GetInt("AccessoryData1"); }
+        public int GetAccessoryData2() { return GetInt("AccessoryData2"); }
+        public int GetAppearanceData() { return GetInt("AppearanceData"); }
+        public int GetBirthData() { return GetInt("BirthData"); }
+        public int GetBootsData() { return GetInt("BootsData"); }
+        public int GetBuild() { return GetInt("Build"); }
+        public int GetClubRole() { return GetInt("ClubRole"); }
+        public int GetCondition() { return GetInt("Condition"); }
+        public int GetEyeColour() { return GetInt("EyeColour"); }
+        public int GetFaceId() { return GetInt("FaceId"); }
+        public int GetFacialHair() { return GetInt("FacialHair"); }
+        public int GetFitness() { return GetInt("Fitness"); }
+        public int GetForm() { return GetInt("Form"); }
+        public int GetGlovesData() { return GetInt("GlovesData"); }
+        public int GetGrowth() { return GetInt("Growth"); }
+        public int GetHairId() { return GetInt("HairId"); }
+        public int GetHairType() { return GetInt("HairType"); }
+        public int GetHeight() { return GetInt("Height"); }
+        public int GetId() { return GetInt("Id"); }
+        public int GetInjuryStatus() { return GetInt("InjuryStatus"); }
+        public int GetMorale() { return GetInt("Morale"); }
+        public int GetPeakAge() { return GetInt("PeakAge"); }
+        public int GetPlayingStyle() { return GetInt("PlayingStyle"); }
+        public int GetPosition1() { return GetInt("Position1"); }
+        public int GetPosition2() { return GetInt("Position2"); }
+        public int GetPosition3() { return GetInt("Position3"); }
+        public int GetPosition4() { return GetInt("Position4"); }
+        public int GetPosition5() { return GetInt("Position5"); }
+        public int GetRegisteredPosition() { return GetInt("RegisteredPosition"); }
+        public int GetShirtNumber() { return GetInt("ShirtNumber"); }
+        public int GetSkill1() { return GetInt("Skill1"); }
+        public int GetSkill10() { return GetInt("Skill10"); }
+        public int GetSkill11() { return GetInt("Skill11"); }
+        public int GetSkill12() { return GetInt("Skill12"); }
+        public int GetSkill13() { return GetInt("Skill13"); }
+        public int GetSkill14() { return GetInt("Skill14"); }
+        public int GetSkill15() { return GetInt("Skill15"); }
+        public int GetSkill16() { return GetInt("Skill16"); }
+        public int GetSkill17() { return GetInt("Skill17"); }
+        public int GetSkill18() { return GetInt("Skill18"); }
+        public int GetSkill19() { return GetInt("Skill19"); }
+        public int GetSkill2() { return GetInt("Skill2"); }
+        public int GetSkill20() { return GetInt("Skill20"); }
+        public int GetSkill21() { return GetInt("Skill21"); }
+        public int GetSkill22() { return GetInt("Skill22"); }
+        public int GetSkill23() { return GetInt("Skill23"); }
+        public int GetSkill3() { return GetInt("Skill3"); }
+        public int GetSkill4() { return GetInt("Skill4"); }
+        public int GetSkill5() { return GetInt("Skill5"); }
+        public int GetSkill6() { return GetInt("Skill6"); }
+        public int GetSkill7() { return GetInt("Skill7"); }
+        public int GetSkill8() { return GetInt("Skill8"); }
+        public int GetSkill9() { return GetInt("Skill9"); }
+        public int GetSkinColour() { return GetInt("SkinColour"); }
+        public int GetSquadSlot() { return GetInt("SquadSlot"); }
+        public int GetStyle1() { return GetInt("Style1"); }
+        public int GetStyle2() { return GetInt("Style2"); }
+        public int GetStyle3() { return GetInt("Style3"); }
+        public int GetStyle4() { return GetInt("Style4"); }
+        public int GetStyle5() { return GetInt("Style5"); }
+        public int GetStyle6() { return GetInt("Style6"); }
+        public int GetStyle7() { return GetInt("Style7"); }
+        public int GetStyle8() { return GetInt("Style8"); }
+        public int GetStyle9() { return GetInt("Style9"); }
+        public int GetTeamCode() { return GetInt("TeamCode"); }
+        public int GetTeamId() { return GetInt("TeamId"); }
+        public int GetWeight() { return GetInt("Weight"); }
+        public int ReadField01() { return GetInt("Field1"); }
+        public int ReadField02() { return GetInt("Field2"); }
+        public int ReadField03() { return GetInt("Field3"); }
+        public int ReadField04() { return GetInt("Field4"); }
+        public int ReadField05() { return GetInt("Field5"); }
+        public int ReadField06() { return GetInt("Field6"); }
+        public int ReadField07() { return GetInt("Field7"); }
+        public int ReadField08() { return GetInt("Field8"); }
+        public int ReadField09() { return GetInt("Field9"); }
+        public int ReadField10() { return GetInt("Field10"); }
+        public int ReadField11() { return GetInt("Field11"); }
+        public int ReadField12() { return GetInt("Field12"); }
+        public int ReadField13() { return GetInt("Field13"); }
+        public int ReadField14() { return GetInt("Field14"); }
+        public int ReadField15() { return GetInt("Field15"); }
+        public int ReadField16() { return GetInt("Field16"); }
+        public int ReadField17() { return GetInt("Field17"); }
+        public int ReadField18() { return GetInt("Field18"); }
+        public int ReadField19() { return GetInt("Field19"); }
+        public int ReadField20() { return GetInt("Field20"); }
+        public int ReadField21() { return GetInt("Field21"); }
+        public int ReadField22() { return GetInt("Field22"); }
+        public int ReadField23() { return GetInt("Field23"); }
+        public int ReadField24() { return GetInt("Field24"); }
+        public int ReadField25() { return GetInt("Field25"); }
+        public int ReadField26() { return GetInt("Field26"); }
+        public int ReadField27() { return GetInt("Field27"); }
+        public int ReadField28() { return GetInt("Field28"); }
+        public int ReadField29() { return GetInt("Field29"); }
+        public int ReadField30() { return GetInt("Field30"); }
+        public int ReadField31() { return GetInt("Field31"); }
+        public int ReadField32() { return GetInt("Field32"); }
+        public int ReadField33() { return GetInt("Field33"); }
+        public int ReadField34() { return GetInt("Field34"); }
+        public int ReadField35() { return GetInt("Field35"); }
+        public int ReadField36() { return GetInt("Field36"); }
+        public int ReadField37() { return GetInt("Field37"); }
+        public int ReadField38() { return GetInt("Field38"); }
+        public int ReadField39() { return GetInt("Field39"); }
+        public int ReadField40() { return GetInt("Field40"); }
+        public int ReadField41() { return GetInt("Field41"); }
+        public int ReadField42() { return GetInt("Field42"); }
+        public int ReadField43() { return GetInt("Field43"); }
+        public int ReadField44() { return GetInt("Field44"); }
+        public int ReadField45() { return GetInt("Field45"); }
+        public int ReadField46() { return GetInt("Field46"); }
+        public int ReadField47() { return GetInt("Field47"); }
+        public int ReadField48() { return GetInt("Field48"); }
+        public int ReadField49() { return GetInt("Field49"); }
+        public int ReadField50() { return GetInt("Field50"); }
+        public int ReadField51() { return GetInt("Field51"); }
+        public int ReadField52() { return GetInt("Field52"); }
+        public int ReadField53() { return GetInt("Field53"); }
+        public int ReadField54() { return GetInt("Field54"); }
+        public int ReadField55() { return GetInt("Field55"); }
+        public int ReadField56() { return GetInt("Field56"); }
+        public int ReadField57() { return GetInt("Field57"); }
+        public int ReadField58() { return GetInt("Field58"); }
+        public int ReadField59() { return GetInt("Field59"); }
+        public int ReadField60() { return GetInt("Field60"); }
+        public int ReadField61() { return GetInt("Field61"); }
+        public int ReadField62() { return GetInt("Field62"); }
+        public int ReadField63() { return GetInt("Field63"); }
+        public int ReadField64() { return GetInt("Field64"); }
+        public int ReadField65() { return GetInt("Field65"); }
+        public int ReadField66() { return GetInt("Field66"); }
+        public int ReadField67() { return GetInt("Field67"); }
+        public int ReadField68() { return GetInt("Field68"); }
+        public int ReadField69() { return GetInt("Field69"); }
+        public int ReadField70() { return GetInt("Field70"); }
+        public int ReadField71() { return GetInt("Field71"); }
+        public int ReadField72() { return GetInt("Field72"); }
+        public int ReadField73() { return GetInt("Field73"); }
+        public int ReadField74() { return GetInt("Field74"); }
+        public int ReadField75() { return GetInt("Field75"); }
+        public int ReadField76() { return GetInt("Field76"); }
+        public int ReadField77() { return GetInt("Field77"); }
+        public int ReadField78() { return GetInt("Field78"); }
+        public int ReadField79() { return GetInt("Field79"); }
+        public int ReadField80() { return GetInt("Field80"); }
+        public int ReadField81() { return GetInt("Field81"); }
+        public int ReadField82() { return GetInt("Field82"); }
+        public int ReadField83() { return GetInt("Field83"); }
+        public int ReadField84() { return GetInt("Field84"); }
+        public int ReadField85() { return GetInt("Field85"); }
+        public int ReadField86() { return GetInt("Field86"); }
+        public int ReadField87() { return GetInt("Field87"); }
+        public int ReadField88() { return GetInt("Field88"); }
+        public int ReadField89() { return GetInt("Field89"); }
+        public int ReadField90() { return GetInt("Field90"); }
+        public int ReadField91() { return GetInt("Field91"); }
+        public int ReadField92() { return GetInt("Field92"); }
+        public int ReadField93() { return GetInt("Field93"); }
+        public int ReadField94() { return GetInt("Field94"); }
+        public int ReadField95() { return GetInt("Field95"); }
+        public int ReadField96() { return GetInt("Field96"); }
+        public int ReadField97() { return GetInt("Field97"); }
+        public int ReadField98() { return GetInt("Field98"); }
+        public string GetCallName() { return GetText("CallName"); }
+        public string GetFaceType() { return GetText("FaceType"); }
+        public string GetInjuryTolerance() { return GetText("InjuryTolerance"); }
+        public string GetName() { return GetText("Name"); }
+        public string GetShirtName() { return GetText("ShirtName"); }
+        public string GetTeamName() { return GetText("TeamName"); }
+        public string GetTeamShortName() { return GetText("TeamShortName"); }
+        public void SetAcceleration(int value) { Set("Acceleration", value); }
+        public void SetAggression(int value) { Set("Aggression", value); }
+        public void SetAgility(int value) { Set("Agility", value); }
+        public void SetAlias(int value) { Set("Alias", value); }
+        public void SetAttack(int value) { Set("Attack", value); }
+        public void SetBalance(int value) { Set("Balance", value); }
+        public void SetBirthDate(int value) { Set("BirthDate", value); }
+        public void SetBootsId(int value) { Set("BootsId", value); }
+        public void SetCallnameId(int value) { Set("CallnameId", value); }
+        public void SetCentreSkill(int value) { Set("CentreSkill", value); }
+        public void SetCondition(int value) { Set("Condition", value); }
+        public void SetConsistency(int value) { Set("Consistency", value); }
+        public void SetCovering(bool value) { Set("Covering", value); }
+        public void SetDLineControl(bool value) { Set("DLineControl", value); }
+        public void SetDefence(int value) { Set("Defence", value); }
+        public void SetDribbleAccuracy(int value) { Set("DribbleAccuracy", value); }
+        public void SetDribbleSpeed(int value) { Set("DribbleSpeed", value); }
+        public void SetDribbleStyle(int value) { Set("DribbleStyle", value); }
+        public void SetDribbling(bool value) { Set("Dribbling", value); }
+        public void SetFaceId(int value) { Set("FaceId", value); }
+        public void SetFoot(string value) { Set("Foot", value); }
+        public void SetFormFluctuation(int value) { Set("FormFluctuation", value); }
+        public void SetFreeKickAccuracy(int value) { Set("FreeKickAccuracy", value); }
+        public void SetFreeKickStyle(int value) { Set("FreeKickStyle", value); }
+        public void SetGoalkeeperSkill(int value) { Set("GoalkeeperSkill", value); }
+        public void SetGrowthType(int value) { Set("GrowthType", value); }
+        public void SetHairId(int value) { Set("HairId", value); }
+        public void SetHeading(int value) { Set("Heading", value); }
+        public void SetHeight(int value) { Set("Height", value); }
+        public void SetId(int value) { Set("Id", value); }
+        public void SetInitials(int value) { Set("Initials", value); }
+        public void SetInjuryRate(int value) { Set("InjuryRate", value); }
+        public void SetInjuryTolerance(string value) { Set("InjuryTolerance", value); }
+        public void SetJump(int value) { Set("Jump", value); }
+        public void SetLines(bool value) { Set("Lines", value); }
+        public void SetLongPassAccuracy(int value) { Set("LongPassAccuracy", value); }
+        public void SetLongPassSpeed(int value) { Set("LongPassSpeed", value); }
+        public void SetLongThrow(string value) { Set("LongThrow", value); }
+        public void SetMarking(bool value) { Set("Marking", value); }
+        public void SetMentality(int value) { Set("Mentality", value); }
+        public void SetMiddleShooting(bool value) { Set("MiddleShooting", value); }
+        public void SetName(string value) { Set("Name", value); }
+        public void SetNameFlags(int value) { Set("NameFlags", value); }
+        public void SetNationalityId(int value) { Set("NationalityId", value); }
+        public void SetOneOnOneScoring(bool value) { Set("OneOnOneScoring", value); }
+        public void SetOneOnOneStopper(bool value) { Set("OneOnOneStopper", value); }
+        public void SetOneTouchPass(bool value) { Set("OneTouchPass", value); }
+        public void SetOutside(bool value) { Set("Outside", value); }
+        public void SetPassing(bool value) { Set("Passing", value); }
+        public void SetPenaltyStopper(bool value) { Set("PenaltyStopper", value); }
+        public void SetPenaltyStyle(int value) { Set("PenaltyStyle", value); }
+        public void SetPenaltyTaking(int value) { Set("PenaltyTaking", value); }
+        public void SetPlaymaking(bool value) { Set("Playmaking", value); }
+        public void SetPositionAm(int value) { Set("PositionAm", value); }
+        public void SetPositionCb(int value) { Set("PositionCb", value); }
+        public void SetPositionCf(int value) { Set("PositionCf", value); }
+        public void SetPositionCm(int value) { Set("PositionCm", value); }
+        public void SetPositionDm(int value) { Set("PositionDm", value); }
+        public void SetPositionGk(int value) { Set("PositionGk", value); }
+        public void SetPositionSb(int value) { Set("PositionSb", value); }
+        public void SetPositionSm(int value) { Set("PositionSm", value); }
+        public void SetPositionSs(int value) { Set("PositionSs", value); }
+        public void SetPositionSw(int value) { Set("PositionSw", value); }
+        public void SetPositionWb(int value) { Set("PositionWb", value); }
+        public void SetPositionWf(int value) { Set("PositionWf", value); }
+        public void SetPositioning(bool value) { Set("Positioning", value); }
+        public void SetPostPlayer(bool value) { Set("PostPlayer", value); }
+        public void SetReaction(bool value) { Set("Reaction", value); }
+        public void SetRegisteredPosition(int value) { Set("RegisteredPosition", value); }
+        public void SetResponse(int value) { Set("Response", value); }
+        public void SetScoring(bool value) { Set("Scoring", value); }
+        public void SetSecondNationality(int value) { Set("SecondNationality", value); }
+        public void SetShirtName(string value) { Set("ShirtName", value); }
+        public void SetShortPassAccuracy(int value) { Set("ShortPassAccuracy", value); }
+        public void SetShortPassSpeed(int value) { Set("ShortPassSpeed", value); }
+        public void SetShotAccuracy(int value) { Set("ShotAccuracy", value); }
+        public void SetShotPower(int value) { Set("ShotPower", value); }
+        public void SetShotTechnique(int value) { Set("ShotTechnique", value); }
+        public void SetSide(string value) { Set("Side", value); }
+        public void SetSideSkill(bool value) { Set("SideSkill", value); }
+        public void SetSkinColour(int value) { Set("SkinColour", value); }
+        public void SetSlidingTackle(int value) { Set("SlidingTackle", value); }
+        public void SetStamina(int value) { Set("Stamina", value); }
+        public void SetSwerve(int value) { Set("Swerve", value); }
+        public void SetTacticalDribble(bool value) { Set("TacticalDribble", value); }
+        public void SetTeamwork(int value) { Set("Teamwork", value); }
+        public void SetTechnique(int value) { Set("Technique", value); }
+        public void SetTopSpeed(int value) { Set("TopSpeed", value); }
+        public void SetWeakFootAccuracy(int value) { Set("WeakFootAccuracy", value); }
+        public void SetWeakFootFrequency(int value) { Set("WeakFootFrequency", value); }
+        public void SetWeight(int value) { Set("Weight", value); }
+    }
+}
+
+namespace Encoding2
+{
+    /// <summary>
+    /// The same player record seen through named sections, as the 2010 load and save use it.
+    /// </summary>
+    internal class PlayerBundleReader : PlayerData.PlayerBytesReader
+    {
+        public PlayerBundleReader(byte[] data, string platform)
+        {
+            Data = data;
+            this.platform = platform;
+        }
+
+        public byte[] Bytes
+        {
+            get { return Data; }
+        }
+
+        public void Load(byte[] data)
+        {
+            Data = data;
+        }
+
+        public void SetData(byte[] data)
+        {
+            Data = data;
+        }
+
+        public AbilitiesSection Abilities { get { return new AbilitiesSection(this); } }
+        public aGPgrVbA9Section aGPgrVbA9 { get { return new aGPgrVbA9Section(this); } }
+        public AppearanceSection Appearance { get { return new AppearanceSection(this); } }
+        public BodySection Body { get { return new BodySection(this); } }
+        public BootsSection Boots { get { return new BootsSection(this); } }
+        public ClubSection Club { get { return new ClubSection(this); } }
+        public ConditionSection Condition { get { return new ConditionSection(this); } }
+        public DetailsSection Details { get { return new DetailsSection(this); } }
+        public ExtraSection Extra { get { return new ExtraSection(this); } }
+        public F8HZHiJodSection F8HZHiJod { get { return new F8HZHiJodSection(this); } }
+        public FootSection Foot { get { return new FootSection(this); } }
+        public gqWf8Q29BSection gqWf8Q29B { get { return new gqWf8Q29BSection(this); } }
+        public GrowthSection Growth { get { return new GrowthSection(this); } }
+        public IdentitySection Identity { get { return new IdentitySection(this); } }
+        public InfoSection Info { get { return new InfoSection(this); } }
+        public LoRtWY8j4Section LoRtWY8j4 { get { return new LoRtWY8j4Section(this); } }
+        public NXjPgnoDLSection NXjPgnoDL { get { return new NXjPgnoDLSection(this); } }
+        public OKsi8FF2FSection OKsi8FF2F { get { return new OKsi8FF2FSection(this); } }
+        public PassSkillsSection PassSkills { get { return new PassSkillsSection(this); } }
+        public PersonalSection Personal { get { return new PersonalSection(this); } }
+        public PhysiqueSection Physique { get { return new PhysiqueSection(this); } }
+        public PlayerSection Player { get { return new PlayerSection(this); } }
+        public PositionsSection Positions { get { return new PositionsSection(this); } }
+        public ProfileSection Profile { get { return new ProfileSection(this); } }
+        public SetPiecesSection SetPieces { get { return new SetPiecesSection(this); } }
+        public SettingsSection Settings { get { return new SettingsSection(this); } }
+        public SkillsSection Skills { get { return new SkillsSection(this); } }
+        public SpecialAbilitiesSection SpecialAbilities { get { return new SpecialAbilitiesSection(this); } }
+        public SpecialsSection Specials { get { return new SpecialsSection(this); } }
+        public StatusSection Status { get { return new StatusSection(this); } }
+        public StyleSection Style { get { return new StyleSection(this); } }
+        public TacticsSection Tactics { get { return new TacticsSection(this); } }
+        public TraitsSection Traits { get { return new TraitsSection(this); } }
+        public TviKN34hRSection TviKN34hR { get { return new TviKN34hRSection(this); } }
+        public UDR7uyq3FSection UDR7uyq3F { get { return new UDR7uyq3FSection(this); } }
+        public XyV3QSsK5Section XyV3QSsK5 { get { return new XyV3QSsK5Section(this); } }
+
+        internal class AbilitiesSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public AbilitiesSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public bool Passing() { return r.GetBool("Passing"); }
+            public bool Penalties() { return r.GetBool("Penalties"); }
+            public int Age() { return r.GetInt("Age"); }
+            public int Aggression() { return r.GetInt("Aggression"); }
+            public int BallControl() { return r.GetInt("BallControl"); }
+            public int Clearance() { return r.GetInt("Clearance"); }
+            public int CommandRuns() { return r.GetInt("CommandRuns"); }
+            public int Corners() { return r.GetInt("Corners"); }
+            public int Creativity() { return r.GetInt("Creativity"); }
+            public int DefenceRuns() { return r.GetInt("DefenceRuns"); }
+            public int FreeKicks() { return r.GetInt("FreeKicks"); }
+            public int GetAbility1() { return r.GetInt("Ability1"); }
+            public int GetAbility10() { return r.GetInt("Ability10"); }
+            public int GetAbility11() { return r.GetInt("Ability11"); }
+            public int GetAbility12() { return r.GetInt("Ability12"); }
+            public int GetAbility13() { return r.GetInt("Ability13"); }
+            public int GetAbility14() { return r.GetInt("Ability14"); }
+            public int GetAbility15() { return r.GetInt("Ability15"); }
+            public int GetAbility16() { return r.GetInt("Ability16"); }
+            public int GetAbility17() { return r.GetInt("Ability17"); }
+            public int GetAbility18() { return r.GetInt("Ability18"); }
+            public int GetAbility19() { return r.GetInt("Ability19"); }
+            public int GetAbility2() { return r.GetInt("Ability2"); }
+            public int GetAbility20() { return r.GetInt("Ability20"); }
+            public int GetAbility21() { return r.GetInt("Ability21"); }
+            public int GetAbility22() { return r.GetInt("Ability22"); }
+            public int GetAbility23() { return r.GetInt("Ability23"); }
+            public int GetAbility24() { return r.GetInt("Ability24"); }
+            public int GetAbility25() { return r.GetInt("Ability25"); }
+            public int GetAbility26() { return r.GetInt("Ability26"); }
+            public int GetAbility27() { return r.GetInt("Ability27"); }
+            public int GetAbility28() { return r.GetInt("Ability28"); }
+            public int GetAbility29() { return r.GetInt("Ability29"); }
+            public int GetAbility3() { return r.GetInt("Ability3"); }
+            public int GetAbility4() { return r.GetInt("Ability4"); }
+            public int GetAbility5() { return r.GetInt("Ability5"); }
+            public int GetAbility6() { return r.GetInt("Ability6"); }
+            public int GetAbility7() { return r.GetInt("Ability7"); }
+            public int GetAbility8() { return r.GetInt("Ability8"); }
+            public int GetAbility9() { return r.GetInt("Ability9"); }
+            public int GetCondition() { return r.GetInt("Condition"); }
+            public int GetPlayingStyle() { return r.GetInt("PlayingStyle"); }
+            public int GoalkeeperRuns() { return r.GetInt("GoalkeeperRuns"); }
+            public int GoingOut() { return r.GetInt("GoingOut"); }
+            public int Header() { return r.GetInt("Header"); }
+            public int Improvement() { return r.GetInt("Improvement"); }
+            public int Landing() { return r.GetInt("Landing"); }
+            public int LongCross() { return r.GetInt("LongCross"); }
+            public int LongPass() { return r.GetInt("LongPass"); }
+            public int MultiPosition() { return r.GetInt("MultiPosition"); }
+            public int NearCross() { return r.GetInt("NearCross"); }
+            public int Opportunity() { return r.GetInt("Opportunity"); }
+            public int ParryShots() { return r.GetInt("ParryShots"); }
+            public int PlayComposure() { return r.GetInt("PlayComposure"); }
+            public int PositionSense() { return r.GetInt("PositionSense"); }
+            public int PreferredSide() { return r.GetInt("PreferredSide"); }
+            public int Saves() { return r.GetInt("Saves"); }
+            public int ScoringDecision() { return r.GetInt("ScoringDecision"); }
+            public int Shooting() { return r.GetInt("Shooting"); }
+            public int SituationPlay() { return r.GetInt("SituationPlay"); }
+            public int Speed() { return r.GetInt("Speed"); }
+            public int SquadAttack() { return r.GetInt("SquadAttack"); }
+            public int Stamina() { return r.GetInt("Stamina"); }
+            public string GetInjuryTolerance() { return r.GetText("InjuryTolerance"); }
+            public void SetAbility1(int value) { r.Set("Ability1", value); }
+            public void SetAbility10(int value) { r.Set("Ability10", value); }
+            public void SetAbility11(int value) { r.Set("Ability11", value); }
+            public void SetAbility12(int value) { r.Set("Ability12", value); }
+            public void SetAbility13(int value) { r.Set("Ability13", value); }
+            public void SetAbility14(int value) { r.Set("Ability14", value); }
+            public void SetAbility15(int value) { r.Set("Ability15", value); }
+            public void SetAbility16(int value) { r.Set("Ability16", value); }
+            public void SetAbility17(int value) { r.Set("Ability17", value); }
+            public void SetAbility18(int value) { r.Set("Ability18", value); }
+            public void SetAbility19(int value) { r.Set("Ability19", value); }
+            public void SetAbility2(int value) { r.Set("Ability2", value); }
+            public void SetAbility20(int value) { r.Set("Ability20", value); }
+            public void SetAbility21(int value) { r.Set("Ability21", value); }
+            public void SetAbility22(int value) { r.Set("Ability22", value); }
+            public void SetAbility23(int value) { r.Set("Ability23", value); }
+            public void SetAbility24(int value) { r.Set("Ability24", value); }
+            public void SetAbility25(int value) { r.Set("Ability25", value); }
+            public void SetAbility26(int value) { r.Set("Ability26", value); }
+            public void SetAbility27(int value) { r.Set("Ability27", value); }
+            public void SetAbility28(int value) { r.Set("Ability28", value); }
+            public void SetAbility29(int value) { r.Set("Ability29", value); }
+            public void SetAbility3(int value) { r.Set("Ability3", value); }
+            public void SetAbility4(int value) { r.Set("Ability4", value); }
+            public void SetAbility5(int value) { r.Set("Ability5", value); }
+            public void SetAbility6(int value) { r.Set("Ability6", value); }
+            public void SetAbility7(int value) { r.Set("Ability7", value); }
+            public void SetAbility8(int value) { r.Set("Ability8", value); }
+            public void SetAbility9(int value) { r.Set("Ability9", value); }
+            public void SetAggression(int value) { r.Set("Aggression", value); }
+            public void SetCondition(int value) { r.Set("Condition", value); }
+            public void SetFreeKickAccuracy(int value) { r.Set("FreeKickAccuracy", value); }
+            public void SetGoalkeeperSkill(int value) { r.Set("GoalkeeperSkill", value); }
+            public void SetHeading(int value) { r.Set("Heading", value); }
+            public void SetJump(int value) { r.Set("Jump", value); }
+            public void SetMentality(int value) { r.Set("Mentality", value); }
+            public void SetShotPower(int value) { r.Set("ShotPower", value); }
+            public void SetShotTechnique(int value) { r.Set("ShotTechnique", value); }
+            public void SetSwerve(int value) { r.Set("Swerve", value); }
+            public void SetTeamwork(int value) { r.Set("Teamwork", value); }
+            public void SetTechnique(int value) { r.Set("Technique", value); }
+            public void SetWeakFootAccuracy(int value) { r.Set("WeakFootAccuracy", value); }
+            public void SetWeakFootFrequency(int value) { r.Set("WeakFootFrequency", value); }
+        }
+
+        internal class aGPgrVbA9Section
+        {
+            private readonly PlayerBundleReader r;
+
+            public aGPgrVbA9Section(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int KiTbqL8qX() { return r.GetInt("KiTbqL8qX"); }
+            public int LEaJuYCgD() { return r.GetInt("LEaJuYCgD"); }
+        }
+
+        internal class AppearanceSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public AppearanceSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public bool GetHasCustomFace() { return r.GetBool("HasCustomFace"); }
+            public bool GetHasCustomHair() { return r.GetBool("HasCustomHair"); }
+            public int Field1() { return r.GetInt("Field1"); }
+            public int Field10() { return r.GetInt("Field10"); }
+            public int Field11() { return r.GetInt("Field11"); }
+            public int Field12() { return r.GetInt("Field12"); }
+            public int Field13() { return r.GetInt("Field13"); }
+            public int Field14() { return r.GetInt("Field14"); }
+            public int Field2() { return r.GetInt("Field2"); }
+            public int Field3() { return r.GetInt("Field3"); }
+            public int Field4() { return r.GetInt("Field4"); }
+            public int Field5() { return r.GetInt("Field5"); }
+            public int Field6() { return r.GetInt("Field6"); }
+            public int Field7() { return r.GetInt("Field7"); }
+            public int Field8() { return r.GetInt("Field8"); }
+            public int Field9() { return r.GetInt("Field9"); }
+            public int GetAccessoryData1() { return r.GetInt("AccessoryData1"); }
+            public int GetAccessoryData2() { return r.GetInt("AccessoryData2"); }
+            public int GetAppearance01() { return r.GetInt("Appearance1"); }
+            public int GetAppearance02() { return r.GetInt("Appearance2"); }
+            public int GetAppearance03() { return r.GetInt("Appearance3"); }
+            public int GetAppearance04() { return r.GetInt("Appearance4"); }
+            public int GetAppearance05() { return r.GetInt("Appearance5"); }
+            public int GetAppearance06() { return r.GetInt("Appearance6"); }
+            public int GetAppearance07() { return r.GetInt("Appearance7"); }
+            public int GetAppearance08() { return r.GetInt("Appearance8"); }
+            public int GetAppearance09() { return r.GetInt("Appearance9"); }
+            public int GetAppearance10() { return r.GetInt("Appearance10"); }
+            public int GetAppearance11() { return r.GetInt("Appearance11"); }
+            public int GetAppearance12() { return r.GetInt("Appearance12"); }
+            public int GetAppearance13() { return r.GetInt("Appearance13"); }
+            public int GetAppearance14() { return r.GetInt("Appearance14"); }
+            public int GetAppearanceData() { return r.GetInt("AppearanceData"); }
+            public int GetBootsData() { return r.GetInt("BootsData"); }
+            public int GetEyeColour() { return r.GetInt("EyeColour"); }
+            public int GetFaceId() { return r.GetInt("FaceId"); }
+            public int GetFacialHair() { return r.GetInt("FacialHair"); }
+            public int GetGlovesData() { return r.GetInt("GlovesData"); }
+            public int GetHairId() { return r.GetInt("HairId"); }
+            public int GetHairType() { return r.GetInt("HairType"); }
+            public int GetSkinColour() { return r.GetInt("SkinColour"); }
+            public string GetFaceType() { return r.GetText("FaceType"); }
+            public void SetAppearance1(int value) { r.Set("Appearance1", value); }
+            public void SetAppearance2(int value) { r.Set("Appearance2", value); }
+            public void SetAppearance3(int value) { r.Set("Appearance3", value); }
+            public void SetSkinColour(int value) { r.Set("SkinColour", value); }
+        }
+
+        internal class BodySection
+        {
+            private readonly PlayerBundleReader r;
+
+            public BodySection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int GetBuild() { return r.GetInt("Build"); }
+            public int GetWeight() { return r.GetInt("Weight"); }
+        }
+
+        internal class BootsSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public BootsSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public void SetBootsId(int value) { r.Set("BootsId", value); }
+        }
+
+        internal class ClubSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public ClubSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int ColorChoice() { return r.GetInt("ColorChoice"); }
+            public int Colors() { return r.GetInt("Colors"); }
+            public int Flag() { return r.GetInt("Flag"); }
+            public int GetShirtNumber() { return r.GetInt("ShirtNumber"); }
+            public int GetSquadSlot() { return r.GetInt("SquadSlot"); }
+            public int GetTeamCode() { return r.GetInt("TeamCode"); }
+            public int GetTeamId() { return r.GetInt("TeamId"); }
+            public int Stadium() { return r.GetInt("Stadium"); }
+            public string GetTeamName() { return r.GetText("TeamName"); }
+            public string Name() { return r.GetText("Name"); }
+        }
+
+        internal class ConditionSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public ConditionSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int GetCondition01() { return r.GetInt("Condition1"); }
+            public int GetCondition02() { return r.GetInt("Condition2"); }
+        }
+
+        internal class DetailsSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public DetailsSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int Field1() { return r.GetInt("Field1"); }
+            public int Field2() { return r.GetInt("Field2"); }
+            public int Field3() { return r.GetInt("Field3"); }
+            public int Field4() { return r.GetInt("Field4"); }
+            public int Field5() { return r.GetInt("Field5"); }
+            public int Field6() { return r.GetInt("Field6"); }
+        }
+
+        internal class ExtraSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public ExtraSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int Field1() { return r.GetInt("Field1"); }
+            public int Field2() { return r.GetInt("Field2"); }
+            public int Field3() { return r.GetInt("Field3"); }
+            public int Field4() { return r.GetInt("Field4"); }
+            public int Field5() { return r.GetInt("Field5"); }
+            public int Field6() { return r.GetInt("Field6"); }
+            public int GetStyle3() { return r.GetInt("Style3"); }
+        }
+
+        internal class F8HZHiJodSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public F8HZHiJodSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int KiTbqL8qX() { return r.GetInt("KiTbqL8qX"); }
+            public int LEaJuYCgD() { return r.GetInt("LEaJuYCgD"); }
+            public int OKsi8FF2F() { return r.GetInt("OKsi8FF2F"); }
+            public int TviKN34hR() { return r.GetInt("TviKN34hR"); }
+            public int VpHHjNyq5() { return r.GetInt("VpHHjNyq5"); }
+            public int gqWf8Q29B() { return r.GetInt("gqWf8Q29B"); }
+        }
+
+        internal class FootSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public FootSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public void SetFoot1(int value) { r.Set("Foot1", value); }
+            public void SetFoot2(int value) { r.Set("Foot2", value); }
+        }
+
+        internal class gqWf8Q29BSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public gqWf8Q29BSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int UDR7uyq3F() { return r.GetInt("UDR7uyq3F"); }
+            public int aGPgrVbA9() { return r.GetInt("aGPgrVbA9"); }
+            public long KiTbqL8qX() { return r.GetLong("KiTbqL8qX"); }
+            public string NXjPgnoDL() { return r.GetText("NXjPgnoDL"); }
+            public string nw() { return r.GetText("nw"); }
+        }
+
+        internal class GrowthSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public GrowthSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int GetGrowth01() { return r.GetInt("Growth1"); }
+            public int GetGrowth02() { return r.GetInt("Growth2"); }
+            public int GetGrowth03() { return r.GetInt("Growth3"); }
+            public int GetGrowth04() { return r.GetInt("Growth4"); }
+            public int GetGrowth05() { return r.GetInt("Growth5"); }
+            public int GetGrowth06() { return r.GetInt("Growth6"); }
+        }
+
+        internal class IdentitySection
+        {
+            private readonly PlayerBundleReader r;
+
+            public IdentitySection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int GetId() { return r.GetInt("Id"); }
+            public int GetIdentity01() { return r.GetInt("Identity1"); }
+            public int GetIdentity02() { return r.GetInt("Identity2"); }
+            public string GetAltName() { return r.GetText("AltName"); }
+            public string GetName() { return r.GetText("Name"); }
+            public void SetCallnameId(int value) { r.Set("CallnameId", value); }
+            public void SetId(int value) { r.Set("Id", value); }
+            public void SetIdentity2(int value) { r.Set("Identity2", value); }
+            public void SetIdentity3(int value) { r.Set("Identity3", value); }
+            public void SetIdentity4(int value) { r.Set("Identity4", value); }
+            public void SetName(string value) { r.Set("Name", value); }
+            public void SetShirtName(string value) { r.Set("ShirtName", value); }
+        }
+
+        internal class InfoSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public InfoSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int GetBirthData() { return r.GetInt("BirthData"); }
+            public int GetHeight() { return r.GetInt("Height"); }
+            public int GetId() { return r.GetInt("Id"); }
+            public string GetCallName() { return r.GetText("CallName"); }
+            public string GetName() { return r.GetText("Name"); }
+        }
+
+        internal class LoRtWY8j4Section
+        {
+            private readonly PlayerBundleReader r;
+
+            public LoRtWY8j4Section(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public bool CQpb7SF68() { return r.GetBool("CQpb7SF68"); }
+            public bool IoGinHpXh() { return r.GetBool("IoGinHpXh"); }
+            public bool MjfEMfRRL() { return r.GetBool("MjfEMfRRL"); }
+            public bool Mpg75DokL() { return r.GetBool("Mpg75DokL"); }
+            public bool NjNCaDAxt() { return r.GetBool("NjNCaDAxt"); }
+            public bool OIblCUVUv() { return r.GetBool("OIblCUVUv"); }
+            public bool Rwps1S1H3() { return r.GetBool("Rwps1S1H3"); }
+            public bool S3EbO6aTvJ() { return r.GetBool("S3EbO6aTvJ"); }
+            public bool SJ9Sf6ilc() { return r.GetBool("SJ9Sf6ilc"); }
+            public bool USfb24QtI4() { return r.GetBool("USfb24QtI4"); }
+            public bool ZtfhfLscs() { return r.GetBool("ZtfhfLscs"); }
+            public bool cQnbFKh7Fv() { return r.GetBool("cQnbFKh7Fv"); }
+            public bool dmybvLxgm4() { return r.GetBool("dmybvLxgm4"); }
+            public bool fAqQfiuVn() { return r.GetBool("fAqQfiuVn"); }
+            public bool g42URLKja() { return r.GetBool("g42URLKja"); }
+            public bool gWAbNg4gxH() { return r.GetBool("gWAbNg4gxH"); }
+            public bool lJJbkCGbgo() { return r.GetBool("lJJbkCGbgo"); }
+            public bool oHibJKcxP0() { return r.GetBool("oHibJKcxP0"); }
+            public bool rlD6s4ssl() { return r.GetBool("rlD6s4ssl"); }
+            public bool tc() { return r.GetBool("tc"); }
+            public bool td() { return r.GetBool("td"); }
+            public bool te() { return r.GetBool("te"); }
+            public bool tf() { return r.GetBool("tf"); }
+            public int HOcaJKwbA() { return r.GetInt("HOcaJKwbA"); }
+            public int HjebwDQ0U5() { return r.GetInt("HjebwDQ0U5"); }
+            public int KjCR4bWSc() { return r.GetInt("KjCR4bWSc"); }
+            public int MwwdvULof() { return r.GetInt("MwwdvULof"); }
+            public int Smq4i1KUx() { return r.GetInt("Smq4i1KUx"); }
+            public int liyyPsBuo() { return r.GetInt("liyyPsBuo"); }
+            public int qWVz7EOii() { return r.GetInt("qWVz7EOii"); }
+            public int uLDWf7Or3() { return r.GetInt("uLDWf7Or3"); }
+            public int x5joJMPMw() { return r.GetInt("x5joJMPMw"); }
+        }
+
+        internal class NXjPgnoDLSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public NXjPgnoDLSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public bool LEaJuYCgD() { return r.GetBool("LEaJuYCgD"); }
+            public bool OKsi8FF2F() { return r.GetBool("OKsi8FF2F"); }
+            public bool TviKN34hR() { return r.GetBool("TviKN34hR"); }
+            public bool VpHHjNyq5() { return r.GetBool("VpHHjNyq5"); }
+            public bool W65dQfkZK() { return r.GetBool("W65dQfkZK"); }
+            public bool XgeMBjNdg() { return r.GetBool("XgeMBjNdg"); }
+            public bool aH5CW3IRa() { return r.GetBool("aH5CW3IRa"); }
+            public bool ab() { return r.GetBool("ab"); }
+            public bool gqWf8Q29B() { return r.GetBool("gqWf8Q29B"); }
+            public bool mCgN6OfgT() { return r.GetBool("mCgN6OfgT"); }
+            public bool n1EO0g3ye() { return r.GetBool("n1EO0g3ye"); }
+            public bool z() { return r.GetBool("z"); }
+            public string KiTbqL8qX() { return r.GetText("KiTbqL8qX"); }
+            public string eYbkD2kAC() { return r.GetText("eYbkD2kAC"); }
+        }
+
+        internal class OKsi8FF2FSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public OKsi8FF2FSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public float X7cgWi0tg() { return r.GetFloat("X7cgWi0tg"); }
+            public float XS2H83hBK() { return r.GetFloat("XS2H83hBK"); }
+            public int C7ZhT5HEg() { return r.GetInt("C7ZhT5HEg"); }
+            public int Fjeb3CAsre() { return r.GetInt("Fjeb3CAsre"); }
+            public int Fo7yTbKa0() { return r.GetInt("Fo7yTbKa0"); }
+            public int HfQbFuIJKB() { return r.GetInt("HfQbFuIJKB"); }
+            public int L9tz5ARsW() { return r.GetInt("L9tz5ARsW"); }
+            public int LoybYM3NgJ() { return r.GetInt("LoybYM3NgJ"); }
+            public int XGpbPwPbfy() { return r.GetInt("XGpbPwPbfy"); }
+            public int bG8bwaliLQ() { return r.GetInt("bG8bwaliLQ"); }
+            public int bLo9XFWr8() { return r.GetInt("bLo9XFWr8"); }
+            public int eGyprbAYM() { return r.GetInt("eGyprbAYM"); }
+            public int elJikCjZ4() { return r.GetInt("elJikCjZ4"); }
+            public int elSedTr2v() { return r.GetInt("elSedTr2v"); }
+            public int hofWPkhhu() { return r.GetInt("hofWPkhhu"); }
+            public int jHuKtN1hq() { return r.GetInt("jHuKtN1hq"); }
+            public int kZDb4Bhpa() { return r.GetInt("kZDb4Bhpa"); }
+            public int lkM5Zl93E() { return r.GetInt("lkM5Zl93E"); }
+            public int nAnsAdwho() { return r.GetInt("nAnsAdwho"); }
+            public int of() { return r.GetInt("of"); }
+            public int og() { return r.GetInt("og"); }
+            public int oi() { return r.GetInt("oi"); }
+            public int oj() { return r.GetInt("oj"); }
+            public int om() { return r.GetInt("om"); }
+            public int sMx7QyXIe() { return r.GetInt("sMx7QyXIe"); }
+            public int sr5bLlkKbT() { return r.GetInt("sr5bLlkKbT"); }
+            public int xICbN0Kn5l() { return r.GetInt("xICbN0Kn5l"); }
+            public int yYn4DcxZ4() { return r.GetInt("yYn4DcxZ4"); }
+            public int ytTDSEv3V() { return r.GetInt("ytTDSEv3V"); }
+        }
+
+        internal class PassSkillsSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public PassSkillsSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public void SetShortPassAccuracy(int value) { r.Set("ShortPassAccuracy", value); }
+            public void SetShortPassSpeed(int value) { r.Set("ShortPassSpeed", value); }
+        }
+
+        internal class PersonalSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public PersonalSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public void SetBirthDate(int value) { r.Set("BirthDate", value); }
+            public void SetPersonal1(int value) { r.Set("Personal1", value); }
+            public void SetPersonal2(int value) { r.Set("Personal2", value); }
+            public void SetPersonal3(int value) { r.Set("Personal3", value); }
+            public void SetPersonal5(int value) { r.Set("Personal5", value); }
+        }
+
+        internal class PhysiqueSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public PhysiqueSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public void SetPhysique1(int value) { r.Set("Physique1", value); }
+            public void SetPhysique2(int value) { r.Set("Physique2", value); }
+        }
+
+        internal class PlayerSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public PlayerSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int BirthDate() { return r.GetInt("BirthDate"); }
+            public int ChantCount() { return r.GetInt("ChantCount"); }
+            public int Id() { return r.GetInt("Id"); }
+            public int InternationalCaps() { return r.GetInt("InternationalCaps"); }
+            public string Name() { return r.GetText("Name"); }
+        }
+
+        internal class PositionsSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public PositionsSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int GetPosition01() { return r.GetInt("Position1"); }
+            public int GetPosition02() { return r.GetInt("Position2"); }
+            public int GetPosition1() { return r.GetInt("Position1"); }
+            public int GetPosition2() { return r.GetInt("Position2"); }
+            public int GetPosition3() { return r.GetInt("Position3"); }
+            public int GetPosition4() { return r.GetInt("Position4"); }
+            public int GetPosition5() { return r.GetInt("Position5"); }
+            public int GetRegisteredPosition() { return r.GetInt("RegisteredPosition"); }
+            public void SetPosition1(int value) { r.Set("Position1", value); }
+            public void SetPosition10(int value) { r.Set("Position10", value); }
+            public void SetPosition11(int value) { r.Set("Position11", value); }
+            public void SetPosition12(int value) { r.Set("Position12", value); }
+            public void SetPosition13(int value) { r.Set("Position13", value); }
+            public void SetPosition14(int value) { r.Set("Position14", value); }
+            public void SetPosition2(int value) { r.Set("Position2", value); }
+            public void SetPosition3(int value) { r.Set("Position3", value); }
+            public void SetPosition4(int value) { r.Set("Position4", value); }
+            public void SetPosition5(int value) { r.Set("Position5", value); }
+            public void SetPosition6(int value) { r.Set("Position6", value); }
+            public void SetPosition7(int value) { r.Set("Position7", value); }
+            public void SetPosition8(int value) { r.Set("Position8", value); }
+            public void SetPosition9(int value) { r.Set("Position9", value); }
+        }
+
+        internal class ProfileSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public ProfileSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int GetProfile01() { return r.GetInt("Profile1"); }
+            public int GetProfile02() { return r.GetInt("Profile2"); }
+            public int GetProfile03() { return r.GetInt("Profile3"); }
+            public int GetProfile04() { return r.GetInt("Profile4"); }
+            public int GetProfile05() { return r.GetInt("Profile5"); }
+            public void SetAlias(int value) { r.Set("Alias", value); }
+            public void SetBirthDate(int value) { r.Set("BirthDate", value); }
+            public void SetHeight(int value) { r.Set("Height", value); }
+            public void SetNationalityId(int value) { r.Set("NationalityId", value); }
+            public void SetSecondNationality(int value) { r.Set("SecondNationality", value); }
+        }
+
+        internal class SetPiecesSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public SetPiecesSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int LongKick() { return r.GetInt("LongKick"); }
+            public int ShortKick() { return r.GetInt("ShortKick"); }
+        }
+
+        internal class SettingsSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public SettingsSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int GetSetting01() { return r.GetInt("Setting1"); }
+            public int GetSetting02() { return r.GetInt("Setting2"); }
+            public int GetSetting03() { return r.GetInt("Setting3"); }
+            public int GetSetting04() { return r.GetInt("Setting4"); }
+            public int GetSetting05() { return r.GetInt("Setting5"); }
+            public int GetSetting06() { return r.GetInt("Setting6"); }
+        }
+
+        internal class SkillsSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public SkillsSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int Flags() { return r.GetInt("Flags"); }
+            public int GetSkill1() { return r.GetInt("Skill1"); }
+            public int GetSkill10() { return r.GetInt("Skill10"); }
+            public int GetSkill11() { return r.GetInt("Skill11"); }
+            public int GetSkill12() { return r.GetInt("Skill12"); }
+            public int GetSkill13() { return r.GetInt("Skill13"); }
+            public int GetSkill14() { return r.GetInt("Skill14"); }
+            public int GetSkill15() { return r.GetInt("Skill15"); }
+            public int GetSkill16() { return r.GetInt("Skill16"); }
+            public int GetSkill17() { return r.GetInt("Skill17"); }
+            public int GetSkill18() { return r.GetInt("Skill18"); }
+            public int GetSkill19() { return r.GetInt("Skill19"); }
+            public int GetSkill2() { return r.GetInt("Skill2"); }
+            public int GetSkill20() { return r.GetInt("Skill20"); }
+            public int GetSkill21() { return r.GetInt("Skill21"); }
+            public int GetSkill22() { return r.GetInt("Skill22"); }
+            public int GetSkill23() { return r.GetInt("Skill23"); }
+            public int GetSkill3() { return r.GetInt("Skill3"); }
+            public int GetSkill4() { return r.GetInt("Skill4"); }
+            public int GetSkill5() { return r.GetInt("Skill5"); }
+            public int GetSkill6() { return r.GetInt("Skill6"); }
+            public int GetSkill7() { return r.GetInt("Skill7"); }
+            public int GetSkill8() { return r.GetInt("Skill8"); }
+            public int GetSkill9() { return r.GetInt("Skill9"); }
+            public int GetStyle1() { return r.GetInt("Style1"); }
+            public int GetStyle2() { return r.GetInt("Style2"); }
+            public int GetStyle4() { return r.GetInt("Style4"); }
+            public int GetStyle5() { return r.GetInt("Style5"); }
+            public int GetStyle6() { return r.GetInt("Style6"); }
+            public int GetStyle7() { return r.GetInt("Style7"); }
+            public int GetStyle8() { return r.GetInt("Style8"); }
+            public int GetStyle9() { return r.GetInt("Style9"); }
+            public int Power() { return r.GetInt("Power"); }
+            public void SetAcceleration(int value) { r.Set("Acceleration", value); }
+            public void SetAgility(int value) { r.Set("Agility", value); }
+            public void SetAttack(int value) { r.Set("Attack", value); }
+            public void SetBalance(int value) { r.Set("Balance", value); }
+            public void SetDefence(int value) { r.Set("Defence", value); }
+            public void SetDribbleAccuracy(int value) { r.Set("DribbleAccuracy", value); }
+            public void SetDribbleSpeed(int value) { r.Set("DribbleSpeed", value); }
+            public void SetFoot(string value) { r.Set("Foot", value); }
+            public void SetLongPassAccuracy(int value) { r.Set("LongPassAccuracy", value); }
+            public void SetLongPassSpeed(int value) { r.Set("LongPassSpeed", value); }
+            public void SetPositionAm(int value) { r.Set("PositionAm", value); }
+            public void SetPositionCb(int value) { r.Set("PositionCb", value); }
+            public void SetPositionCf(int value) { r.Set("PositionCf", value); }
+            public void SetPositionCm(int value) { r.Set("PositionCm", value); }
+            public void SetPositionDm(int value) { r.Set("PositionDm", value); }
+            public void SetPositionGk(int value) { r.Set("PositionGk", value); }
+            public void SetPositionSb(int value) { r.Set("PositionSb", value); }
+            public void SetPositionSm(int value) { r.Set("PositionSm", value); }
+            public void SetPositionSs(int value) { r.Set("PositionSs", value); }
+            public void SetPositionSw(int value) { r.Set("PositionSw", value); }
+            public void SetPositionWb(int value) { r.Set("PositionWb", value); }
+            public void SetPositionWf(int value) { r.Set("PositionWf", value); }
+            public void SetRegisteredPosition(int value) { r.Set("RegisteredPosition", value); }
+            public void SetResponse(int value) { r.Set("Response", value); }
+            public void SetShotAccuracy(int value) { r.Set("ShotAccuracy", value); }
+            public void SetSide(string value) { r.Set("Side", value); }
+            public void SetSkill1(int value) { r.Set("Skill1", value); }
+            public void SetSkill10(int value) { r.Set("Skill10", value); }
+            public void SetSkill11(int value) { r.Set("Skill11", value); }
+            public void SetSkill12(int value) { r.Set("Skill12", value); }
+            public void SetSkill13(int value) { r.Set("Skill13", value); }
+            public void SetSkill14(int value) { r.Set("Skill14", value); }
+            public void SetSkill15(int value) { r.Set("Skill15", value); }
+            public void SetSkill16(int value) { r.Set("Skill16", value); }
+            public void SetSkill17(int value) { r.Set("Skill17", value); }
+            public void SetSkill18(int value) { r.Set("Skill18", value); }
+            public void SetSkill19(int value) { r.Set("Skill19", value); }
+            public void SetSkill2(int value) { r.Set("Skill2", value); }
+            public void SetSkill20(int value) { r.Set("Skill20", value); }
+            public void SetSkill21(int value) { r.Set("Skill21", value); }
+            public void SetSkill22(int value) { r.Set("Skill22", value); }
+            public void SetSkill23(int value) { r.Set("Skill23", value); }
+            public void SetSkill24(int value) { r.Set("Skill24", value); }
+            public void SetSkill25(int value) { r.Set("Skill25", value); }
+            public void SetSkill26(int value) { r.Set("Skill26", value); }
+            public void SetSkill27(int value) { r.Set("Skill27", value); }
+            public void SetSkill28(int value) { r.Set("Skill28", value); }
+            public void SetSkill29(int value) { r.Set("Skill29", value); }
+            public void SetSkill3(int value) { r.Set("Skill3", value); }
+            public void SetSkill30(int value) { r.Set("Skill30", value); }
+            public void SetSkill31(int value) { r.Set("Skill31", value); }
+            public void SetSkill32(int value) { r.Set("Skill32", value); }
+            public void SetSkill4(int value) { r.Set("Skill4", value); }
+            public void SetSkill5(int value) { r.Set("Skill5", value); }
+            public void SetSkill6(int value) { r.Set("Skill6", value); }
+            public void SetSkill7(int value) { r.Set("Skill7", value); }
+            public void SetSkill8(int value) { r.Set("Skill8", value); }
+            public void SetSkill9(int value) { r.Set("Skill9", value); }
+            public void SetStamina(int value) { r.Set("Stamina", value); }
+            public void SetTopSpeed(int value) { r.Set("TopSpeed", value); }
+            public void SetWeight(int value) { r.Set("Weight", value); }
+        }
+
+        internal class SpecialAbilitiesSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public SpecialAbilitiesSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public void SetCentreSkill(int value) { r.Set("CentreSkill", value); }
+            public void SetCovering(bool value) { r.Set("Covering", value); }
+            public void SetDLineControl(bool value) { r.Set("DLineControl", value); }
+            public void SetDribbling(bool value) { r.Set("Dribbling", value); }
+            public void SetFreeKickStyle(int value) { r.Set("FreeKickStyle", value); }
+            public void SetInjuryTolerance(string value) { r.Set("InjuryTolerance", value); }
+            public void SetLines(bool value) { r.Set("Lines", value); }
+            public void SetMarking(bool value) { r.Set("Marking", value); }
+            public void SetMiddleShooting(bool value) { r.Set("MiddleShooting", value); }
+            public void SetOneOnOneScoring(bool value) { r.Set("OneOnOneScoring", value); }
+            public void SetOneOnOneStopper(bool value) { r.Set("OneOnOneStopper", value); }
+            public void SetOneTouchPass(bool value) { r.Set("OneTouchPass", value); }
+            public void SetOutside(bool value) { r.Set("Outside", value); }
+            public void SetPassing(bool value) { r.Set("Passing", value); }
+            public void SetPenaltyStopper(bool value) { r.Set("PenaltyStopper", value); }
+            public void SetPenaltyStyle(int value) { r.Set("PenaltyStyle", value); }
+            public void SetPenaltyTaking(int value) { r.Set("PenaltyTaking", value); }
+            public void SetPlaymaking(bool value) { r.Set("Playmaking", value); }
+            public void SetPositioning(bool value) { r.Set("Positioning", value); }
+            public void SetPostPlayer(bool value) { r.Set("PostPlayer", value); }
+            public void SetReaction(bool value) { r.Set("Reaction", value); }
+            public void SetScoring(bool value) { r.Set("Scoring", value); }
+            public void SetSideSkill(bool value) { r.Set("SideSkill", value); }
+            public void SetSlidingTackle(int value) { r.Set("SlidingTackle", value); }
+            public void SetTacticalDribble(bool value) { r.Set("TacticalDribble", value); }
+        }
+
+        internal class SpecialsSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public SpecialsSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int GetSpecial01() { return r.GetInt("Special1"); }
+            public int GetSpecial02() { return r.GetInt("Special2"); }
+            public int GetSpecial03() { return r.GetInt("Special3"); }
+            public int GetSpecial04() { return r.GetInt("Special4"); }
+            public int GetSpecial05() { return r.GetInt("Special5"); }
+            public int GetSpecial06() { return r.GetInt("Special6"); }
+            public int GetSpecial07() { return r.GetInt("Special7"); }
+            public int GetSpecial08() { return r.GetInt("Special8"); }
+            public int GetSpecial09() { return r.GetInt("Special9"); }
+            public int GetSpecial10() { return r.GetInt("Special10"); }
+            public int GetSpecial11() { return r.GetInt("Special11"); }
+            public int GetSpecial12() { return r.GetInt("Special12"); }
+            public int GetSpecial13() { return r.GetInt("Special13"); }
+            public int GetSpecial14() { return r.GetInt("Special14"); }
+            public int GetSpecial15() { return r.GetInt("Special15"); }
+            public int GetSpecial16() { return r.GetInt("Special16"); }
+            public int GetSpecial17() { return r.GetInt("Special17"); }
+            public int GetSpecial18() { return r.GetInt("Special18"); }
+            public int GetSpecial19() { return r.GetInt("Special19"); }
+            public int GetSpecial20() { return r.GetInt("Special20"); }
+            public int GetSpecial21() { return r.GetInt("Special21"); }
+            public int GetSpecial22() { return r.GetInt("Special22"); }
+            public int GetSpecial23() { return r.GetInt("Special23"); }
+            public int GetSpecial24() { return r.GetInt("Special24"); }
+            public int GetSpecial25() { return r.GetInt("Special25"); }
+            public int GetSpecial26() { return r.GetInt("Special26"); }
+            public int GetSpecial27() { return r.GetInt("Special27"); }
+            public int GetSpecial28() { return r.GetInt("Special28"); }
+            public int GetSpecial29() { return r.GetInt("Special29"); }
+            public int GetSpecial30() { return r.GetInt("Special30"); }
+            public int GetSpecial31() { return r.GetInt("Special31"); }
+            public int GetSpecial32() { return r.GetInt("Special32"); }
+        }
+
+        internal class StatusSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public StatusSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int GetFitness() { return r.GetInt("Fitness"); }
+            public int GetForm() { return r.GetInt("Form"); }
+            public int GetGrowth() { return r.GetInt("Growth"); }
+            public int GetInjuryStatus() { return r.GetInt("InjuryStatus"); }
+            public int GetMorale() { return r.GetInt("Morale"); }
+            public int GetPeakAge() { return r.GetInt("PeakAge"); }
+        }
+
+        internal class StyleSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public StyleSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public void SetStyle1(int value) { r.Set("Style1", value); }
+            public void SetStyle2(int value) { r.Set("Style2", value); }
+            public void SetStyle3(int value) { r.Set("Style3", value); }
+            public void SetStyle4(int value) { r.Set("Style4", value); }
+            public void SetStyle5(int value) { r.Set("Style5", value); }
+            public void SetStyle6(int value) { r.Set("Style6", value); }
+        }
+
+        internal class TacticsSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public TacticsSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int AdLevel() { return r.GetInt("AdLevel"); }
+            public int AttackArrows0() { return r.GetInt("AttackArrows0"); }
+            public int AttackArrowsA() { return r.GetInt("AttackArrowsA"); }
+            public int AttackArrowsB() { return r.GetInt("AttackArrowsB"); }
+            public int BackLine0() { return r.GetInt("BackLine0"); }
+            public int BackLineA() { return r.GetInt("BackLineA"); }
+            public int BackLineB() { return r.GetInt("BackLineB"); }
+            public int Captain() { return r.GetInt("Captain"); }
+            public int CbOverlap() { return r.GetInt("CbOverlap"); }
+            public int Coordinates0() { return r.GetInt("Coordinates0"); }
+            public int CoordinatesA() { return r.GetInt("CoordinatesA"); }
+            public int CoordinatesB() { return r.GetInt("CoordinatesB"); }
+            public int CornerRight() { return r.GetInt("CornerRight"); }
+            public int DefenceArrows0() { return r.GetInt("DefenceArrows0"); }
+            public int DefenceArrowsA() { return r.GetInt("DefenceArrowsA"); }
+            public int DefenceArrowsB() { return r.GetInt("DefenceArrowsB"); }
+            public int FreeKick2() { return r.GetInt("FreeKick2"); }
+            public int GoUpPlayers() { return r.GetInt("GoUpPlayers"); }
+            public int LongFreeKick() { return r.GetInt("LongFreeKick"); }
+            public int OffsideTrap0() { return r.GetInt("OffsideTrap0"); }
+            public int OffsideTrapA() { return r.GetInt("OffsideTrapA"); }
+            public int OffsideTrapB() { return r.GetInt("OffsideTrapB"); }
+            public int PenaltyKicker() { return r.GetInt("PenaltyKicker"); }
+            public int Roles0() { return r.GetInt("Roles0"); }
+            public int RolesA() { return r.GetInt("RolesA"); }
+            public int RolesB() { return r.GetInt("RolesB"); }
+            public int Standing0() { return r.GetInt("Standing0"); }
+            public int StandingA() { return r.GetInt("StandingA"); }
+            public int StandingB() { return r.GetInt("StandingB"); }
+        }
+
+        internal class TraitsSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public TraitsSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public void SetConsistency(int value) { r.Set("Consistency", value); }
+            public void SetDribbleStyle(int value) { r.Set("DribbleStyle", value); }
+            public void SetFormFluctuation(int value) { r.Set("FormFluctuation", value); }
+            public void SetGrowthType(int value) { r.Set("GrowthType", value); }
+            public void SetInjuryRate(int value) { r.Set("InjuryRate", value); }
+            public void SetLongThrow(bool value) { r.Set("LongThrow", value); }
+        }
+
+        internal class TviKN34hRSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public TviKN34hRSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int XS2H83hBK() { return r.GetInt("XS2H83hBK"); }
+            public int kZDb4Bhpa() { return r.GetInt("kZDb4Bhpa"); }
+        }
+
+        internal class UDR7uyq3FSection
+        {
+            private readonly PlayerBundleReader r;
+
+            public UDR7uyq3FSection(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public bool fwcmPHS2u() { return r.GetBool("fwcmPHS2u"); }
+            public bool mc() { return r.GetBool("mc"); }
+            public int OAxf7C5HU() { return r.GetInt("OAxf7C5HU"); }
+            public int XS2H83hBK() { return r.GetInt("XS2H83hBK"); }
+            public int kZDb4Bhpa() { return r.GetInt("kZDb4Bhpa"); }
+            public int uS0kUoE1M() { return r.GetInt("uS0kUoE1M"); }
+        }
+
+        internal class XyV3QSsK5Section
+        {
+            private readonly PlayerBundleReader r;
+
+            public XyV3QSsK5Section(PlayerBundleReader reader)
+            {
+                r = reader;
+            }
+
+            public int KiTbqL8qX() { return r.GetInt("KiTbqL8qX"); }
+            public int LEaJuYCgD() { return r.GetInt("LEaJuYCgD"); }
+            public int TviKN34hR() { return r.GetInt("TviKN34hR"); }
+            public string OKsi8FF2F() { return r.GetText("OKsi8FF2F"); }
+            public string gqWf8Q29B() { return r.GetText("gqWf8Q29B"); }
+        }
+    }
+}
