@@ -79,9 +79,12 @@ namespace SquadEditor
             CategoryComboBox = Add(tabPlayers, new ComboBox { Name = "CategoryComboBox", Width = 150 });
             CategoryComboBox.Items.AddRange(new object[] { "ALL PLAYERS", "Free Agents", "Free Players (with national)", "ML Young", "Duplicated?", "Duplicated? (by abilities)" });
             extraFilterBox = Add(tabPlayers, new ComboBox { Name = "extraFilterBox", Width = 150 });
+            extraFilterBox.Items.AddRange(new object[] { "All" });
             nationFilterBox = Add(tabPlayers, new ComboBox { Name = "nationFilterBox", Width = 150 });
             positionBox = Add(tabPlayers, new ComboBox { Name = "positionBox", Width = 150 });
+            positionBox.Items.AddRange(new object[] { "All positions" });
             sortBox = Add(tabPlayers, new ComboBox { Name = "sortBox", Width = 150 });
+            sortBox.Items.AddRange(new object[] { "Name" });
             ExtraInputBox = Add(tabPlayers, new TextBox { Name = "ExtraInputBox", Width = 150 });
             FirstInputBox = Add(tabPlayers, new TextBox { Name = "FirstInputBox", Width = 150 });
             nameSearchBox = Add(tabPlayers, new TextBox { Name = "nameSearchBox", Width = 150 });
@@ -189,6 +192,7 @@ namespace SquadEditor
             staffList = NewList(tabStaff, "staffList", new ColumnHeader { Text = "Name", Width = 80 }, new ColumnHeader { Text = "Id", Width = 80 }, new ColumnHeader { Text = "Index", Width = 80 }, new ColumnHeader { Text = "Team", Width = 80 });
             TeamListView = NewList(tabPage2, "TeamListView", new ColumnHeader { Text = "Team", Width = 80 });
             ageFilterBox = Add(tabPage2, new ComboBox { Name = "ageFilterBox", Width = 150 });
+            ageFilterBox.Items.AddRange(new object[] { "All abilities", "Weak foot, consistency", "ATTACK", "DEFENSE", "BALANCE", "STAMINA", "TOP SPEED", "ACCELERATION", "RESPONSE", "AGILITY", "DRIBBLE ACCURACY", "DRIBBLE SPEED", "SHORT PASS ACCURACY", "SHORT PASS SPEED", "LONG PASS ACCURACY", "LONG PASS SPEED", "SHOT ACCURACY", "SHOT POWER", "SHOT TECHNIQUE", "FREE KICK ACCURACY", "SWERVE", "HEADING", "JUMP", "TECHNIQUE", "AGGRESSION", "MENTALITY", "GOAL KEEPING", "TEAM WORK", "WEAK FOOT ACCURACY", "WEAK FOOT FREQUENCY", "CONSISTENCY", "CONDITION / FITNESS" });
             AttributeComboBox = Add(tabPage2, new ComboBox { Name = "AttributeComboBox", Width = 150 });
             AttributeComboBox.Items.AddRange(new object[] { "Injury Tolerance", "Dribble Style", "Boots", "Nationality", "Untucked Shirt" });
             ConditionComboBox = Add(tabPage2, new ComboBox { Name = "ConditionComboBox", Width = 150 });
@@ -197,7 +201,9 @@ namespace SquadEditor
             EoDABYA6dO.Items.AddRange(new object[] { "Random" });
             GroupComboBox = Add(tabPage2, new ComboBox { Name = "GroupComboBox", Width = 150 });
             LeagueBox = Add(tabPage2, new ComboBox { Name = "LeagueBox", Width = 150 });
+            LeagueBox.Items.AddRange(new object[] { "All leagues" });
             OperatorCombo = Add(tabPage2, new ComboBox { Name = "OperatorCombo", Width = 150 });
+            OperatorCombo.Items.AddRange(new object[] { "+", "-", "=" });
             roleBox = Add(tabPage2, new ComboBox { Name = "roleBox", Width = 150 });
             ValueComboBox = Add(tabPage2, new ComboBox { Name = "ValueComboBox", Width = 150 });
             AdjustModeBox = Add(tabPage2, new TextBox { Name = "AdjustModeBox", Width = 150, Text = "+" });
