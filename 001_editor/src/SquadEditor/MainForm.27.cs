@@ -244,9 +244,9 @@ namespace SquadEditor
                     // filters and the player list are rebuilt so the new name shows up.
                     if (ListIndexBox.Value >= 0)
                     {
-                        if (activeListName.Text == "listView_Transfery_Tym1")
+                        if (SourceListLabel.Text == "listView_Transfery_Tym1")
                             BenchList.Items[(int)ListIndexBox.Value].Text = FirstInputBox.Text;
-                        else if (activeListName.Text == "listView_Transfery_Tym2")
+                        else if (SourceListLabel.Text == "listView_Transfery_Tym2")
                             ClubList.Items[(int)ListIndexBox.Value].Text = FirstInputBox.Text;
                         else
                             playerList2.Items[(int)ListIndexBox.Value].Text = FirstInputBox.Text;

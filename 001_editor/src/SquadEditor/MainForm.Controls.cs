@@ -146,7 +146,6 @@ namespace SquadEditor
         private Label WbLabel;
         private Label WfLabel;
         private Button actionButton;
-        private Label activeListName;
         private ComboBox ageFilterBox;
         private NumericUpDown ageToleranceBox;
         private CheckBox ageToleranceCheck;

@@ -472,7 +472,7 @@ namespace SquadEditor
 
         private void SelectTeamSide(object sender, EventArgs e)
         {
-            activeListName.Text = sender == SelectHomeButton ? ClubList.Name : BenchList.Name;
+            PlayerFilterCombo.Text = (sender == SelectHomeButton ? HomeNameCombo : AwayNameCombo).Text;
         }
 
         private void x7e1JbdGsd(object sender, EventArgs e)

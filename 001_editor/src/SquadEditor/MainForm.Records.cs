@@ -48,6 +48,9 @@ namespace SquadEditor
             }
         }
 
+        /// <summary>
+        /// Text fields start empty; the feet start as the record's cleared foot bit reads ("Right").
+        /// </summary>
         internal class PlayerRecord
         {
             public byte[] AAabd5Kcsy = new byte[4];
@@ -102,7 +105,7 @@ namespace SquadEditor
             public int Agility;
             public int AJ9wkST41W;
             public int Alias;
-            public string AltName;
+            public string AltName = "";
             public bool Amf;
             public bool AnchorMan;
             public int Appearance01;
@@ -245,10 +248,10 @@ namespace SquadEditor
             public int BackLineB;
             public int Balance;
             public int BallControl;
-            public string Bdx3EBMCM;
-            public string BfbP8dsN8;
-            public string BirthDate;
-            public string bnobuwVQZg;
+            public string Bdx3EBMCM = "";
+            public string BfbP8dsN8 = "";
+            public string BirthDate = "";
+            public string bnobuwVQZg = "";
             public int boots;
             public int Boots;
             public int BootsData;
@@ -256,14 +259,14 @@ namespace SquadEditor
             public int boUvfoDBE;
             public bool BoxToBox;
             public int Build;
-            public string BuildStatus;
-            public string CallName;
+            public string BuildStatus = "";
+            public string CallName = "";
             public int CallnameId;
             public bool CanAM;
             public bool CanCB;
             public bool CanCF;
             public bool CanCM;
-            public string CandidateIds;
+            public string CandidateIds = "";
             public bool CanDM;
             public bool CanGK;
             public bool CanPlayAm;
@@ -297,7 +300,7 @@ namespace SquadEditor
             public bool CanWB;
             public bool CanWF;
             public int Captain;
-            public string Category;
+            public string Category = "";
             public int CbOverlap;
             public bool Cbt;
             public bool Centre;
@@ -309,17 +312,17 @@ namespace SquadEditor
             public bool cIpba3b0D0;
             public bool ClassicNo10;
             public int Clearance;
-            public string Club;
+            public string Club = "";
             public int ClubIndex;
-            public string ClubName;
+            public string ClubName = "";
             public int ClubNumber;
             public int ClubRole;
-            public string ClubTeam;
+            public string ClubTeam = "";
             public bool Cmf;
             public int ColorChoice;
             public int Colors;
             public int CommandRuns;
-            public string CommentaryName;
+            public string CommentaryName = "";
             public int Condition;
             public int Condition01;
             public int Condition02;
@@ -333,7 +336,7 @@ namespace SquadEditor
             public int Creativity;
             public bool CrossOverTurn;
             public bool CutBackPass;
-            public string cw4Igc9N8;
+            public string cw4Igc9N8 = "";
             public bool CWlbzxyQOA;
             public bool Cwp;
             public byte[] Data;
@@ -354,7 +357,7 @@ namespace SquadEditor
             public bool DKfbjyLCfa;
             public bool DLineControl;
             public bool Dmf;
-            public string DPT9xWNuo;
+            public string DPT9xWNuo = "";
             public int dQYb9xkKe6;
             public int DribbleAccuracy;
             public int DribbleSpeed;
@@ -391,13 +394,13 @@ namespace SquadEditor
             public int ExtraValue3;
             public int EyeColour;
             public int EZGCpMcmD;
-            public string f7cbscx1ow;
+            public string f7cbscx1ow = "";
             public bool FaceFlag;
             public int FaceId;
-            public string FaceType;
+            public string FaceType = "";
             public int FacialHair;
-            public string FavouredSide;
-            public string Field01;
+            public string FavouredSide = "";
+            public string Field01 = "";
             public int Field02;
             public int Field03;
             public int Field04;
@@ -497,11 +500,11 @@ namespace SquadEditor
             public int Field98;
             public int FirstId;
             public int FirstStat;
-            public string FirstTeam;
+            public string FirstTeam = "";
             public bool fisp8UJlQ;
             public int Fitness;
             public int Flag;
-            public string Foot;
+            public string Foot = "Right";
             public int Foot1;
             public int Foot2;
             public int Form;
@@ -550,7 +553,7 @@ namespace SquadEditor
             public int hdk1mMlKa;
             public int HeadId;
             public int Heading;
-            public string HeadType;
+            public string HeadType = "";
             public int Height;
             public int I0HwvBvV9V;
             public bool I7Bb5ecNTv;
@@ -569,16 +572,16 @@ namespace SquadEditor
             public bool IncisiveRun;
             public bool InClub;
             public int Index;
-            public string InfoText03;
-            public string InfoText04;
-            public string InfoText10;
+            public string InfoText03 = "";
+            public string InfoText04 = "";
+            public string InfoText10 = "";
             public int InfoValue06;
             public int InfoValue08;
             public int Initials;
-            public string injury;
+            public string injury = "";
             public int InjuryRate;
             public int InjuryStatus;
-            public string InjuryTolerance;
+            public string InjuryTolerance = "";
             public int iNJw8pHIn3;
             public bool InNationalTeam;
             public int InternationalCaps;
@@ -597,26 +600,26 @@ namespace SquadEditor
             public bool KeepFaceIds;
             public bool KfF4eXcpb;
             public int KfMUVjhFS;
-            public string Kind;
+            public string Kind = "";
             public int KObw9D3Mbq;
             public bool Kqua0cGx3;
-            public string Kv6bNKDi7e;
+            public string Kv6bNKDi7e = "";
             public int la;
             public int Landing;
             public int lb;
             public int lc;
             public int ld;
             public int le;
-            public string League;
+            public string League = "";
             public bool lf;
             public bool lg;
             public bool lh;
             public bool Lhtb4lNJ2p;
-            public string li;
+            public string li = "";
             public bool Lines;
             public bool LIrbUAvZqB;
             public int ListIndex;
-            public string lj;
+            public string lj = "";
             public bool lk;
             public bool ll;
             public int llkbiJx02u;
@@ -633,7 +636,7 @@ namespace SquadEditor
             public bool LongRanger;
             public bool LongThrow;
             public bool lq;
-            public string lr;
+            public string lr = "";
             public int lR2wWRGnwT;
             public int lRMb3gravr;
             public int ls;
@@ -654,7 +657,7 @@ namespace SquadEditor
             public bool ManMarking;
             public bool Marking;
             public bool MarseilleRoulette;
-            public string MatchIds;
+            public string MatchIds = "";
             public bool MazingRun;
             public int Mentality;
             public bool MiddleShooting;
@@ -664,18 +667,18 @@ namespace SquadEditor
             public float myZXeHC2a;
             public long n0ZbAgHaR;
             public int N1SwTJdXAo;
-            public string Name;
+            public string Name = "";
             public int NameFlags;
             public int nationality;
             public int Nationality;
             public int NationalityId;
             public int NationalityIndex;
-            public string NationalTeam;
+            public string NationalTeam = "";
             public int NearCross;
             public int Nhawser0mV;
             public int Number;
             public int nWWb8Rot1N;
-            public string NY0bV9gbbN;
+            public string NY0bV9gbbN = "";
             public int OffsideTrap0;
             public int OffsideTrapA;
             public int OffsideTrapB;
@@ -689,7 +692,7 @@ namespace SquadEditor
             public bool OneTouchPlay;
             public bool OnxbeRW3mE;
             public int Opportunity;
-            public string Origin;
+            public string Origin = "";
             public int orIwLoAM1v;
             public bool Outside;
             public bool OutsideCurve;
@@ -722,8 +725,8 @@ namespace SquadEditor
             public int PlayComposure;
             public int PlayingStyle;
             public bool Playmaking;
-            public string posi;
-            public string Position;
+            public string posi = "";
+            public string Position = "";
             public int Position01;
             public int Position02;
             public int Position1;
@@ -801,7 +804,7 @@ namespace SquadEditor
             public int SecondId;
             public int SecondNationality;
             public int SecondStat;
-            public string SecondTeam;
+            public string SecondTeam = "";
             public int Setting01;
             public int Setting02;
             public int Setting03;
@@ -809,7 +812,7 @@ namespace SquadEditor
             public int Setting05;
             public int Setting06;
             public int sFrbl1fCTd;
-            public string ShirtName;
+            public string ShirtName = "";
             public int ShirtNumber;
             public int Shooting;
             public int ShortFreeKickTaker;
@@ -818,7 +821,7 @@ namespace SquadEditor
             public int ShotAccuracy;
             public int ShotPower;
             public int ShotTechnique;
-            public string Side;
+            public string Side = "Right";
             public bool SideSkill;
             public int SituationPlay;
             public int Skill1;
@@ -988,8 +991,8 @@ namespace SquadEditor
             public int Stat59;
             public int Stat60;
             public int State;
-            public string Status;
-            public string StrongFoot;
+            public string Status = "";
+            public string StrongFoot = "";
             public int STSKmkH4T;
             public int Style1;
             public int Style2;
@@ -1032,9 +1035,9 @@ namespace SquadEditor
             public int TeamFilterIndex;
             public int TeamId;
             public int TeamIndex;
-            public string TeamName;
-            public string TeamNames;
-            public string TeamShortName;
+            public string TeamName = "";
+            public string TeamNames = "";
+            public string TeamShortName = "";
             public int Teamwork;
             public int TeamWork;
             public int Tech01;
@@ -1069,7 +1072,7 @@ namespace SquadEditor
             public int Weight;
             public bool Wf;
             public int WxawPJMg8m;
-            public string wYobqUd5ea;
+            public string wYobqUd5ea = "";
             public int xeelndhEE;
             public int xHud3HPIp;
             public int xtwZXddZV;

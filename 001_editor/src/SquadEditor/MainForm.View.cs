@@ -173,16 +173,15 @@ namespace SquadEditor
             startPanel = Add(tabPlayers, new Panel { Name = "startPanel", Size = new Size(200, 120) });
             freePlayersGroup = Add(tabPlayers, new GroupBox { Name = "freePlayersGroup", Size = new Size(200, 120) });
             CommentaryColumn = new ColumnHeader { Text = "Name", Width = 150 };
-            BenchList = NewList(tabTeams, "BenchList", CommentaryColumn, new ColumnHeader { Text = "Id", Width = 80 }, new ColumnHeader { Text = "No.", Width = 80 }, new ColumnHeader { Text = "Pos.", Width = 80 }, new ColumnHeader { Text = "Index", Width = 80 });
+            BenchList = NewList(tabTeams, "listView_Transfery_Tym1", CommentaryColumn, new ColumnHeader { Text = "Id", Width = 80 }, new ColumnHeader { Text = "No.", Width = 80 }, new ColumnHeader { Text = "Pos.", Width = 80 }, new ColumnHeader { Text = "Index", Width = 80 });
             BenchPositionList = NewList(tabTeams, "BenchPositionList", new ColumnHeader { Text = "Position", Width = 80 });
             ClubColumn = new ColumnHeader { Text = "Name", Width = 150 };
-            ClubList = NewList(tabTeams, "ClubList", ClubColumn, new ColumnHeader { Text = "Id", Width = 80 }, new ColumnHeader { Text = "No.", Width = 80 }, new ColumnHeader { Text = "Pos.", Width = 80 }, new ColumnHeader { Text = "Index", Width = 80 });
+            ClubList = NewList(tabTeams, "listView_Transfery_Tym2", ClubColumn, new ColumnHeader { Text = "Id", Width = 80 }, new ColumnHeader { Text = "No.", Width = 80 }, new ColumnHeader { Text = "Pos.", Width = 80 }, new ColumnHeader { Text = "Index", Width = 80 });
             ClubPositionList = NewList(tabTeams, "ClubPositionList", new ColumnHeader { Text = "Position", Width = 80 });
             OfTeamList = NewList(tabTeams, "OfTeamList", new ColumnHeader { Text = "Team", Width = 80 }, new ColumnHeader { Text = "Short name", Width = 80 });
             FirstFilterCombo = Add(tabTeams, new ComboBox { Name = "FirstFilterCombo", Width = 150 });
             FmTeamFilter = Add(tabTeams, new ComboBox { Name = "FmTeamFilter", Width = 150 });
             FirstImportButton = Add(tabTeams, new Button { Name = "FirstImportButton", AutoSize = true, Text = "First import" });
-            activeListName = Add(tabTeams, new Label { Name = "activeListName", AutoSize = true, Text = "-" });
             contractList = NewList(tabStaff, "contractList", new ColumnHeader { Text = "Name", Width = 80 }, new ColumnHeader { Text = "Id", Width = 80 }, new ColumnHeader { Text = "Index", Width = 80 }, new ColumnHeader { Text = "Team", Width = 80 });
             injuryList = NewList(tabStaff, "injuryList", new ColumnHeader { Text = "Name", Width = 80 }, new ColumnHeader { Text = "Id", Width = 80 }, new ColumnHeader { Text = "Index", Width = 80 }, new ColumnHeader { Text = "Team", Width = 80 });
             reserveList = NewList(tabStaff, "reserveList", new ColumnHeader { Text = "Name", Width = 80 }, new ColumnHeader { Text = "Id", Width = 80 }, new ColumnHeader { Text = "Index", Width = 80 }, new ColumnHeader { Text = "Team", Width = 80 });
