@@ -155,12 +155,12 @@ namespace SquadEditor
 
         private string DecodeBirthDate(int birthData)
         {
-            return birthData.ToString();
+            return birthData == 0 ? "" : birthData.ToString();
         }
 
         private int EncodeBirthDate(string birthDate)
         {
-            return Convert.ToInt32(birthDate);
+            return birthDate == "" ? 0 : Convert.ToInt32(birthDate);
         }
 
         private string FormatAltName(string altName)

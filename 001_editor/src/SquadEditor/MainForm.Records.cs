@@ -95,14 +95,11 @@ namespace SquadEditor
             public int Ability9;
             public int AbilityHeader;
             public int AbilityTotal;
-            public int Acceleration;
             public int AccessoryData1;
             public int AccessoryData2;
             public bool Adjusted;
             public int AdLevel;
             public int Age;
-            public int Aggression;
-            public int Agility;
             public int AJ9wkST41W;
             public int Alias;
             public string AltName = "";
@@ -136,7 +133,6 @@ namespace SquadEditor
             public bool AppearanceFlag2;
             public int ARHwgvV4aj;
             public bool arJbTO1nju;
-            public int Attack;
             public int AttackArrows0;
             public int AttackArrowsA;
             public int AttackArrowsB;
@@ -246,7 +242,6 @@ namespace SquadEditor
             public int BackLine0;
             public int BackLineA;
             public int BackLineB;
-            public int Balance;
             public int BallControl;
             public string Bdx3EBMCM = "";
             public string BfbP8dsN8 = "";
@@ -304,7 +299,6 @@ namespace SquadEditor
             public int CbOverlap;
             public bool Cbt;
             public bool Centre;
-            public int CentreSkill;
             public bool Cf;
             public bool cg6bKBU1bX;
             public int ChantCount;
@@ -332,7 +326,6 @@ namespace SquadEditor
             public int CoordinatesB;
             public int CornerRight;
             public int Corners;
-            public bool Covering;
             public int Creativity;
             public bool CrossOverTurn;
             public bool CutBackPass;
@@ -341,7 +334,6 @@ namespace SquadEditor
             public bool Cwp;
             public byte[] Data;
             public bool DeepCover;
-            public int Defence;
             public int DefenceArrows0;
             public int DefenceArrowsA;
             public int DefenceArrowsB;
@@ -355,15 +347,11 @@ namespace SquadEditor
             public int Detail6;
             public bool DfLeader;
             public bool DKfbjyLCfa;
-            public bool DLineControl;
             public bool Dmf;
             public string DPT9xWNuo = "";
             public int dQYb9xkKe6;
-            public int DribbleAccuracy;
-            public int DribbleSpeed;
             public int dribbleStyle;
             public int DribbleStyle;
-            public bool Dribbling;
             public int DropKickStyle;
             public bool DummyRun;
             public int E44wEZm252;
@@ -514,7 +502,6 @@ namespace SquadEditor
             public int Fp8fKfbcI;
             public bool Fpob73cn1r;
             public int FreeKick2;
-            public int FreeKickAccuracy;
             public int FreeKicks;
             public int FreeKickStyle;
             public bool FreeRoaming;
@@ -523,7 +510,6 @@ namespace SquadEditor
             public bool Gk;
             public int GlovesData;
             public int GoalkeeperRuns;
-            public int GoalkeeperSkill;
             public int Goalkeeping;
             public int GoalKeeping;
             public bool GoalPoacher;
@@ -552,7 +538,6 @@ namespace SquadEditor
             public bool HasSpecialFace;
             public int hdk1mMlKa;
             public int HeadId;
-            public int Heading;
             public string HeadType = "";
             public int Height;
             public int I0HwvBvV9V;
@@ -593,7 +578,6 @@ namespace SquadEditor
             public bool IsModified;
             public bool IsReserved;
             public bool JmlehK9jG;
-            public int Jump;
             public bool jxWb1I6Pln;
             public bool K6ybwbde8C;
             public bool KDXrT1AjC;
@@ -616,7 +600,6 @@ namespace SquadEditor
             public bool lh;
             public bool Lhtb4lNJ2p;
             public string li = "";
-            public bool Lines;
             public bool LIrbUAvZqB;
             public int ListIndex;
             public string lj = "";
@@ -631,10 +614,7 @@ namespace SquadEditor
             public int LongFreeKick;
             public int LongFreeKickTaker;
             public int LongPass;
-            public int LongPassAccuracy;
-            public int LongPassSpeed;
             public bool LongRanger;
-            public bool LongThrow;
             public bool lq;
             public string lr = "";
             public int lR2wWRGnwT;
@@ -655,12 +635,9 @@ namespace SquadEditor
             public bool M6bwwPP4ow;
             public int MainPosition;
             public bool ManMarking;
-            public bool Marking;
             public bool MarseilleRoulette;
             public string MatchIds = "";
             public bool MazingRun;
-            public int Mentality;
-            public bool MiddleShooting;
             public bool Modified;
             public int Morale;
             public int MultiPosition;
@@ -686,29 +663,22 @@ namespace SquadEditor
             public bool OneFootedRoulette;
             public bool OneOnOneFinish;
             public bool OneOnOneKeeper;
-            public bool OneOnOneScoring;
-            public bool OneOnOneStopper;
-            public bool OneTouchPass;
             public bool OneTouchPlay;
             public bool OnxbeRW3mE;
             public int Opportunity;
             public string Origin = "";
             public int orIwLoAM1v;
-            public bool Outside;
             public bool OutsideCurve;
             public bool OverlappingRun;
             public int PairValue1;
             public int PairValue2;
             public int ParryShots;
             public bool Passer;
-            public bool Passing;
             public int PeakAge;
             public bool Penalties;
             public int PenaltyKicker;
             public bool PenaltySaver;
-            public bool PenaltyStopper;
             public int PenaltyStyle;
-            public int PenaltyTaking;
             public int Personal1;
             public int Personal2;
             public int Personal3;
@@ -724,7 +694,6 @@ namespace SquadEditor
             public bool PkTaker;
             public int PlayComposure;
             public int PlayingStyle;
-            public bool Playmaking;
             public string posi = "";
             public string Position = "";
             public int Position01;
@@ -744,20 +713,13 @@ namespace SquadEditor
             public int Position8;
             public int Position9;
             public int PositionAm;
-            public int PositionCb;
             public int PositionCf;
             public int PositionCm;
-            public int PositionDm;
-            public int PositionGk;
-            public bool Positioning;
-            public int PositionSb;
             public int PositionSense;
             public int PositionSm;
             public int PositionSs;
-            public int PositionSw;
             public int PositionWb;
             public int PositionWf;
-            public bool PostPlayer;
             public int PreferredSide;
             public bool Processed;
             public int Profile01;
@@ -782,12 +744,10 @@ namespace SquadEditor
             public int Rating3;
             public int Rating4;
             public byte[] RawData;
-            public bool Reaction;
             public int RecordState;
             public int RegenBase;
             public PositionCode RegisteredPosition;
             public int Reputation;
-            public int Response;
             public int rhFw1UL244;
             public byte[] RILbmmy3kp;
             public bool RkmbQOoNKV;
@@ -799,7 +759,6 @@ namespace SquadEditor
             public int Saves;
             public bool Sb;
             public bool Scooping;
-            public bool Scoring;
             public int ScoringDecision;
             public int SecondId;
             public int SecondNationality;
@@ -816,13 +775,7 @@ namespace SquadEditor
             public int ShirtNumber;
             public int Shooting;
             public int ShortFreeKickTaker;
-            public int ShortPassAccuracy;
-            public int ShortPassSpeed;
-            public int ShotAccuracy;
-            public int ShotPower;
-            public int ShotTechnique;
             public string Side = "Right";
-            public bool SideSkill;
             public int SituationPlay;
             public int Skill1;
             public int Skill10;
@@ -882,7 +835,6 @@ namespace SquadEditor
             public int SkinColour;
             public bool SlideTackle;
             public bool Sliding;
-            public int SlidingTackle;
             public int sLj5tXo3l;
             public bool Smf;
             public bool smO7x7DVL;
@@ -926,7 +878,6 @@ namespace SquadEditor
             public int SrcwRkOvLI;
             public bool Ss;
             public int Stadium;
-            public int Stamina;
             public int Standing0;
             public int StandingA;
             public int StandingB;
@@ -1025,11 +976,9 @@ namespace SquadEditor
             public bool StyleTalisman;
             public bool StyleTrickster;
             public bool SuperSub;
-            public int Swerve;
             public int SyJwiHHOfw;
             public int t27h7Oe18;
             public int t4cWe3779;
-            public bool TacticalDribble;
             public int TacticsData;
             public bool Talisman;
             public int TeamFilterIndex;
@@ -1038,7 +987,6 @@ namespace SquadEditor
             public string TeamName = "";
             public string TeamNames = "";
             public string TeamShortName = "";
-            public int Teamwork;
             public int TeamWork;
             public int Tech01;
             public int Tech02;
@@ -1047,9 +995,7 @@ namespace SquadEditor
             public int Tech05;
             public int Tech06;
             public int Tech07;
-            public int Technique;
             public int tEIwl8hGDh;
-            public int TopSpeed;
             public int Total;
             public bool Trickster;
             public bool UBrbnx2tWn;
@@ -1085,6 +1031,63 @@ namespace SquadEditor
             public int ZmPGK7y4G;
             public bool IsYoung;
             public int NationalTeamIndex;
+
+            // The save names of the abilities, special abilities and first positions; the load
+            // reads them into Ability1-26, Skill1-23 and Position1-5 (the same record bytes).
+            public int Attack { get { return Ability1; } set { Ability1 = value; } }
+            public int Defence { get { return Ability2; } set { Ability2 = value; } }
+            public int Balance { get { return Ability3; } set { Ability3 = value; } }
+            public int Stamina { get { return Ability4; } set { Ability4 = value; } }
+            public int TopSpeed { get { return Ability5; } set { Ability5 = value; } }
+            public int Acceleration { get { return Ability6; } set { Ability6 = value; } }
+            public int Response { get { return Ability7; } set { Ability7 = value; } }
+            public int Agility { get { return Ability8; } set { Ability8 = value; } }
+            public int DribbleAccuracy { get { return Ability9; } set { Ability9 = value; } }
+            public int DribbleSpeed { get { return Ability10; } set { Ability10 = value; } }
+            public int ShortPassAccuracy { get { return Ability11; } set { Ability11 = value; } }
+            public int ShortPassSpeed { get { return Ability12; } set { Ability12 = value; } }
+            public int LongPassAccuracy { get { return Ability13; } set { Ability13 = value; } }
+            public int LongPassSpeed { get { return Ability14; } set { Ability14 = value; } }
+            public int ShotAccuracy { get { return Ability15; } set { Ability15 = value; } }
+            public int ShotPower { get { return Ability16; } set { Ability16 = value; } }
+            public int ShotTechnique { get { return Ability17; } set { Ability17 = value; } }
+            public int FreeKickAccuracy { get { return Ability18; } set { Ability18 = value; } }
+            public int Swerve { get { return Ability19; } set { Ability19 = value; } }
+            public int Heading { get { return Ability20; } set { Ability20 = value; } }
+            public int Jump { get { return Ability21; } set { Ability21 = value; } }
+            public int Teamwork { get { return Ability22; } set { Ability22 = value; } }
+            public int Technique { get { return Ability23; } set { Ability23 = value; } }
+            public int Aggression { get { return Ability24; } set { Ability24 = value; } }
+            public int Mentality { get { return Ability25; } set { Ability25 = value; } }
+            public int GoalkeeperSkill { get { return Ability26; } set { Ability26 = value; } }
+            public int PenaltyTaking { get { return Skill1; } set { Skill1 = value; } }
+            public int CentreSkill { get { return Skill2; } set { Skill2 = value; } }
+            public int SlidingTackle { get { return Skill20; } set { Skill20 = value; } }
+            public int PositionGk { get { return Position1; } set { Position1 = value; } }
+            public int PositionSw { get { return Position2; } set { Position2 = value; } }
+            public int PositionCb { get { return Position3; } set { Position3 = value; } }
+            public int PositionSb { get { return Position4; } set { Position4 = value; } }
+            public int PositionDm { get { return Position5; } set { Position5 = value; } }
+            public bool Dribbling { get { return Skill3 != 0; } set { Skill3 = value ? 1 : 0; } }
+            public bool TacticalDribble { get { return Skill4 != 0; } set { Skill4 = value ? 1 : 0; } }
+            public bool Positioning { get { return Skill5 != 0; } set { Skill5 = value ? 1 : 0; } }
+            public bool Reaction { get { return Skill6 != 0; } set { Skill6 = value ? 1 : 0; } }
+            public bool Playmaking { get { return Skill7 != 0; } set { Skill7 = value ? 1 : 0; } }
+            public bool Passing { get { return Skill8 != 0; } set { Skill8 = value ? 1 : 0; } }
+            public bool Scoring { get { return Skill9 != 0; } set { Skill9 = value ? 1 : 0; } }
+            public bool OneOnOneScoring { get { return Skill10 != 0; } set { Skill10 = value ? 1 : 0; } }
+            public bool PostPlayer { get { return Skill11 != 0; } set { Skill11 = value ? 1 : 0; } }
+            public bool Lines { get { return Skill12 != 0; } set { Skill12 = value ? 1 : 0; } }
+            public bool MiddleShooting { get { return Skill13 != 0; } set { Skill13 = value ? 1 : 0; } }
+            public bool SideSkill { get { return Skill14 != 0; } set { Skill14 = value ? 1 : 0; } }
+            public bool PenaltyStopper { get { return Skill15 != 0; } set { Skill15 = value ? 1 : 0; } }
+            public bool OneOnOneStopper { get { return Skill16 != 0; } set { Skill16 = value ? 1 : 0; } }
+            public bool Marking { get { return Skill17 != 0; } set { Skill17 = value ? 1 : 0; } }
+            public bool Covering { get { return Skill18 != 0; } set { Skill18 = value ? 1 : 0; } }
+            public bool DLineControl { get { return Skill19 != 0; } set { Skill19 = value ? 1 : 0; } }
+            public bool OneTouchPass { get { return Skill21 != 0; } set { Skill21 = value ? 1 : 0; } }
+            public bool Outside { get { return Skill22 != 0; } set { Skill22 = value ? 1 : 0; } }
+            public bool LongThrow { get { return Skill23 != 0; } set { Skill23 = value ? 1 : 0; } }
         }
 
         internal class TeamRecord
