@@ -250,7 +250,6 @@ namespace SquadEditor
             public int boots;
             public int Boots;
             public int BootsData;
-            public int BootsId;
             public int boUvfoDBE;
             public bool BoxToBox;
             public int Build;
@@ -524,7 +523,6 @@ namespace SquadEditor
             public int Growth05;
             public int Growth06;
             public int GrowthMode;
-            public int GrowthType;
             public bool gSOJTyU9l;
             public int HairId;
             public int HairType;
@@ -1032,8 +1030,9 @@ namespace SquadEditor
             public bool IsYoung;
             public int NationalTeamIndex;
 
-            // The save names of the abilities, special abilities and first positions; the load
-            // reads them into Ability1-26, Skill1-23 and Position1-5 (the same record bytes).
+            // The save names of the abilities, special abilities, first positions, boots and growth;
+            // the load reads the same record bytes into Ability1-26, Skill1-23, Position1-5,
+            // BootsData and Growth.
             public int Attack { get { return Ability1; } set { Ability1 = value; } }
             public int Defence { get { return Ability2; } set { Ability2 = value; } }
             public int Balance { get { return Ability3; } set { Ability3 = value; } }
@@ -1088,6 +1087,8 @@ namespace SquadEditor
             public bool OneTouchPass { get { return Skill21 != 0; } set { Skill21 = value ? 1 : 0; } }
             public bool Outside { get { return Skill22 != 0; } set { Skill22 = value ? 1 : 0; } }
             public bool LongThrow { get { return Skill23 != 0; } set { Skill23 = value ? 1 : 0; } }
+            public int BootsId { get { return BootsData; } set { BootsData = value; } }
+            public int GrowthType { get { return Growth; } set { Growth = value; } }
         }
 
         internal class TeamRecord
