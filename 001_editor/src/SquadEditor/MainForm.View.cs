@@ -68,7 +68,7 @@ namespace SquadEditor
             components = new System.ComponentModel.Container();
             tabPlayers = NewTab("tabPlayers", "Players");
             tabTeams = NewTab("tabTeams", "Teams");
-            tabStaff = NewTab("tabStaff", "Staff & stadiums");
+            tabStaff = NewTab("tabStaff", "Staff and stadiums");
             tabPage2 = NewTab("tabPage2", "Bulk edit");
             tabPage3 = NewTab("tabPage3", "CSV / FM / OF2");
             tabPage4 = NewTab("tabPage4", "Tools");
