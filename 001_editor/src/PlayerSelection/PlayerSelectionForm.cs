@@ -6,6 +6,7 @@ namespace PlayerSelection
 	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
 
+	using AppConfig;
 
 	public class PlayerSelectionForm : Form
     {
@@ -24,7 +25,7 @@ namespace PlayerSelection
         {
             InitializeComponent();
             // Set after InitializeComponent so the shared opacity overrides the designer default.
-            Opacity = editor.Nastaveni._CFG_pruhlednost;
+            Opacity = GlobalState.FormOpacity;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -41,7 +42,7 @@ namespace PlayerSelection
         {
             // Break also has DialogResult Cancel, so the dialog closes after this flag is set and
             // the caller sees Cancel.
-            editor.MainWindow._TMP_preruseni_akce = true;
+            GlobalState.BreakRequested = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -49,7 +50,7 @@ namespace PlayerSelection
         {
             // Closing without a result makes a modal ShowDialog return Cancel, so callers must
             // check this flag to tell it from Cancel.
-            editor.MainWindow._TMP_auto_akce = true;
+            GlobalState.AutomaticSelection = true;
             Close();
         }
 
