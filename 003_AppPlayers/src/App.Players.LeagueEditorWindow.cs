@@ -154,7 +154,7 @@ namespace App.Players
         }
 
         /// <summary>
-        /// Copies only Header and Uid, recursing through children. Events, styles and expansion
+        /// Copies only Header and Tag, recursing through children. Events, styles and expansion
         /// state are not copied.
         /// </summary>
         private TreeViewItem CopyTreeItem(TreeViewItem item)
@@ -163,7 +163,7 @@ namespace App.Players
 
             res.Header = item.Header;
 
-            res.Uid = item.Uid;
+            res.Tag = item.Tag;
 
             foreach (TreeViewItem x in item.Items)
             {
@@ -201,9 +201,9 @@ namespace App.Players
                 MenuItem temporal = new MenuItem();
                 temporal.Header = (it.Items[i] as MenuItem).Header;
 
-                if ((it.Items[i] as MenuItem).Uid != null)
+                if ((it.Items[i] as MenuItem).Tag != null)
                 {
-                    temporal.Uid = (it.Items[i] as MenuItem).Uid;
+                    temporal.Tag = (it.Items[i] as MenuItem).Tag;
                     temporal.Click += click;
                 }
 
@@ -214,7 +214,7 @@ namespace App.Players
                     temp1.Header = (sub.Items[j] as MenuItem).Header;
                     int x = temporal.Items.Add(temp1);
 
-                    (temporal.Items[j] as MenuItem).Uid = (sub.Items[j] as MenuItem).Uid;
+                    (temporal.Items[j] as MenuItem).Tag = (sub.Items[j] as MenuItem).Tag;
                     (temporal.Items[j] as MenuItem).Click += click;
                 }
 

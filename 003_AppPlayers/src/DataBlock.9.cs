@@ -95,5 +95,8 @@ namespace App.Players
         public byte ClothXZ3 { get; set; }
         public byte ClothXZ_SpeedLimit1 { get; set; }
         public byte ClothXZ_SpeedLimit2 { get; set; }
+
+        // The text the window shows for a typed player id; no file says what it holds, so it stays unset.
+        public string Eval { get; set; }
     }
 }

@@ -106,7 +106,7 @@ namespace App.Players {
             }
             PlayerField.Positions = PaletteCodec.Sections[index].Points;
             for (int i = 0; i < 11; i++) {
-                (PlayerList.Items[i] as PlayerModel).Position = TeamData.GetKitCategory(PaletteCodec.Sections[index].Payload[i]);
+                (PlayerList.Items[i] as PlayerModel).posID = TeamData.GetKitCategory(PaletteCodec.Sections[index].Payload[i]);
             }
         }
         

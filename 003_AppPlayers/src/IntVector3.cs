@@ -11,6 +11,9 @@ namespace App.Players
 
 		public int Z;
 
+		// The highest theme number ThemedApplication accepts; no file gives it, so it stays 0.
+		public int LastTheme;
+
 		public IntVector3(int c, int d, int e)
 		{
 			X = c;

@@ -786,13 +786,13 @@ namespace App.Players
                 // null and the cast throws NullReferenceException. A value stored as any type
                 // other than int, such as a long or a string, throws InvalidCastException. The key
                 // must hold an int before this getter is first read.
-                return (int)Application.Current.Properties["OptionLanguage"];
+                return (int)Application.Current.Properties["Langu"];
             }
             set
             {
                 // The value is stored boxed as an int, so anything written through this setter
                 // reads back cleanly through the getter's cast.
-                Application.Current.Properties["OptionLanguage"] = value;
+                Application.Current.Properties["Langu"] = value;
             }
         }
 

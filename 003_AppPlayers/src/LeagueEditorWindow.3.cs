@@ -46,8 +46,8 @@ namespace App.Players
                 foreach (short key in Codec.ObjectsByKey.Keys)
                 {
                     TeamData team = Codec.ObjectsByKey[key];
-                    int slot = Convert.ToInt32(team.Formations[0]);
-                    // Slot 0 is never marked. Any other value of Formations[0] is used directly as
+                    int slot = Convert.ToInt32(team.Kits[0].ModelIndex);
+                    // Slot 0 is never marked. Any other value of Kits[0].ModelIndex is used directly as
                     // an index into SlotComboBox.Items, so it must be below the item count or the
                     // cast lookup throws.
                     if (slot != 0)

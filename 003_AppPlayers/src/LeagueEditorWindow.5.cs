@@ -53,53 +53,53 @@ namespace App.Players {
         private void FilterSearch_Click(object sender, RoutedEventArgs e)
         {
             // Without league data the list is left unchanged.
-            if (LeagueData.From(this) == null)
+            if (Codec == null)
             {
                 return;
             }
 
-            // The header's first character picks the filter and the rest is its number, e.g. "p12"
+            // The tag's first character picks the filter and the rest is its number, e.g. "p12"
             // gives option 'p' and value 12; a non-numeric rest throws.
-            char filterOption = ((MenuItem)sender).Header.ToString()[0];
+            char filterOption = ((MenuItem)sender).Tag.ToString()[0];
 
             List<PlayerRow> finalitems = new List<PlayerRow>();
 
             if (filterOption == 'p')
             {
-                int filterAttr = Convert.ToInt32(((MenuItem)sender).Header.ToString().Substring(1));
+                int filterAttr = Convert.ToInt32(((MenuItem)sender).Tag.ToString().Substring(1));
 
-                foreach (int attr in LeagueData.From(this).visAttrs.Keys)
+                foreach (int attr in Codec.EntriesById.Keys)
                 {
-                    if (LeagueData.From(this).visAttrs[attr].Attr == filterAttr)
+                    if (Codec.EntriesById[attr].registred_pos == filterAttr)
                     {
-                        finalitems.Add(new PlayerRow(attr, LeagueData.From(this).visAttrs[attr].Name));
+                        finalitems.Add(new PlayerRow(attr, Codec.EntriesById[attr].name));
                     }
                 }
             }
             else if (filterOption == 'n')
             {
-                int objtype = Convert.ToInt32(((MenuItem)sender).Header.ToString().Substring(1));
+                int objtype = Convert.ToInt32(((MenuItem)sender).Tag.ToString().Substring(1));
 
-                foreach (int attr in LeagueData.From(this).visAttrs.Keys)
+                foreach (int attr in Codec.EntriesById.Keys)
                 {
-                    if (LeagueData.From(this).visAttrs[attr].ObjectType == objtype)
+                    if (Codec.EntriesById[attr].nationality == objtype)
                     {
-                        finalitems.Add(new PlayerRow(attr, LeagueData.From(this).visAttrs[attr].Name));
+                        finalitems.Add(new PlayerRow(attr, Codec.EntriesById[attr].name));
                     }
                 }
             }
             else if (filterOption == 't')
             {
-                short ifs = Convert.ToInt16(((MenuItem)sender).Header.ToString().Substring(1));
+                short ifs = Convert.ToInt16(((MenuItem)sender).Tag.ToString().Substring(1));
 
                 // A value of -1 lists only entries with no tags.
                 if (ifs == -1)
                 {
-                    foreach (int attr in LeagueData.From(this).visAttrs.Keys)
+                    foreach (int attr in Codec.EntriesById.Keys)
                     {
-                        if (LeagueData.From(this).visAttrs[attr].Tags.Count == 0)
+                        if (Codec.EntriesById[attr].Tags.Count == 0)
                         {
-                            finalitems.Add(new PlayerRow(attr, LeagueData.From(this).visAttrs[attr].Name));
+                            finalitems.Add(new PlayerRow(attr, Codec.EntriesById[attr].name));
                         }
                     }
                 }
@@ -108,20 +108,20 @@ namespace App.Players {
                     // A group holds at most 32 attribute ids; a zero ends it early.
                     for (int i = 0; i < 32; i++)
                     {
-                        int attr = LeagueData.From(this).diffobjattr[ifs].groupattr[i];
+                        int attr = Codec.ObjectsByKey[ifs].sectionFlags[i];
                         if (attr == 0)
                         {
                             break;
                         }
-                        finalitems.Add(new PlayerRow(attr, LeagueData.From(this).visAttrs[attr].Name));
+                        finalitems.Add(new PlayerRow(attr, Codec.EntriesById[attr].name));
                     }
                 }
             }
             else if (filterOption == 'a')
             {
-                foreach (int attr in LeagueData.From(this).visAttrs.Keys)
+                foreach (int attr in Codec.EntriesById.Keys)
                 {
-                    finalitems.Add(new PlayerRow(attr, LeagueData.From(this).visAttrs[attr].Name));
+                    finalitems.Add(new PlayerRow(attr, Codec.EntriesById[attr].name));
                 }
             }
 

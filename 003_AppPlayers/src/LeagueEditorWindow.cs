@@ -57,7 +57,7 @@ namespace App.Players {
             secondArgs[0] = PaletteCodec.RecordSize;
             secondArgs[1] = PaletteCodec.FlagsMask;
             this.FontsOffset = secondArgs;
-            StaticHolder140.Call(this);
+            InitializeComponent();
             WireControls();
             // Class handlers fire for every FrameworkElement in the application, not only those in
             // this window, and stay registered for the life of the process.

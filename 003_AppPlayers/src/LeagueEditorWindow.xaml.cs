@@ -104,10 +104,10 @@ namespace App.Players
             // index 11, their positions go to the incoming player and the outgoing one loses them.
             if (targetIndex < 11 && sourceIndex > 11)
             {
-                if (e.Items[targetIndex].DefaultPositions != null)
+                if (e.Items[targetIndex].standarts != null)
                 {
-                    e.Items[sourceIndex].DefaultPositions = (bool[])e.Items[targetIndex].DefaultPositions.Clone();
-                    e.Items[targetIndex].DefaultPositions = null;
+                    e.Items[sourceIndex].standarts = (bool[])e.Items[targetIndex].standarts.Clone();
+                    e.Items[targetIndex].standarts = null;
                 }
             }
 

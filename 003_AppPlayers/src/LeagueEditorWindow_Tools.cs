@@ -120,17 +120,17 @@ namespace App.Players
                 // Every pair is found from both sides, and only the first match is shown for each
                 // player.
                 var SamePlayers = FoundPlayers.Where(plyr =>
-                plyr.LastName == player.LastName && plyr.Overall == player.Overall
-                && plyr.Team == player.Team && plyr.BirthDate == player.BirthDate
-                && player.Id != plyr.Id).ToList();
+                plyr.shirt_name == player.shirt_name && plyr.Score(plyr.registred_pos) == player.Score(player.registred_pos)
+                && plyr.Tags.SequenceEqual(player.Tags) && plyr.Age == player.Age
+                && player.id != plyr.id).ToList();
                 if (SamePlayers.Count() != 0)
                 {
                     PlayersList.Items.Add(new string[4]
                     {
-                        Convert.ToString(player.Id),
-                        player.CommonName,
-                        Convert.ToString(SamePlayers.ElementAt(0).Id),
-                        SamePlayers.ElementAt(0).CommonName
+                        Convert.ToString(player.id),
+                        player.name,
+                        Convert.ToString(SamePlayers.ElementAt(0).id),
+                        SamePlayers.ElementAt(0).name
                     }
                     );
                 }

@@ -12,6 +12,16 @@ namespace App.Players
     {
         private const string ProfileArchivePath = "PROFILE_ARCHIVE_PATH";
 
+        // The window opens once OnStartup, queued first by the application, has merged the
+        // language dictionary that it reads.
+        [STAThread]
+        public static void Main()
+        {
+            ThemedApplication application = new ThemedApplication();
+            application.Dispatcher.BeginInvoke(new Action(() => new LeagueEditorWindow().Show()));
+            application.Run();
+        }
+
         public static string AssemblyVersion
         {
             get

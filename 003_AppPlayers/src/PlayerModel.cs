@@ -45,7 +45,7 @@ namespace App.Players
         ///<summary>holds the stronger foot of player.</summary>
         public string strongerfoot
         {
-            get { return ((string[])Club.Parent.getProperty("Feet"))[(int)Club.stronger_foot]; }
+            get { return ((string[])Application.Current.FindResource("Feet"))[(int)Club.stronger_foot]; }
         }
 
         ///<summary>holds the grades of player as string.</summary>
@@ -53,6 +53,11 @@ namespace App.Players
         {
             get { return Club.GetGrades(); }
         }
+
+        ///<summary>The team byte and captain flags that a drop swaps; no file reads or writes them.</summary>
+        public int PESDatabasePlayer_Team { get; set; }
+        public int PESDatabasePlayer_IsCaptain { get; set; }
+        public int PESDatabasePlayer_DefaultCaptain { get; set; }
         #endregion
 
         public PlayerModel(DataBlock copy)
@@ -60,7 +65,7 @@ namespace App.Players
             this.Club = copy;
             positions = new Dictionary<string, System.Windows.Media.Color>();
             showNumber = Visibility.Visible;
-            string[] posNames = (string[])copy.Parent.getProperty("RegPos");
+            string[] posNames = (string[])Application.Current.FindResource("RegPos");
             // posNames is indexed in step with standarts(), so RegPos needs at least as many names
             // as there are slots. A repeated name makes Add throw.
             for (int i = 0; i < this.Club.positions.Length; ++i)
@@ -128,7 +133,7 @@ namespace App.Players
                 }
                 // value must index the RegPos table. An out-of-range slot throws here, after
                 // regPos, Rating and Color have already changed.
-                Position = ((string[])Club.Parent.getProperty("RegPos"))[value];
+                Position = ((string[])Application.Current.FindResource("RegPos"))[value];
                 // Position has no notifying setter, so its change is announced here.
                 PropertyChanged(this, new PropertyChangedEventArgs("RegPosition"));
                 PropertyChanged(this, new PropertyChangedEventArgs("Color"));

@@ -84,11 +84,11 @@ namespace App.Players
             {
                 foreach (TeamData ResultQbThrowOrderByteArray in Codec.ObjectsByKey.Values)
                 {
-                    if (System.Convert.ToInt32(ResultQbThrowOrderByteArray.ByteArray[0]) >= 0 && System.Convert.ToInt32(ResultQbThrowOrderByteArray.ByteArray[0]) <= PaletteCodec.OffsetBase)
+                    if (System.Convert.ToInt32(ResultQbThrowOrderByteArray.Kits[0].ModelIndex) >= 0 && System.Convert.ToInt32(ResultQbThrowOrderByteArray.Kits[0].ModelIndex) <= PaletteCodec.OffsetBase)
                     {
                         // The team's first byte is taken as a 1-based number. A byte of 3 gives
                         // StringIndex 2.
-                        int StringIndex = System.Convert.ToInt32(ResultQbThrowOrderByteArray.ByteArray[0]) - 1;
+                        int StringIndex = System.Convert.ToInt32(ResultQbThrowOrderByteArray.Kits[0].ModelIndex) - 1;
 
                         // Each team owns two consecutive numbers from HeaderSize. StringIndex 2
                         // gives HeaderSize + 4 and + 5.
@@ -149,7 +149,8 @@ namespace App.Players
 
 
         /// <summary>
-        /// The initialized flag makes later calls do nothing.
+        /// The initialized flag makes later calls do nothing. The markup it loaded, another
+        /// program's rename form, is not in this assembly: the window's view is built in code.
         /// </summary>
         [DebuggerNonUserCode]
         public void InitializeComponent()
@@ -159,9 +160,7 @@ namespace App.Players
                 return;
             }
             this.initialized = true;
-            System.Uri resourceLocater = new System.Uri("/PESExtractor;component/_tools/forms/rename_timerbins.xaml", System.UriKind.Relative);
-
-            System.Windows.Application.LoadComponent(this, resourceLocater);
+            BuildView();
         }
 
         [DebuggerNonUserCode]
