@@ -79,12 +79,12 @@ namespace App.Players
             SortByDateRadio = new RadioButton { Content = "Team names upper case" };
             LowerCaseRadio = new RadioButton { Content = "Team names lower case" };
             FilterCheckBox = new CheckBox { Content = "Unused only" };
-            FacesList = new ListView { Height = 150 };
+            FacesList = Table(3);
             ScoreText = new TextBlock();
             PESControlsWPF.NumericalUpDown playerId = new PESControlsWPF.NumericalUpDown();
             playerId.TextChanged += PlayerIDTyped;
             NationalityText = new TextBlock();
-            PlayersList = new ListView { Height = 150 };
+            PlayersList = Table(4);
             HomeRadio = new RadioButton { Content = "Kickers" };
             AwayRadio = new RadioButton { Content = "Teams" };
             FolderPathTextBox = new TextBox { Width = 300 };
@@ -93,6 +93,8 @@ namespace App.Players
                 Row(MenuButton("Nationality", FilterContextMenu), NationalityText, Button("Search", SearchIdenticalPlayers), Button("Copy", CopyIdenticalPlayers)), PlayersList,
                 Row(FolderPathTextBox, HomeRadio, AwayRadio, Button("Rename bins", RenameBinsInFolder)));
 
+            // The three apply buttons wait for loaded data.
+            ApplyButton.IsEnabled = NextButton.IsEnabled = NextButton2.IsEnabled = false;
             MainTabs = new TabControl();
             string[] pages = { "Players", "Teams", "Leagues", "Transfers", "Tools" };
             UIElement[] contents = { players, teams, leagues, transfers, tools };
@@ -138,6 +140,17 @@ namespace App.Players
             MenuItem item = new MenuItem { Header = header, Tag = tag };
             item.Click += click;
             return item;
+        }
+
+        // A list of string arrays, one column for each element.
+        private static ListView Table(int columns)
+        {
+            GridView view = new GridView();
+            for (int i = 0; i < columns; i++)
+            {
+                view.Columns.Add(new GridViewColumn { DisplayMemberBinding = new System.Windows.Data.Binding("[" + i + "]") });
+            }
+            return new ListView { Height = 150, View = view };
         }
 
         private static Button Button(string text, RoutedEventHandler click)
