@@ -150,7 +150,7 @@ namespace App.Players
 
         /// <summary>
         /// The initialized flag makes later calls do nothing. The markup it loaded, another
-        /// program's rename form, is not in this assembly: the window's view is built in code.
+        /// program's rename form, is not in this assembly, so the window's view is built in code.
         /// </summary>
         [DebuggerNonUserCode]
         public void InitializeComponent()
