@@ -195,13 +195,13 @@ namespace SquadEditor
 
             // Each table is read from the docs folder beside the executable, not from the current
             // working directory.
-            if (System.IO.File.Exists(AppDomain.CurrentDomain.BaseDirectory + "/docs/nationality.csv"))
+            if (System.IO.File.Exists(Application.StartupPath + "\\docs\\nationality.csv"))
             {
                 try
                 {
                     // Encoding.Default reads the files in the system ANSI code page, so accented
                     // names depend on the machine's locale.
-                    using (System.IO.StreamReader reader = new System.IO.StreamReader(AppDomain.CurrentDomain.BaseDirectory + "/docs/nationality.csv", Encoding.Default))
+                    using (System.IO.StreamReader reader = new System.IO.StreamReader(Application.StartupPath + "\\docs\\nationality.csv", Encoding.Default))
                     {
                         while (!reader.EndOfStream)
                         {
@@ -243,11 +243,11 @@ namespace SquadEditor
 
 
             Application.DoEvents();
-            if (System.IO.File.Exists(AppDomain.CurrentDomain.BaseDirectory + "/docs/chants.csv"))
+            if (System.IO.File.Exists(Application.StartupPath + "\\docs\\chants.csv"))
             {
                 try
                 {
-                    using (System.IO.StreamReader reader = new System.IO.StreamReader(AppDomain.CurrentDomain.BaseDirectory + "/docs/chants.csv", Encoding.Default))
+                    using (System.IO.StreamReader reader = new System.IO.StreamReader(Application.StartupPath + "\\docs\\chants.csv", Encoding.Default))
                     {
                         while (!reader.EndOfStream)
                         {
@@ -278,11 +278,11 @@ namespace SquadEditor
 
 
             Application.DoEvents();
-            if (System.IO.File.Exists(AppDomain.CurrentDomain.BaseDirectory + "/docs/flags.csv"))
+            if (System.IO.File.Exists(Application.StartupPath + "\\docs\\flags.csv"))
             {
                 try
                 {
-                    using (System.IO.StreamReader reader = new System.IO.StreamReader(AppDomain.CurrentDomain.BaseDirectory + "/docs/flags.csv", Encoding.Default))
+                    using (System.IO.StreamReader reader = new System.IO.StreamReader(Application.StartupPath + "\\docs\\flags.csv", Encoding.Default))
                     {
                         while (!reader.EndOfStream)
                         {
@@ -310,7 +310,7 @@ namespace SquadEditor
             else { MessageBox.Show("File ..\\docs\\flags.csv is missing!", "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 
             Application.DoEvents();
-            if (System.IO.File.Exists(AppDomain.CurrentDomain.BaseDirectory + "/docs/commentary.csv"))
+            if (System.IO.File.Exists(Application.StartupPath + "\\docs\\commentary.csv"))
             {
                 // The "<No commentary>" entry goes first with Id 0, so loaded entries take Index
                 // values from 1.
@@ -323,7 +323,7 @@ namespace SquadEditor
                 try
                 {
                     Int32 nextIndex = 1;
-                    using (System.IO.StreamReader reader = new System.IO.StreamReader(AppDomain.CurrentDomain.BaseDirectory + "/docs/commentary.csv", Encoding.Default))
+                    using (System.IO.StreamReader reader = new System.IO.StreamReader(Application.StartupPath + "\\docs\\commentary.csv", Encoding.Default))
                     {
                         while (!reader.EndOfStream)
                         {

@@ -105,13 +105,13 @@ namespace SquadEditor
                         ValueComboBox.Items.Clear();
                         // The path is built from the program folder, not the working directory, so
                         // the file is found however the program is started.
-                        if (System.IO.File.Exists(AppDomain.CurrentDomain.BaseDirectory + "/docs/boots.csv"))
+                        if (System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "\\docs\\boots.csv"))
                             {
                             try
                                 {
                                 // Encoding.Default reads the file in the system ANSI code page, so
                                 // names with accented letters depend on the machine's locale.
-                                using (System.IO.StreamReader reader = new System.IO.StreamReader(AppDomain.CurrentDomain.BaseDirectory + "/docs/boots.csv", System.Text.Encoding.Default))
+                                using (System.IO.StreamReader reader = new System.IO.StreamReader(System.Windows.Forms.Application.StartupPath + "\\docs\\boots.csv", System.Text.Encoding.Default))
                                     {
                                     while (!reader.EndOfStream)
                                         {

@@ -51,9 +51,9 @@ namespace SquadEditor
                     startInfo.CreateNoWindow = true;
                     startInfo.UseShellExecute = false;
                     startInfo.RedirectStandardError = true;
-                    // The file argument is wrapped in quotes so a path containing spaces reaches the
-                    // tool as a single argument.
-                    startInfo.FileName = Application.StartupPath + "/utils/UnZlib/zlibtool.exe";
+                    // Both the tool path and the file argument are wrapped in quotes so paths
+                    // containing spaces reach the tool as single arguments.
+                    startInfo.FileName = "\"" + Application.StartupPath + "\\utils\\UnZlib\\zlibtool.exe\"";
                     startInfo.Arguments = "\"" + openFileDialog.FileName + "\" -d";
 
                     // Standard error is read to the end before waiting for exit; waiting first
