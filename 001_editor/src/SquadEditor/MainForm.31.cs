@@ -51,9 +51,10 @@ namespace SquadEditor
                     startInfo.CreateNoWindow = true;
                     startInfo.UseShellExecute = false;
                     startInfo.RedirectStandardError = true;
-                    // Both the tool path and the file argument are wrapped in quotes so paths
-                    // containing spaces reach the tool as single arguments.
-                    startInfo.FileName = "\"" + Application.StartupPath + "\\utils\\UnZlib\\zlibtool.exe\"";
+                    // The file argument is wrapped in quotes so a path containing spaces reaches the
+                    // tool as a single argument; the tool path is passed unquoted, as Mono does not
+                    // strip quotes from it.
+                    startInfo.FileName = Application.StartupPath + "\\utils\\UnZlib\\zlibtool.exe";
                     startInfo.Arguments = "\"" + openFileDialog.FileName + "\" -d";
 
                     // Standard error is read to the end before waiting for exit; waiting first

@@ -525,11 +525,10 @@ namespace SquadEditor
                                 // redirected.
                                 process.StartInfo.UseShellExecute = false;
                                 process.StartInfo.RedirectStandardError = true;
-                                // The tool path is quoted so an install folder containing spaces
-                                // still resolves.
-                                process.StartInfo.FileName = (("\""
-                                            + (System.Windows.Forms.Application.StartupPath
-                                            + "\\utils\\UnZlib\\zlibtool.exe\"")));
+                                // The tool path is passed unquoted, as Mono does not strip quotes
+                                // from it; a folder containing spaces still resolves.
+                                process.StartInfo.FileName = ((System.Windows.Forms.Application.StartupPath
+                                            + "\\utils\\UnZlib\\zlibtool.exe"));
                                 // The tool gets the loaded file's path as its only argument.
                                 process.StartInfo.Arguments = (("\"" + openFileDialog.FileName) 
                                             + "\"");
