@@ -48,10 +48,17 @@ namespace Tests.Editor
             return typeof(MainWindow).GetMethod(metoda, Soukrome).Invoke(okno, argumenty);
         }
 
-        // An option file of the checked size with one player (id 4711) in slot 1, encrypted.
+        // An option file of the checked size with one player (id 4711) in slot 1 and one team (id 5,
+        // in-game id 100) in the first team slots, every player of a weight the editor accepts; encrypted.
         private string HandMadeOptionFile()
         {
             byte[] of = new byte[Hodnoty.VELIKOST_OF_PC];
+            for (int i = 0; i < Hodnoty._pocetHRACU; i++) of[Hodnoty._offsetStartHRACI + i * Hodnoty._velikostHRAC + 161] = 70;
+            const int jmena = 0x42F5C0;                                     // names/stadium block of the team
+            BitConverter.GetBytes((short)5).CopyTo(of, 0x2DEEF0);           // team data: id
+            BitConverter.GetBytes((short)5).CopyTo(of, jmena + 0x5B4 - 4);  // names block: id at its end
+            BitConverter.GetBytes((short)100).CopyTo(of, jmena + 1384);     // in-game id
+            Encoding.UTF8.GetBytes("Sparta Praha").CopyTo(of, jmena);
             int hrac = Hodnoty._offsetStartHRACI + 1 * Hodnoty._velikostHRAC;
             BitConverter.GetBytes(4711).CopyTo(of, hrac);                // id
             Encoding.UTF8.GetBytes("Pavel Nedved").CopyTo(of, hrac + 50); // name
@@ -85,6 +92,7 @@ namespace Tests.Editor
             Assert.Equal(4711L, MainWindow._ListOfPlayers[1].Id);
             Assert.Equal("Pavel Nedved", MainWindow._ListOfPlayers[1].PlayerName);
             Assert.Equal("NEDVED", MainWindow._ListOfPlayers[1].ShirtName);
+            Assert.Equal("Sparta Praha", Assert.Single(MainWindow._ListOfTeams).Name);
             Assert.True(Encrypted(path)); // the file on disk is encrypted again after the load
             File.Delete(path);
         }

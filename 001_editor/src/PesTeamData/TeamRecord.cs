@@ -142,16 +142,19 @@ namespace PesTeamData
             }
         }
 
+        // No file of the project holds where this game's team record keeps the home stadium, so it
+        // is kept in memory only: read as 0 and never written back.
+        private int homeStadium;
         public int HomeStadium
         {
             get
             {
-                throw new NotSupportedException();
+                return homeStadium;
             }
 
             set
             {
-                throw new NotSupportedException();
+                homeStadium = value;
             }
         }
         /// <summary>

@@ -731,6 +731,7 @@ namespace editor
             try
             {
                 zavadec.Show();
+                zavadec.progressBar.Maximum = _ListOfPlayers.Count;
                 byte[] data = KompletniOF;
                 SaveData(ref zavadec, ref data);
                 File.WriteAllBytes(cesta_k_OF, data);
