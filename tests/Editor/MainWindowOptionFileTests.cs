@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using editor;
 using editor.Data;
 using Xunit;
@@ -24,8 +25,8 @@ namespace Tests.Editor
             // test host: they are copied there from the tests' output folder.
             public Okno()
             {
-                string odkud = Path.GetDirectoryName(typeof(Okno).Assembly.Location);
-                string kam = System.Windows.Forms.Application.StartupPath;
+                string odkud = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+                string kam = Application.StartupPath;
                 foreach (string soubor in Directory.GetFiles(odkud, "*", SearchOption.AllDirectories))
                     if (soubor.Contains("/cfg/") || soubor.Contains("/docs/") || soubor.EndsWith("/decrypt.exe"))
                     {
@@ -46,6 +47,29 @@ namespace Tests.Editor
         private object Call(string metoda, params object[] argumenty)
         {
             return typeof(MainWindow).GetMethod(metoda, Soukrome).Invoke(okno, argumenty);
+        }
+
+        // Under Mono each Application.DoEvents of the load and save loops waits 15 ms for the next
+        // timer when the paint left nothing queued; run from a timer's Tick, the busy timer's lapsed
+        // time keeps it from waiting (a load takes seconds instead of minutes).
+        private void CallFromTimer(string metoda, params object[] argumenty)
+        {
+            Exception chyba = null;
+            bool hotovo = false;
+            using (Timer casovac = new Timer { Interval = 1 })
+            {
+                casovac.Tick += (s, e) =>
+                {
+                    if (hotovo) return;
+                    try { Call(metoda, argumenty); }
+                    catch (TargetInvocationException ex) { chyba = ex.InnerException; }
+                    hotovo = true;
+                    casovac.Stop();
+                };
+                casovac.Start();
+                while (!hotovo) Application.DoEvents();
+            }
+            if (chyba != null) throw chyba;
         }
 
         // An option file of the checked size with one player (id 4711) in slot 1 and one team (id 5,
@@ -71,7 +95,7 @@ namespace Tests.Editor
 
         private void Open(string path)
         {
-            Call("LoadOptionFile", path, OptionFileType.OF1, MainWindow._ListOfPlayers, MainWindow._ListOfTeams,
+            CallFromTimer("LoadOptionFile", path, OptionFileType.OF1, MainWindow._ListOfPlayers, MainWindow._ListOfTeams,
                 MainWindow._ListOfStadiums, MainWindow._ListOfLeagues, MainWindow._ListOfEmblems);
         }
 
@@ -94,6 +118,12 @@ namespace Tests.Editor
             Assert.Equal("NEDVED", MainWindow._ListOfPlayers[1].ShirtName);
             Assert.Equal("Sparta Praha", Assert.Single(MainWindow._ListOfTeams).Name);
             Assert.True(Encrypted(path)); // the file on disk is encrypted again after the load
+
+            // Selecting the player in the list fills the player's boxes.
+            ListView hraci = (ListView)typeof(MainWindow).GetField("playerListView", Soukrome).GetValue(okno);
+            hraci.Items[1].Focused = true;
+            Call("listView_Transfery_SelectedIndexChanged", hraci, EventArgs.Empty);
+            Assert.Equal("Pavel Nedved", okno.textBox_Transfery_PlayerName.Text);
             File.Delete(path);
         }
 
@@ -104,7 +134,7 @@ namespace Tests.Editor
             Open(path);
 
             MainWindow._ListOfPlayers[1].PlayerName = "Jan Koller";
-            Call("SaveOptionFileClick", null, EventArgs.Empty);
+            CallFromTimer("SaveOptionFileClick", null, EventArgs.Empty);
             Assert.True(Encrypted(path));
             Open(path);
 
