@@ -99,6 +99,14 @@ namespace Tests.Editor
                 MainWindow._ListOfStadiums, MainWindow._ListOfLeagues, MainWindow._ListOfEmblems);
         }
 
+        // A click on a row of the player list.
+        private void SelectPlayer(int radek)
+        {
+            ListView hraci = (ListView)typeof(MainWindow).GetField("playerListView", Soukrome).GetValue(okno);
+            hraci.Items[radek].Focused = true;
+            Call("listView_Transfery_SelectedIndexChanged", hraci, EventArgs.Empty);
+        }
+
         private static bool Encrypted(string path)
         {
             byte[] b = File.ReadAllBytes(path);
@@ -120,9 +128,7 @@ namespace Tests.Editor
             Assert.True(Encrypted(path)); // the file on disk is encrypted again after the load
 
             // Selecting the player in the list fills the player's boxes.
-            ListView hraci = (ListView)typeof(MainWindow).GetField("playerListView", Soukrome).GetValue(okno);
-            hraci.Items[1].Focused = true;
-            Call("listView_Transfery_SelectedIndexChanged", hraci, EventArgs.Empty);
+            SelectPlayer(1);
             Assert.Equal("Pavel Nedved", okno.textBox_Transfery_PlayerName.Text);
             File.Delete(path);
         }
@@ -133,7 +139,12 @@ namespace Tests.Editor
             string path = HandMadeOptionFile();
             Open(path);
 
-            MainWindow._ListOfPlayers[1].PlayerName = "Jan Koller";
+            // The player is selected in the list and renamed in the name box (Enter).
+            SelectPlayer(1);
+            Assert.Equal("Pavel Nedved", okno.textBox_Transfery_PlayerName.Text);
+            okno.textBox_Transfery_PlayerName.Text = "Jan Koller";
+            Call("OnPlayerNameKeyDown", okno.textBox_Transfery_PlayerName, new KeyEventArgs(Keys.Return));
+            Assert.Equal("Jan Koller", MainWindow._ListOfPlayers[1].PlayerName);
             CallFromTimer("SaveOptionFileClick", null, EventArgs.Empty);
             Assert.True(Encrypted(path));
             Open(path);

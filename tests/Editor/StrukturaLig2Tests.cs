@@ -34,28 +34,41 @@ namespace Tests.Editor
             BitConverter.GetBytes((ushort)999).CopyTo(of, PrvniLiga + 2); // an id no team has
             BitConverter.GetBytes((ushort)6).CopyTo(of, DruhaLiga);      // slot 0 of the second league
             of[Rezim] = 1;
+            // The window's static data is put back afterwards: the option-file tests save the leagues.
+            byte[] bylOF = MainWindow.KompletniOF;
+            List<TeamPES> bylyTymy = MainWindow._ListOfTeams;
+            List<LeaguePES> bylyLigy = MainWindow._ListOfLeagues;
             MainWindow.KompletniOF = of;
             MainWindow._ListOfTeams = new List<TeamPES> { Tym(5, "Sparta"), Tym(6, "Slavia") };
             MainWindow._ListOfLeagues = new List<LeaguePES>();
             for (int i = 0; i < 21; i++)
                 MainWindow._ListOfLeagues.Add(new LeaguePES { Id = i, Name = "League " + i });
 
-            using (var dialog = new struktura_lig2())
+            try
             {
-                typeof(struktura_lig2).GetMethod("LoadData", Soukrome).Invoke(dialog, null);
-                var sloty = (IList)typeof(struktura_lig2).GetField("_TeamsInLeague", Soukrome).GetValue(dialog);
+                using (var dialog = new struktura_lig2())
+                {
+                    typeof(struktura_lig2).GetMethod("LoadData", Soukrome).Invoke(dialog, null);
+                    var sloty = (IList)typeof(struktura_lig2).GetField("_TeamsInLeague", Soukrome).GetValue(dialog);
 
-                var prvni = (LeagueTeam)sloty[0];
-                Assert.Equal("Sparta", prvni.TeamName);
-                Assert.Equal(0, prvni.LeagueId);
-                Assert.Equal(Hodnoty.INVALID_ID, ((LeagueTeam)sloty[1]).LeagueId); // unknown id keeps its slot
-                Assert.Equal("Slavia", ((LeagueTeam)sloty[20]).TeamName);
-                Assert.Equal(8, ((LeagueTeam)sloty[20]).LeagueId);
+                    var prvni = (LeagueTeam)sloty[0];
+                    Assert.Equal("Sparta", prvni.TeamName);
+                    Assert.Equal(0, prvni.LeagueId);
+                    Assert.Equal(Hodnoty.INVALID_ID, ((LeagueTeam)sloty[1]).LeagueId); // unknown id keeps its slot
+                    Assert.Equal("Slavia", ((LeagueTeam)sloty[20]).TeamName);
+                    Assert.Equal(8, ((LeagueTeam)sloty[20]).LeagueId);
 
-                // What a drop of Slavia onto the first slot does.
-                prvni.TeamId = 6;
-                prvni.TeamName = "Slavia";
-                typeof(struktura_lig2).GetMethod("buttonAccept_Click", Soukrome).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                    // What a drop of Slavia onto the first slot does.
+                    prvni.TeamId = 6;
+                    prvni.TeamName = "Slavia";
+                    typeof(struktura_lig2).GetMethod("buttonAccept_Click", Soukrome).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                }
+            }
+            finally
+            {
+                MainWindow.KompletniOF = bylOF;
+                MainWindow._ListOfTeams = bylyTymy;
+                MainWindow._ListOfLeagues = bylyLigy;
             }
 
             Assert.Equal(6, BitConverter.ToUInt16(of, PrvniLiga));

@@ -401,6 +401,30 @@ namespace editor
             if (playerListView.FocusedItem != null) listView_Transfery_SelectedIndexChanged(playerListView, e);
         }
 
+        /// <summary>
+        /// Enter in the name box writes the name to the player that listView_Transfery_SelectedIndexChanged
+        /// selected (selectedPlayerIndex) and to its row of the player list (focusedItemIndex), as family
+        /// A's OnPlayerNameKeyDown does with its own names for them.
+        /// </summary>
+        private void OnPlayerNameKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return && selectedPlayerIndex >= 0 && _ListOfPlayers[(int)selectedPlayerIndex].PlayerName != textBox_Transfery_PlayerName.Text)
+            {
+                _ListOfPlayers[(int)selectedPlayerIndex].PlayerName = textBox_Transfery_PlayerName.Text;
+                playerListView.Items[(int)focusedItemIndex].Text = textBox_Transfery_PlayerName.Text;
+            }
+        }
+
+        /// <summary>
+        /// Enter in the shirt name box stores it without diacritics, upper-cased and trimmed; the box
+        /// keeps what was typed.
+        /// </summary>
+        private void OnShirtNameKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return && selectedPlayerIndex >= 0)
+                _ListOfPlayers[(int)selectedPlayerIndex].ShirtName = OdstranHacky(textBox_Transfery_PlayerShirtName.Text).ToUpper().Trim();
+        }
+
         private void PlayerInfoControl_OnResetData(object sender, EventArgs e)
         {
             focusedItemIndex = selectedPlayerIndex = -1;

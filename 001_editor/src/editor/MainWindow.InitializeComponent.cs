@@ -105,9 +105,11 @@ namespace editor
             this.attributeListView.Visible = false;
             this.playerInfoControl = new PESPlayerInfo();
             this.textBox_Transfery_PlayerName = new TextBox { Enabled = false };
+            this.textBox_Transfery_PlayerName.KeyDown += this.OnPlayerNameKeyDown;
             this.textBox_Transfery_PlayerName.KeyDown += this.FocusTeamNameOnEnter;
             this.textBox_Transfery_PlayerName.MouseClick += this.SelectTextOnClick;
             this.textBox_Transfery_PlayerShirtName = new TextBox { Enabled = false };
+            this.textBox_Transfery_PlayerShirtName.KeyDown += this.OnShirtNameKeyDown;
             this.textBox_Transfery_PlayerShirtName.KeyDown += this.FocusOnReturnKey;
             this.textBox_Transfery_PlayerShirtName.MouseClick += this.SelectTextOnClick;
             this.textBox_Transfery_ShirtNumber = new TextBox { Enabled = false };
