@@ -1069,14 +1069,22 @@ namespace Encoding2
         public UDR7uyq3FSection UDR7uyq3F { get { return new UDR7uyq3FSection(this); } }
         public XyV3QSsK5Section XyV3QSsK5 { get { return new XyV3QSsK5Section(this); } }
 
-        internal class AbilitiesSection
+        /// <summary>
+        /// A named part of the record: its accessors read and write through the record's reader.
+        /// </summary>
+        internal abstract class Section
         {
-            private readonly PlayerBundleReader r;
+            protected readonly PlayerBundleReader r;
 
-            public AbilitiesSection(PlayerBundleReader reader)
+            protected Section(PlayerBundleReader reader)
             {
                 r = reader;
             }
+        }
+
+        internal class AbilitiesSection : Section
+        {
+            public AbilitiesSection(PlayerBundleReader reader) : base(reader) { }
 
             public bool Passing() { return r.GetBool("Passing"); }
             public bool Penalties() { return r.GetBool("Penalties"); }
@@ -1187,27 +1195,17 @@ namespace Encoding2
             public void SetWeakFootFrequency(int value) { r.Set("WeakFootFrequency", value); }
         }
 
-        internal class aGPgrVbA9Section
+        internal class aGPgrVbA9Section : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public aGPgrVbA9Section(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public aGPgrVbA9Section(PlayerBundleReader reader) : base(reader) { }
 
             public int KiTbqL8qX() { return r.GetInt("KiTbqL8qX"); }
             public int LEaJuYCgD() { return r.GetInt("LEaJuYCgD"); }
         }
 
-        internal class AppearanceSection
+        internal class AppearanceSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public AppearanceSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public AppearanceSection(PlayerBundleReader reader) : base(reader) { }
 
             public bool GetHasCustomFace() { return r.GetBool("HasCustomFace"); }
             public bool GetHasCustomHair() { return r.GetBool("HasCustomHair"); }
@@ -1257,39 +1255,24 @@ namespace Encoding2
             public void SetSkinColour(int value) { r.Set("SkinColour", value); }
         }
 
-        internal class BodySection
+        internal class BodySection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public BodySection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public BodySection(PlayerBundleReader reader) : base(reader) { }
 
             public int GetBuild() { return r.GetInt("Build"); }
             public int GetWeight() { return r.GetInt("Weight"); }
         }
 
-        internal class BootsSection
+        internal class BootsSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public BootsSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public BootsSection(PlayerBundleReader reader) : base(reader) { }
 
             public void SetBootsId(int value) { r.Set("BootsId", value); }
         }
 
-        internal class ClubSection
+        internal class ClubSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public ClubSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public ClubSection(PlayerBundleReader reader) : base(reader) { }
 
             public int ColorChoice() { return r.GetInt("ColorChoice"); }
             public int Colors() { return r.GetInt("Colors"); }
@@ -1303,27 +1286,17 @@ namespace Encoding2
             public string Name() { return r.GetText("Name"); }
         }
 
-        internal class ConditionSection
+        internal class ConditionSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public ConditionSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public ConditionSection(PlayerBundleReader reader) : base(reader) { }
 
             public int GetCondition01() { return r.GetInt("Condition1"); }
             public int GetCondition02() { return r.GetInt("Condition2"); }
         }
 
-        internal class DetailsSection
+        internal class DetailsSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public DetailsSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public DetailsSection(PlayerBundleReader reader) : base(reader) { }
 
             public int Field1() { return r.GetInt("Field1"); }
             public int Field2() { return r.GetInt("Field2"); }
@@ -1333,14 +1306,9 @@ namespace Encoding2
             public int Field6() { return r.GetInt("Field6"); }
         }
 
-        internal class ExtraSection
+        internal class ExtraSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public ExtraSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public ExtraSection(PlayerBundleReader reader) : base(reader) { }
 
             public int Field1() { return r.GetInt("Field1"); }
             public int Field2() { return r.GetInt("Field2"); }
@@ -1351,14 +1319,9 @@ namespace Encoding2
             public int GetStyle3() { return r.GetInt("Style3"); }
         }
 
-        internal class F8HZHiJodSection
+        internal class F8HZHiJodSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public F8HZHiJodSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public F8HZHiJodSection(PlayerBundleReader reader) : base(reader) { }
 
             public int KiTbqL8qX() { return r.GetInt("KiTbqL8qX"); }
             public int LEaJuYCgD() { return r.GetInt("LEaJuYCgD"); }
@@ -1368,27 +1331,17 @@ namespace Encoding2
             public int gqWf8Q29B() { return r.GetInt("gqWf8Q29B"); }
         }
 
-        internal class FootSection
+        internal class FootSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public FootSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public FootSection(PlayerBundleReader reader) : base(reader) { }
 
             public void SetFoot1(int value) { r.Set("Foot1", value); }
             public void SetFoot2(int value) { r.Set("Foot2", value); }
         }
 
-        internal class gqWf8Q29BSection
+        internal class gqWf8Q29BSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public gqWf8Q29BSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public gqWf8Q29BSection(PlayerBundleReader reader) : base(reader) { }
 
             public int UDR7uyq3F() { return r.GetInt("UDR7uyq3F"); }
             public int aGPgrVbA9() { return r.GetInt("aGPgrVbA9"); }
@@ -1397,14 +1350,9 @@ namespace Encoding2
             public string nw() { return r.GetText("nw"); }
         }
 
-        internal class GrowthSection
+        internal class GrowthSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public GrowthSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public GrowthSection(PlayerBundleReader reader) : base(reader) { }
 
             public int GetGrowth01() { return r.GetInt("Growth1"); }
             public int GetGrowth02() { return r.GetInt("Growth2"); }
@@ -1414,14 +1362,9 @@ namespace Encoding2
             public int GetGrowth06() { return r.GetInt("Growth6"); }
         }
 
-        internal class IdentitySection
+        internal class IdentitySection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public IdentitySection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public IdentitySection(PlayerBundleReader reader) : base(reader) { }
 
             public int GetId() { return r.GetInt("Id"); }
             public int GetIdentity01() { return r.GetInt("Identity1"); }
@@ -1437,14 +1380,9 @@ namespace Encoding2
             public void SetShirtName(string value) { r.Set("ShirtName", value); }
         }
 
-        internal class InfoSection
+        internal class InfoSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public InfoSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public InfoSection(PlayerBundleReader reader) : base(reader) { }
 
             public int GetBirthData() { return r.GetInt("BirthData"); }
             public int GetHeight() { return r.GetInt("Height"); }
@@ -1453,14 +1391,9 @@ namespace Encoding2
             public string GetName() { return r.GetText("Name"); }
         }
 
-        internal class LoRtWY8j4Section
+        internal class LoRtWY8j4Section : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public LoRtWY8j4Section(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public LoRtWY8j4Section(PlayerBundleReader reader) : base(reader) { }
 
             public bool CQpb7SF68() { return r.GetBool("CQpb7SF68"); }
             public bool IoGinHpXh() { return r.GetBool("IoGinHpXh"); }
@@ -1496,14 +1429,9 @@ namespace Encoding2
             public int x5joJMPMw() { return r.GetInt("x5joJMPMw"); }
         }
 
-        internal class NXjPgnoDLSection
+        internal class NXjPgnoDLSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public NXjPgnoDLSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public NXjPgnoDLSection(PlayerBundleReader reader) : base(reader) { }
 
             public bool LEaJuYCgD() { return r.GetBool("LEaJuYCgD"); }
             public bool OKsi8FF2F() { return r.GetBool("OKsi8FF2F"); }
@@ -1521,14 +1449,9 @@ namespace Encoding2
             public string eYbkD2kAC() { return r.GetText("eYbkD2kAC"); }
         }
 
-        internal class OKsi8FF2FSection
+        internal class OKsi8FF2FSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public OKsi8FF2FSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public OKsi8FF2FSection(PlayerBundleReader reader) : base(reader) { }
 
             public float X7cgWi0tg() { return r.GetFloat("X7cgWi0tg"); }
             public float XS2H83hBK() { return r.GetFloat("XS2H83hBK"); }
@@ -1561,27 +1484,17 @@ namespace Encoding2
             public int ytTDSEv3V() { return r.GetInt("ytTDSEv3V"); }
         }
 
-        internal class PassSkillsSection
+        internal class PassSkillsSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public PassSkillsSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public PassSkillsSection(PlayerBundleReader reader) : base(reader) { }
 
             public void SetShortPassAccuracy(int value) { r.Set("ShortPassAccuracy", value); }
             public void SetShortPassSpeed(int value) { r.Set("ShortPassSpeed", value); }
         }
 
-        internal class PersonalSection
+        internal class PersonalSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public PersonalSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public PersonalSection(PlayerBundleReader reader) : base(reader) { }
 
             public void SetBirthDate(int value) { r.Set("BirthDate", value); }
             public void SetPersonal1(int value) { r.Set("Personal1", value); }
@@ -1590,27 +1503,17 @@ namespace Encoding2
             public void SetPersonal5(int value) { r.Set("Personal5", value); }
         }
 
-        internal class PhysiqueSection
+        internal class PhysiqueSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public PhysiqueSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public PhysiqueSection(PlayerBundleReader reader) : base(reader) { }
 
             public void SetPhysique1(int value) { r.Set("Physique1", value); }
             public void SetPhysique2(int value) { r.Set("Physique2", value); }
         }
 
-        internal class PlayerSection
+        internal class PlayerSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public PlayerSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public PlayerSection(PlayerBundleReader reader) : base(reader) { }
 
             public int BirthDate() { return r.GetInt("BirthDate"); }
             public int ChantCount() { return r.GetInt("ChantCount"); }
@@ -1619,14 +1522,9 @@ namespace Encoding2
             public string Name() { return r.GetText("Name"); }
         }
 
-        internal class PositionsSection
+        internal class PositionsSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public PositionsSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public PositionsSection(PlayerBundleReader reader) : base(reader) { }
 
             public int GetPosition01() { return r.GetInt("Position1"); }
             public int GetPosition02() { return r.GetInt("Position2"); }
@@ -1652,14 +1550,9 @@ namespace Encoding2
             public void SetPosition9(int value) { r.Set("Position9", value); }
         }
 
-        internal class ProfileSection
+        internal class ProfileSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public ProfileSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public ProfileSection(PlayerBundleReader reader) : base(reader) { }
 
             public int GetProfile01() { return r.GetInt("Profile1"); }
             public int GetProfile02() { return r.GetInt("Profile2"); }
@@ -1673,27 +1566,17 @@ namespace Encoding2
             public void SetSecondNationality(int value) { r.Set("SecondNationality", value); }
         }
 
-        internal class SetPiecesSection
+        internal class SetPiecesSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public SetPiecesSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public SetPiecesSection(PlayerBundleReader reader) : base(reader) { }
 
             public int LongKick() { return r.GetInt("LongKick"); }
             public int ShortKick() { return r.GetInt("ShortKick"); }
         }
 
-        internal class SettingsSection
+        internal class SettingsSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public SettingsSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public SettingsSection(PlayerBundleReader reader) : base(reader) { }
 
             public int GetSetting01() { return r.GetInt("Setting1"); }
             public int GetSetting02() { return r.GetInt("Setting2"); }
@@ -1703,14 +1586,9 @@ namespace Encoding2
             public int GetSetting06() { return r.GetInt("Setting6"); }
         }
 
-        internal class SkillsSection
+        internal class SkillsSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public SkillsSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public SkillsSection(PlayerBundleReader reader) : base(reader) { }
 
             public int Flags() { return r.GetInt("Flags"); }
             public int GetSkill1() { return r.GetInt("Skill1"); }
@@ -1808,14 +1686,9 @@ namespace Encoding2
             public void SetWeight(int value) { r.Set("Weight", value); }
         }
 
-        internal class SpecialAbilitiesSection
+        internal class SpecialAbilitiesSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public SpecialAbilitiesSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public SpecialAbilitiesSection(PlayerBundleReader reader) : base(reader) { }
 
             public void SetCentreSkill(int value) { r.Set("CentreSkill", value); }
             public void SetCovering(bool value) { r.Set("Covering", value); }
@@ -1844,14 +1717,9 @@ namespace Encoding2
             public void SetTacticalDribble(bool value) { r.Set("TacticalDribble", value); }
         }
 
-        internal class SpecialsSection
+        internal class SpecialsSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public SpecialsSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public SpecialsSection(PlayerBundleReader reader) : base(reader) { }
 
             public int GetSpecial01() { return r.GetInt("Special1"); }
             public int GetSpecial02() { return r.GetInt("Special2"); }
@@ -1887,14 +1755,9 @@ namespace Encoding2
             public int GetSpecial32() { return r.GetInt("Special32"); }
         }
 
-        internal class StatusSection
+        internal class StatusSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public StatusSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public StatusSection(PlayerBundleReader reader) : base(reader) { }
 
             public int GetFitness() { return r.GetInt("Fitness"); }
             public int GetForm() { return r.GetInt("Form"); }
@@ -1904,14 +1767,9 @@ namespace Encoding2
             public int GetPeakAge() { return r.GetInt("PeakAge"); }
         }
 
-        internal class StyleSection
+        internal class StyleSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public StyleSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public StyleSection(PlayerBundleReader reader) : base(reader) { }
 
             public void SetStyle1(int value) { r.Set("Style1", value); }
             public void SetStyle2(int value) { r.Set("Style2", value); }
@@ -1921,14 +1779,9 @@ namespace Encoding2
             public void SetStyle6(int value) { r.Set("Style6", value); }
         }
 
-        internal class TacticsSection
+        internal class TacticsSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public TacticsSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public TacticsSection(PlayerBundleReader reader) : base(reader) { }
 
             public int AdLevel() { return r.GetInt("AdLevel"); }
             public int AttackArrows0() { return r.GetInt("AttackArrows0"); }
@@ -1961,14 +1814,9 @@ namespace Encoding2
             public int StandingB() { return r.GetInt("StandingB"); }
         }
 
-        internal class TraitsSection
+        internal class TraitsSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public TraitsSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public TraitsSection(PlayerBundleReader reader) : base(reader) { }
 
             public void SetConsistency(int value) { r.Set("Consistency", value); }
             public void SetDribbleStyle(int value) { r.Set("DribbleStyle", value); }
@@ -1978,27 +1826,17 @@ namespace Encoding2
             public void SetLongThrow(bool value) { r.Set("LongThrow", value); }
         }
 
-        internal class TviKN34hRSection
+        internal class TviKN34hRSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public TviKN34hRSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public TviKN34hRSection(PlayerBundleReader reader) : base(reader) { }
 
             public int XS2H83hBK() { return r.GetInt("XS2H83hBK"); }
             public int kZDb4Bhpa() { return r.GetInt("kZDb4Bhpa"); }
         }
 
-        internal class UDR7uyq3FSection
+        internal class UDR7uyq3FSection : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public UDR7uyq3FSection(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public UDR7uyq3FSection(PlayerBundleReader reader) : base(reader) { }
 
             public bool fwcmPHS2u() { return r.GetBool("fwcmPHS2u"); }
             public bool mc() { return r.GetBool("mc"); }
@@ -2008,14 +1846,9 @@ namespace Encoding2
             public int uS0kUoE1M() { return r.GetInt("uS0kUoE1M"); }
         }
 
-        internal class XyV3QSsK5Section
+        internal class XyV3QSsK5Section : Section
         {
-            private readonly PlayerBundleReader r;
-
-            public XyV3QSsK5Section(PlayerBundleReader reader)
-            {
-                r = reader;
-            }
+            public XyV3QSsK5Section(PlayerBundleReader reader) : base(reader) { }
 
             public int KiTbqL8qX() { return r.GetInt("KiTbqL8qX"); }
             public int LEaJuYCgD() { return r.GetInt("LEaJuYCgD"); }
