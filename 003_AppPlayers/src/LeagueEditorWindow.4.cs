@@ -169,8 +169,9 @@ namespace App.Players
                 return;
             var playerIndex = ((PlayerRow)PlayerList.SelectedItem).Id;
             var p = Codec.EntriesById[playerIndex];
-            // The DataContext gets the result of Clone, not the stored entry itself.
-            this.DataContext = (DataBlock)p.Clone();
+            // The DataContext and SelectedPlayer get one result of Clone, not the stored entry
+            // itself, so Apply stores what the panels edited.
+            this.DataContext = this.SelectedPlayer = (DataBlock)p.Clone();
             string p3 = "";
 
             foreach (short p2 in p.Tags)

@@ -13,11 +13,12 @@ namespace App.Players
     public sealed partial class LeagueEditorWindow : Window
     {
         /// <summary>
-        /// The loaded data: the open jobs put the PaletteCodec they build into the DataContext.
+        /// The loaded data: the open jobs put the PaletteCodec they build into option
+        /// (currentSelection); the DataContext is the selected player.
         /// </summary>
         private PaletteCodec Codec
         {
-            get { return DataContext as PaletteCodec; }
+            get { return option; }
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace App.Players {
             if (dialog.ShowDialog() != System.Windows.Forms.DialogResult.OK || !System.IO.File.Exists(dialog.FileName)) {
                 return;
             }
-            this.DataContext = new PatchedAssembly(dialog.FileName, this.EditOptions, false);
+            this.option = new PatchedAssembly(dialog.FileName, this.EditOptions, false);
             this.RefreshPanels();
         }
 
@@ -71,10 +71,10 @@ namespace App.Players {
                 if (warnings.Length != 0) {
                     System.Windows.MessageBox.Show(warnings, StringBlob.ReadBlobString(20678));
                 }
-                this.DataContext = new ArchiveBank();
-                (this.DataContext as ArchiveBank).chunkNames = array;
-                (this.DataContext as ArchiveBank).fallbackName = fallbackFile;
-                (this.DataContext as ArchiveBank).altNames = altFiles;
+                this.option = new ArchiveBank();
+                (this.option as ArchiveBank).chunkNames = array;
+                (this.option as ArchiveBank).fallbackName = fallbackFile;
+                (this.option as ArchiveBank).altNames = altFiles;
                 if (this.workerThread != null) {
                     this.workerThread.Abort();
                 }
@@ -94,7 +94,7 @@ namespace App.Players {
         }
 
         public void SaveOption(object sender, System.Windows.RoutedEventArgs e) {
-            if (this.DataContext == null) {
+            if (this.option == null) {
                 return;
             }
             if (this.workerThread != null) {

@@ -45,7 +45,7 @@ namespace App.Players
             public void OnFileSelected()
             {
                 // The first argument is true here and false on the folder path.
-                Owner.DataContext = new ArchiveBank(true, FileDialog.FileName, Owner.EditOptions, false, Owner.CreateFilter(), expectedId);
+                Owner.option = new ArchiveBank(true, FileDialog.FileName, Owner.EditOptions, false, Owner.CreateFilter(), expectedId);
                 // Background priority queues the overlay and status update behind pending input
                 // and render work on the window's dispatcher, so it runs after the archive has
                 // loaded.

@@ -26,7 +26,7 @@ namespace App.Players
             MenuItem groups = new MenuItem { Header = "Slots" };
             for (int i = 0; i < 4; i++)
             {
-                groups.Items.Add(new MenuItem { Header = i, Tag = "n" + i });
+                groups.Items.Add(Item(i.ToString(), "n" + i, FilterSearch_Click));
             }
             TeamContextMenu.Items.Add(groups);
             StatsContextMenu = new ContextMenu();
