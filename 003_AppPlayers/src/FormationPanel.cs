@@ -1,6 +1,6 @@
 namespace App.Players {
     [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-    public sealed class FormationPanel : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector {
+    public sealed partial class FormationPanel : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector {
         
         internal PESControlsWPF.NumericalUpDown ValueUpDown;
         
@@ -209,8 +209,7 @@ namespace App.Players {
                 return;
             }
             _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri(StringBlob.ReadBlobString(10765), System.UriKind.Relative);
-            System.Windows.Application.LoadComponent(this, resourceLocater);
+            BuildView();
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
