@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
+using System.Windows.Data;
 
 namespace App.Players
 {
@@ -46,6 +47,7 @@ namespace App.Players
             TeamTree.SelectedItemChanged += tw_Teams_SelectedItemChanged;
             TeamTree.PreviewMouseDown += DisableRMB;
             DetailsPanel = new FormationPanel();
+            DetailsPanel.SetBinding(DataContextProperty, new Binding("SelectedTeam") { Source = this });
             DetailsPanel.playerInfoClick += PlayerDoubleClick;
             NextButton = Button("Apply", ApplyTeamEdit);
             StackPanel teams = Row(TeamTree, Column(DetailsPanel, NextButton));
