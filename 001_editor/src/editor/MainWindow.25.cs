@@ -436,16 +436,24 @@ namespace editor
 
         #region Grafy
 
+        /// <summary>
+        /// The player charts of the Players page: the selected player and the one compared with him.
+        /// </summary>
+        private editor.Controls.SpiderChart playerSpiderChart, comparedSpiderChart;
+
         private void radioButton_zvolit_chart_Click(object sender, EventArgs e)
         {
             _TMP_ZaplySpiderChartNaHlavnimOkne = !_TMP_ZaplySpiderChartNaHlavnimOkne;
-            SpiderChartPanel.Visible = _TMP_ZaplySpiderChartNaHlavnimOkne;
+            playerSpiderChart.Visible = _TMP_ZaplySpiderChartNaHlavnimOkne;
+            InvalidateRadarChartControl(_TMP_Spider_IndexHrace, -1);
         }
 
         private void InvalidateRadarChartControl(int indexHrace, int indexHrace2)
         {
             _TMP_Spider_IndexHrace = indexHrace;
-            SpiderChartPanel.Invalidate();
+            playerSpiderChart.Player = indexHrace > -1 && indexHrace < _ListOfPlayers.Count ? _ListOfPlayers[indexHrace] : null;
+            comparedSpiderChart.Player = indexHrace2 > -1 && indexHrace2 < _ListOfPlayers.Count ? _ListOfPlayers[indexHrace2] : null;
+            comparedSpiderChart.Visible = _TMP_ZaplySpiderChartNaHlavnimOkne && comparedSpiderChart.Player != null;
         }
 
         private void Hrac_Porovnani(int indexHrace, int indexHrace2)
@@ -476,11 +484,12 @@ namespace editor
 
         /// <summary>
         /// A player passes when his overall rating, sum of abilities and age lie within the
-        /// limits of the adjust panel.
+        /// limits of the adjust panel; the rating, which needs the position, is tested only for a
+        /// player whose registered position is known.
         /// </summary>
         private bool PassesStatsFilter(PlayerPES hrac)
         {
-            return hrac.OverallRating >= RangeLowInput.Value && hrac.OverallRating <= RangeHighInput.Value
+            return (string.IsNullOrEmpty(hrac.RegisteredPosition) || hrac.OverallRating >= RangeLowInput.Value && hrac.OverallRating <= RangeHighInput.Value)
                 && hrac.SUM >= SumMinInput.Value && hrac.SUM <= SumMaxInput.Value
                 && hrac.Age >= AgeMinInput.Value && hrac.Age <= AgeMaxInput.Value;
         }

@@ -79,6 +79,8 @@ namespace editor
             this.exportBrowseButton.Click += this.ToggleComparisonPanel;
             this.kitStyleButtonSeventeen = new Button { Text = "Spider chart" };
             this.kitStyleButtonSeventeen.Click += this.radioButton_zvolit_chart_Click;
+            this.playerSpiderChart = new SpiderChart { Size = new Size(240, 240), KoeficientHodnoty = 0.1, KoeficientOsy = 1, Visible = false };
+            this.comparedSpiderChart = new SpiderChart { Size = new Size(240, 240), KoeficientHodnoty = 0.1, KoeficientOsy = 1, Visible = false };
             this.mO1Isug19C = new TextBox();
             Button removePrefixButton = new Button { Text = "Remove name prefix" };
             removePrefixButton.Click += this.RemovePlayerNamePrefix;
@@ -128,7 +130,7 @@ namespace editor
             this.encodingButtonFive = new Button { Visible = false };
             this.playersTab = Page(new TabPage(), "Players",
                 this.NationalTeamCombo, this.applyButton2, this.exportBrowseButton, this.kitStyleButtonSeventeen, this.mO1Isug19C, removePrefixButton,
-                this.playerListView, this.attributeListView, this.playerInfoControl,
+                this.playerListView, this.attributeListView, this.playerInfoControl, this.playerSpiderChart, this.comparedSpiderChart,
                 Group(new GroupBox(), "Player", 2, this.textBox_Transfery_PlayerName, this.textBox_Transfery_PlayerShirtName, this.textBox_Transfery_ShirtNumber,
                     this.contractMaskedTextBox, this.textBox_Transfery_Commentary, this.clubNameBox, this.clubNationalityBox, this.nationalityBox,
                     this.infoLabelTextBox, this.transferDetailTextBox, this.placeholderLabel, resetPlayerButton, this.encodingButtonFour, this.encodingButtonFive));
