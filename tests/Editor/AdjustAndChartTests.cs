@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -18,13 +20,23 @@ namespace Tests.Editor
         private const BindingFlags Soukrome = BindingFlags.Instance | BindingFlags.NonPublic;
 
         // One window for the class; the settings file is copied beside the program with cfg\,
-        // docs\ and decrypt.exe, so the window's constructor reads it.
+        // docs\ and decrypt.exe, so the window's constructor reads it. The constructor adds the cfg
+        // files to MainWindow's static lists (another window's copy would make 512 growth types,
+        // which stops it with a message box): this window gets lists of its own, and the lists of
+        // the process are put back when the class ends.
         public class Okno : IDisposable
         {
             public readonly MainWindow Window;
+            private readonly Dictionary<FieldInfo, object> seznamy = new Dictionary<FieldInfo, object>();
 
             public Okno()
             {
+                foreach (FieldInfo f in typeof(MainWindow).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                    if (typeof(IList).IsAssignableFrom(f.FieldType) && !f.FieldType.IsArray)
+                    {
+                        seznamy[f] = f.GetValue(null);
+                        f.SetValue(null, Activator.CreateInstance(f.FieldType));
+                    }
                 string odkud = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
                 string kam = Application.StartupPath;
                 foreach (string soubor in Directory.GetFiles(odkud, "*", SearchOption.AllDirectories))
@@ -37,7 +49,11 @@ namespace Tests.Editor
                 Window = new MainWindow();
             }
 
-            public void Dispose() { Window.Dispose(); }
+            public void Dispose()
+            {
+                Window.Dispose();
+                foreach (KeyValuePair<FieldInfo, object> f in seznamy) f.Key.SetValue(null, f.Value);
+            }
         }
 
         private readonly MainWindow okno;
