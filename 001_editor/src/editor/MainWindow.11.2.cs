@@ -614,11 +614,13 @@ namespace editor
             {
                commentaryPathTextBox.Text = dialog.FileName;
                commentaryPathTextBox.Enabled = true;
+               LoadFmCsv(dialog.FileName);
             }
             else if (sender == buttonBrowsePesCsv)
             {
                commentaryNameTextBox.Text = dialog.FileName;
                commentaryNameTextBox.Enabled = true;
+               LoadPlayersFromCsv(dialog.FileName, true);
             }
             else if (sender == buttonBrowseXml)
             {

@@ -591,8 +591,9 @@ namespace editor
         {
             if (this.RecordMacroCheckBox.Checked)
             {
-                // A new timestamped file is created each time recording starts. The output folder
-                // under the startup path must already exist, or the constructor throws.
+                // A new timestamped file is created each time recording starts, in the output folder
+                // under the startup path, made here if it does not exist yet.
+                Directory.CreateDirectory(Application.StartupPath + @"\output");
                 MacroWriter = new XmlTextWriter(Application.StartupPath + @"\output\XmlTweakRecord_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmssffff") + @".xml", Encoding.Unicode);
                 MacroWriter.Formatting = Formatting.Indented;
                 MacroWriter.WriteStartDocument();

@@ -529,8 +529,7 @@ namespace editor
             this.textBoxRelinkPath = new TextBox { Enabled = false };
             this.cdTabOne = Page(new TabPage(), "CSV",
                 Group(new GroupBox(), "Players from CSV", 3, this.buttonBrowsePesCsv, this.buttonClearPesCsv, this.commentaryNameTextBox, this.comboBoxMatchMode,
-                    this.checkBoxImportAll, this.checkBoxMatchByShirtName, this.ComboClubs, this.ComboNationality, this.ButtonOpenEditor, this.ButtonSaveImport,
-                    this.ButtonClearImport, this.ButtonApplyImport, teamPlayersButton),
+                    this.checkBoxImportAll, this.checkBoxMatchByShirtName, this.ComboClubs, this.ComboNationality, this.ButtonApplyImport, teamPlayersButton),
                 loadCsvButton, this.importGroup, this.importOptionsGroup,
                 Group(new GroupBox(), "Files", 3, this.buttonBrowseGeneral, this.buttonClearGeneral, this.commentaryTextBox, this.buttonBrowseBin, this.buttonClearRelink, this.textBoxRelinkPath));
 
@@ -552,6 +551,7 @@ namespace editor
             this.listViewSeznamHracuFM.ItemChecked += this.UpdateFmCheckedCount;
             this.OfListView = List(new ListView(), 250, 400, "Team");
             this.OfSelectButton = new Button { Text = "selected team" };
+            this.OfSelectButton.Click += this.ConvertFmPlayersIntoTeam;
             this.SelectedNameLabel = new Label();
             this.HiddenZeroBox = new TextBox { Text = "0", Visible = false, ReadOnly = true };
             Button checkFmButton = new Button { Text = "Check all" };

@@ -338,8 +338,12 @@ namespace editor
 
                     Age = Convert.ToInt32(line[pos]);
                     pos++;
+                    // The export writes the nationality's name: it is looked up by that name, and
+                    // one not in the list keeps the free nationality.
                     Nationality = MainWindow._CFG_freeNationalityIndex;
-                    Nationality = MainWindow._ListOfNationalities.FindIndex(item => item.index == Convert.ToInt32(line[pos])); //index z flags from nationality
+                    string narodnost = line[pos];
+                    if (MainWindow._ListOfNationalities.Exists(item => item.nazevStatu == narodnost))
+                        Nationality = MainWindow._ListOfNationalities.FindIndex(item => item.nazevStatu == narodnost);
                     pos++;
 
                     // Same rule as in PES2011: any "L" gives Left.
@@ -392,8 +396,10 @@ namespace editor
                     CF = line[pos] == "0" ? false : true;
                     pos++;
                     // Ignores case, but a name not in PES2012.Player.Position throws
-                    // ArgumentException. Storing ToString() keeps the enum's own spelling.
-                    RegisteredPosition = Enum.Parse(typeof(PES2012.Player.Position), line[pos], true).ToString();
+                    // ArgumentException. Storing ToString() keeps the enum's own spelling. An
+                    // empty column (a position the export did not know) stays unknown.
+                    if (line[pos] != "")
+                        RegisteredPosition = Enum.Parse(typeof(PES2012.Player.Position), line[pos], true).ToString();
                     pos++;
 
                     Attack = Convert.ToInt32(line[pos]);
