@@ -82,6 +82,11 @@ namespace editor
          // first in slot 9 with ID 31.
          _ListOfTeams[firstIndex].InGameID = firstGameId;
          _ListOfTeams[secondIndex].InGameID = secondGameId;
+         // SaveData writes a team's blocks under the in-game id of its names block (byte 1384,
+         // TeamRecord.GameID), so that block carries the slot's id too.
+         int gameIdOffset = new PesTeamData.TeamRecord.OffsetTable().GameIdOffset;
+         BitConverter.GetBytes((short)firstGameId).CopyTo(_ListOfTeams[firstIndex].arr04_Settings2, gameIdOffset);
+         BitConverter.GetBytes((short)secondGameId).CopyTo(_ListOfTeams[secondIndex].arr04_Settings2, gameIdOffset);
          // first and second still refer to the two swapped objects, so this line marks both of
          // them.
          first.pouzitBajty = second.pouzitBajty = true;
@@ -90,6 +95,9 @@ namespace editor
          // Player club names and shirt numbers come from the team lists, so they must be rebuilt
          // after any change to team order or squads.
          RelinkPlayersToTeams();
+         // The two squad lists show the teams now in the selected slots.
+         s_listbox_Tymy_SelectedIndexChanged(FirstTeamComboBox, EventArgs.Empty);
+         s_listbox_Tymy_SelectedIndexChanged(teamComboBox, EventArgs.Empty);
       }
 
       /// <summary>
