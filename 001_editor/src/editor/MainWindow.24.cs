@@ -2167,9 +2167,14 @@ namespace editor
 
         public static bool _TMP_ZaskrtnutePridavaniPrvnihoJmena;
 
-        public static int _TYM_narodak_pocetHracu;
+        /// <summary>
+        /// A national squad has the slots of the squad block that the loader reads and SaveData
+        /// writes for every team (TeamRecord.Squad: 32 entries), and keeps more than 16 players,
+        /// the floor the club squads keep.
+        /// </summary>
+        public static int _TYM_narodak_pocetHracu = 32;
 
-        public static int _TYM_narodak_minimalniPocetHracu;
+        public static int _TYM_narodak_minimalniPocetHracu = 16;
 
         public static bool _TMP_nacitaniFMudaju;
 
