@@ -61,9 +61,10 @@ namespace editor
       }
 
       /// <summary>
-      /// Swaps two entries in _ListOfTeams while each list slot keeps its own InGameID, so only the
-      /// team content moves between slots. Both team objects get pouzitBajty set, and the player
-      /// links are rebuilt afterwards because club names are stored on the players.
+      /// Swaps two entries in _ListOfTeams while each list slot keeps its own InGameID and index in
+      /// the option file, so only the team content moves between slots. Both team objects get
+      /// pouzitBajty set, and the player links are rebuilt afterwards because club names are
+      /// stored on the players.
       /// </summary>
       private void SwapTeamsAt(int firstIndex, int secondIndex)
       {
@@ -87,6 +88,11 @@ namespace editor
          int gameIdOffset = new PesTeamData.TeamRecord.OffsetTable().GameIdOffset;
          BitConverter.GetBytes((short)firstGameId).CopyTo(_ListOfTeams[firstIndex].arr04_Settings2, gameIdOffset);
          BitConverter.GetBytes((short)secondGameId).CopyTo(_ListOfTeams[secondIndex].arr04_Settings2, gameIdOffset);
+         // The custom stadium name is written by the slot's index in the option file, beside the
+         // flag of the names block saved under that id: the index goes with the id.
+         int firstFileIndex = first.OptionFileIndex;
+         first.OptionFileIndex = second.OptionFileIndex;
+         second.OptionFileIndex = firstFileIndex;
          // first and second still refer to the two swapped objects, so this line marks both of
          // them.
          first.pouzitBajty = second.pouzitBajty = true;
