@@ -61,9 +61,10 @@ namespace editor
       }
 
       /// <summary>
-      /// Swaps two entries in _ListOfTeams while each list slot keeps its own InGameID, so only the
-      /// team content moves between slots. Both team objects get pouzitBajty set, and the player
-      /// links are rebuilt afterwards because club names are stored on the players.
+      /// Swaps two entries in _ListOfTeams while each list slot keeps its own InGameID and index in
+      /// the option file, so only the team content moves between slots. Both team objects get
+      /// pouzitBajty set, and the player links are rebuilt afterwards because club names are
+      /// stored on the players.
       /// </summary>
       private void SwapTeamsAt(int firstIndex, int secondIndex)
       {
@@ -82,6 +83,16 @@ namespace editor
          // first in slot 9 with ID 31.
          _ListOfTeams[firstIndex].InGameID = firstGameId;
          _ListOfTeams[secondIndex].InGameID = secondGameId;
+         // SaveData writes a team's blocks under the in-game id of its names block (byte 1384,
+         // TeamRecord.GameID), so that block carries the slot's id too.
+         int gameIdOffset = new PesTeamData.TeamRecord.OffsetTable().GameIdOffset;
+         BitConverter.GetBytes((short)firstGameId).CopyTo(_ListOfTeams[firstIndex].arr04_Settings2, gameIdOffset);
+         BitConverter.GetBytes((short)secondGameId).CopyTo(_ListOfTeams[secondIndex].arr04_Settings2, gameIdOffset);
+         // The custom stadium name is written by the slot's index in the option file, beside the
+         // flag of the names block saved under that id: the index goes with the id.
+         int firstFileIndex = first.OptionFileIndex;
+         first.OptionFileIndex = second.OptionFileIndex;
+         second.OptionFileIndex = firstFileIndex;
          // first and second still refer to the two swapped objects, so this line marks both of
          // them.
          first.pouzitBajty = second.pouzitBajty = true;
@@ -90,6 +101,9 @@ namespace editor
          // Player club names and shirt numbers come from the team lists, so they must be rebuilt
          // after any change to team order or squads.
          RelinkPlayersToTeams();
+         // The two squad lists show the teams now in the selected slots.
+         s_listbox_Tymy_SelectedIndexChanged(FirstTeamComboBox, EventArgs.Empty);
+         s_listbox_Tymy_SelectedIndexChanged(teamComboBox, EventArgs.Empty);
       }
 
       /// <summary>
