@@ -15,9 +15,9 @@ namespace editor
         #region SAving of pl & teams data
 
         /// <summary>
-        /// Writes players, then teams straight into save_OF_ALL_data in place, and updates the
-        /// splash screen after each item. The teams reset the progress bar's range before their
-        /// own loop.
+        /// Writes players, then teams (and stadiums, leagues and emblems where their places are
+        /// known) straight into save_OF_ALL_data in place, and updates the splash screen after each
+        /// item. Each section after the players resets the progress bar's range before its own loop.
         /// </summary>
         public void SaveData(ref nahravani Splash, ref Byte[] save_OF_ALL_data)
         {
@@ -416,13 +416,146 @@ namespace editor
             }
             #endregion Ukládání týmů
 
-            // Stadium names, leagues and emblems are not written: no file of the project holds where
-            // this game's option file keeps them (cursorCountOne to cursorCountEight), so they are
-            // kept in memory only.
+            // No file of the project gives this game's places of the stadium names, leagues and
+            // emblems (cursorCountOne to cursorCountEight stay unset): those sections are kept in
+            // memory only, neither written here nor read by LoadOptionFile.
+            if (cursorCountTwo != 0) SaveStadiumsLeaguesAndEmblems(Splash, save_OF_ALL_data);
 
             // After saving, each player's PlayerType is refreshed by parsing that player's own
             // byte image, not the save buffer.
             for (int i = 0; i < _ListOfPlayers.Count; i++) _ListOfPlayers[i].PlayerType = new PlayerDataRecord(_ListOfPlayers[i].celyHracBajty).stats.PlayerType;
+        }
+
+        /// <summary>
+        /// Writes stadiums, leagues and emblems into save_OF_ALL_data in place; each section
+        /// resets the progress bar's range before its own loop.
+        /// </summary>
+        private void SaveStadiumsLeaguesAndEmblems(nahravani Splash, Byte[] save_OF_ALL_data)
+        {
+            int offset;
+            #region Stadiony
+
+
+            // The bar is reset for stadiums, and its range matches the stadium list length.
+            Splash.progressBar.Value = Splash.progressBar.Minimum = 0;
+            Splash.progressBar.Maximum = _ListOfStadiums.Count;
+            Splash.labelLoadInfo.Text = @"  Saving stadiums ...";
+            Splash.Refresh();
+            Application.DoEvents();
+            for (offset = 0; offset < _ListOfStadiums.Count; offset++)
+            {
+                StadiumPES std = _ListOfStadiums[offset];
+
+                int offset_start;
+                int data_length;
+
+                // Stadiums below FirstIngameStadium occupy records cursorCountOne bytes long,
+                // starting at cursorCountTwo and addressed by GameValue rather than by list
+                // position.
+                if (offset < Data.Hodnoty.FirstIngameStadium)
+                {
+                    offset_start = cursorCountTwo;
+                    data_length = cursorCountOne;
+                    // A name that is empty or equal to the default is stored as zero bytes instead
+                    // of text.
+                    if (string.IsNullOrEmpty(std.Name) || std.Name.Equals(std.DefaultName))
+                    {
+                        // PadRight counts characters while UTF-8 may produce more bytes per
+                        // character, and only data_length bytes are copied. A longer encoded name
+                        // is therefore cut to fit the record.
+                        Buffer.BlockCopy(new UTF8Encoding().GetBytes(string.Empty.PadRight(data_length, (char)0)), 0, save_OF_ALL_data, offset_start + (cursorCountOne * std.GameValue), data_length);
+                        // The second half of the record is written again with the first
+                        // cursorCountOne/2 bytes of the padded name, so it mirrors the start of
+                        // the record.
+                        Buffer.BlockCopy(new UTF8Encoding().GetBytes(string.Empty.PadRight(cursorCountOne / 2, (char)0)), 0, save_OF_ALL_data, offset_start + (cursorCountOne * std.GameValue) + (cursorCountOne / 2), cursorCountOne / 2);
+                    }
+                    else
+                    {
+                        Buffer.BlockCopy(new UTF8Encoding().GetBytes(std.Name.PadRight(data_length, (char)0)), 0, save_OF_ALL_data, offset_start + (cursorCountOne * std.GameValue), data_length);
+                        Buffer.BlockCopy(new UTF8Encoding().GetBytes(std.Name.PadRight(cursorCountOne / 2, (char)0)), 0, save_OF_ALL_data, offset_start + (cursorCountOne * std.GameValue) + (cursorCountOne / 2), cursorCountOne / 2);
+                    }
+                }
+                else
+                {
+                    // Later stadiums use a stride of cursorCountThree from cursorCountFour,
+                    // indexed relative to FirstIngameStadium. For example, list position
+                    // FirstIngameStadium + 2 lands at cursorCountFour + 2 * cursorCountThree.
+                    offset_start = cursorCountThree;
+                    if ((string.IsNullOrEmpty(std.Name) || std.Name.Equals(std.DefaultName)))
+                    {
+                        // The first byte of the entry marks whether a custom name is present: 0
+                        // for none and 1 for a name. BitConverter yields the low byte first on
+                        // little-endian machines, and only that single byte is copied.
+                        Buffer.BlockCopy(System.BitConverter.GetBytes(0), 0, save_OF_ALL_data, cursorCountFour + offset_start * (offset - Data.Hodnoty.FirstIngameStadium), 1);
+                        data_length = cursorCountOne / 2;
+                        // The name area starts two bytes after the marker and holds two copies of
+                        // cursorCountOne/2 bytes each, one right after the other.
+                        Buffer.BlockCopy(new UTF8Encoding().GetBytes(string.Empty.PadRight(data_length, (char)0)), 0, save_OF_ALL_data, cursorCountFour + 2 + offset_start * (offset - Data.Hodnoty.FirstIngameStadium), data_length);
+                        Buffer.BlockCopy(new UTF8Encoding().GetBytes(string.Empty.PadRight(data_length, (char)0)), 0, save_OF_ALL_data, cursorCountFour + 2 + offset_start * (offset - Data.Hodnoty.FirstIngameStadium) + (data_length), data_length);
+                    }
+                    else
+                    {
+                        Buffer.BlockCopy(System.BitConverter.GetBytes(1), 0, save_OF_ALL_data, cursorCountFour + offset_start * (offset - Data.Hodnoty.FirstIngameStadium), 1);
+                        data_length = cursorCountOne / 2;
+                        // Both copies receive the same padded name, truncated to data_length
+                        // bytes.
+                        Buffer.BlockCopy(new UTF8Encoding().GetBytes(std.Name.PadRight(data_length, (char)0)), 0, save_OF_ALL_data, cursorCountFour + 2 + offset_start * (offset - Data.Hodnoty.FirstIngameStadium), data_length);
+                        Buffer.BlockCopy(new UTF8Encoding().GetBytes(std.Name.PadRight(data_length, (char)0)), 0, save_OF_ALL_data, cursorCountFour + 2 + offset_start * (offset - Data.Hodnoty.FirstIngameStadium) + data_length, data_length);
+
+                    }
+                }
+                Splash.progressBar.Value += 1;
+            }
+            #endregion
+
+            #region Soutěže
+            Splash.progressBar.Value = Splash.progressBar.Minimum = 0;
+            Splash.progressBar.Maximum = _ListOfLeagues.Count;
+            Splash.labelLoadInfo.Text = @"   Saving leagues ...";
+            Splash.Refresh();
+            for (offset = 0; offset < _ListOfLeagues.Count; offset++)
+            {
+                LeaguePES league = _ListOfLeagues[offset];
+                // League records are copied whole and back to back from cursorCountFive. Each
+                // ByteData must be at least _velikostLIGA bytes long, or BlockCopy throws.
+                Buffer.BlockCopy(_ListOfLeagues[offset].ByteData, 0, save_OF_ALL_data, cursorCountFive + (offset * Data.Hodnoty._velikostLIGA), Data.Hodnoty._velikostLIGA);
+                Splash.progressBar.Value += 1;
+            }
+            #endregion
+
+            #region Emblémy
+
+            Splash.progressBar.Value = Splash.progressBar.Minimum = 0;
+            Splash.progressBar.Maximum = cursorCountSix;
+            Splash.labelLoadInfo.Text = @"   Saving emblems ...";
+            Splash.Refresh();
+            // Seven bytes give one occupancy bit for each of 56 emblem slots. The array starts at
+            // zero, so empty slots leave their bits clear.
+            Byte[] emblemRadkyNaUlozeni = new Byte[7];
+            for (offset = 0; offset < _ListOfEmblems.Count; offset++)
+            {
+                // Every emblem slot's bytes are written, empty ones included, at a stride of
+                // _velikostLOG from cursorCountSeven.
+                Buffer.BlockCopy(_ListOfEmblems[offset].Bytes, 0, save_OF_ALL_data, cursorCountSeven + (offset * _velikostLOG), _velikostLOG);
+                if (!_ListOfEmblems[offset].IsEmpty)
+                {
+                    // Slot n sets bit n % 8 of byte n / 8. For example, slot 10 adds 4 to byte 1.
+                    // Adding is equivalent to OR here because each slot is visited once, and slots
+                    // from 56 upward set no bit.
+                    if (offset >= 0 && offset < 8) emblemRadkyNaUlozeni[0] += (Byte)(Math.Pow(2, offset));
+                    else if (offset >= 8 && offset < 16) emblemRadkyNaUlozeni[1] += (Byte)(Math.Pow(2, (offset - 8)));
+                    else if (offset >= 16 && offset < 24) emblemRadkyNaUlozeni[2] += (Byte)(Math.Pow(2, (offset - 16)));
+                    else if (offset >= 24 && offset < 32) emblemRadkyNaUlozeni[3] += (Byte)(Math.Pow(2, (offset - 24)));
+                    else if (offset >= 32 && offset < 40) emblemRadkyNaUlozeni[4] += (Byte)(Math.Pow(2, (offset - 32)));
+                    else if (offset >= 40 && offset < 48) emblemRadkyNaUlozeni[5] += (Byte)(Math.Pow(2, (offset - 40)));
+                    else if (offset >= 48 && offset < 56) emblemRadkyNaUlozeni[6] += (Byte)(Math.Pow(2, (offset - 48)));
+                }
+                Splash.progressBar.Value += 1;
+            }
+            // The occupancy mask is written after the loop so that it reflects every emblem that
+            // was stored.
+            Buffer.BlockCopy(emblemRadkyNaUlozeni, 0, save_OF_ALL_data, cursorCountEight, emblemRadkyNaUlozeni.Length);
+            #endregion
         }
         #endregion
 

@@ -609,9 +609,31 @@ namespace editor
                     {
                         string nazevStadionu = string.Empty;
                         StadiumPES aktualniStadion = seznamStadionu[stadionCount];
-                        // No file of the project holds where this game's option file keeps
-                        // the stadium names, so they are kept in memory only: the name the
-                        // list holds stays, and an empty one shows the default name.
+                        // Stadiums before FirstIngameStadium are read from the slot given by their
+                        // GameValue. Later ones are read by their position after
+                        // FirstIngameStadium, from a table whose name field starts 2 bytes into
+                        // each record. Stadium number FirstIngameStadium + 1 reads from
+                        // cursorCountFour + 2 + 1 * cursorCountThree. No file of the project gives
+                        // this game's places (cursorCountOne to Four stay unset): the names are then
+                        // kept in memory only, and an empty one shows the default name.
+                        if (cursorCountTwo == 0)
+                        {
+                        }
+                        else if (stadionCount < Hodnoty.FirstIngameStadium)
+                        {
+                            var stadLength = cursorCountOne;
+                            var stadStart = cursorCountTwo;
+                            // Names are up to 64 bytes of UTF-8; everything from the first NUL
+                            // onward is dropped, so an all-NUL field yields an empty name.
+                            aktualniStadion.Name = new UTF8Encoding().GetString(KompletniSoubor, stadStart + (aktualniStadion.GameValue * stadLength), 64).Split('\0')[0];
+                        }
+                        else
+                        {
+                            var stadLength = cursorCountThree;
+                            var stadStart = cursorCountFour + 2;
+                            aktualniStadion.Name = new UTF8Encoding().GetString(KompletniSoubor, stadStart + ((stadionCount - Hodnoty.FirstIngameStadium) * stadLength), 64).Split('\0')[0];
+                        }
+
                         if (string.IsNullOrEmpty(aktualniStadion.Name))
                         {
                             // An empty name shows the default name with a marker. Only OF1 also
@@ -651,12 +673,13 @@ namespace editor
                     for (int ligaCount = 0; ligaCount < ligy.Count; ligaCount++)
                     {
                         LeaguePES aktualniLiga = ligy[ligaCount];
-                        // League ids are their positions in the list. No file of the project
-                        // holds where this game's option file keeps the leagues, so their names
-                        // and ByteData are kept in memory only; a league without a name gets
-                        // its default name from league.cfg, as a stadium does.
+                        // League ids are their positions in the list. Each league's bytes are
+                        // copied into its existing ByteData array, which must already be at least
+                        // _velikostLIGA long. While their place is unknown (cursorCountFive unset),
+                        // leagues are kept in memory only, named from league.cfg.
                         aktualniLiga.Id = ligaCount;
                         if (string.IsNullOrEmpty(aktualniLiga.Name)) aktualniLiga.ToDefaultName();
+                        if (cursorCountFive != 0) Buffer.BlockCopy(KompletniSoubor, cursorCountFive + (ligaCount * Hodnoty._velikostLIGA), aktualniLiga.ByteData, 0, Hodnoty._velikostLIGA);
 
                         if (typ == OptionFileType.OF1)
                         {
@@ -672,12 +695,13 @@ namespace editor
                     zavadec.labelLoadInfo.Text = "    Loading emblems ...";
                     zavadec.Refresh();
 
-                    // No file of the project holds this game's emblem count, size or place, so
-                    // emblems are kept in memory only: cursorCountSix empty slots, none read.
+                    // One buffer is reused for every emblem read in the loop below.
                     byte[] LOGO = new byte[_velikostLOG];
 
                     for (int logoCounter = 0; logoCounter < cursorCountSix; logoCounter++)
                     {
+                        Buffer.BlockCopy(KompletniSoubor, cursorCountSeven + (logoCounter * _velikostLOG), LOGO, 0, _velikostLOG);
+
                         Emblem pom = new Emblem();
                         pom.Bytes = LOGO;
                         listEmblemu.Add(pom);
