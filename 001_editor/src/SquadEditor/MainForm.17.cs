@@ -282,7 +282,7 @@ namespace SquadEditor
         /// Rebuilds each player's club (lr) and national team (f7cbscx1ow) from the squad slots of
         /// every team in TynedE9OiM. The team list is split into three ranges: national teams
         /// before ButtonWidth, clubs up to SesvMOeaiS + AwayListCount, then more national teams for
-        /// FooterOffset entries.
+        /// FooterOffset entries, as far as the list holds teams (a 2010 open loads none).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RefreshPlayerTeams()
@@ -302,7 +302,7 @@ namespace SquadEditor
                 if (player.n0ZbAgHaR != 0L)
                 {
                     // National teams are searched in the first MinAge slots only.
-                    for (int t = 0; t < MainForm.ButtonWidth; t++)
+                    for (int t = 0; t < MainForm.ButtonWidth && t < MainForm.TynedE9OiM.Count; t++)
                     {
                         Hseq1bAPWN9gqvadyS team = MainForm.TynedE9OiM[t];
                         for (int slot = 0; slot < MainForm.MinAge; slot++)
@@ -328,7 +328,7 @@ namespace SquadEditor
                             }
                         }
                     }
-                    for (int t = MainForm.ButtonWidth; t < MainForm.SesvMOeaiS + MainForm.AwayListCount; t++)
+                    for (int t = MainForm.ButtonWidth; t < MainForm.SesvMOeaiS + MainForm.AwayListCount && t < MainForm.TynedE9OiM.Count; t++)
                     {
                         Hseq1bAPWN9gqvadyS club = MainForm.TynedE9OiM[t];
                         // Clubs are searched in a fixed 32 slots, not MinAge.
@@ -353,7 +353,7 @@ namespace SquadEditor
                     }
                     // The second national-team range feeds the same fields as the first, so a
                     // player listed in both ranges also gets a joined name.
-                    for (int t = MainForm.SesvMOeaiS + MainForm.AwayListCount; t < MainForm.SesvMOeaiS + MainForm.AwayListCount + MainForm.FooterOffset; t++)
+                    for (int t = MainForm.SesvMOeaiS + MainForm.AwayListCount; t < MainForm.SesvMOeaiS + MainForm.AwayListCount + MainForm.FooterOffset && t < MainForm.TynedE9OiM.Count; t++)
                     {
                         Hseq1bAPWN9gqvadyS team = MainForm.TynedE9OiM[t];
                         for (int slot = 0; slot < MainForm.MinAge; slot++)

@@ -285,8 +285,18 @@ namespace SquadEditor
                         + record.Ability12 + record.Ability25 + record.Ability2 + record.Ability15 + record.Ability10
                         + record.Ability24;
 
-                    record.Position01 = reader.Positions.GetPosition01();
-                    record.Position02 = reader.Positions.GetPosition02();
+                    record.Position1 = reader.Positions.GetPosition01();
+                    record.Position2 = reader.Positions.GetPosition02();
+                    record.Position3 = reader.Positions.GetPosition3();
+                    record.Position4 = reader.Positions.GetPosition4();
+                    record.Position5 = reader.Positions.GetPosition5();
+                    record.Position6 = reader.Positions.GetPosition6();
+                    record.Position7 = reader.Positions.GetPosition7();
+                    record.Position8 = reader.Positions.GetPosition8();
+                    record.Position9 = reader.Positions.GetPosition9();
+                    record.Position10 = reader.Positions.GetPosition10();
+                    record.Position11 = reader.Positions.GetPosition11();
+                    record.Position12 = reader.Positions.GetPosition12();
                     record.Ability27 = reader.Abilities.GetAbility27();
                     record.Ability28 = reader.Abilities.GetAbility28();
                     record.Ability29 = reader.Abilities.GetAbility29();
@@ -314,7 +324,7 @@ namespace SquadEditor
                     record.Setting06 = reader.Settings.GetSetting06();
 
                     record.Condition01 = reader.Condition.GetCondition01();
-                    record.Special01 = reader.Specials.GetSpecial01();
+                    record.Skill1 = reader.Specials.GetSpecial01();
                     record.IsModified = false;
                     record.Index = index;
 
@@ -339,37 +349,37 @@ namespace SquadEditor
                     record.Growth06 = reader.Growth.GetGrowth06();
                     record.Condition02 = reader.Condition.GetCondition02();
 
-                    record.Special02 = reader.Specials.GetSpecial02();
-                    record.Special03 = reader.Specials.GetSpecial03();
-                    record.Special04 = reader.Specials.GetSpecial04();
-                    record.Special05 = reader.Specials.GetSpecial05();
-                    record.Special06 = reader.Specials.GetSpecial06();
-                    record.Special07 = reader.Specials.GetSpecial07();
-                    record.Special08 = reader.Specials.GetSpecial08();
-                    record.Special09 = reader.Specials.GetSpecial09();
-                    record.Special10 = reader.Specials.GetSpecial10();
-                    record.Special11 = reader.Specials.GetSpecial11();
-                    record.Special12 = reader.Specials.GetSpecial12();
-                    record.Special13 = reader.Specials.GetSpecial13();
-                    record.Special14 = reader.Specials.GetSpecial14();
-                    record.Special15 = reader.Specials.GetSpecial15();
-                    record.Special16 = reader.Specials.GetSpecial16();
-                    record.Special17 = reader.Specials.GetSpecial17();
-                    record.Special18 = reader.Specials.GetSpecial18();
-                    record.Special19 = reader.Specials.GetSpecial19();
-                    record.Special20 = reader.Specials.GetSpecial20();
-                    record.Special21 = reader.Specials.GetSpecial21();
-                    record.Special22 = reader.Specials.GetSpecial22();
-                    record.Special23 = reader.Specials.GetSpecial23();
-                    record.Special24 = reader.Specials.GetSpecial24();
-                    record.Special25 = reader.Specials.GetSpecial25();
-                    record.Special26 = reader.Specials.GetSpecial26();
-                    record.Special27 = reader.Specials.GetSpecial27();
-                    record.Special28 = reader.Specials.GetSpecial28();
-                    record.Special29 = reader.Specials.GetSpecial29();
-                    record.Special30 = reader.Specials.GetSpecial30();
-                    record.Special31 = reader.Specials.GetSpecial31();
-                    record.Special32 = reader.Specials.GetSpecial32();
+                    record.Skill2 = reader.Specials.GetSpecial02();
+                    record.Skill3 = reader.Specials.GetSpecial03();
+                    record.Skill4 = reader.Specials.GetSpecial04();
+                    record.Skill5 = reader.Specials.GetSpecial05();
+                    record.Skill6 = reader.Specials.GetSpecial06();
+                    record.Skill7 = reader.Specials.GetSpecial07();
+                    record.Skill8 = reader.Specials.GetSpecial08();
+                    record.Skill9 = reader.Specials.GetSpecial09();
+                    record.Skill10 = reader.Specials.GetSpecial10();
+                    record.Skill11 = reader.Specials.GetSpecial11();
+                    record.Skill12 = reader.Specials.GetSpecial12();
+                    record.Skill13 = reader.Specials.GetSpecial13();
+                    record.Skill14 = reader.Specials.GetSpecial14();
+                    record.Skill15 = reader.Specials.GetSpecial15();
+                    record.Skill16 = reader.Specials.GetSpecial16();
+                    record.Skill17 = reader.Specials.GetSpecial17();
+                    record.Skill18 = reader.Specials.GetSpecial18();
+                    record.Skill19 = reader.Specials.GetSpecial19();
+                    record.Skill20 = reader.Specials.GetSpecial20();
+                    record.Skill21 = reader.Specials.GetSpecial21();
+                    record.Skill22 = reader.Specials.GetSpecial22();
+                    record.Skill23 = reader.Specials.GetSpecial23();
+                    record.Skill24 = reader.Specials.GetSpecial24();
+                    record.Skill25 = reader.Specials.GetSpecial25();
+                    record.Skill26 = reader.Specials.GetSpecial26();
+                    record.Skill27 = reader.Specials.GetSpecial27();
+                    record.Skill28 = reader.Specials.GetSpecial28();
+                    record.Skill29 = reader.Specials.GetSpecial29();
+                    record.Skill30 = reader.Specials.GetSpecial30();
+                    record.Skill31 = reader.Specials.GetSpecial31();
+                    record.Skill32 = reader.Specials.GetSpecial32();
 
                     record.RawData = new byte[ExpectedFileSize];
                     Buffer.BlockCopy(GetIvData(), 0, record.RawData, 0, ExpectedFileSize);

@@ -2046,6 +2046,10 @@ namespace SquadEditor
 
 
                                 player.CallName = bundle.Info.GetCallName();
+                                player.ShirtName = bundle.Identity.GetShirtName();
+                                player.CallnameId = bundle.Identity.GetCallnameId();
+                                player.NationalityId = bundle.Profile.GetNationalityId();
+                                player.Alias = bundle.Profile.GetAlias();
 
                                 player.Height = bundle.Info.GetHeight();
 
@@ -2118,6 +2122,14 @@ namespace SquadEditor
 
 
                                 player.Weight = bundle.Body.GetWeight();
+                                player.Foot = bundle.Skills.GetFoot();
+                                player.Side = bundle.Skills.GetSide();
+                                player.WeakFootAccuracy = bundle.Abilities.GetWeakFootAccuracy();
+                                player.WeakFootFrequency = bundle.Abilities.GetWeakFootFrequency();
+                                player.Consistency = bundle.Traits.GetConsistency();
+                                player.DribbleStyle = bundle.Traits.GetDribbleStyle();
+                                player.FreeKickStyle = bundle.SpecialAbilities.GetFreeKickStyle();
+                                player.PenaltyStyle = bundle.SpecialAbilities.GetPenaltyStyle();
 
                                 player.Build = bundle.Body.GetBuild();
 
@@ -2166,6 +2178,13 @@ namespace SquadEditor
                                 player.Position4 = bundle.Positions.GetPosition4();
 
                                 player.Position5 = bundle.Positions.GetPosition5();
+                                player.Position6 = bundle.Positions.GetPosition6();
+                                player.Position7 = bundle.Positions.GetPosition7();
+                                player.Position8 = bundle.Positions.GetPosition8();
+                                player.Position9 = bundle.Positions.GetPosition9();
+                                player.Position10 = bundle.Positions.GetPosition10();
+                                player.Position11 = bundle.Positions.GetPosition11();
+                                player.Position12 = bundle.Positions.GetPosition12();
 
                                 player.Style1 = bundle.Skills.GetStyle1();
 

@@ -231,22 +231,28 @@ namespace SquadEditor
 
         private int CountYoungPlayers()
         {
-            return CountPlayers(p => p.Id >= 0x100000 || p.IsYoung);
+            return CountPlayers(p => p.Id >= AutoSaveIntervalMs && p.Id < TimerIntervalMs);
+        }
+
+        // The counts size the arrays RebuildPlayerList fills, so each takes its listing's rule.
+        private static bool OutsideIdRanges(PlayerRecord p)
+        {
+            return (p.Id < AutoSaveIntervalMs || p.Id >= TimerIntervalMs) && (p.Id < DefaultRangeStart || p.Id >= DefaultRangeEnd) && (p.Id < SecondDefaultRangeStart || p.Id >= EndYear);
         }
 
         private int CountFreeAgents()
         {
-            return CountPlayers(p => p.TeamNames == "" && p.Id != 0);
+            return CountPlayers(p => OutsideIdRanges(p) && !p.InNationalTeam && !p.InClub);
         }
 
         private int CountFreeNationalPlayers()
         {
-            return CountPlayers(p => p.TeamNames == "" && p.Id != 0 && p.NationalTeamIndex >= 0);
+            return CountPlayers(p => OutsideIdRanges(p) && !p.InClub && p.InNationalTeam);
         }
 
         private int CountFreePlayersByNationality(int nationality)
         {
-            return CountPlayers(p => p.TeamNames == "" && p.Id != 0 && p.Nationality == nationality);
+            return CountPlayers(p => (p.Id < AutoSaveIntervalMs || p.Id >= TimerIntervalMs) && !p.InNationalTeam && !p.InClub && p.Nationality == nationality);
         }
 
         private int CountTeamPlayers(int teamIndex)

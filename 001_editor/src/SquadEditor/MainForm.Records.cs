@@ -132,7 +132,6 @@ namespace SquadEditor
             public bool AppearanceFlag1;
             public bool AppearanceFlag2;
             public int ARHwgvV4aj;
-            public bool arJbTO1nju;
             public int AttackArrows0;
             public int AttackArrowsA;
             public int AttackArrowsB;
@@ -243,12 +242,10 @@ namespace SquadEditor
             public int BackLineA;
             public int BackLineB;
             public int BallControl;
-            public string Bdx3EBMCM = "";
             public string BfbP8dsN8 = "";
             public string BirthDate = "";
             public string bnobuwVQZg = "";
             public int boots;
-            public int Boots;
             public int BootsData;
             public int boUvfoDBE;
             public bool BoxToBox;
@@ -299,7 +296,6 @@ namespace SquadEditor
             public bool Cbt;
             public bool Centre;
             public bool Cf;
-            public bool cg6bKBU1bX;
             public int ChantCount;
             public bool ChasingBack;
             public bool cIpba3b0D0;
@@ -504,7 +500,6 @@ namespace SquadEditor
             public int FreeKicks;
             public int FreeKickStyle;
             public bool FreeRoaming;
-            public bool fWmbZFUi07;
             public int gF5bI8Il7s;
             public bool Gk;
             public int GlovesData;
@@ -586,7 +581,6 @@ namespace SquadEditor
             public int KObw9D3Mbq;
             public bool Kqua0cGx3;
             public string Kv6bNKDi7e = "";
-            public int la;
             public int Landing;
             public int lb;
             public int lc;
@@ -607,17 +601,14 @@ namespace SquadEditor
             public int lm;
             public bool ln;
             public bool lNwbbLdJXG;
-            public bool lo;
             public int LongCross;
             public int LongFreeKick;
             public int LongFreeKickTaker;
             public int LongPass;
             public bool LongRanger;
-            public bool lq;
             public string lr = "";
             public int lR2wWRGnwT;
             public int lRMb3gravr;
-            public int ls;
             public int lS7wG1V69T;
             public int lt;
             public int LtybHuNyVZ;
@@ -640,13 +631,11 @@ namespace SquadEditor
             public int Morale;
             public int MultiPosition;
             public float myZXeHC2a;
-            public long n0ZbAgHaR;
             public int N1SwTJdXAo;
             public string Name = "";
             public int NameFlags;
             public int nationality;
             public int Nationality;
-            public int NationalityId;
             public int NationalityIndex;
             public string NationalTeam = "";
             public int NearCross;
@@ -694,8 +683,6 @@ namespace SquadEditor
             public int PlayingStyle;
             public string posi = "";
             public string Position = "";
-            public int Position01;
-            public int Position02;
             public int Position1;
             public int Position10;
             public int Position11;
@@ -710,14 +697,7 @@ namespace SquadEditor
             public int Position7;
             public int Position8;
             public int Position9;
-            public int PositionAm;
-            public int PositionCf;
-            public int PositionCm;
             public int PositionSense;
-            public int PositionSm;
-            public int PositionSs;
-            public int PositionWb;
-            public int PositionWf;
             public int PreferredSide;
             public bool Processed;
             public int Profile01;
@@ -837,38 +817,6 @@ namespace SquadEditor
             public bool Smf;
             public bool smO7x7DVL;
             public bool sp9bC5QoFK;
-            public int Special01;
-            public int Special02;
-            public int Special03;
-            public int Special04;
-            public int Special05;
-            public int Special06;
-            public int Special07;
-            public int Special08;
-            public int Special09;
-            public int Special10;
-            public int Special11;
-            public int Special12;
-            public int Special13;
-            public int Special14;
-            public int Special15;
-            public int Special16;
-            public int Special17;
-            public int Special18;
-            public int Special19;
-            public int Special20;
-            public int Special21;
-            public int Special22;
-            public int Special23;
-            public int Special24;
-            public int Special25;
-            public int Special26;
-            public int Special27;
-            public int Special28;
-            public int Special29;
-            public int Special30;
-            public int Special31;
-            public int Special32;
             public int Speed;
             public bool SpeedMerchant;
             public int SquadAttack;
@@ -1024,9 +972,7 @@ namespace SquadEditor
             public int xx1wHEmpSc;
             public int YkCbvTcvLM;
             public bool YO7btZtaa5;
-            public int ZEVbYfEIKQ;
             public int ZhNw5CKNda;
-            public int ZmPGK7y4G;
             public bool IsYoung;
             public int NationalTeamIndex;
 
@@ -1089,6 +1035,29 @@ namespace SquadEditor
             public bool LongThrow { get { return Skill23 != 0; } set { Skill23 = value ? 1 : 0; } }
             public int BootsId { get { return BootsData; } set { BootsData = value; } }
             public int GrowthType { get { return Growth; } set { Growth = value; } }
+            // The 2010 open fills Position1-12; the save writes 6-12 under their position names.
+            public int PositionWb { get { return Position6; } set { Position6 = value; } }
+            public int PositionCm { get { return Position7; } set { Position7 = value; } }
+            public int PositionSm { get { return Position8; } set { Position8 = value; } }
+            public int PositionAm { get { return Position9; } set { Position9 = value; } }
+            public int PositionWf { get { return Position10; } set { Position10 = value; } }
+            public int PositionSs { get { return Position11; } set { Position11 = value; } }
+            public int PositionCf { get { return Position12; } set { Position12 = value; } }
+            public int NationalityId { get { return Nationality; } set { Nationality = value; } }
+            public int Boots { get { return BootsData; } set { BootsData = value; } }
+            // The names the CSV load, the free-agent import, the duplicate search, the team scan
+            // and the exports use for the fields the open fills under their plain names.
+            public string Bdx3EBMCM { get { return Name; } set { Name = value; } }
+            public long n0ZbAgHaR { get { return Id; } set { Id = (int)value; } }
+            public int ZmPGK7y4G { get { return Nationality; } set { Nationality = value; } }
+            public bool lo { get { return IsDuplicate; } set { IsDuplicate = value; } }
+            public bool lq { get { return InClub; } set { InClub = value; } }
+            public bool arJbTO1nju { get { return InNationalTeam; } set { InNationalTeam = value; } }
+            public int la { get { return ClubIndex; } set { ClubIndex = value; } }
+            public bool fWmbZFUi07 { get { return HasCustomFace; } set { HasCustomFace = value; } }
+            public bool cg6bKBU1bX { get { return HasCustomHair; } set { HasCustomHair = value; } }
+            public int ls { get { return FaceId; } set { FaceId = value; } }
+            public int ZEVbYfEIKQ { get { return HairId; } set { HairId = value; } }
         }
 
         internal class TeamRecord
@@ -1419,7 +1388,7 @@ namespace SquadEditor
             public short Id;
             public int Index;
             public string Name;
-            public int hdk1mMlKa;
+            public string hdk1mMlKa { get { return Description; } set { Description = value; } }
         }
 
         internal class NationalityEntry

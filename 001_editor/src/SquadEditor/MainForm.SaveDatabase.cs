@@ -567,11 +567,9 @@ namespace SquadEditor
                                 progress.Close();
                                 return;
                             }
-                            // The database is reloaded from the ".unzlib" file at the
-                            // GetStatusText() path. If that file is missing, the outer catch
-                            // reports a failed save even though the file on disk was already
-                            // replaced.
-                            DecompressedDatabase = System.IO.File.ReadAllBytes((GetStatusText() + ".unzlib"));
+                            // The data in memory is read again from the plain bytes just written,
+                            // which File.Replace kept as the ".bck" beside the packed database.
+                            DecompressedDatabase = System.IO.File.ReadAllBytes((GetStatusText() + ".bck"));
                             this.Cursor = System.Windows.Forms.Cursors.Default;
                             this.Enabled = true;
                             progress.Close();

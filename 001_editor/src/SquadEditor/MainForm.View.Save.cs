@@ -4,8 +4,8 @@ namespace SquadEditor
     {
         partial void WireSaveHandlers()
         {
-            saveMenuItem.Click += SaveEditorData;
-            saveAsMenuItem.Click += SaveDatabase;
+            saveAsMenuItem.Click += SaveEditorData;
+            saveMenuItem.Click += SaveDatabase;
         }
     }
 }

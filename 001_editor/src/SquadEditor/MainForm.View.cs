@@ -21,9 +21,10 @@ namespace SquadEditor
             startMenuItem = Menu(toolStripMenuItem1.DropDownItems, "Open &database ...", ApplyMachineVisibility);
             pcMenuItem = Menu(toolStripMenuItem1.DropDownItems, "Open database (&PC) ...", LoadDatabase);
             pcMenuItem.Visible = false;
-            saveMenuItem = Menu(toolStripMenuItem1.DropDownItems, "&Save option file", null);
-            saveMenuItem.ShortcutKeys = Keys.Control | Keys.S;
-            saveAsMenuItem = Menu(toolStripMenuItem1.DropDownItems, "Save data&base", null);
+            // The database open enables saveMenuItem alone, the option-file opens both items.
+            saveAsMenuItem = Menu(toolStripMenuItem1.DropDownItems, "&Save option file", null);
+            saveAsMenuItem.ShortcutKeys = Keys.Control | Keys.S;
+            saveMenuItem = Menu(toolStripMenuItem1.DropDownItems, "Save data&base", null);
             toolStripMenuItem3 = Menu(toolStripMenuItem1.DropDownItems, "E&xit", CloseButtonClick);
             editMenuItem = Menu(menuStrip1.Items, "&Edit", null);
             toolStripMenuItem4 = Menu(editMenuItem.DropDownItems, "Fix &shirt names", FixShirtNames);
@@ -55,14 +56,14 @@ namespace SquadEditor
             contextMenuStrip1 = new ContextMenuStrip(components);
             toolStripMenuItem12 = Menu(contextMenuStrip1.Items, "Add to &left team", OnLeftItemActivated);
             toolStripMenuItem13 = Menu(contextMenuStrip1.Items, "Add to &right team", OnRightItemActivated);
-            toolStripMenuItem14 = Menu(contextMenuStrip1.Items, "&Details", ShowFreeAgentDetails);
-            toolStripMenuItem24 = Menu(contextMenuStrip1.Items, "&Import free agent", ImportFromFreeAgents);
+            toolStripMenuItem14 = Menu(contextMenuStrip1.Items, "&Details", ShowRosterPlayerDetails);
+            toolStripMenuItem24 = Menu(contextMenuStrip1.Items, "&Import", ImportFromRoster);
             contextMenuStrip2 = new ContextMenuStrip(components);
             toolStripMenuItem25 = Menu(contextMenuStrip2.Items, "&Details", ShowBenchPlayerDetails);
             toolStripMenuItem26 = Menu(contextMenuStrip2.Items, "&Import", ImportFromBench);
             contextMenuStrip3 = new ContextMenuStrip(components);
-            toolStripMenuItem27 = Menu(contextMenuStrip3.Items, "&Details", ShowRosterPlayerDetails);
-            toolStripMenuItem28 = Menu(contextMenuStrip3.Items, "&Import", ImportFromRoster);
+            toolStripMenuItem27 = Menu(contextMenuStrip3.Items, "&Details", ShowFreeAgentDetails);
+            toolStripMenuItem28 = Menu(contextMenuStrip3.Items, "&Import free agent", ImportFromFreeAgents);
 
             mainTabs = new TabControl { Name = "mainTabs", Dock = DockStyle.Fill, Visible = false };
             components = new System.ComponentModel.Container();

@@ -38,6 +38,7 @@ namespace PlayerData
         private static Field FaceType() { return new Field { Kind = 't' }; }
         private static Field Height() { return new Field { Kind = 'h' }; }
         private static Field Age() { return new Field { Kind = 'a' }; }
+        private static Field Boot() { return new Field { Kind = 'b' }; }
         private static Field Unknown() { return new Field { Kind = 'n' }; }
 
         private static readonly string[] Injuries = { "C", "B", "A" };
@@ -87,8 +88,8 @@ namespace PlayerData
             { "Reputation", Bits(149, 0, 2) },
             { "Weight", Bits(157, 0, 7) },
             { "HasCustomFace", Bits(159, 4, 2) },
-            { "BootsData", Bits(200, 5, 3) },
-            { "BootsId", Bits(200, 5, 3) },
+            { "BootsData", Boot() },
+            { "BootsId", Boot() },
             { "SkinColour", Bits(208, 5, 3) },
             { "Alias", Byte(114) },
             { "Growth", Byte(150) },
@@ -637,6 +638,7 @@ namespace PlayerData
                 case 't': return BitsOf(159, 4, 2);
                 case 'h': return BitsOf(156, 0, 6) + 148;
                 case 'a': return Data[214] + 15;
+                case 'b': return BitsOf(200, 5, 3) | BitsOf(201, 0, 1) << 3;
                 case 'T': return Convert.ToInt32(GetText(key));
                 case 'n': return 0;
                 default: return BitsOf(f.Offset, f.Shift, f.Width);
@@ -682,6 +684,7 @@ namespace PlayerData
                 case 't': SetBits(159, 4, 2, value); break;
                 case 'h': SetBits(156, 0, 6, value - 148); break;
                 case 'a': Data[214] = (byte)(value - 15); break;
+                case 'b': SetBits(200, 5, 3, value); SetBits(201, 0, 1, value >> 3); break;
                 case 'T': Set(key, value.ToString()); break;
                 case 'n': break;
                 default: SetBits(f.Offset, f.Shift, f.Width, value); break;
@@ -1193,6 +1196,8 @@ namespace Encoding2
             public void SetTechnique(int value) { r.Set("Technique", value); }
             public void SetWeakFootAccuracy(int value) { r.Set("WeakFootAccuracy", value); }
             public void SetWeakFootFrequency(int value) { r.Set("WeakFootFrequency", value); }
+            public int GetWeakFootAccuracy() { return r.GetInt("WeakFootAccuracy"); }
+            public int GetWeakFootFrequency() { return r.GetInt("WeakFootFrequency"); }
         }
 
         internal class aGPgrVbA9Section : Section
@@ -1378,6 +1383,8 @@ namespace Encoding2
             public void SetIdentity4(int value) { r.Set("Identity4", value); }
             public void SetName(string value) { r.Set("Name", value); }
             public void SetShirtName(string value) { r.Set("ShirtName", value); }
+            public string GetShirtName() { return r.GetText("ShirtName"); }
+            public int GetCallnameId() { return r.GetInt("CallnameId"); }
         }
 
         internal class InfoSection : Section
@@ -1533,6 +1540,13 @@ namespace Encoding2
             public int GetPosition3() { return r.GetInt("Position3"); }
             public int GetPosition4() { return r.GetInt("Position4"); }
             public int GetPosition5() { return r.GetInt("Position5"); }
+            public int GetPosition6() { return r.GetInt("Position6"); }
+            public int GetPosition7() { return r.GetInt("Position7"); }
+            public int GetPosition8() { return r.GetInt("Position8"); }
+            public int GetPosition9() { return r.GetInt("Position9"); }
+            public int GetPosition10() { return r.GetInt("Position10"); }
+            public int GetPosition11() { return r.GetInt("Position11"); }
+            public int GetPosition12() { return r.GetInt("Position12"); }
             public int GetRegisteredPosition() { return r.GetInt("RegisteredPosition"); }
             public void SetPosition1(int value) { r.Set("Position1", value); }
             public void SetPosition10(int value) { r.Set("Position10", value); }
@@ -1564,6 +1578,8 @@ namespace Encoding2
             public void SetHeight(int value) { r.Set("Height", value); }
             public void SetNationalityId(int value) { r.Set("NationalityId", value); }
             public void SetSecondNationality(int value) { r.Set("SecondNationality", value); }
+            public int GetNationalityId() { return r.GetInt("NationalityId"); }
+            public int GetAlias() { return r.GetInt("Alias"); }
         }
 
         internal class SetPiecesSection : Section
@@ -1684,6 +1700,8 @@ namespace Encoding2
             public void SetStamina(int value) { r.Set("Stamina", value); }
             public void SetTopSpeed(int value) { r.Set("TopSpeed", value); }
             public void SetWeight(int value) { r.Set("Weight", value); }
+            public string GetFoot() { return r.GetText("Foot"); }
+            public string GetSide() { return r.GetText("Side"); }
         }
 
         internal class SpecialAbilitiesSection : Section
@@ -1715,6 +1733,8 @@ namespace Encoding2
             public void SetSideSkill(bool value) { r.Set("SideSkill", value); }
             public void SetSlidingTackle(int value) { r.Set("SlidingTackle", value); }
             public void SetTacticalDribble(bool value) { r.Set("TacticalDribble", value); }
+            public int GetFreeKickStyle() { return r.GetInt("FreeKickStyle"); }
+            public int GetPenaltyStyle() { return r.GetInt("PenaltyStyle"); }
         }
 
         internal class SpecialsSection : Section
@@ -1824,6 +1844,8 @@ namespace Encoding2
             public void SetGrowthType(int value) { r.Set("GrowthType", value); }
             public void SetInjuryRate(int value) { r.Set("InjuryRate", value); }
             public void SetLongThrow(bool value) { r.Set("LongThrow", value); }
+            public int GetConsistency() { return r.GetInt("Consistency"); }
+            public int GetDribbleStyle() { return r.GetInt("DribbleStyle"); }
         }
 
         internal class TviKN34hRSection : Section

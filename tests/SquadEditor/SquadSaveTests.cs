@@ -1,0 +1,241 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using SquadEditor;
+using Xunit;
+
+namespace Tests.SquadEditor
+{
+    // The jobs of issue 17 through the form's own handlers, on hand-made 2010 PC option files.
+    public class SquadSaveTests : IClassFixture<MainFormTests.Folder>
+    {
+        // Two players whose every byte carries a value (names and feet as the game writes them).
+        private static byte[] Record(int id, string name)
+        {
+            byte[] record = new byte[220];
+            for (int i = 0; i < 220; i++) record[i] = (byte)(i * 37 + id);
+            Array.Clear(record, 4, 108);
+            BitConverter.GetBytes(id).CopyTo(record, 0);
+            Encoding.UTF8.GetBytes("CALL").CopyTo(record, 4);
+            Encoding.UTF8.GetBytes(name).CopyTo(record, 50);
+            Encoding.UTF8.GetBytes("NOVAK").CopyTo(record, 96);
+            record[144] &= 0x7F; // injury tolerance C..A
+            record[145] &= 0x7F; // favoured side 0..2
+            return record;
+        }
+
+        private static byte[] OptionFile(params byte[][] records)
+        {
+            byte[] file = new byte[1521856];
+            for (int i = 0; i < records.Length; i++) Buffer.BlockCopy(records[i], 0, file, 32 + i * 220, 220);
+            return file;
+        }
+
+        private static string Write(byte[] file, string suffix = "")
+        {
+            string path = Path.Combine(Path.GetTempPath(), "squad_" + Guid.NewGuid().ToString("N") + "_2010_EDIT01.bin" + suffix);
+            File.WriteAllBytes(path, file);
+            return path;
+        }
+
+        private static object Call(MainForm form, string method, params object[] args)
+        {
+            return typeof(MainForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+        }
+
+        private static T Field<T>(MainForm form, string name)
+        {
+            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(form);
+        }
+
+        private static MainForm Open(string path)
+        {
+            MainForm form = new MainForm();
+            form.SetStatusText(path);
+            Call(form, "OpenOptionFileClick", form, EventArgs.Empty);
+            return form;
+        }
+
+        // Runs a job whose message boxes are answered Yes and whose file dialog gets the file
+        // typed in and Open clicked (once the dialog has filled its view, as Mono needs).
+        private static void Answer(Action job, string file = null)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            DateTime start = DateTime.Now;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (f.GetType().Name == "DialogForm" && DateTime.Now - start > TimeSpan.FromMilliseconds(1500) && file != null)
+                    {
+                        object owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner)).PerformClick();
+                        file = null;
+                    }
+                    else if (f.Modal && f.GetType().Name != "DialogForm") f.DialogResult = DialogResult.Yes;
+                }
+            };
+            timer.Start();
+            job();
+            timer.Stop();
+        }
+
+        private static void AssertSameBesidesCrc(byte[] expected, byte[] actual)
+        {
+            for (int i = 0; i < expected.Length; i++)
+                if (i < 0x108 || i >= 0x10C) Assert.True(expected[i] == actual[i], "byte " + i + ": " + expected[i] + " became " + actual[i]);
+        }
+
+        [Fact]
+        public void SaveWithNoEditKeepsEveryPlayerByte()
+        {
+            byte[] file = OptionFile(Record(1001, "Jan Novak"), Record(1002, "Petr Cech"));
+            string path = Write(file);
+            using (MainForm form = Open(path))
+                Answer(() => Field<ToolStripMenuItem>(form, "saveAsMenuItem").PerformClick());
+            AssertSameBesidesCrc(file, File.ReadAllBytes(path));
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void RenameAndRandomizedBootsKeepEveryOtherFieldAfterSaveAndSecondOpen()
+        {
+            byte[] file = OptionFile(Record(1001, "Jan Novak"), Record(1002, "Petr Cech"));
+            string path = Write(file);
+            int[] boots;
+            using (MainForm form = Open(path))
+            {
+                MainForm.Players[0].Name = "Pavel Nedved";
+                Answer(() => Field<ToolStripMenuItem>(form, "toolStripMenuItem5").PerformClick());
+                boots = MainForm.Players.Select(p => p.Boots).ToArray();
+                Answer(() => Field<ToolStripMenuItem>(form, "saveAsMenuItem").PerformClick());
+            }
+            using (MainForm form = Open(path))
+            {
+                Assert.Equal("Pavel Nedved", MainForm.Players[0].Name);
+                Assert.Equal(boots, MainForm.Players.Select(p => p.Boots).ToArray());
+            }
+            byte[] saved = File.ReadAllBytes(path);
+            Array.Clear(file, 32 + 50, 46);
+            Encoding.UTF8.GetBytes("Pavel Nedved").CopyTo(file, 32 + 50);
+            for (int i = 0; i < 6678; i++)
+            {
+                int at = 32 + i * 220 + 200;
+                file[at] = (byte)((file[at] & 0x1F) | (boots[i] & 7) << 5);
+                file[at + 1] = (byte)((file[at + 1] & 0xFE) | boots[i] >> 3);
+            }
+            AssertSameBesidesCrc(file, saved);
+            File.Delete(path);
+        }
+
+        // A zlib stream (RFC 1950) of the plain data, as the game packs its database.
+        private static byte[] Pack(byte[] plain)
+        {
+            MemoryStream packed = new MemoryStream();
+            packed.WriteByte(0x78); packed.WriteByte(0x9C);
+            using (DeflateStream deflate = new DeflateStream(packed, CompressionMode.Compress, true)) deflate.Write(plain, 0, plain.Length);
+            uint a = 1, b = 0;
+            foreach (byte x in plain) { a = (a + x) % 65521; b = (b + a) % 65521; }
+            byte[] adler = BitConverter.GetBytes((b << 16) | a);
+            Array.Reverse(adler);
+            packed.Write(adler, 0, 4);
+            return packed.ToArray();
+        }
+
+        [Fact]
+        public void DatabaseRoundTripKeepsPositionsAndSpecialAbilitiesAndSavesThroughItsOwnItem()
+        {
+            byte[] plain = OptionFile(Record(1001, "Jan Novak"));
+            string path = Write(Pack(plain));
+            using (MainForm form = new MainForm())
+            {
+                form.SetStatusText(path);
+                Answer(() => Field<ToolStripMenuItem>(form, "startMenuItem").PerformClick(), path);
+                Assert.Equal("Jan Novak", MainForm.Players[0].Name);
+                ToolStripMenuItem save = Field<ToolStripMenuItem>(form, "saveMenuItem");
+                Assert.True(save.Enabled);
+                Assert.Equal("Save data&base", save.Text);
+                Assert.False(Field<ToolStripMenuItem>(form, "saveAsMenuItem").Enabled);
+                Answer(() => save.PerformClick());
+                Assert.Equal("DB saved successfully", form.StatusBox.Text);
+                byte[] written = File.ReadAllBytes(path + ".bck");
+                AssertSameBesidesCrc(plain, written);
+                Assert.Equal(written, Field<byte[]>(form, "DecompressedDatabase"));
+            }
+            foreach (string file in new[] { path, path + ".unzlib", path + ".bck" }) File.Delete(file);
+        }
+
+        private static void ShowCategory(MainForm form, string category)
+        {
+            Field<ComboBox>(form, "CategoryComboBox").Text = category;
+            Call(form, "RebuildPlayerList", form, EventArgs.Empty);
+        }
+
+        private static string[] Listed(MainForm form)
+        {
+            return Field<ListView>(form, "playerList2").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+        }
+
+        [Fact]
+        public void FreeAgentsFreeNationalAndDuplicatedListTheirPlayers()
+        {
+            byte[] twin = Record(1003, "Jan Novak");
+            twin[212] = Record(1001, "")[212]; twin[213] = Record(1001, "")[213];
+            string path = Write(OptionFile(Record(1001, "Jan Novak"), Record(51000, "Mlady Hrac"), twin));
+            using (MainForm form = Open(path))
+            {
+                ShowCategory(form, "Free Agents");
+                Assert.Equal(6677, Listed(form).Length);
+                Assert.DoesNotContain("Mlady Hrac", Listed(form));
+                ShowCategory(form, "Free Players (with national)");
+                Assert.Empty(Listed(form));
+                ShowCategory(form, "Duplicated?");
+                Assert.Equal(new[] { "Jan Novak", "Jan Novak" }, Listed(form));
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void ExportCommentaryAndLinkedFacesWriteTheOpenedPlayers()
+        {
+            byte[] record = Record(1001, "Jan Novak");
+            record[159] = 0x10;
+            string path = Write(OptionFile(record));
+            using (MainForm form = Open(path))
+            {
+                Field<TextBox>(form, "SeparatorBox").Text = ";";
+                Field<TextBox>(form, "ExportNameBox").Text = "csv";
+                MainForm.Players[0].ClubIndex = 1;
+                Field<ToolStripMenuItem>(form, "toolStripMenuItem15").PerformClick();
+                Field<ToolStripMenuItem>(form, "toolStripMenuItem18").PerformClick();
+                string output = Path.Combine(Application.StartupPath, "output");
+                Assert.Contains("1001;Jan Novak;Player;", File.ReadAllText(Path.Combine(output, "commentary.csv")));
+                Assert.Contains("1001;Jan Novak;" + MainForm.Players[0].FaceId + ";none", File.ReadAllText(Path.Combine(output, "LinkedFacesAndHairs.csv")));
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void DetailsOnTheTeamListShowsThePlayerItsRowNames()
+        {
+            string path = Write(OptionFile(Record(1001, "Jan Novak"), Record(1002, "Petr Cech")));
+            using (MainForm form = Open(path))
+            {
+                ListView club = Field<ListView>(form, "ClubList");
+                form.Show();
+                Field<TabControl>(form, "mainTabs").SelectedTab = Field<TabPage>(form, "tabTeams");
+                club.Items.Add(new ListViewItem(new[] { "Petr Cech", "1002", "1", "GK", "1" }));
+                club.FocusedItem = club.Items[0];
+                ToolStripItem details = club.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "&Details");
+                typeof(ToolStripItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(details, new object[] { EventArgs.Empty });
+                Assert.Equal(1002, MainForm.SelectedIndex2);
+            }
+            File.Delete(path);
+        }
+    }
+}
