@@ -103,26 +103,32 @@ namespace Tests.SquadEditor
         }
 
         [Fact]
-        public void RenameAndRandomizedBootsKeepEveryOtherFieldAfterSaveAndSecondOpen()
+        public void RenameFixedShirtNameAndRandomizedBootsKeepEveryOtherFieldAfterSaveAndSecondOpen()
         {
             byte[] file = OptionFile(Record(1001, "Jan Novak"), Record(1002, "Petr Cech"));
+            Array.Clear(file, 32 + 96, 16);
+            Encoding.UTF8.GetBytes("nedvěd").CopyTo(file, 32 + 96);
             string path = Write(file);
             int[] boots;
             using (MainForm form = Open(path))
             {
                 MainForm.Players[0].Name = "Pavel Nedved";
                 Answer(() => Field<ToolStripMenuItem>(form, "toolStripMenuItem5").PerformClick());
+                Answer(() => Field<ToolStripMenuItem>(form, "toolStripMenuItem4").PerformClick());
                 boots = MainForm.Players.Select(p => p.Boots).ToArray();
                 Answer(() => Field<ToolStripMenuItem>(form, "saveAsMenuItem").PerformClick());
             }
             using (MainForm form = Open(path))
             {
                 Assert.Equal("Pavel Nedved", MainForm.Players[0].Name);
+                Assert.Equal("NEDVED", MainForm.Players[0].ShirtName);
                 Assert.Equal(boots, MainForm.Players.Select(p => p.Boots).ToArray());
             }
             byte[] saved = File.ReadAllBytes(path);
             Array.Clear(file, 32 + 50, 46);
             Encoding.UTF8.GetBytes("Pavel Nedved").CopyTo(file, 32 + 50);
+            Array.Clear(file, 32 + 96, 16);
+            Encoding.UTF8.GetBytes("NEDVED").CopyTo(file, 32 + 96);
             for (int i = 0; i < 6678; i++)
             {
                 int at = 32 + i * 220 + 200;
