@@ -743,6 +743,18 @@ namespace editor
         }
 
         /// <summary>
+        /// Import > Open OF2...: loads the chosen option file as OF2, the source of the imports and
+        /// comparisons against a second file (its teams are matched to OF1's, so OF1 is loaded first).
+        /// </summary>
+        private void OpenOptionFile2Click(object sender, EventArgs e)
+        {
+            csvFileDialog.Title = "Open OF2 ...";
+            csvFileDialog.Filter = "Option file (*.*)|*.*";
+            if (csvFileDialog.ShowDialog() == DialogResult.OK)
+                LoadOptionFile(csvFileDialog.FileName, OptionFileType.OF2, ref _ListOfPlayersOF2, ref _ListOfTeamsOF2, ref _ListOfStadiumsOF2, ref _ListOfLeaguesOF2, ref _ListOfEmblemsOF2);
+        }
+
+        /// <summary>
         /// File > Save: writes the edited data into the loaded file's bytes, writes them to the
         /// file and encrypts it again.
         /// </summary>

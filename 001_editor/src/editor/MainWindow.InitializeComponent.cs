@@ -699,6 +699,7 @@ namespace editor
                 Item("Rename teams by fake names...", this.OnRenameTeamsClick), this.encodingMenuItemTwentyThree);
 
             this.zoomMenuItemTwo = new ToolStripMenuItem("&Import", null,
+                Item("Open OF2...", this.OpenOptionFile2Click),
                 Item("Players from loaded CSV", this.ImportPlayers), Item("Players from OF2...", this.OnImportPlayersClick),
                 Item("Enable import from OF2", this.EnableOf2ImportClick), Item("Data of OF2 (emblems and the rest)", this.RestoreOptionFileData));
             // Boots and dribble styles are saved in PC option files only.

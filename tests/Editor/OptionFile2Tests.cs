@@ -1,0 +1,207 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using editor;
+using editor.Data;
+using Xunit;
+
+namespace Tests.Editor
+{
+    // The second option file (OF2): File > Open the first hand-made file, Import > Open OF2... the
+    // second, then the jobs that take data from OF2, kept after File > Save and File > Open.
+    public class OptionFile2Tests : IClassFixture<MainWindowOptionFileTests.Okno>
+    {
+        private const BindingFlags Soukrome = BindingFlags.Instance | BindingFlags.NonPublic;
+        private readonly MainWindow okno;
+        private readonly Queue<string> odpovedi = new Queue<string>(); // paths for the file dialogs
+        private readonly List<string> zpravy = new List<string>();      // texts of the message boxes
+
+        public OptionFile2Tests(MainWindowOptionFileTests.Okno fixture) { okno = fixture.Window; }
+
+        private T Pole<T>(string jmeno) { return (T)typeof(MainWindow).GetField(jmeno, Soukrome).GetValue(okno); }
+
+        private static object Privatni(object o, string jmeno)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(jmeno, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return f.GetValue(o);
+            }
+            return null;
+        }
+
+        // Runs a job from a timer's Tick (Mono's DoEvents then does not wait 15 ms a paint) while a
+        // second timer answers Mono's file dialog from the queue (after 1.2 s: it deadlocks when
+        // clicked while it fills its view) and closes each message box with its first button.
+        private void Spust(Action akce)
+        {
+            Exception chyba = null;
+            bool hotovo = false;
+            DateTime? dialogOd = null;
+            using (Timer casovac = new Timer { Interval = 1 })
+            using (Timer odpovidac = new Timer { Interval = 100 })
+            {
+                casovac.Tick += (s, e) =>
+                {
+                    if (hotovo) return;
+                    try { akce(); }
+                    catch (Exception ex) { chyba = ex is TargetInvocationException ? ex.InnerException : ex; }
+                    hotovo = true;
+                    casovac.Stop();
+                };
+                odpovidac.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (f == okno || !f.Visible) continue;
+                        string typ = f.GetType().Name;
+                        if (typ == "MessageBoxForm")
+                        {
+                            zpravy.Add((string)Privatni(f, "msgbox_text"));
+                            ((Button[])Privatni(f, "buttons")).First(b => b != null).PerformClick();
+                        }
+                        else if (typ == "DialogForm" && Privatni(f, "owner") is FileDialog)
+                        {
+                            dialogOd = dialogOd ?? DateTime.Now;
+                            if (DateTime.Now - dialogOd < TimeSpan.FromMilliseconds(1200)) continue;
+                            dialogOd = null;
+                            object dialog = Privatni(f, "owner");
+                            ((ComboBox)Privatni(dialog, "fileNameComboBox")).Text = odpovedi.Dequeue();
+                            ((Button)Privatni(dialog, "openSaveButton")).PerformClick();
+                        }
+                    }
+                };
+                odpovidac.Start();
+                casovac.Start();
+                while (!hotovo) Application.DoEvents();
+            }
+            if (chyba != null) throw chyba;
+        }
+
+        // Clicks an item of the main menu, e.g. Menu("Import", "Open OF2...").
+        private void Menu(params string[] cesta)
+        {
+            ToolStripItemCollection polozky = okno.MainMenuStrip.Items;
+            ToolStripItem polozka = null;
+            foreach (string text in cesta)
+            {
+                polozka = polozky.Cast<ToolStripItem>().First(p => p.Text.Replace("&", "") == text);
+                if (polozka is ToolStripMenuItem) polozky = ((ToolStripMenuItem)polozka).DropDownItems;
+            }
+            Assert.True(polozka.Enabled && polozka.OwnerItem.Enabled, string.Join(" > ", cesta) + " is disabled");
+            polozka.PerformClick();
+        }
+
+        private static ToolStripItem Polozka(ContextMenuStrip menu, string text)
+        {
+            return menu.Items.Cast<ToolStripItem>().First(p => p.Text == text);
+        }
+
+        // A hand-made option file: each player (slot, id, name, shirt name), every player of a weight
+        // the editor accepts; each team (name, squad player id) in the next team slot, its id (5, 6,
+        // ...) the same in all five of its blocks and equal to its in-game id.
+        private static byte[] Soubor(object[] hraci, params object[] tymy)
+        {
+            byte[] of = new byte[Hodnoty.VELIKOST_OF_PC];
+            for (int i = 0; i < Hodnoty._pocetHRACU; i++) of[Hodnoty._offsetStartHRACI + i * Hodnoty._velikostHRAC + 161] = 70;
+            for (int p = 0; p < hraci.Length; p += 4)
+            {
+                int hrac = Hodnoty._offsetStartHRACI + (int)hraci[p] * Hodnoty._velikostHRAC;
+                BitConverter.GetBytes((int)hraci[p + 1]).CopyTo(of, hrac);
+                Encoding.UTF8.GetBytes((string)hraci[p + 2]).CopyTo(of, hrac + 50);
+                Encoding.UTF8.GetBytes((string)hraci[p + 3]).CopyTo(of, hrac + 96);
+            }
+            for (int t = 0; t < tymy.Length / 2; t++)
+            {
+                byte[] id = BitConverter.GetBytes((short)(5 + t));
+                int jmena = 0x42F5C0 + t * 0x5B4;
+                id.CopyTo(of, 0x2DEEF0 + t * 0xAC4);        // team data
+                id.CopyTo(of, 0x2A5128 + t * 164);           // squad (id before its block)
+                id.CopyTo(of, 0x2B9178 + t * 310);           // kit settings
+                id.CopyTo(of, jmena + 0x5B4 - 4);            // names (id at its end)
+                id.CopyTo(of, jmena + 1384);                 // in-game id
+                id.CopyTo(of, 0x74BCC8 + t * 156);           // chants
+                Encoding.UTF8.GetBytes((string)tymy[2 * t]).CopyTo(of, jmena);
+                BitConverter.GetBytes((int)tymy[2 * t + 1]).CopyTo(of, 0x2A512C + t * 164);
+            }
+            return of;
+        }
+
+        private string Zapis(byte[] of)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bin");
+            File.WriteAllBytes(path, of);
+            typeof(MainWindow).GetMethod("EncryptFile", Soukrome).Invoke(okno, new object[] { path });
+            return path;
+        }
+
+        private void Otevri(string path)
+        {
+            Spust(() => typeof(MainWindow).GetMethod("LoadOptionFile", Soukrome).Invoke(okno, new object[] { path, OptionFileType.OF1,
+                MainWindow._ListOfPlayers, MainWindow._ListOfTeams, MainWindow._ListOfStadiums, MainWindow._ListOfLeagues, MainWindow._ListOfEmblems }));
+        }
+
+        // Import > Open OF2... answered with the path.
+        private void OtevriOF2(string path)
+        {
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop)); // Mono's file dialog opens there
+            odpovedi.Enqueue(path);
+            Spust(() => Menu("Import", "Open OF2..."));
+        }
+
+        private void Uloz()
+        {
+            Spust(() => Menu("File", "Save"));
+        }
+
+        private string Vystup(string soubor)
+        {
+            return File.ReadAllText(Path.Combine(Application.StartupPath, "output", soubor));
+        }
+
+        [Fact]
+        public void OpenOf2FromTheImportMenuFeedsTheImportControlsAndTheComparison()
+        {
+            string of1 = Zapis(Soubor(new object[] { 1, 4711, "Pavel Nedved", "NEDVED" }, "Sparta Praha", 4711));
+            string of2 = Zapis(Soubor(new object[] { 1, 4711, "Jan Koller", "KOLLER" }, "Slavia Praha", 4711));
+            Otevri(of1);
+
+            OtevriOF2(of2);
+
+            Assert.Equal("Jan Koller", MainWindow._ListOfPlayersOF2[1].PlayerName);
+            Assert.Equal("Slavia Praha", Assert.Single(MainWindow._ListOfTeamsOF2).Name);
+            Assert.Contains("OF2 succesfully loaded", okno.textBox_InfoLabelVMenu.Text);
+            Assert.Contains(of2, Pole<Label>("exportNoteLabel").Text);
+            // Both team menus offer OF2's teams.
+            Assert.Equal("Slavia Praha", Pole<ToolStripComboBox>("FirstMenuTeamComboBox").Items[0]);
+            Assert.True(Pole<ToolStripMenuItem>("menuItemThirteen").Enabled, "menu");
+
+            // Import > Enable import from OF2 shows the OF2 group with the range of both files' teams.
+            GroupBox skupina = Pole<GroupBox>("exportGroupOne");
+            skupina.Enabled = false;
+            Menu("Import", "Enable import from OF2");
+            Assert.True(skupina.Enabled, "group");
+            Assert.Equal(0, Pole<NumericUpDown>("ToTeamUpDown").Maximum);
+
+            // Settings > Compare with OF2, by the player's id: the selected player's name box turns
+            // light yellow where he differs from OF2's player of the same id.
+            Pole<CheckBox>("logoCheckBoxTwo").Checked = true;
+            ComboBox typ = Pole<ComboBox>("logoComboBox");
+            Assert.True(typ.Enabled, "type");
+            typ.SelectedItem = "Player's ID";
+            ListView hraci = Pole<ListView>("playerListView");
+            hraci.Items[1].Focused = true;
+            typeof(MainWindow).GetMethod("listView_Transfery_SelectedIndexChanged", Soukrome).Invoke(okno, new object[] { hraci, EventArgs.Empty });
+            Assert.Equal(Color.LightYellow, okno.textBox_Transfery_PlayerName.BackColor);
+            Pole<CheckBox>("logoCheckBoxTwo").Checked = false;
+            typ.SelectedIndex = 0;
+            File.Delete(of1);
+            File.Delete(of2);
+        }
+    }
+}
