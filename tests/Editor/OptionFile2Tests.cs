@@ -97,6 +97,12 @@ namespace Tests.Editor
             polozka.PerformClick();
         }
 
+        // A click on a button of the window (PerformClick does nothing on a window not shown).
+        private void Klik(string tlacitko)
+        {
+            typeof(Control).GetMethod("OnClick", Soukrome).Invoke(Pole<Button>(tlacitko), new object[] { EventArgs.Empty });
+        }
+
         private static ToolStripItem Polozka(ContextMenuStrip menu, string text)
         {
             return menu.Items.Cast<ToolStripItem>().First(p => p.Text == text);
@@ -200,6 +206,67 @@ namespace Tests.Editor
             Assert.Equal(Color.LightYellow, okno.textBox_Transfery_PlayerName.BackColor);
             Pole<CheckBox>("logoCheckBoxTwo").Checked = false;
             typ.SelectedIndex = 0;
+            File.Delete(of1);
+            File.Delete(of2);
+        }
+        [Fact]
+        public void PlayerAndFileDataOfOf2AreTakenAndKeptAfterSaveAndOpen()
+        {
+            string of1 = Zapis(Soubor(new object[] { 1, 4711, "Pavel Nedved", "NEDVED" }, "Sparta Praha", 4711));
+            byte[] data2 = Soubor(new object[] { 1, 4711, "Jan Koller", "KOLLER" }, "Sparta Praha", 4711);
+            int hrac2 = Hodnoty._offsetStartHRACI + Hodnoty._velikostHRAC;
+            data2[hrac2 + 205] = 7 * 4;             // boots 7
+            data2[hrac2 + 165] = 128;               // untucked shirt
+            data2[data2.Length - 1] = 0x5A;         // a byte of the data after the teams
+            string of2 = Zapis(data2);
+            Otevri(of1);
+            OtevriOF2(of2);
+
+            // Export > Differences to OF2 lists the player whose data differ.
+            Spust(() => Menu("Export", "Differences to OF2"));
+            Assert.Contains("4711;Pavel Nedved;Jan Koller", Vystup("PlayerDifferences.csv"));
+
+            // "Boots and kits from OF2" (Emblems and OF2 tab) gives each player his OF2 boots and kits.
+            Klik("exportOpenButton");
+            Assert.Equal(7, MainWindow._ListOfPlayers[1].BootsIndex);
+            Assert.True(MainWindow._ListOfPlayers[1].IsUntuckedShirt);
+
+            // Export > Players added against OF2 lists the renamed player and takes OF2's names.
+            Spust(() => Menu("Export", "Players added against OF2"));
+            Assert.Contains("4711;Pavel Nedved", Vystup("added_players.csv"));
+            Assert.Equal("Jan Koller", MainWindow._ListOfPlayers[1].PlayerName);
+
+            // Renamed again in the name box, Edit > Import player names... takes OF2's names once more.
+            ListView hraci = Pole<ListView>("playerListView");
+            hraci.Items[1].Focused = true;
+            typeof(MainWindow).GetMethod("listView_Transfery_SelectedIndexChanged", Soukrome).Invoke(okno, new object[] { hraci, EventArgs.Empty });
+            okno.textBox_Transfery_PlayerName.Text = "Pavel Nedved";
+            typeof(MainWindow).GetMethod("OnPlayerNameKeyDown", Soukrome).Invoke(okno, new object[] { okno.textBox_Transfery_PlayerName, new KeyEventArgs(Keys.Return) });
+            Spust(() => Menu("Edit", "Import player names..."));
+            Assert.Equal("Jan Koller", MainWindow._ListOfPlayers[1].PlayerName);
+            Assert.Equal("KOLLER", MainWindow._ListOfPlayers[1].ShirtName);
+
+            // Import > Data of OF2 takes OF2's bytes after the teams.
+            Menu("Import", "Data of OF2 (emblems and the rest)");
+            Assert.Equal(0x5A, MainWindow.KompletniOF[MainWindow.KompletniOF.Length - 1]);
+
+            Uloz();
+            Otevri(of1);
+
+            Assert.Equal("Jan Koller", MainWindow._ListOfPlayers[1].PlayerName);
+            Assert.Equal(7, MainWindow._ListOfPlayers[1].BootsIndex);
+            Assert.True(MainWindow._ListOfPlayers[1].IsUntuckedShirt);
+            Assert.Equal(0x5A, MainWindow.KompletniOF[MainWindow.KompletniOF.Length - 1]);
+
+            // "Emblems from OF2" replaces the emblems with copies of OF2's (the file's emblem places are
+            // not known, so OF2's emblem stands in its list as a load would put it).
+            Grafika.Emblem znak = new Grafika.Emblem { Bytes = Enumerable.Repeat((byte)200, Grafika.EmblemSize * Grafika.EmblemSize * 3).ToArray() };
+            MainWindow._ListOfEmblemsOF2.Add(znak);
+            Klik("logoButtonFortyFive");
+            Assert.Equal(znak.Bytes, Assert.Single(MainWindow._ListOfEmblems).Bytes);
+            Assert.NotNull(Pole<GroupBox>("EmblemsGroupBox").Controls[0].BackgroundImage);
+            MainWindow._ListOfEmblems.Clear();
+            MainWindow._ListOfEmblemsOF2.Clear();
             File.Delete(of1);
             File.Delete(of2);
         }
