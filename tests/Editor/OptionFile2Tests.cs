@@ -270,5 +270,61 @@ namespace Tests.Editor
             File.Delete(of1);
             File.Delete(of2);
         }
+        // A team menu's "Import from OF2" with its import type and OF2 team.
+        private void ImportTymu(string menu, string typ, string tymOF2)
+        {
+            string n = menu == "First" ? "menuItemTwelve" : "menuItemThirteen";
+            Pole<ToolStripComboBox>(menu + "MenuImportTypeComboBox").SelectedItem = typ;
+            ToolStripComboBox tymy = Pole<ToolStripComboBox>(menu + "MenuTeamComboBox");
+            tymy.SelectedIndex = tymy.Items.IndexOf(tymOF2);
+            zpravy.Clear();
+            Spust(() => Pole<ToolStripMenuItem>(n).PerformClick());
+            Assert.Contains("'" + tymOF2 + "' successfully imported", string.Join("|", zpravy));
+        }
+
+        [Fact]
+        public void BothTeamMenusImportATeamOfOf2ByTypeKeptAfterSaveAndOpen()
+        {
+            string of1 = Zapis(Soubor(new object[] { 1, 4711, "Pavel Nedved", "NEDVED" }, "Sparta Praha", 4711));
+            byte[] data2 = Soubor(new object[] { 1, 901, "Jan Koller", "KOLLER", 2, 902, "Milan Baros", "BAROS" }, "Banik Ostrava", 901, "Zbrojovka Brno", 902);
+            const int role = 1580, bajt = 1000;   // the first player's role in the normal formation; a byte no field reads
+            data2[0x2DEEF0 + role] = 3;
+            data2[0x2DEEF0 + bajt] = 0x11;
+            data2[0x2DEEF0 + 0xAC4 + role] = 7;
+            data2[0x2DEEF0 + 0xAC4 + bajt] = 0x22;
+            string of2 = Zapis(data2);
+            Otevri(of1);
+            OtevriOF2(of2);
+            Pole<ComboBox>("FirstTeamComboBox").SelectedIndex = Pole<ComboBox>("teamComboBox").SelectedIndex = 0;
+            TeamPES tym = MainWindow._ListOfTeams[0];
+
+            // Team 1's menu, all of the team: its player takes OF2's player, the formation and the bytes.
+            ImportTymu("First", "Players, formations, slots, kits etc.", "Banik Ostrava");
+            Assert.Equal("Jan Koller", MainWindow._ListOfPlayers[1].PlayerName);
+            Assert.Equal(4711L, MainWindow._ListOfPlayers[1].Id);
+            Assert.Equal(3, tym.fNormal_roleNaHristi[0]);
+            Assert.Equal(0x11, tym.arr01_Main[bajt]);
+
+            // Team 2's menu, one part of another OF2 team at a time.
+            ImportTymu("Second", "Players only", "Zbrojovka Brno");
+            Assert.Equal("Milan Baros", MainWindow._ListOfPlayers[1].PlayerName);
+            Assert.Equal(3, tym.fNormal_roleNaHristi[0]);
+            ImportTymu("Second", "Formations only", "Zbrojovka Brno");
+            Assert.Equal(7, tym.fNormal_roleNaHristi[0]);
+            Assert.Equal(0x11, tym.arr01_Main[bajt]);
+            ImportTymu("Second", "Bytes only ( kits )", "Zbrojovka Brno");
+            Assert.Equal(0x22, tym.arr01_Main[bajt]);
+
+            Uloz();
+            Otevri(of1);
+
+            Assert.Equal("Milan Baros", MainWindow._ListOfPlayers[1].PlayerName);
+            Assert.Equal(4711L, MainWindow._ListOfPlayers[1].Id);
+            Assert.Equal(7, MainWindow._ListOfTeams[0].fNormal_roleNaHristi[0]);
+            Assert.Equal(0x22, MainWindow._ListOfTeams[0].arr01_Main[bajt]);
+            File.Delete(of1);
+            File.Delete(of1 + ".cfg");
+            File.Delete(of2);
+        }
     }
 }

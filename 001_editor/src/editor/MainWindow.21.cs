@@ -236,6 +236,9 @@ namespace editor
             Buffer.BlockCopy(SourceT.arr01_Main, 2, DestinationT.arr01_Main, 2, DestinationT.arr01_Main.Length - 2);
             Buffer.BlockCopy(SourceT.arr03_Settings1, 4, DestinationT.arr03_Settings1, 4, DestinationT.arr03_Settings1.Length - 4);
             Buffer.BlockCopy(SourceT.arr04_Settings2, 0, DestinationT.arr04_Settings2, 0, DestinationT.arr04_Settings2.Length - 4);
+            // The in-game id in that block stays the destination's as well: the save writes the team
+            // under the id it reads there, so the source's would send it to another team's slots.
+            BitConverter.GetBytes((short)DestinationT.InGameID).CopyTo(DestinationT.arr04_Settings2, new global::PesTeamData.TeamRecord().Offsets.GameIdOffset);
             Buffer.BlockCopy(SourceT.arr05_Chants, 2, DestinationT.arr05_Chants, 2, DestinationT.arr05_Chants.Length - 2);
             // Sets a flag on the destination team telling it to use the copied raw bytes.
             DestinationT.pouzitBajty = true;
