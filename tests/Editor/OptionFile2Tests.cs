@@ -14,14 +14,56 @@ namespace Tests.Editor
 {
     // The second option file (OF2): File > Open the first hand-made file, Import > Open OF2... the
     // second, then the jobs that take data from OF2, kept after File > Save and File > Open.
-    public class OptionFile2Tests : IClassFixture<MainWindowOptionFileTests.Okno>
+    public class OptionFile2Tests : IClassFixture<OptionFile2Tests.Okno>
     {
         private const BindingFlags Soukrome = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        // One window for the class, cfg\ and decrypt.exe copied beside the test host. The window's
+        // constructor adds the cfg files' rows to static lists (a second set of 256 growth types stops
+        // it on a message box): they are emptied for it and given back their rows afterwards, for
+        // the window of another class, made before or after this one.
+        public class Okno : IDisposable
+        {
+            public readonly MainWindow Window;
+            private readonly Dictionary<FieldInfo, KeyValuePair<System.Collections.IList, object[]>> seznamy = new Dictionary<FieldInfo, KeyValuePair<System.Collections.IList, object[]>>();
+
+            public Okno()
+            {
+                string odkud = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+                foreach (string soubor in Directory.GetFiles(odkud, "*", SearchOption.AllDirectories))
+                    if (soubor.Contains("/cfg/") || soubor.Contains("/docs/") || soubor.EndsWith("/decrypt.exe"))
+                    {
+                        string cil = Application.StartupPath + soubor.Substring(odkud.Length);
+                        Directory.CreateDirectory(Path.GetDirectoryName(cil));
+                        File.Copy(soubor, cil, true);
+                    }
+                foreach (FieldInfo f in typeof(MainWindow).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                {
+                    System.Collections.IList seznam = f.GetValue(null) as System.Collections.IList;
+                    if (seznam == null || seznam.IsFixedSize) continue;
+                    seznamy[f] = new KeyValuePair<System.Collections.IList, object[]>(seznam, seznam.Cast<object>().ToArray());
+                    seznam.Clear();
+                }
+                Window = new MainWindow();
+            }
+
+            public void Dispose()
+            {
+                Window.Dispose();
+                foreach (KeyValuePair<FieldInfo, KeyValuePair<System.Collections.IList, object[]>> s in seznamy)
+                {
+                    s.Value.Key.Clear();
+                    foreach (object o in s.Value.Value) s.Value.Key.Add(o);
+                    if (!s.Key.IsInitOnly) s.Key.SetValue(null, s.Value.Key);
+                }
+            }
+        }
+
         private readonly MainWindow okno;
         private readonly Queue<string> odpovedi = new Queue<string>(); // paths for the file dialogs
         private readonly List<string> zpravy = new List<string>();      // texts of the message boxes
 
-        public OptionFile2Tests(MainWindowOptionFileTests.Okno fixture) { okno = fixture.Window; }
+        public OptionFile2Tests(Okno fixture) { okno = fixture.Window; }
 
         private T Pole<T>(string jmeno) { return (T)typeof(MainWindow).GetField(jmeno, Soukrome).GetValue(okno); }
 
