@@ -134,7 +134,7 @@ namespace Tests.Editor
         {
             Open();
             PlayerPES hrac = MainWindow._ListOfPlayers[1];
-            Assert.Null(hrac.RegisteredPosition);
+            Assert.Equal("", hrac.RegisteredPosition);
             int predtim = hrac.Attack;
             Nastaveni._CFG__StatsAdjust_PouzitViceTymu = false;
             Pole<ComboBox>("TeamIndexCombo").SelectedIndex = -1;
