@@ -86,12 +86,9 @@ namespace editor
                     teamReader.XmlResolver = null;
 
                     // najdu adresar
-                    string[] temp = importFileDialog.FileName.Split(new String[] { "\\" }, StringSplitOptions.RemoveEmptyEntries);
-                    // The last segment is the file name, so this rebuilds the folder with a
-                    // trailing backslash: "C:\teams\club.xml" gives "C:\teams\". Player files are
+                    // The folder of the team file with a trailing separator: player files are
                     // looked up next to the team file.
-                    for (int i = 0; i < temp.Length - 1; i++)
-                        adresaTeamou += temp[i] + "\\";
+                    adresaTeamou = Path.GetDirectoryName(importFileDialog.FileName) + Path.DirectorySeparatorChar;
 
                     // {start} nacitani jmen souboru v teamKodu
                     while (teamReader.Read())

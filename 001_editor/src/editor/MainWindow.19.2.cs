@@ -85,11 +85,8 @@ namespace editor
                     XmlTextReader textReader = new XmlTextReader(importFileDialog.FileName);
                     textReader.DtdProcessing = DtdProcessing.Ignore;
                     textReader.XmlResolver = null;
-                    // The player files are expected in the same folder as the team file. For
-                    // example, "C:\mods\t.PES09_Team" gives "C:\mods\". Splitting on backslash
-                    // with RemoveEmptyEntries drops a leading "\\" from UNC paths.
-                    string[] folder_array = importFileDialog.FileName.Split(new string[] { "\\" }, StringSplitOptions.RemoveEmptyEntries);
-                    for (int folder_index = 0; folder_index < folder_array.Length - 1; folder_index++) team_folder_path += folder_array[folder_index] + "\\";
+                    // The player files are expected in the same folder as the team file.
+                    team_folder_path = Path.GetDirectoryName(importFileDialog.FileName) + Path.DirectorySeparatorChar;
 
                     while (textReader.Read())
                     {
