@@ -223,7 +223,7 @@ namespace editor
             removeButton.Click += this.OnMovePlayerClick;
             Button refreshButton = new Button { Text = "Refresh team 2" };
             refreshButton.Click += this.OnRefreshTeamClick;
-            Button playersRefreshButton = new Button { Text = "Remember player" };
+            Button playersRefreshButton = new Button { Text = "Refresh team 2 players" };
             playersRefreshButton.Click += this.OnPlayersRefreshClick;
             this.transferTab = Page(new TabPage(), "Transfers",
                 this.FirstTeamComboBox, this.teamComboBox, transferButton, removeButton, refreshButton, playersRefreshButton,
