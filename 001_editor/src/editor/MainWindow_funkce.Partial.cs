@@ -231,6 +231,12 @@ namespace editor
         // Save player to the folder
         private void OnTargetPlayerExportClick(object sender, EventArgs e)
         {
+            if (ClubPlayerList.FocusedItem == null)
+            {
+                textBox_InfoLabelVMenu.Text = "Select player first!";
+                return;
+            }
+
             // Column 4 holds the player index in this list; playerListView uses column 2 instead.
             int indexHrace = Convert.ToInt32(ClubPlayerList.FocusedItem.SubItems[4].Text);
             ExportPlayer(indexHrace);
