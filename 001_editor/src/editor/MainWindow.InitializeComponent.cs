@@ -173,6 +173,8 @@ namespace editor
             this.FirstTeamPlayersList.SelectedIndexChanged += this.OnSourceSelectionChanged;
             this.FirstTeamPlayersList.MouseUp += this.OnSourceMouseUp;
             this.FirstTeamPlayersList.DragOver += this.OnSourcePlayersDragOver;
+            this.FirstTeamPlayersList.ItemDrag += this.OnSquadItemDrag;
+            this.FirstTeamPlayersList.DragDrop += this.OnSquadPlayersDragDrop;
             this.teamComboBox = new ComboBox { Width = 250 };
             this.teamComboBox.SelectedIndexChanged += this.s_listbox_Tymy_SelectedIndexChanged;
             this.ClubPlayerList = List(new ListView(), 420, 520, "Name", "ID", "Number", "Nationality", "Index");
@@ -180,6 +182,8 @@ namespace editor
             this.ClubPlayerList.SelectedIndexChanged += this.OnTargetSelectionChanged;
             this.ClubPlayerList.MouseUp += this.OnTargetMouseUp;
             this.ClubPlayerList.DragOver += this.OnTargetPlayersDragOver;
+            this.ClubPlayerList.ItemDrag += this.OnSquadItemDrag;
+            this.ClubPlayerList.DragDrop += this.OnSquadPlayersDragDrop;
             this.leagueListView = List(new ListView(), 200, 520, "Team 1", "");
             this.kitListView = List(new ListView(), 200, 520, "Team 2", "");
 

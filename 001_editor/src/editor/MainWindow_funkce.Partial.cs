@@ -598,6 +598,25 @@ namespace editor
             }
         }
 
+        // zacatek tazeni hrace v soupisce: DragOver obou soupisek cte zdroj a tazeneho hrace
+        private void OnSquadItemDrag(object sender, ItemDragEventArgs e)
+        {
+            dragSourceControl = (Control)sender;
+            dragItem = (ListViewItem)e.Item;
+            dragSourceControl.DoDragDrop(dragItem, DragDropEffects.Copy);
+            dragSourceControl = null;
+        }
+
+        // pusteni hrace: prohozeni s radkem, ktery DragOver ulozil do dropIndex2, a ulozeni poradi
+        private void OnSquadPlayersDragDrop(object sender, DragEventArgs e)
+        {
+            ListView seznam = (ListView)sender;
+            SwapListItems(dragItem.Index, dropIndex2, seznam);
+            SaveTeamOrder(seznam == FirstTeamPlayersList ? FirstTeamComboBox.SelectedIndex : teamComboBox.SelectedIndex, seznam);
+            s_listbox_Tymy_SelectedIndexChanged(FirstTeamComboBox, e);
+            s_listbox_Tymy_SelectedIndexChanged(teamComboBox, e);
+        }
+
         // potahneme mys pres list
         private void OnSourcePlayersDragOver(object sender, DragEventArgs e)
         {
