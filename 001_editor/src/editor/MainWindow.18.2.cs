@@ -72,13 +72,11 @@ namespace editor
                         // bytes.
                         Buffer.BlockCopy(pom_arr, 4, pom.arr03_Settings1, 4, pom_arr.Length - 4);
                         pom.pouzitBajty = true;
-                        // The record is rebuilt from the updated arrays so the kit slot and
-                        // supporter colours are read from the imported bytes.
+                        // The record is rebuilt from the updated arrays so the kit fields are
+                        // read from the imported bytes (SaveData writes them back over the block).
                         TeamRecord pom2 = new TeamRecord(pom.arr01_Main, pom.arr02_Squad, pom.arr03_Settings1, pom.arr04_Settings2, pom.arr05_Chants);
                         if (IsTeldarix()) MessageBox.Show("Zkontrolovat!!!");
-                        // All three kit entries take the same slot id from the imported staff
-                        // data.
-                        pom.Kits.PlayerHome.SlotId = pom.Kits.PlayerAway.SlotId = pom.Kits.KeeperHomeAndAway.SlotId = pom2.Staff.KitSlot;
+                        ReadKits(pom, pom2);
                         pom.fanousciBarvy = pom2.Roster.ColorsOfSupporters;
                         return true;
                     }
@@ -98,6 +96,108 @@ namespace editor
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Reads the team's kit fields from the kit block of the record, as the loader and the kit
+        /// settings import do.
+        /// </summary>
+        void ReadKits(TeamPES tym, TeamRecord t)
+        {
+            // The kit values below are written through these locals into the
+            // team's kit objects.
+            KitBase camiseta1 = tym.Kits.PlayerHome;
+            KitBase camiseta2 = tym.Kits.PlayerAway;
+
+            var camisetaPorteiro = tym.Kits.KeeperHomeAndAway;
+
+
+            // One kit slot id is shared by the home, away and keeper kits.
+            camiseta1.SlotId = camiseta2.SlotId = camisetaPorteiro.SlotId = t.Staff.KitSlot;
+
+            camisetaPorteiro.ColorShirt =          t.Staff.ColorShirtKeeperHome;
+            camiseta2.ColorShirt =                 t.Staff.ColorShirtPlayerAway;
+            camiseta1.ColorShirt =                 t.Staff.ColorShirtPlayerHome;
+            camisetaPorteiro.ColorShorts =         t.Staff.ColorShortsKeeperHome;
+            camiseta2.ColorShorts =                t.Staff.ColorShortsPlayerAway;
+            camiseta1.ColorShorts =                t.Staff.ColorShortsPlayerHome;
+            camisetaPorteiro.ColorSocks =          t.Staff.ColorSocksKeeperHome;
+            camiseta2.ColorSocks =                 t.Staff.ColorSocksPlayerAway;
+            camiseta1.ColorSocks =                 t.Staff.ColorSocksPlayerHome;
+            camisetaPorteiro.ColorAlternativeInFormationPreview =  t.Staff.ColorIconAlternativeKeeperHome;
+            camiseta2.ColorAlternativeInFormationPreview =  t.Staff.ColorIconAlternativePlayerAway;
+            camiseta1.ColorAlternativeInFormationPreview =  t.Staff.ColorIconAlternativePlayerHome;
+
+            camiseta1.Model = t.Staff.ModelPlayerHome;
+            camiseta2.Model = t.Staff.ModelPlayerAway;
+
+            camisetaPorteiro.Model = t.Staff.ModelKeeperHome;
+
+            camiseta1.Collar = t.Staff.CollarPlayerHome;
+            camiseta2.Collar = t.Staff.CollarPlayerAway;
+
+            camisetaPorteiro.Collar = t.Staff.CollarKeeperHome;
+
+            camiseta1.Techfit = t.Staff.TechFitStylePlayerHome;
+            camiseta2.Techfit = t.Staff.TechFitStylePlayerAway;
+
+            camisetaPorteiro.Techfit = t.Staff.TechFitStyleKeeperHome;
+
+            camiseta1.Flag = t.Staff.PlHomeFlag;
+            camiseta2.Flag = t.Staff.PlAwayFlag;
+            camisetaPorteiro.Flag = t.Staff.GKHomeFlag;
+
+            camisetaPorteiro.ShirtNameLocation =   t.Staff.ShirtNameLocationKeeperHome;
+            camiseta2.ShirtNameLocation =          t.Staff.ShirtNameLocationPlayerAway;
+            camiseta1.ShirtNameLocation =          t.Staff.ShirtNameLocationPlayerHome;
+            camisetaPorteiro.ShirtNamePosition =   t.Staff.ShirtNamePositionKeeperHome;
+            camiseta2.ShirtNamePosition =          t.Staff.ShirtNamePositionPlayerAway;
+            camiseta1.ShirtNamePosition =          t.Staff.ShirtNamePositionPlayerHome;
+            camisetaPorteiro.ShirtNameShape =      t.Staff.ShirtNameShapeKeeperHome;
+            camiseta2.ShirtNameShape =             t.Staff.ShirtNameShapePlayerAway;
+            camiseta1.ShirtNameShape =             t.Staff.ShirtNameShapePlayerHome;
+            camisetaPorteiro.ShirtNameSize =       t.Staff.ShirtNameSizeKeeperHome;
+            camiseta2.ShirtNameSize =              t.Staff.ShirtNameSizePlayerAway;
+            camiseta1.ShirtNameSize =              t.Staff.ShirtNameSizePlayerHome;
+            camisetaPorteiro.BackNumberPositionLeftRight =     t.Staff.BackNumberPositionLeftRightKeeperHome;
+            camiseta2.BackNumberPositionLeftRight =            t.Staff.BackNumberPositionLeftRightPlayerAway;
+            camiseta1.BackNumberPositionLeftRight =            t.Staff.BackNumberPositionLeftRightPlayerHome;
+            camisetaPorteiro.BackNumberSize =      t.Staff.BackNumberSizeKeeperHome;
+            camiseta2.BackNumberSize =             t.Staff.BackNumberSizePlayerAway;
+            camiseta1.BackNumberSize =             t.Staff.BackNumberSizePlayerHome;
+            camisetaPorteiro.SleevePatchLong =     t.Staff.SleevePatchLongKeeperHome;
+            camiseta2.SleevePatchLong =            t.Staff.SleevePatchLongPlayerAway;
+            camiseta1.SleevePatchLong =            t.Staff.SleevePatchLongPlayerHome;
+            camisetaPorteiro.SleevePatchShort =    t.Staff.SleevePatchShortKeeperHome;
+            camiseta2.SleevePatchShort =           t.Staff.SleevePatchShortPlayerAway;
+            camiseta1.SleevePatchShort =           t.Staff.SleevePatchShortPlayerHome;
+            camisetaPorteiro.PreviewIconType =     t.Staff.PreviewIconTypeKeeperHome;
+            camiseta2.PreviewIconType =            t.Staff.PreviewIconTypePlayerAway;
+            camiseta1.PreviewIconType =            t.Staff.PreviewIconTypePlayerHome;
+            camisetaPorteiro.ShortNumberLocation =             t.Staff.ShortNumberLocationKeeperHome;
+            camiseta2.ShortNumberLocation =                    t.Staff.ShortNumberLocationPlayerAway;
+            camiseta1.ShortNumberLocation =                    t.Staff.ShortNumberLocationPlayerHome;
+            camisetaPorteiro.ShortNumberPositionLeftRight =    t.Staff.ShortNumberPositionLeftRightKeeperHome;
+            camiseta2.ShortNumberPositionLeftRight =           t.Staff.ShortNumberPositionLeftRightPlayerAway;
+            camiseta1.ShortNumberPositionLeftRight =           t.Staff.ShortNumberPositionLeftRightPlayerHome;
+            camisetaPorteiro.ShortNumberPositionUpDown =       t.Staff.ShortNumberPositionUpDownKeeperHome;
+            camiseta2.ShortNumberPositionUpDown =              t.Staff.ShortNumberPositionUpDownPlayerAway;
+            camiseta1.ShortNumberPositionUpDown =              t.Staff.ShortNumberPositionUpDownPlayerHome;
+            camisetaPorteiro.ShortNumberSize =     t.Staff.ShortNumberSizeKeeperHome;
+            camiseta2.ShortNumberSize =            t.Staff.ShortNumberSizePlayerAway;
+            camiseta1.ShortNumberSize =            t.Staff.ShortNumberSizePlayerHome;
+            camisetaPorteiro.FrontNumberLocation =             t.Staff.FrontNumberLocationKeeperHome;
+            camiseta2.FrontNumberLocation =                    t.Staff.FrontNumberLocationPlayerAway;
+            camiseta1.FrontNumberLocation =                    t.Staff.FrontNumberLocationPlayerHome;
+            camisetaPorteiro.FrontNumberPositionLeftRight =    t.Staff.FrontNumberPositionLeftRightKeeperHome;
+            camiseta2.FrontNumberPositionLeftRight =           t.Staff.FrontNumberPositionLeftRightPlayerAway;
+            camiseta1.FrontNumberPositionLeftRight =           t.Staff.FrontNumberPositionLeftRightPlayerHome;
+            camisetaPorteiro.FrontNumberPositionUpDown =       t.Staff.FrontNumberPositionUpDownKeeperHome;
+            camiseta2.FrontNumberPositionUpDown =              t.Staff.FrontNumberPositionUpDownPlayerAway;
+            camiseta1.FrontNumberPositionUpDown =              t.Staff.FrontNumberPositionUpDownPlayerHome;
+            camisetaPorteiro.FrontNumberSize =     t.Staff.FrontNumberSizeKeeperHome;
+            camiseta2.FrontNumberSize =            t.Staff.FrontNumberSizePlayerAway;
+            camiseta1.FrontNumberSize =            t.Staff.FrontNumberSizePlayerHome;
         }
     }
 }
