@@ -175,6 +175,8 @@ namespace editor
             this.FirstTeamPlayersList.SelectedIndexChanged += this.OnSourceSelectionChanged;
             this.FirstTeamPlayersList.MouseUp += this.OnSourceMouseUp;
             this.FirstTeamPlayersList.DragOver += this.OnSourcePlayersDragOver;
+            this.FirstTeamPlayersList.ItemDrag += this.OnSquadItemDrag;
+            this.FirstTeamPlayersList.DragDrop += this.OnSquadPlayersDragDrop;
             this.teamComboBox = new ComboBox { Width = 250 };
             this.teamComboBox.SelectedIndexChanged += this.s_listbox_Tymy_SelectedIndexChanged;
             this.ClubPlayerList = List(new ListView(), 420, 520, "Name", "ID", "Number", "Nationality", "Index");
@@ -182,6 +184,8 @@ namespace editor
             this.ClubPlayerList.SelectedIndexChanged += this.OnTargetSelectionChanged;
             this.ClubPlayerList.MouseUp += this.OnTargetMouseUp;
             this.ClubPlayerList.DragOver += this.OnTargetPlayersDragOver;
+            this.ClubPlayerList.ItemDrag += this.OnSquadItemDrag;
+            this.ClubPlayerList.DragDrop += this.OnSquadPlayersDragDrop;
             this.leagueListView = List(new ListView(), 200, 520, "Team 1", "");
             this.kitListView = List(new ListView(), 200, 520, "Team 2", "");
 
@@ -225,7 +229,7 @@ namespace editor
             removeButton.Click += this.OnMovePlayerClick;
             Button refreshButton = new Button { Text = "Refresh team 2" };
             refreshButton.Click += this.OnRefreshTeamClick;
-            Button playersRefreshButton = new Button { Text = "Remember player" };
+            Button playersRefreshButton = new Button { Text = "Refresh team 2 players" };
             playersRefreshButton.Click += this.OnPlayersRefreshClick;
             this.transferTab = Page(new TabPage(), "Transfers",
                 this.FirstTeamComboBox, this.teamComboBox, transferButton, removeButton, refreshButton, playersRefreshButton,

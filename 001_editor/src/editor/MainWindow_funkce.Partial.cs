@@ -231,6 +231,12 @@ namespace editor
         // Save player to the folder
         private void OnTargetPlayerExportClick(object sender, EventArgs e)
         {
+            if (ClubPlayerList.FocusedItem == null)
+            {
+                textBox_InfoLabelVMenu.Text = "Select player first!";
+                return;
+            }
+
             // Column 4 holds the player index in this list; playerListView uses column 2 instead.
             int indexHrace = Convert.ToInt32(ClubPlayerList.FocusedItem.SubItems[4].Text);
             ExportPlayer(indexHrace);
@@ -590,6 +596,25 @@ namespace editor
                 this.Cursor = Cursors.Default;
                 this.Enabled = true;
             }
+        }
+
+        // zacatek tazeni hrace v soupisce: DragOver obou soupisek cte zdroj a tazeneho hrace
+        private void OnSquadItemDrag(object sender, ItemDragEventArgs e)
+        {
+            dragSourceControl = (Control)sender;
+            dragItem = (ListViewItem)e.Item;
+            dragSourceControl.DoDragDrop(dragItem, DragDropEffects.Copy);
+            dragSourceControl = null;
+        }
+
+        // pusteni hrace: prohozeni s radkem, ktery DragOver ulozil do dropIndex2, a ulozeni poradi
+        private void OnSquadPlayersDragDrop(object sender, DragEventArgs e)
+        {
+            ListView seznam = (ListView)sender;
+            SwapListItems(dragItem.Index, dropIndex2, seznam);
+            SaveTeamOrder(seznam == FirstTeamPlayersList ? FirstTeamComboBox.SelectedIndex : teamComboBox.SelectedIndex, seznam);
+            s_listbox_Tymy_SelectedIndexChanged(FirstTeamComboBox, e);
+            s_listbox_Tymy_SelectedIndexChanged(teamComboBox, e);
         }
 
         // potahneme mys pres list
