@@ -629,6 +629,11 @@ namespace editor
             {
                textBoxRelinkPath.Text = dialog.FileName;
                textBoxRelinkPath.Enabled = true;
+               // The chosen file is the relink file that Open loads and Save writes; the teams
+               // already loaded get its chants now.
+               Nastaveni.AutoLoadAndSaveOfChantsRelinkFilePath = dialog.FileName;
+               Nastaveni.IsAutoLoadAndSaveOfChantsRelinkFileActive = true;
+               loadChantsRelinkFromFile(dialog.FileName);
             }
             return;
          }

@@ -12,9 +12,6 @@ namespace editor
         // РАДАРНЫЙ ГРАФИК
         private void OnFormPaint(object sender, PaintEventArgs e)
         {
-            // The info box is emptied on every repaint, so nothing left in it from an earlier
-            // paint stays on screen.
-            textBox_InfoLabelVMenu.Text = "";
             // With no focused team, the empty chart frame is drawn instead. Both arrays are passed
             // as null to get it.
             if (listViewTeams.FocusedItem != null)
@@ -566,8 +563,9 @@ namespace editor
             // The wait cursor is shown while the names are copied and the list is updated.
             this.Cursor = Cursors.WaitCursor;
             TeamPES tym1 = _ListOfTeams[listViewTeams.FocusedItem.Index];
-            // Names 0..19 are filled in from the twenty text boxes in order. Index 16 comes from
-            // the box named gprIRcagUc.
+            // Names 0..17 (the 18 names of the names block, Hodnoty.PocetJazykuVeHre) are filled
+            // in from the first eighteen text boxes in order. Index 16 comes from the box named
+            // gprIRcagUc.
             tym1.Names[0] = this.PlayerNameBox0.Text;
             tym1.Names[1] = this.PlayerNameBox1.Text;
             tym1.Names[2] = this.PlayerNameBox2.Text;
@@ -586,8 +584,6 @@ namespace editor
             tym1.Names[15] = this.PlayerNameBox15.Text;
             tym1.Names[16] = this.gprIRcagUc.Text;
             tym1.Names[17] = this.PlayerNameBox17.Text;
-            tym1.Names[18] = this.PlayerNameBox18.Text;
-            tym1.Names[19] = this.PlayerNameBox19.Text;
 
             // Focus is moved to the team selector before the list row's name column is changed.
             TeamSelectBox.Focus();

@@ -367,6 +367,19 @@ namespace editor
             TeamNameBox.Text = tym.Name;
             comboBox_Teams_Type.Text = tym.TeamType.ToString();
             if (tym.nationality < comboBox_Teams_Nationality.Items.Count) comboBox_Teams_Nationality.SelectedIndex = tym.nationality;
+            // The flag combo is emptied first: ApplyCommonKitSlot waits for it, so showing the
+            // slot does not write it; then showing the flag writes the same id back.
+            shirtFirstComboBox.SelectedIndex = -1;
+            comboBoxKitSlot.SelectedIndex = tym.Kits.PlayerHome.SlotId < comboBoxKitSlot.Items.Count ? tym.Kits.PlayerHome.SlotId : -1;
+            shirtFirstComboBox.SelectedIndex = tym.FlagID < shirtFirstComboBox.Items.Count ? tym.FlagID : -1;
+            primaryColorPanel.SetPESColor(tym.Kits.PlayerHome.ColorShirt);
+            secondaryColorPanel.SetPESColor(tym.Kits.PlayerAway.ColorShirt);
+            tertiaryColorPanel.SetPESColor(tym.Kits.KeeperHomeAndAway.ColorShirt);
+            // The fan colour panels own the byte pairs HandlePanelMouseDown gives them.
+            shirtPanelTwo.BackColor = Framework.PESColorUtils.int_2_PEScolor(tym.fanousciBarvy[0] + (tym.fanousciBarvy[1] << 8));
+            shirtPanelOne.BackColor = Framework.PESColorUtils.int_2_PEScolor(tym.fanousciBarvy[2] + (tym.fanousciBarvy[3] << 8));
+            shirtPanelThree.BackColor = Framework.PESColorUtils.int_2_PEScolor(tym.fanousciBarvy[4] + (tym.fanousciBarvy[5] << 8));
+            if (TeamSelectBox.DataSource != null) TeamSelectBox.SelectedValue = tym.HomeStadiumID;
             IPAxfLZWG(!tym.IsNotEditableTeam);
             Invalidate();
         }
@@ -640,9 +653,19 @@ namespace editor
                     else if (pole.FieldType.IsPrimitive || pole.FieldType == typeof(string)) pole.SetValue(null, Convert.ChangeType(cast[1], pole.FieldType, CultureInfo.InvariantCulture));
                 }
             settingsFormatComboBox.Text = _MOD_PLATFORMA;
+            textBoxRelinkPath.Text = Nastaveni.AutoLoadAndSaveOfChantsRelinkFilePath;
             comboBox_Settings_EncodingOfFiles.Text = Nastaveni.kodovaniSouboru.WebName;
             if (Nastaveni._CFG_pruhlednost > 0) Opacity = Nastaveni._CFG_pruhlednost;
             ApplyLanguage();
+        }
+
+        /// <summary>
+        /// Settings > PC/XBOX sets the platform of the option files, as the first-run dialog
+        /// (platforma) does.
+        /// </summary>
+        private void settingsFormatComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (settingsFormatComboBox.SelectedIndex >= 0) _MOD_PLATFORMA = settingsFormatComboBox.Text;
         }
 
         private void zapisNastaveni(object sender, EventArgs e)
@@ -713,6 +736,19 @@ namespace editor
         }
 
         /// <summary>
+        /// Writes the chants of the teams the relink file defines back to it, in the form
+        /// loadChantsRelinkFromFile reads.
+        /// </summary>
+        private void saveChantsRelinkToFile(string cesta)
+        {
+            List<ChantsRelinkFileTeamDefinition> definice = new List<ChantsRelinkFileTeamDefinition>();
+            foreach (TeamPES tym in _ListOfTeams)
+                if (tym.Chants.IsDefinedInRelinkFile)
+                    definice.Add(new ChantsRelinkFileTeamDefinition { TeamInGameID = tym.InGameID, CountOfUsedSlots = tym.Chants.CountOfUsedSlots, ChantSlots = tym.Chants.ChantSlots });
+            using (FileStream fs = File.Create(cesta)) new XmlSerializer(typeof(List<ChantsRelinkFileTeamDefinition>)).Serialize(fs, definice);
+        }
+
+        /// <summary>
         /// Shows (true) or hides the editor's logo picture; it gives way to the lists of a loaded
         /// option file.
         /// </summary>
@@ -760,6 +796,8 @@ namespace editor
                 SaveData(ref zavadec, ref data);
                 File.WriteAllBytes(cesta_k_OF, data);
                 EncryptFile(cesta_k_OF);
+                if (Nastaveni.IsAutoLoadAndSaveOfChantsRelinkFileActive && File.Exists(Nastaveni.AutoLoadAndSaveOfChantsRelinkFilePath))
+                    saveChantsRelinkToFile(Nastaveni.AutoLoadAndSaveOfChantsRelinkFilePath);
                 textBox_InfoLabelVMenu.Text = "Option file saved ...";
             }
             catch (Exception ex)

@@ -233,12 +233,12 @@ namespace editor
             #region Teams
             this.listViewTeams = List(new ListView(), 360, 520, "Short name", "Name", "Index");
             this.listViewTeams.SelectedIndexChanged += this.Teams_List_SelectedIndexChanged;
-            this.TeamNameBox = new TextBox();
+            this.TeamNameBox = new TextBox { ReadOnly = true };
             this.TeamNameBox.KeyDown += this.FocusTeamTypeOnEnter;
             this.comboBox_Teams_Type = new ComboBox();
             this.comboBox_Teams_Type.SelectedIndexChanged += this.TeamTypeChanged;
             this.comboBox_Teams_Type.KeyDown += this.FocusTargetOnEnter;
-            this.comboBox_Teams_Nationality = new ComboBox();
+            this.comboBox_Teams_Nationality = new ComboBox { Enabled = false };
             this.TeamSelectBox = new ComboBox();
             this.comboBoxKitSlot = new ComboBox();
             this.comboBoxKitSlot.SelectedIndexChanged += this.ApplyCommonKitSlot;
@@ -297,7 +297,7 @@ namespace editor
                 Group(new GroupBox(), "Team names", 4, this.PlayerNameBox0, this.PlayerNameBox1, this.PlayerNameBox2, this.PlayerNameBox3,
                     this.PlayerNameBox4, this.PlayerNameBox5, this.PlayerNameBox6, this.PlayerNameBox7, this.PlayerNameBox8, this.PlayerNameBox9,
                     this.PlayerNameBox10, this.PlayerNameBox11, this.PlayerNameBox12, this.PlayerNameBox13, this.PlayerNameBox14, this.PlayerNameBox15,
-                    this.PlayerNameBox16, this.PlayerNameBox17, this.PlayerNameBox18, this.PlayerNameBox19, saveNamesButton));
+                    this.PlayerNameBox16, this.PlayerNameBox17, saveNamesButton));
             #endregion
 
             #region Stadiums and leagues
@@ -620,6 +620,7 @@ namespace editor
             this.comboBox_Settings_EncodingOfFiles.SelectedIndexChanged += this.ChangeFileEncoding;
             this.settingsFormatComboBox = new ComboBox();
             this.settingsFormatComboBox.Items.AddRange(new object[] { "PC", "XBOX" });
+            this.settingsFormatComboBox.SelectedIndexChanged += this.settingsFormatComboBox_SelectedIndexChanged;
             // The language of the team names, one of the names each team holds.
             object[] languages = { "English", "French", "German", "Italian", "Spanish", "Portuguese", "Dutch", "Japanese" };
             this.zoomComboBoxThree = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };

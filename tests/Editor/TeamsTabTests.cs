@@ -1,0 +1,282 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using editor;
+using editor.Controls;
+using editor.Data;
+using editor.Framework;
+using Xunit;
+
+namespace Tests.Editor
+{
+    // The Teams tab of the editor's main window on a hand-made option file with a national team
+    // (in-game id 1) and a club (id 2), as cfg\team.cfg names them: what selecting a team shows,
+    // the kit slot, the team names and the chants relink file after File > Save and File > Open,
+    // the platform setting and the status line.
+    public class TeamsTabTests : IClassFixture<TeamsTabTests.Okno>
+    {
+        private const BindingFlags Soukrome = BindingFlags.Instance | BindingFlags.NonPublic;
+        private const int Jmena = 0x42F5C0, Dresy = 0x2B9178;
+
+        public class Okno : IDisposable
+        {
+            public readonly MainWindow Window;
+
+            // cfg\, docs\ and decrypt.exe are copied beside the test host, where the window reads
+            // them; the static cfg lists the constructor adds to are emptied first, as another
+            // window may have filled them (a second 256 growth types stops the start).
+            public Okno()
+            {
+                string odkud = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+                foreach (string soubor in Directory.GetFiles(odkud, "*", SearchOption.AllDirectories))
+                    if (soubor.Contains("/cfg/") || soubor.Contains("/docs/") || soubor.EndsWith("/decrypt.exe"))
+                    {
+                        string cil = Application.StartupPath + soubor.Substring(odkud.Length);
+                        Directory.CreateDirectory(Path.GetDirectoryName(cil));
+                        File.Copy(soubor, cil, true);
+                    }
+                foreach (System.Collections.IList seznam in new System.Collections.IList[] { MainWindow._ListOfFlags, MainWindow._ListOfKitDefinition,
+                    MainWindow._ListOfGrowthTypes, MainWindow._ListOfCommentaries, MainWindow._ListOfNationalities, MainWindow._ListOfStadiums,
+                    MainWindow._ListOfStadiumsOF2, MainWindow._ListOfLeagues, MainWindow._ListOfLeaguesOF2, MainWindow._ListOfTeamOrderDefinition,
+                    MainWindow._ListOfFMChanges, Hodnoty.PlayerBootNames })
+                    seznam.Clear();
+                Window = new MainWindow();
+            }
+
+            public void Dispose() { Window.Dispose(); }
+        }
+
+        private readonly MainWindow okno;
+
+        public TeamsTabTests(Okno fixture) { okno = fixture.Window; }
+
+        private T Pole<T>(string jmeno) { return (T)typeof(MainWindow).GetField(jmeno, Soukrome).GetValue(okno); }
+
+        private object Call(string metoda, params object[] argumenty)
+        {
+            return typeof(MainWindow).GetMethod(metoda, Soukrome).Invoke(okno, argumenty);
+        }
+
+        // Runs a load or save from a timer's Tick, the timer kept started (Mono's DoEvents does not
+        // wait there); answer, when given, runs on each tick of a second timer (modal boxes).
+        private void CallFromTimer(string metoda, Action answer, params object[] argumenty)
+        {
+            Exception chyba = null;
+            bool hotovo = false;
+            using (Timer casovac = new Timer { Interval = 1 })
+            using (Timer odpoved = new Timer { Interval = 100 })
+            {
+                casovac.Tick += (s, e) =>
+                {
+                    if (hotovo) return;
+                    try { Call(metoda, argumenty); }
+                    catch (TargetInvocationException ex) { chyba = ex.InnerException; }
+                    hotovo = true;
+                    casovac.Stop();
+                };
+                if (answer != null) odpoved.Tick += (s, e) => answer();
+                casovac.Start();
+                odpoved.Start();
+                while (!hotovo) Application.DoEvents();
+            }
+            if (chyba != null) throw chyba;
+        }
+
+        // Closes the message boxes the job shows.
+        private void CloseBoxes()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                if (f != okno && f.Modal) f.Close();
+        }
+
+        // Two teams, the slot i of every team block holding team i's id; team 1 has kit slot 0,
+        // flag value 0 (flags.cfg row 0), team 2 no kit slot (0xFFFF) and a flag value no row has.
+        private static string HandMadeOptionFile()
+        {
+            byte[] of = new byte[Hodnoty.VELIKOST_OF_PC];
+            for (int i = 0; i < Hodnoty._pocetHRACU; i++) of[Hodnoty._offsetStartHRACI + i * Hodnoty._velikostHRAC + 161] = 70;
+            for (int i = 0; i < 2; i++)
+            {
+                short id = (short)(i + 1);
+                int jmena = Jmena + i * 0x5B4, dresy = Dresy + i * 310;
+                BitConverter.GetBytes(id).CopyTo(of, 0x2DEEF0 + i * 0xAC4);
+                BitConverter.GetBytes(id).CopyTo(of, 0x2A5128 + i * 164);
+                BitConverter.GetBytes(id).CopyTo(of, 0x74BCC8 + i * 156);
+                BitConverter.GetBytes(id).CopyTo(of, dresy);
+                BitConverter.GetBytes(id).CopyTo(of, jmena + 0x5B4 - 4);
+                BitConverter.GetBytes(id).CopyTo(of, jmena + 1384);
+                Encoding.UTF8.GetBytes(i == 0 ? "Czech Republic" : "Sparta Praha").CopyTo(of, jmena);
+                BitConverter.GetBytes((ushort)(i == 0 ? 0 : 99)).CopyTo(of, jmena + 1374);   // flag
+                new byte[] { (byte)(0x1F + i), 0, 0, (byte)(0x7C + i), 0xE0, (byte)(3 + i) }.CopyTo(of, jmena + 1376); // fan colours
+                BitConverter.GetBytes((ushort)(i == 0 ? 0 : 0xFFFF)).CopyTo(of, dresy + 2); // kit slot
+                new byte[] { (byte)(0x10 + i), 0x01 }.CopyTo(of, dresy + 118);                // home shirt
+                new byte[] { (byte)(0x20 + i), 0x02 }.CopyTo(of, dresy + 220);                // away shirt
+                new byte[] { (byte)(0x30 + i), 0x03 }.CopyTo(of, dresy + 16);                 // keeper shirt
+            }
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bin");
+            File.WriteAllBytes(path, of);
+            return path;
+        }
+
+        private string OpenHandMadeFile()
+        {
+            string path = HandMadeOptionFile();
+            Call("EncryptFile", path);
+            Open(path);
+            return path;
+        }
+
+        private void Open(string path)
+        {
+            CallFromTimer("LoadOptionFile", null, path, OptionFileType.OF1, MainWindow._ListOfPlayers, MainWindow._ListOfTeams,
+                MainWindow._ListOfStadiums, MainWindow._ListOfLeagues, MainWindow._ListOfEmblems);
+        }
+
+        private void Save() { CallFromTimer("SaveOptionFileClick", CloseBoxes, null, EventArgs.Empty); }
+
+        private static TeamPES Team(int inGameId) { return MainWindow._ListOfTeams.Find(t => t.InGameID == inGameId); }
+
+        // A click on the team's row of the team list.
+        private void SelectTeam(int inGameId)
+        {
+            ListView tymy = Pole<ListView>("listViewTeams");
+            ListViewItem radek = tymy.Items[MainWindow._ListOfTeams.FindIndex(t => t.InGameID == inGameId)];
+            radek.Focused = radek.Selected = true;
+            Call("Teams_List_SelectedIndexChanged", tymy, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void SelectingEachTeamShowsItsOwnSlotFlagShirtColoursAndFans()
+        {
+            string path = OpenHandMadeFile();
+            ComboBox slot = Pole<ComboBox>("comboBoxKitSlot"), vlajka = Pole<ComboBox>("shirtFirstComboBox");
+
+            for (int i = 0; i < 2; i++)
+            {
+                SelectTeam(i + 1);
+                Assert.Equal(i == 0 ? 0 : -1, slot.SelectedIndex);
+                Assert.Equal(i == 0 ? 0 : vlajka.Items.Count - 1, vlajka.SelectedIndex); // the last item: unknown flag
+                Assert.Equal(new byte[] { (byte)(0x10 + i), 0x01 }, Pole<PanelPesColor>("primaryColorPanel").GetPESColorBytes());
+                Assert.Equal(new byte[] { (byte)(0x20 + i), 0x02 }, Pole<PanelPesColor>("secondaryColorPanel").GetPESColorBytes());
+                Assert.Equal(new byte[] { (byte)(0x30 + i), 0x03 }, Pole<PanelPesColor>("tertiaryColorPanel").GetPESColorBytes());
+                Assert.Equal(PESColorUtils.int_2_PEScolor(0x1F + i), Pole<Panel>("shirtPanelTwo").BackColor);
+                Assert.Equal(PESColorUtils.int_2_PEScolor(0x7C00 + (i << 8)), Pole<Panel>("shirtPanelOne").BackColor);
+                Assert.Equal(PESColorUtils.int_2_PEScolor(0xE0 + ((3 + i) << 8)), Pole<Panel>("shirtPanelThree").BackColor);
+            }
+            Assert.Equal(0, Team(1).FlagID); // showing the team wrote nothing to it
+            Assert.Equal(Hodnoty.INVALID_ID, Team(2).Kits.PlayerHome.SlotId);
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void AKitSlotChosenForTheSelectedTeamIsSavedAndReadBack()
+        {
+            string path = OpenHandMadeFile();
+            SelectTeam(2);
+
+            Pole<ComboBox>("comboBoxKitSlot").SelectedIndex = 0;
+            Assert.Equal(0, Team(2).Kits.PlayerHome.SlotId);
+            Save();
+            Open(path);
+
+            Assert.Equal(0, Team(2).Kits.KeeperHomeAndAway.SlotId);
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void SaveTeamNamesKeepsTheEighteenNamesThroughSaveAndOpen()
+        {
+            string path = OpenHandMadeFile();
+            SelectTeam(2);
+            Assert.Equal("Sparta Praha", Pole<TextBox>("PlayerNameBox0").Text);
+            Assert.True(Pole<TextBox>("TeamNameBox").ReadOnly); // no handler writes the name from it
+
+            Pole<TextBox>("PlayerNameBox0").Text = "AC Sparta Praha";
+            Pole<TextBox>("PlayerNameBox17").Text = "Sparta";
+            CallFromTimer("OnSaveTeamNamesClick", CloseBoxes, null, EventArgs.Empty);
+            Save();
+            Open(path);
+
+            Assert.Equal(Hodnoty.PocetJazykuVeHre, Team(2).Names.Length);
+            Assert.Equal("AC Sparta Praha", Team(2).Names[0]);
+            Assert.Equal("Sparta", Team(2).Names[17]);
+            Assert.Equal(2, Team(2).InGameID); // the names did not run over the id behind them
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void BrowseBinLoadsTheRelinkFileAndSaveWritesAChantBackToIt()
+        {
+            string path = OpenHandMadeFile();
+            string relink = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bin");
+            XmlSerializer xml = new XmlSerializer(typeof(List<ChantsRelinkFileTeamDefinition>));
+            using (FileStream fs = File.Create(relink))
+                xml.Serialize(fs, new List<ChantsRelinkFileTeamDefinition> { new ChantsRelinkFileTeamDefinition {
+                    TeamInGameID = 2, CountOfUsedSlots = 1, ChantSlots = new List<ChantSlotPES> { new ChantSlotPES { SlotID = 7, ImgFileID = 3 } } } });
+            try
+            {
+                // Settings > Browse BIN..., the file dialog answered with the relink file.
+                DateTime otevreno = DateTime.MaxValue;
+                CallFromTimer("BrowseFile", () =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        FieldInfo vlastnik = f.GetType().GetField("owner", Soukrome);
+                        if (vlastnik == null || !(vlastnik.GetValue(f) is FileDialog)) continue;
+                        if (otevreno == DateTime.MaxValue) otevreno = DateTime.Now;
+                        if (DateTime.Now - otevreno < TimeSpan.FromMilliseconds(1200)) continue; // Mono's dialog fills its view first
+                        FileDialog dialog = (FileDialog)vlastnik.GetValue(f);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Soukrome).GetValue(dialog)).Text = relink;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Soukrome).GetValue(dialog)).PerformClick();
+                    }
+                }, Pole<Button>("buttonBrowseBin"), EventArgs.Empty);
+
+                Assert.Equal(7, Assert.Single(Team(2).Chants.ChantSlots).SlotID);
+                Assert.True(Team(2).Chants.IsDefinedInRelinkFile); // what the chants dialog asks for
+
+                Team(2).Chants.ChantSlots[0].SlotID = 9;
+                Save();
+                using (FileStream fs = File.OpenRead(relink))
+                    Assert.Equal(9, ((List<ChantsRelinkFileTeamDefinition>)xml.Deserialize(fs)).Single(d => d.TeamInGameID == 2).ChantSlots[0].SlotID);
+                Open(path);
+                Assert.Equal(9, Team(2).Chants.ChantSlots[0].SlotID);
+            }
+            finally
+            {
+                Nastaveni.IsAutoLoadAndSaveOfChantsRelinkFileActive = false;
+                Nastaveni.AutoLoadAndSaveOfChantsRelinkFilePath = string.Empty;
+                File.Delete(relink);
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void ThePcXboxSettingSetsThePlatform()
+        {
+            ComboBox platforma = Pole<ComboBox>("settingsFormatComboBox");
+            try
+            {
+                platforma.SelectedIndex = 1;
+                Assert.Equal("XBOX", MainWindow._MOD_PLATFORMA);
+            }
+            finally { platforma.SelectedIndex = 0; }
+            Assert.Equal("PC", MainWindow._MOD_PLATFORMA);
+        }
+
+        [Fact]
+        public void APaintOfTheTeamChartKeepsTheStatusLine()
+        {
+            okno.textBox_InfoLabelVMenu.Text = "Option file saved ...";
+            Panel graf = Pole<Panel>("SpiderChartPanel");
+            using (Graphics g = graf.CreateGraphics())
+                Call("OnFormPaint", graf, new PaintEventArgs(g, graf.ClientRectangle));
+            Assert.Equal("Option file saved ...", okno.textBox_InfoLabelVMenu.Text);
+        }
+    }
+}
