@@ -1,7 +1,5 @@
 using System;
-using System.Collections;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using editor;
@@ -13,107 +11,23 @@ namespace Tests.Editor
     // The CSV tab (the editor reads back its own Players to CSV export), Record macro and the FM tab
     // (an FM CSV listed and a player converted into a team) of the main window, on a hand-made
     // option file with two players in one team.
-    public class CsvAndFmTabTests : IClassFixture<CsvAndFmTabTests.Okno>
+    public class CsvAndFmTabTests : EditorWindow, IClassFixture<EditorWindow.Okno>
     {
-        private const BindingFlags Soukrome = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        // One window for the class, as in MainWindowOptionFileTests (cfg\, docs\ and decrypt.exe copied
-        // beside the test host). The window's constructor appends the cfg files to static lists, so
-        // they are emptied before it and after the class: another class's window read them too.
-        public class Okno : IDisposable
-        {
-            public readonly MainWindow Window;
-
-            public Okno()
-            {
-                string odkud = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
-                foreach (string soubor in Directory.GetFiles(odkud, "*", SearchOption.AllDirectories))
-                    if (soubor.Contains("/cfg/") || soubor.Contains("/docs/") || soubor.EndsWith("/decrypt.exe"))
-                    {
-                        string cil = Application.StartupPath + soubor.Substring(odkud.Length);
-                        Directory.CreateDirectory(Path.GetDirectoryName(cil));
-                        File.Copy(soubor, cil, true);
-                    }
-                EmptyStaticLists();
-                Window = new MainWindow();
-            }
-
-            private static void EmptyStaticLists()
-            {
-                foreach (FieldInfo pole in typeof(MainWindow).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                    if (typeof(IList).IsAssignableFrom(pole.FieldType) && !pole.FieldType.IsArray && pole.GetValue(null) != null) ((IList)pole.GetValue(null)).Clear();
-            }
-
-            public void Dispose() { Window.Dispose(); EmptyStaticLists(); }
-        }
-
-        private readonly MainWindow okno;
-
-        public CsvAndFmTabTests(Okno fixture) { okno = fixture.Window; }
-
-        private object Call(string metoda, params object[] argumenty)
-        {
-            return typeof(MainWindow).GetMethod(metoda, Soukrome).Invoke(okno, argumenty);
-        }
-
-        private T Pole<T>(string nazev) { return (T)typeof(MainWindow).GetField(nazev, Soukrome | BindingFlags.Public).GetValue(okno); }
-
-        private void CallFromTimer(string metoda, params object[] argumenty) { FromTimer(() => Call(metoda, argumenty)); }
-
-        // Run from a timer's Tick (Mono's DoEvents waits otherwise); message boxes are closed.
-        private void FromTimer(Action akce)
-        {
-            Exception chyba = null;
-            bool hotovo = false;
-            using (Timer casovac = new Timer { Interval = 1 })
-            using (Timer zaviraci = new Timer { Interval = 200 })
-            {
-                zaviraci.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f != okno && f.Modal) { f.Close(); break; } };
-                casovac.Tick += (s, e) =>
-                {
-                    if (hotovo) return;
-                    try { akce(); }
-                    catch (TargetInvocationException ex) { chyba = ex.InnerException; }
-                    hotovo = true;
-                    casovac.Stop();
-                };
-                zaviraci.Start();
-                casovac.Start();
-                while (!hotovo) Application.DoEvents();
-            }
-            if (chyba != null) throw chyba;
-        }
+        public CsvAndFmTabTests(Okno fixture) : base(fixture) { }
 
         // Players 4711 and 4712 in slots 1 and 2, both in the squad of team 5 (in-game id 100).
         private string HandMadeOptionFile()
         {
-            byte[] of = new byte[Hodnoty.VELIKOST_OF_PC];
-            for (int i = 0; i < Hodnoty._pocetHRACU; i++) of[Hodnoty._offsetStartHRACI + i * Hodnoty._velikostHRAC + 161] = 70;
-            const int jmena = 0x42F5C0;
-            BitConverter.GetBytes((short)5).CopyTo(of, 0x2DEEF0);
-            BitConverter.GetBytes((short)5).CopyTo(of, jmena + 0x5B4 - 4);
-            BitConverter.GetBytes((short)100).CopyTo(of, jmena + 1384);
+            byte[] of = PrazdnyOF();
+            Tym(of, 0, 5, 100, "Sparta Praha");
             BitConverter.GetBytes((short)5).CopyTo(of, 0x2A5128);           // squad block: team id
-            Encoding.UTF8.GetBytes("Sparta Praha").CopyTo(of, jmena);
             string[] hraci = { "Pavel Nedved", "Tomas Rosicky" };
             for (int p = 0; p < 2; p++)
             {
-                int hrac = Hodnoty._offsetStartHRACI + (p + 1) * Hodnoty._velikostHRAC;
-                BitConverter.GetBytes(4711 + p).CopyTo(of, hrac);
-                Encoding.UTF8.GetBytes(hraci[p]).CopyTo(of, hrac + 50);
-                Encoding.UTF8.GetBytes(hraci[p].Split(' ')[1].ToUpper()).CopyTo(of, hrac + 96);
+                Hrac(of, p + 1, 4711 + p, hraci[p], hraci[p].Split(' ')[1].ToUpper());
                 BitConverter.GetBytes(4711 + p).CopyTo(of, 0x2A512C + p * 4); // squad: player ids
             }
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bin");
-            File.WriteAllBytes(path, of);
-            Call("EncryptFile", path);
-            return path;
-        }
-
-        private void Open(string path)
-        {
-            CallFromTimer("LoadOptionFile", path, OptionFileType.OF1, MainWindow._ListOfPlayers, MainWindow._ListOfTeams,
-                MainWindow._ListOfStadiums, MainWindow._ListOfLeagues, MainWindow._ListOfEmblems);
+            return Write(of);
         }
 
         [Fact]

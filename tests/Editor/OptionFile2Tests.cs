@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using editor;
 using editor.Data;
@@ -14,115 +13,35 @@ namespace Tests.Editor
 {
     // The second option file (OF2): File > Open the first hand-made file, Import > Open OF2... the
     // second, then the jobs that take data from OF2, kept after File > Save and File > Open.
-    public class OptionFile2Tests : IClassFixture<OptionFile2Tests.Okno>
+    public class OptionFile2Tests : EditorWindow, IClassFixture<EditorWindow.Okno>
     {
-        private const BindingFlags Soukrome = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        // One window for the class, cfg\ and decrypt.exe copied beside the test host. The window's
-        // constructor adds the cfg files' rows to static lists (a second set of 256 growth types stops
-        // it on a message box): they are emptied for it and given back their rows afterwards, for
-        // the window of another class, made before or after this one.
-        public class Okno : IDisposable
-        {
-            public readonly MainWindow Window;
-            private readonly Dictionary<FieldInfo, KeyValuePair<System.Collections.IList, object[]>> seznamy = new Dictionary<FieldInfo, KeyValuePair<System.Collections.IList, object[]>>();
-
-            public Okno()
-            {
-                string odkud = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
-                foreach (string soubor in Directory.GetFiles(odkud, "*", SearchOption.AllDirectories))
-                    if (soubor.Contains("/cfg/") || soubor.Contains("/docs/") || soubor.EndsWith("/decrypt.exe"))
-                    {
-                        string cil = Application.StartupPath + soubor.Substring(odkud.Length);
-                        Directory.CreateDirectory(Path.GetDirectoryName(cil));
-                        File.Copy(soubor, cil, true);
-                    }
-                foreach (FieldInfo f in typeof(MainWindow).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                {
-                    System.Collections.IList seznam = f.GetValue(null) as System.Collections.IList;
-                    if (seznam == null || seznam.IsFixedSize) continue;
-                    seznamy[f] = new KeyValuePair<System.Collections.IList, object[]>(seznam, seznam.Cast<object>().ToArray());
-                    seznam.Clear();
-                }
-                Window = new MainWindow();
-            }
-
-            public void Dispose()
-            {
-                Window.Dispose();
-                foreach (KeyValuePair<FieldInfo, KeyValuePair<System.Collections.IList, object[]>> s in seznamy)
-                {
-                    s.Value.Key.Clear();
-                    foreach (object o in s.Value.Value) s.Value.Key.Add(o);
-                    if (!s.Key.IsInitOnly) s.Key.SetValue(null, s.Value.Key);
-                }
-            }
-        }
-
-        private readonly MainWindow okno;
         private readonly Queue<string> odpovedi = new Queue<string>(); // paths for the file dialogs
         private readonly List<string> zpravy = new List<string>();      // texts of the message boxes
+        private DateTime? dialogOd;
 
-        public OptionFile2Tests(Okno fixture) { okno = fixture.Window; }
+        public OptionFile2Tests(Okno fixture) : base(fixture) { }
 
-        private T Pole<T>(string jmeno) { return (T)typeof(MainWindow).GetField(jmeno, Soukrome).GetValue(okno); }
-
-        private static object Privatni(object o, string jmeno)
+        // While a job runs, Mono's file dialog is answered from the queue (after 1.2 s: it deadlocks
+        // when clicked while it fills its view) and each message box closed with its first button.
+        protected override Exception Odpovez(Form f)
         {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            if (!f.Visible) return null;
+            string typ = f.GetType().Name;
+            if (typ == "MessageBoxForm")
             {
-                FieldInfo f = t.GetField(jmeno, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return f.GetValue(o);
+                zpravy.Add((string)Privatni(f, "msgbox_text"));
+                ((Button[])Privatni(f, "buttons")).First(b => b != null).PerformClick();
+            }
+            else if (typ == "DialogForm" && Privatni(f, "owner") is FileDialog)
+            {
+                dialogOd = dialogOd ?? DateTime.Now;
+                if (DateTime.Now - dialogOd < TimeSpan.FromMilliseconds(1200)) return null;
+                dialogOd = null;
+                object dialog = Privatni(f, "owner");
+                ((ComboBox)Privatni(dialog, "fileNameComboBox")).Text = odpovedi.Dequeue();
+                ((Button)Privatni(dialog, "openSaveButton")).PerformClick();
             }
             return null;
-        }
-
-        // Runs a job from a timer's Tick (Mono's DoEvents then does not wait 15 ms a paint) while a
-        // second timer answers Mono's file dialog from the queue (after 1.2 s: it deadlocks when
-        // clicked while it fills its view) and closes each message box with its first button.
-        private void Spust(Action akce)
-        {
-            Exception chyba = null;
-            bool hotovo = false;
-            DateTime? dialogOd = null;
-            using (Timer casovac = new Timer { Interval = 1 })
-            using (Timer odpovidac = new Timer { Interval = 100 })
-            {
-                casovac.Tick += (s, e) =>
-                {
-                    if (hotovo) return;
-                    try { akce(); }
-                    catch (Exception ex) { chyba = ex is TargetInvocationException ? ex.InnerException : ex; }
-                    hotovo = true;
-                    casovac.Stop();
-                };
-                odpovidac.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        if (f == okno || !f.Visible) continue;
-                        string typ = f.GetType().Name;
-                        if (typ == "MessageBoxForm")
-                        {
-                            zpravy.Add((string)Privatni(f, "msgbox_text"));
-                            ((Button[])Privatni(f, "buttons")).First(b => b != null).PerformClick();
-                        }
-                        else if (typ == "DialogForm" && Privatni(f, "owner") is FileDialog)
-                        {
-                            dialogOd = dialogOd ?? DateTime.Now;
-                            if (DateTime.Now - dialogOd < TimeSpan.FromMilliseconds(1200)) continue;
-                            dialogOd = null;
-                            object dialog = Privatni(f, "owner");
-                            ((ComboBox)Privatni(dialog, "fileNameComboBox")).Text = odpovedi.Dequeue();
-                            ((Button)Privatni(dialog, "openSaveButton")).PerformClick();
-                        }
-                    }
-                };
-                odpovidac.Start();
-                casovac.Start();
-                while (!hotovo) Application.DoEvents();
-            }
-            if (chyba != null) throw chyba;
         }
 
         // Clicks an item of the main menu, e.g. Menu("Import", "Open OF2...").
@@ -155,43 +74,18 @@ namespace Tests.Editor
         // ...) the same in all five of its blocks and equal to its in-game id.
         private static byte[] Soubor(object[] hraci, params object[] tymy)
         {
-            byte[] of = new byte[Hodnoty.VELIKOST_OF_PC];
-            for (int i = 0; i < Hodnoty._pocetHRACU; i++) of[Hodnoty._offsetStartHRACI + i * Hodnoty._velikostHRAC + 161] = 70;
-            for (int p = 0; p < hraci.Length; p += 4)
-            {
-                int hrac = Hodnoty._offsetStartHRACI + (int)hraci[p] * Hodnoty._velikostHRAC;
-                BitConverter.GetBytes((int)hraci[p + 1]).CopyTo(of, hrac);
-                Encoding.UTF8.GetBytes((string)hraci[p + 2]).CopyTo(of, hrac + 50);
-                Encoding.UTF8.GetBytes((string)hraci[p + 3]).CopyTo(of, hrac + 96);
-            }
+            byte[] of = PrazdnyOF();
+            for (int p = 0; p < hraci.Length; p += 4) Hrac(of, (int)hraci[p], (int)hraci[p + 1], (string)hraci[p + 2], (string)hraci[p + 3]);
             for (int t = 0; t < tymy.Length / 2; t++)
             {
                 byte[] id = BitConverter.GetBytes((short)(5 + t));
-                int jmena = 0x42F5C0 + t * 0x5B4;
-                id.CopyTo(of, 0x2DEEF0 + t * 0xAC4);        // team data
+                Tym(of, t, (short)(5 + t), (short)(5 + t), (string)tymy[2 * t]);   // team data, names, in-game id
                 id.CopyTo(of, 0x2A5128 + t * 164);           // squad (id before its block)
                 id.CopyTo(of, 0x2B9178 + t * 310);           // kit settings
-                id.CopyTo(of, jmena + 0x5B4 - 4);            // names (id at its end)
-                id.CopyTo(of, jmena + 1384);                 // in-game id
                 id.CopyTo(of, 0x74BCC8 + t * 156);           // chants
-                Encoding.UTF8.GetBytes((string)tymy[2 * t]).CopyTo(of, jmena);
                 BitConverter.GetBytes((int)tymy[2 * t + 1]).CopyTo(of, 0x2A512C + t * 164);
             }
             return of;
-        }
-
-        private string Zapis(byte[] of)
-        {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bin");
-            File.WriteAllBytes(path, of);
-            typeof(MainWindow).GetMethod("EncryptFile", Soukrome).Invoke(okno, new object[] { path });
-            return path;
-        }
-
-        private void Otevri(string path)
-        {
-            Spust(() => typeof(MainWindow).GetMethod("LoadOptionFile", Soukrome).Invoke(okno, new object[] { path, OptionFileType.OF1,
-                MainWindow._ListOfPlayers, MainWindow._ListOfTeams, MainWindow._ListOfStadiums, MainWindow._ListOfLeagues, MainWindow._ListOfEmblems }));
         }
 
         // Import > Open OF2... answered with the path.
@@ -199,12 +93,12 @@ namespace Tests.Editor
         {
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop)); // Mono's file dialog opens there
             odpovedi.Enqueue(path);
-            Spust(() => Menu("Import", "Open OF2..."));
+            FromTimer(() => Menu("Import", "Open OF2..."));
         }
 
         private void Uloz()
         {
-            Spust(() => Menu("File", "Save"));
+            FromTimer(() => Menu("File", "Save"));
         }
 
         private string Vystup(string soubor)
@@ -215,9 +109,9 @@ namespace Tests.Editor
         [Fact]
         public void OpenOf2FromTheImportMenuFeedsTheImportControlsAndTheComparison()
         {
-            string of1 = Zapis(Soubor(new object[] { 1, 4711, "Pavel Nedved", "NEDVED" }, "Sparta Praha", 4711));
-            string of2 = Zapis(Soubor(new object[] { 1, 4711, "Jan Koller", "KOLLER" }, "Slavia Praha", 4711));
-            Otevri(of1);
+            string of1 = Write(Soubor(new object[] { 1, 4711, "Pavel Nedved", "NEDVED" }, "Sparta Praha", 4711));
+            string of2 = Write(Soubor(new object[] { 1, 4711, "Jan Koller", "KOLLER" }, "Slavia Praha", 4711));
+            Open(of1);
 
             OtevriOF2(of2);
 
@@ -254,18 +148,18 @@ namespace Tests.Editor
         [Fact]
         public void PlayerAndFileDataOfOf2AreTakenAndKeptAfterSaveAndOpen()
         {
-            string of1 = Zapis(Soubor(new object[] { 1, 4711, "Pavel Nedved", "NEDVED" }, "Sparta Praha", 4711));
+            string of1 = Write(Soubor(new object[] { 1, 4711, "Pavel Nedved", "NEDVED" }, "Sparta Praha", 4711));
             byte[] data2 = Soubor(new object[] { 1, 4711, "Jan Koller", "KOLLER" }, "Sparta Praha", 4711);
             int hrac2 = Hodnoty._offsetStartHRACI + Hodnoty._velikostHRAC;
             data2[hrac2 + 205] = 7 * 4;             // boots 7
             data2[hrac2 + 165] = 128;               // untucked shirt
             data2[data2.Length - 1] = 0x5A;         // a byte of the data after the teams
-            string of2 = Zapis(data2);
-            Otevri(of1);
+            string of2 = Write(data2);
+            Open(of1);
             OtevriOF2(of2);
 
             // Export > Differences to OF2 lists the player whose data differ.
-            Spust(() => Menu("Export", "Differences to OF2"));
+            FromTimer(() => Menu("Export", "Differences to OF2"));
             Assert.Contains("4711;Pavel Nedved;Jan Koller", Vystup("PlayerDifferences.csv"));
 
             // "Boots and kits from OF2" (Emblems and OF2 tab) gives each player his OF2 boots and kits.
@@ -274,7 +168,7 @@ namespace Tests.Editor
             Assert.True(MainWindow._ListOfPlayers[1].IsUntuckedShirt);
 
             // Export > Players added against OF2 lists the renamed player and takes OF2's names.
-            Spust(() => Menu("Export", "Players added against OF2"));
+            FromTimer(() => Menu("Export", "Players added against OF2"));
             Assert.Contains("4711;Pavel Nedved", Vystup("added_players.csv"));
             Assert.Equal("Jan Koller", MainWindow._ListOfPlayers[1].PlayerName);
 
@@ -284,7 +178,7 @@ namespace Tests.Editor
             typeof(MainWindow).GetMethod("listView_Transfery_SelectedIndexChanged", Soukrome).Invoke(okno, new object[] { hraci, EventArgs.Empty });
             okno.textBox_Transfery_PlayerName.Text = "Pavel Nedved";
             typeof(MainWindow).GetMethod("OnPlayerNameKeyDown", Soukrome).Invoke(okno, new object[] { okno.textBox_Transfery_PlayerName, new KeyEventArgs(Keys.Return) });
-            Spust(() => Menu("Edit", "Import player names..."));
+            FromTimer(() => Menu("Edit", "Import player names..."));
             Assert.Equal("Jan Koller", MainWindow._ListOfPlayers[1].PlayerName);
             Assert.Equal("KOLLER", MainWindow._ListOfPlayers[1].ShirtName);
 
@@ -293,7 +187,7 @@ namespace Tests.Editor
             Assert.Equal(0x5A, MainWindow.KompletniOF[MainWindow.KompletniOF.Length - 1]);
 
             Uloz();
-            Otevri(of1);
+            Open(of1);
 
             Assert.Equal("Jan Koller", MainWindow._ListOfPlayers[1].PlayerName);
             Assert.Equal(7, MainWindow._ListOfPlayers[1].BootsIndex);
@@ -320,22 +214,22 @@ namespace Tests.Editor
             ToolStripComboBox tymy = Pole<ToolStripComboBox>(menu + "MenuTeamComboBox");
             tymy.SelectedIndex = tymy.Items.IndexOf(tymOF2);
             zpravy.Clear();
-            Spust(() => Pole<ToolStripMenuItem>(n).PerformClick());
+            FromTimer(() => Pole<ToolStripMenuItem>(n).PerformClick());
             Assert.Contains("'" + tymOF2 + "' successfully imported", string.Join("|", zpravy));
         }
 
         [Fact]
         public void BothTeamMenusImportATeamOfOf2ByTypeKeptAfterSaveAndOpen()
         {
-            string of1 = Zapis(Soubor(new object[] { 1, 4711, "Pavel Nedved", "NEDVED" }, "Sparta Praha", 4711));
+            string of1 = Write(Soubor(new object[] { 1, 4711, "Pavel Nedved", "NEDVED" }, "Sparta Praha", 4711));
             byte[] data2 = Soubor(new object[] { 1, 901, "Jan Koller", "KOLLER", 2, 902, "Milan Baros", "BAROS" }, "Banik Ostrava", 901, "Zbrojovka Brno", 902);
             const int role = 1580, bajt = 1000;   // the first player's role in the normal formation; a byte no field reads
             data2[0x2DEEF0 + role] = 3;
             data2[0x2DEEF0 + bajt] = 0x11;
             data2[0x2DEEF0 + 0xAC4 + role] = 7;
             data2[0x2DEEF0 + 0xAC4 + bajt] = 0x22;
-            string of2 = Zapis(data2);
-            Otevri(of1);
+            string of2 = Write(data2);
+            Open(of1);
             OtevriOF2(of2);
             Pole<ComboBox>("FirstTeamComboBox").SelectedIndex = Pole<ComboBox>("teamComboBox").SelectedIndex = 0;
             TeamPES tym = MainWindow._ListOfTeams[0];
@@ -358,7 +252,7 @@ namespace Tests.Editor
             Assert.Equal(0x22, tym.arr01_Main[bajt]);
 
             Uloz();
-            Otevri(of1);
+            Open(of1);
 
             Assert.Equal("Milan Baros", MainWindow._ListOfPlayers[1].PlayerName);
             Assert.Equal(4711L, MainWindow._ListOfPlayers[1].Id);

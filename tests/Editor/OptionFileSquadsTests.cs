@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using editor;
@@ -12,96 +11,27 @@ namespace Tests.Editor
     // Squads of a hand-made option file with a national team and three clubs of 20 players, through
     // the main window: File > Open, the two squad lists of the Transfers tab, Edit > Swap teams,
     // "<< Transfer" and File > Save.
-    public class OptionFileSquadsTests : IClassFixture<OptionFileSquadsTests.Okno>
+    public class OptionFileSquadsTests : EditorWindow, IClassFixture<OptionFileSquadsTests.SKluby>
     {
-        private const BindingFlags Soukrome = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        // One window for the class (its constructor reads cfg\); in-game ids 3 and 4 are made clubs
-        // beside team.cfg's national team 1 and club 2.
-        public class Okno : IDisposable
+        // In-game ids 3 and 4 are made clubs beside team.cfg's national team 1 and club 2.
+        public class SKluby : EditorWindow.Okno
         {
-            public readonly MainWindow Window;
-            private readonly TeamOrderDefinition[] kluby =
+            public SKluby()
             {
-                new TeamOrderDefinition { InGameId = 3, OrderId = 2, TeamType = TeamType.Club, TeamName = "CLUB TEAM 2" },
-                new TeamOrderDefinition { InGameId = 4, OrderId = 3, TeamType = TeamType.Club, TeamName = "CLUB TEAM 3" },
-            };
-
-            public Okno()
-            {
-                string odkud = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
-                string kam = Application.StartupPath;
-                foreach (string soubor in Directory.GetFiles(odkud, "*", SearchOption.AllDirectories))
-                    if (soubor.Contains("/cfg/") || soubor.Contains("/docs/") || soubor.EndsWith("/decrypt.exe"))
-                    {
-                        string cil = kam + soubor.Substring(odkud.Length);
-                        Directory.CreateDirectory(Path.GetDirectoryName(cil));
-                        File.Copy(soubor, cil, true);
-                    }
-                EmptyCfgLists();
-                Window = new MainWindow();
-                MainWindow._ListOfTeamOrderDefinition.AddRange(kluby);
-            }
-
-            public void Dispose()
-            {
-                Window.Dispose();
-                EmptyCfgLists();
-            }
-
-            // The window's constructor adds the rows of cfg\ to these static lists, to those an
-            // earlier window left (its growth-type count check then stops it with a message box).
-            private static void EmptyCfgLists()
-            {
-                foreach (System.Collections.IList seznam in new System.Collections.IList[] { MainWindow._ListOfStadiums,
-                    MainWindow._ListOfStadiumsOF2, MainWindow._ListOfLeagues, MainWindow._ListOfLeaguesOF2, MainWindow._ListOfNationalities,
-                    MainWindow._ListOfFlags, MainWindow._ListOfFMChanges, MainWindow._ListOfCommentaries, MainWindow._ListOfGrowthTypes,
-                    MainWindow._ListOfKitDefinition, MainWindow._ListOfTeamOrderDefinition, Hodnoty.PlayerBootNames })
-                    seznam.Clear();
+                MainWindow._ListOfTeamOrderDefinition.AddRange(new[] {
+                    new TeamOrderDefinition { InGameId = 3, OrderId = 2, TeamType = TeamType.Club, TeamName = "CLUB TEAM 2" },
+                    new TeamOrderDefinition { InGameId = 4, OrderId = 3, TeamType = TeamType.Club, TeamName = "CLUB TEAM 3" } });
             }
         }
 
-        private readonly MainWindow okno;
+        public OptionFileSquadsTests(SKluby fixture) : base(fixture) { }
 
-        public OptionFileSquadsTests(Okno fixture) { okno = fixture.Window; }
-
-        private object Call(string metoda, params object[] argumenty)
+        // A message box the job shows (an error) is closed and fails the test, instead of waiting for a click.
+        protected override Exception Odpovez(Form f)
         {
-            return typeof(MainWindow).GetMethod(metoda, Soukrome).Invoke(okno, argumenty);
-        }
-
-        private T Pole<T>(string nazev)
-        {
-            return (T)typeof(MainWindow).GetField(nazev, Soukrome | BindingFlags.Public).GetValue(okno);
-        }
-
-        // Run from a timer's Tick, so Mono's DoEvents does not wait 15 ms a player. A message box
-        // the job shows (an error) is closed and fails the test, instead of waiting for a click.
-        private void CallFromTimer(string metoda, params object[] argumenty)
-        {
-            Exception chyba = null;
-            bool hotovo = false;
-            using (Timer casovac = new Timer { Interval = 1 })
-            using (Timer hlidac = new Timer { Interval = 500 })
-            {
-                hlidac.Tick += (s, e) =>
-                {
-                    foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
-                        if (f.GetType().Name == "MessageBoxForm") { chyba = chyba ?? new Exception("Message box: " + f.GetType().GetField("msgbox_text", Soukrome)?.GetValue(f)); f.Close(); }
-                };
-                hlidac.Start();
-                casovac.Tick += (s, e) =>
-                {
-                    if (hotovo) return;
-                    try { Call(metoda, argumenty); }
-                    catch (TargetInvocationException ex) { chyba = ex.InnerException; }
-                    hotovo = true;
-                    casovac.Stop();
-                };
-                casovac.Start();
-                while (!hotovo) Application.DoEvents();
-            }
-            if (chyba != null) throw chyba;
+            if (f.GetType().Name != "MessageBoxForm") return null;
+            f.Close();
+            return new Exception("Message box: " + Privatni(f, "msgbox_text"));
         }
 
         // Bytes 0-15 non-zero; players of slots 1-70 (id 4000 + slot, "Player <slot>"); the other
@@ -112,17 +42,11 @@ namespace Tests.Editor
         // its own stadium name.
         private static byte[] HandMadeOptionFile()
         {
-            byte[] of = new byte[Hodnoty.VELIKOST_OF_PC];
+            byte[] of = PrazdnyOF();
             for (int i = 0; i < 16; i++) of[i] = (byte)(i + 1); // a header the editor does not read
             for (int i = 0; i < Hodnoty._pocetHRACU; i++)
-            {
-                int hrac = Hodnoty._offsetStartHRACI + i * Hodnoty._velikostHRAC;
-                of[hrac + 161] = 70;
-                if (i == 0 || i > 70) { of[hrac] = of[hrac + 1] = of[hrac + 2] = of[hrac + 3] = 255; continue; }
-                BitConverter.GetBytes(4000 + i).CopyTo(of, hrac);
-                Encoding.UTF8.GetBytes("Player " + i).CopyTo(of, hrac + 50);
-                Encoding.UTF8.GetBytes("P" + i).CopyTo(of, hrac + 96);
-            }
+                if (i == 0 || i > 70) Hrac(of, i, -1, "");
+                else Hrac(of, i, 4000 + i, "Player " + i, "P" + i);
             int[] narodni = new int[20];
             for (int i = 0; i < 10; i++) { narodni[i] = 1 + i; narodni[10 + i] = 21 + i; }
             Team(of, 0, 1, "Czechia", narodni);
@@ -139,34 +63,17 @@ namespace Tests.Editor
 
         private static void Team(byte[] of, int slot, short id, string jmeno, int[] hraci)
         {
-            int data = 0x2DEEF0 + slot * 2756, soupiska = 0x2A512C + slot * 164, jmena = 0x42F5C0 + slot * 1460;
-            BitConverter.GetBytes(id).CopyTo(of, data);
+            int data = 0x2DEEF0 + slot * 2756, soupiska = 0x2A512C + slot * 164;
+            Tym(of, slot, id, id, jmeno);
             BitConverter.GetBytes(id).CopyTo(of, soupiska - 4);
             BitConverter.GetBytes(id).CopyTo(of, 0x2B9178 + slot * 310);
-            BitConverter.GetBytes(id).CopyTo(of, jmena + 1456);
-            BitConverter.GetBytes(id).CopyTo(of, jmena + 1384);
             BitConverter.GetBytes(id).CopyTo(of, 0x74BCC8 + slot * 156);
-            Encoding.UTF8.GetBytes(jmeno).CopyTo(of, jmena);
             for (int i = 0; i < hraci.Length; i++)
             {
                 BitConverter.GetBytes(4000 + hraci[i]).CopyTo(of, soupiska + 4 * i);
                 BitConverter.GetBytes(4000 + hraci[i]).CopyTo(of, data + 1408 + 4 * i);
                 of[soupiska + 128 + i] = (byte)(i + 1);
             }
-        }
-
-        private string Write(byte[] of)
-        {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bin");
-            File.WriteAllBytes(path, of);
-            Call("EncryptFile", path);
-            return path;
-        }
-
-        private void Open(string path)
-        {
-            CallFromTimer("LoadOptionFile", path, OptionFileType.OF1, MainWindow._ListOfPlayers, MainWindow._ListOfTeams,
-                MainWindow._ListOfStadiums, MainWindow._ListOfLeagues, MainWindow._ListOfEmblems);
         }
 
         private void Save() { CallFromTimer("SaveOptionFileClick", null, EventArgs.Empty); }
