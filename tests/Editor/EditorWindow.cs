@@ -125,6 +125,22 @@ namespace Tests.Editor
             return null;
         }
 
+        private DateTime? dialogOd;
+
+        // Answers Mono's file dialog (a DialogForm of a FileDialog) with the path, 1.2 s after it is
+        // first seen: clicked while it still fills its view, it hangs. False when f is no file dialog.
+        protected bool OdpovezSouborem(Form f, string soubor)
+        {
+            FileDialog dialog = f.GetType().Name == "DialogForm" ? Privatni(f, "owner") as FileDialog : null;
+            if (dialog == null || !f.Visible) return false;
+            dialogOd = dialogOd ?? DateTime.Now;
+            if (DateTime.Now - dialogOd < TimeSpan.FromMilliseconds(1200)) return true;
+            dialogOd = null;
+            ((ComboBox)Privatni(dialog, "fileNameComboBox")).Text = soubor;
+            ((Button)Privatni(dialog, "openSaveButton")).PerformClick();
+            return true;
+        }
+
         // An option file of the checked size, every player of a weight the editor accepts.
         protected static byte[] PrazdnyOF()
         {

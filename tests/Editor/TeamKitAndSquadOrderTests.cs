@@ -15,114 +15,34 @@ namespace Tests.Editor
     // Jobs of the Transfers tab's squad lists on a hand-made option file with two clubs: Import kit
     // settings, Import team (XML and PES2009) from a folder path, and a drag-reorder of a squad,
     // each followed by File > Save and File > Open where the job changes the file.
-    public class TeamKitAndSquadOrderTests : IClassFixture<TeamKitAndSquadOrderTests.Okno>
+    public class TeamKitAndSquadOrderTests : EditorWindow, IClassFixture<EditorWindow.Okno>
     {
-        // The window of MainWindowOptionFileTests, made again for this class. A window's constructor adds the
-        // cfg files' rows to static lists and stops at a message box when there are not 256 growth types, so
-        // these lists are emptied before it and given back their rows after the class, as if it never ran.
-        public class Okno : IDisposable
-        {
-            private static readonly System.Collections.IList[] Seznamy = { MainWindow._ListOfCommentaries, MainWindow._ListOfFMChanges,
-                MainWindow._ListOfFlags, MainWindow._ListOfGrowthTypes, MainWindow._ListOfKitDefinition, MainWindow._ListOfLeagues,
-                MainWindow._ListOfLeaguesOF2, MainWindow._ListOfNationalities, MainWindow._ListOfStadiums, MainWindow._ListOfStadiumsOF2,
-                MainWindow._ListOfTeamOrderDefinition, Hodnoty.PlayerBootNames };
-            private readonly object[][] puvodni = Seznamy.Select(s => s.Cast<object>().ToArray()).ToArray();
-            public readonly MainWindowOptionFileTests.Okno Vnitrni;
-
-            public Okno()
-            {
-                foreach (System.Collections.IList s in Seznamy) s.Clear();
-                Vnitrni = new MainWindowOptionFileTests.Okno();
-            }
-
-            public void Dispose()
-            {
-                Vnitrni.Dispose();
-                for (int i = 0; i < Seznamy.Length; i++)
-                {
-                    Seznamy[i].Clear();
-                    foreach (object o in puvodni[i]) Seznamy[i].Add(o);
-                }
-            }
-        }
-
-        private const BindingFlags Soukrome = BindingFlags.Instance | BindingFlags.NonPublic;
         private const int Dresy = 0x2B9178; // kit blocks, 310 bytes each, team id in bytes 0-1
-        private readonly MainWindow okno;
         private readonly List<string> zpravy = new List<string>();
+        private string soubor;
 
-        public TeamKitAndSquadOrderTests(Okno fixture) { okno = fixture.Vnitrni.Window; }
+        public TeamKitAndSquadOrderTests(Okno fixture) : base(fixture) { }
 
-        private object Call(string metoda, params object[] argumenty)
+        // While a job runs, Mono's file dialog is answered with soubor and each message box with its
+        // first button (Yes/OK), as a user would; the boxes' texts go to zpravy.
+        protected override Exception Odpovez(Form f)
         {
-            return typeof(MainWindow).GetMethod(metoda, Soukrome).Invoke(okno, argumenty);
-        }
-
-        private T Pole<T>(string jmeno) { return (T)typeof(MainWindow).GetField(jmeno, Soukrome).GetValue(okno); }
-
-        private static object Clen(object o, string jmeno)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            if (!f.Visible) return null;
+            if (f.GetType().Name == "MessageBoxForm")
             {
-                FieldInfo f = t.GetField(jmeno, Soukrome);
-                if (f != null) return f.GetValue(o);
+                zpravy.Add((string)Privatni(f, "msgbox_text"));
+                ((Button[])Privatni(f, "buttons")).First(b => b != null).PerformClick();
             }
+            else OdpovezSouborem(f, soubor);
             return null;
         }
 
-        // Runs a job from a timer's Tick (Mono's DoEvents then does not wait 15 ms a paint) while a
-        // second timer answers Mono's file dialog with the given path and each message box with its
-        // first button (Yes/OK), as a user would; the boxes' texts go to zpravy.
-        private void CallFromTimer(string metoda, object[] argumenty, string soubor = null)
+        // A click handler of the window run from a timer, its file dialog answered with the path.
+        private void ClickWithFile(string metoda, string path)
         {
-            RunFromTimer(() => Call(metoda, argumenty), soubor);
-        }
-
-        private void RunFromTimer(Action ukol, string soubor = null)
-        {
-            Exception chyba = null;
-            bool hotovo = false;
-            var videno = new Dictionary<Form, DateTime>();
-            using (Timer casovac = new Timer { Interval = 1 })
-            using (Timer odpovidac = new Timer { Interval = 150 })
-            {
-                odpovidac.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        if (!f.Visible) continue;
-                        // Mono's file dialog hangs when clicked while it still fills its view.
-                        if (!videno.ContainsKey(f)) videno[f] = DateTime.Now;
-                        if (DateTime.Now - videno[f] < TimeSpan.FromMilliseconds(1200)) continue;
-                        if (f.GetType().Name == "DialogForm")
-                        {
-                            object dialog = Clen(f, "owner");
-                            ((ComboBox)Clen(dialog, "fileNameComboBox")).Text = soubor;
-                            ((Button)Clen(dialog, "openSaveButton")).PerformClick();
-                        }
-                        else if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            zpravy.Add((string)Clen(f, "msgbox_text"));
-                            ((Button[])Clen(f, "buttons")).First(b => b != null).PerformClick();
-                        }
-                    }
-                };
-                // The timer runs on while the job runs: its lapsed time keeps DoEvents from waiting.
-                bool spusteno = false;
-                casovac.Tick += (s, e) =>
-                {
-                    if (spusteno) return;
-                    spusteno = true;
-                    try { ukol(); }
-                    catch (TargetInvocationException ex) { chyba = ex.InnerException; }
-                    hotovo = true;
-                    casovac.Stop();
-                };
-                odpovidac.Start();
-                casovac.Start();
-                while (!hotovo) Application.DoEvents();
-            }
-            if (chyba != null) throw chyba;
+            soubor = path;
+            try { CallFromTimer(metoda, null, EventArgs.Empty); }
+            finally { soubor = null; }
         }
 
         // Two clubs (in-game ids 2 and 3, the first a club of team.cfg), each with its id in all
@@ -130,39 +50,24 @@ namespace Tests.Editor
         // with shirt numbers 7-9, every player of a weight the editor accepts.
         private static byte[] HandMadeOptionFile()
         {
-            byte[] of = new byte[Hodnoty.VELIKOST_OF_PC];
-            for (int i = 0; i < Hodnoty._pocetHRACU; i++) of[Hodnoty._offsetStartHRACI + i * Hodnoty._velikostHRAC + 161] = 70;
-            const int jmena = 0x42F5C0;
+            byte[] of = PrazdnyOF();
             Random nahoda = new Random(13);
             for (int t = 0; t < 2; t++)
             {
                 short id = (short)(t + 2);
-                BitConverter.GetBytes(id).CopyTo(of, 0x2DEEF0 + t * 0xAC4);
+                Tym(of, t, id, id, "Club " + id);
                 BitConverter.GetBytes(id).CopyTo(of, 0x2A5128 + t * 164);
-                BitConverter.GetBytes(id).CopyTo(of, jmena + t * 0x5B4 + 0x5B4 - 4);
-                BitConverter.GetBytes(id).CopyTo(of, jmena + t * 0x5B4 + 1384);
                 BitConverter.GetBytes(id).CopyTo(of, 0x74BCC8 + t * 156);
-                Encoding.UTF8.GetBytes("Club " + id).CopyTo(of, jmena + t * 0x5B4);
                 BitConverter.GetBytes(id).CopyTo(of, Dresy + t * 310);
                 for (int i = 2; i < 310; i++) of[Dresy + t * 310 + i] = (byte)nahoda.Next(256);
             }
             for (int p = 0; p < 3; p++)
             {
-                int hrac = Hodnoty._offsetStartHRACI + (p + 1) * Hodnoty._velikostHRAC;
-                BitConverter.GetBytes(4711 + p).CopyTo(of, hrac);
-                Encoding.UTF8.GetBytes("Player " + p).CopyTo(of, hrac + 50);
+                Hrac(of, p + 1, 4711 + p, "Player " + p);
                 BitConverter.GetBytes(4711 + p).CopyTo(of, 0x2A512C + p * 4);
                 of[0x2A512C + 128 + p] = (byte)(7 + p);
             }
             return of;
-        }
-
-        private string Encrypted(byte[] of)
-        {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bin");
-            File.WriteAllBytes(path, of);
-            Call("EncryptFile", path);
-            return path;
         }
 
         private byte[] Decrypted(string path)
@@ -175,13 +80,7 @@ namespace Tests.Editor
             return b;
         }
 
-        private void Open(string path)
-        {
-            CallFromTimer("LoadOptionFile", new object[] { path, OptionFileType.OF1, MainWindow._ListOfPlayers, MainWindow._ListOfTeams,
-                MainWindow._ListOfStadiums, MainWindow._ListOfLeagues, MainWindow._ListOfEmblems });
-        }
-
-        private void Save() { CallFromTimer("SaveOptionFileClick", new object[] { null, EventArgs.Empty }); }
+        private void Save() { CallFromTimer("SaveOptionFileClick", null, EventArgs.Empty); }
 
         // Team 2 in the Transfers tab's second team box; its squad list.
         private ListView SelectClub2()
@@ -196,7 +95,7 @@ namespace Tests.Editor
         public void ImportedKitSettingsSurviveSaveAndANoEditSaveKeepsTheOtherClubsKit()
         {
             byte[] of = HandMadeOptionFile();
-            string path = Encrypted(of);
+            string path = Write(of);
             Open(path);
             SelectClub2();
             byte[] dres = new byte[310];
@@ -204,7 +103,7 @@ namespace Tests.Editor
             string soubor = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + "." + Hodnoty._DefaultiniPriponaKitSouboru);
             File.WriteAllBytes(soubor, dres);
 
-            CallFromTimer("OnImportClick", new object[] { null, EventArgs.Empty }, soubor);
+            ClickWithFile("OnImportClick", soubor);
             Save();
 
             byte[] po = Decrypted(path);
@@ -230,7 +129,7 @@ namespace Tests.Editor
         // three players of the file are read from the player files beside it.
         private void ImportTeamFromFolder(string metoda, string priponaTymu, string priponaHrace, byte[] hrac)
         {
-            string path = Encrypted(HandMadeOptionFile());
+            string path = Write(HandMadeOptionFile());
             Open(path);
             SelectClub2();
             string slozka = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
@@ -239,7 +138,7 @@ namespace Tests.Editor
                 + "<player name=\"Koller\" number=\"9\"/><player name=\"Koller\" number=\"10\"/><player name=\"Koller\" number=\"11\"/></team>");
             File.WriteAllBytes(Path.Combine(slozka, "Koller." + priponaHrace), hrac);
 
-            CallFromTimer(metoda, new object[] { null, EventArgs.Empty }, Path.Combine(slozka, "club." + priponaTymu));
+            ClickWithFile(metoda, Path.Combine(slozka, "club." + priponaTymu));
 
             Assert.DoesNotContain(zpravy, z => z.StartsWith("File does not exist"));
             Assert.Equal(hrac.Skip(4).Take(151), MainWindow._ListOfPlayers[1].celyHracBajty.Skip(4).Take(151));
@@ -283,7 +182,7 @@ namespace Tests.Editor
         [Fact]
         public void DraggingAPlayerOntoAnotherRowSwapsThemInTheSquadAndSaveKeepsIt()
         {
-            string path = Encrypted(HandMadeOptionFile());
+            string path = Write(HandMadeOptionFile());
             Open(path);
             ListView seznam = SelectClub2();
             Assert.Equal(new long[] { 4711, 4712, 4713 }, Squad());
@@ -307,7 +206,7 @@ namespace Tests.Editor
                     PressEscape(seznam);
                 };
                 pusteni.Start();
-                RunFromTimer(() => Raise(seznam, "OnItemDrag", new ItemDragEventArgs(MouseButtons.Left, seznam.Items[0])));
+                FromTimer(() => Raise(seznam, "OnItemDrag", new ItemDragEventArgs(MouseButtons.Left, seznam.Items[0])));
             }
 
             okno.Hide();

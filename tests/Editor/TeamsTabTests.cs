@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -19,99 +18,32 @@ namespace Tests.Editor
     // (in-game id 1) and a club (id 2), as cfg\team.cfg names them: what selecting a team shows,
     // the kit slot, the team names and the chants relink file after File > Save and File > Open,
     // the platform setting and the status line.
-    public class TeamsTabTests : IClassFixture<TeamsTabTests.Okno>
+    public class TeamsTabTests : EditorWindow, IClassFixture<EditorWindow.Okno>
     {
-        private const BindingFlags Soukrome = BindingFlags.Instance | BindingFlags.NonPublic;
         private const int Jmena = 0x42F5C0, Dresy = 0x2B9178;
+        private string soubor;
 
-        public class Okno : IDisposable
+        public TeamsTabTests(Okno fixture) : base(fixture) { }
+
+        // Mono's file dialog, when a job opens one, is answered with soubor; message boxes are closed.
+        protected override Exception Odpovez(Form f)
         {
-            public readonly MainWindow Window;
-
-            // cfg\, docs\ and decrypt.exe are copied beside the test host, where the window reads
-            // them; the static cfg lists the constructor adds to are emptied first, as another
-            // window may have filled them (a second 256 growth types stops the start).
-            public Okno()
-            {
-                string odkud = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
-                foreach (string soubor in Directory.GetFiles(odkud, "*", SearchOption.AllDirectories))
-                    if (soubor.Contains("/cfg/") || soubor.Contains("/docs/") || soubor.EndsWith("/decrypt.exe"))
-                    {
-                        string cil = Application.StartupPath + soubor.Substring(odkud.Length);
-                        Directory.CreateDirectory(Path.GetDirectoryName(cil));
-                        File.Copy(soubor, cil, true);
-                    }
-                foreach (System.Collections.IList seznam in new System.Collections.IList[] { MainWindow._ListOfFlags, MainWindow._ListOfKitDefinition,
-                    MainWindow._ListOfGrowthTypes, MainWindow._ListOfCommentaries, MainWindow._ListOfNationalities, MainWindow._ListOfStadiums,
-                    MainWindow._ListOfStadiumsOF2, MainWindow._ListOfLeagues, MainWindow._ListOfLeaguesOF2, MainWindow._ListOfTeamOrderDefinition,
-                    MainWindow._ListOfFMChanges, Hodnoty.PlayerBootNames })
-                    seznam.Clear();
-                Window = new MainWindow();
-            }
-
-            public void Dispose() { Window.Dispose(); }
-        }
-
-        private readonly MainWindow okno;
-
-        public TeamsTabTests(Okno fixture) { okno = fixture.Window; }
-
-        private T Pole<T>(string jmeno) { return (T)typeof(MainWindow).GetField(jmeno, Soukrome).GetValue(okno); }
-
-        private object Call(string metoda, params object[] argumenty)
-        {
-            return typeof(MainWindow).GetMethod(metoda, Soukrome).Invoke(okno, argumenty);
-        }
-
-        // Runs a load or save from a timer's Tick, the timer kept started (Mono's DoEvents does not
-        // wait there); answer, when given, runs on each tick of a second timer (modal boxes).
-        private void CallFromTimer(string metoda, Action answer, params object[] argumenty)
-        {
-            Exception chyba = null;
-            bool hotovo = false;
-            using (Timer casovac = new Timer { Interval = 1 })
-            using (Timer odpoved = new Timer { Interval = 100 })
-            {
-                casovac.Tick += (s, e) =>
-                {
-                    if (hotovo) return;
-                    try { Call(metoda, argumenty); }
-                    catch (TargetInvocationException ex) { chyba = ex.InnerException; }
-                    hotovo = true;
-                    casovac.Stop();
-                };
-                if (answer != null) odpoved.Tick += (s, e) => answer();
-                casovac.Start();
-                odpoved.Start();
-                while (!hotovo) Application.DoEvents();
-            }
-            if (chyba != null) throw chyba;
-        }
-
-        // Closes the message boxes the job shows.
-        private void CloseBoxes()
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                if (f != okno && f.Modal) f.Close();
+            return OdpovezSouborem(f, soubor) ? null : base.Odpovez(f);
         }
 
         // Two teams, the slot i of every team block holding team i's id; team 1 has kit slot 0,
         // flag value 0 (flags.cfg row 0), team 2 no kit slot (0xFFFF) and a flag value no row has.
-        private static string HandMadeOptionFile()
+        private static byte[] HandMadeOptionFile()
         {
-            byte[] of = new byte[Hodnoty.VELIKOST_OF_PC];
-            for (int i = 0; i < Hodnoty._pocetHRACU; i++) of[Hodnoty._offsetStartHRACI + i * Hodnoty._velikostHRAC + 161] = 70;
+            byte[] of = PrazdnyOF();
             for (int i = 0; i < 2; i++)
             {
                 short id = (short)(i + 1);
                 int jmena = Jmena + i * 0x5B4, dresy = Dresy + i * 310;
-                BitConverter.GetBytes(id).CopyTo(of, 0x2DEEF0 + i * 0xAC4);
+                Tym(of, i, id, id, i == 0 ? "Czech Republic" : "Sparta Praha");
                 BitConverter.GetBytes(id).CopyTo(of, 0x2A5128 + i * 164);
                 BitConverter.GetBytes(id).CopyTo(of, 0x74BCC8 + i * 156);
                 BitConverter.GetBytes(id).CopyTo(of, dresy);
-                BitConverter.GetBytes(id).CopyTo(of, jmena + 0x5B4 - 4);
-                BitConverter.GetBytes(id).CopyTo(of, jmena + 1384);
-                Encoding.UTF8.GetBytes(i == 0 ? "Czech Republic" : "Sparta Praha").CopyTo(of, jmena);
                 BitConverter.GetBytes((ushort)(i == 0 ? 0 : 99)).CopyTo(of, jmena + 1374);   // flag
                 new byte[] { (byte)(0x1F + i), 0, 0, (byte)(0x7C + i), 0xE0, (byte)(3 + i) }.CopyTo(of, jmena + 1376); // fan colours
                 BitConverter.GetBytes((ushort)(i == 0 ? 0 : 0xFFFF)).CopyTo(of, dresy + 2); // kit slot
@@ -119,26 +51,17 @@ namespace Tests.Editor
                 new byte[] { (byte)(0x20 + i), 0x02 }.CopyTo(of, dresy + 220);                // away shirt
                 new byte[] { (byte)(0x30 + i), 0x03 }.CopyTo(of, dresy + 16);                 // keeper shirt
             }
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bin");
-            File.WriteAllBytes(path, of);
-            return path;
+            return of;
         }
 
         private string OpenHandMadeFile()
         {
-            string path = HandMadeOptionFile();
-            Call("EncryptFile", path);
+            string path = Write(HandMadeOptionFile());
             Open(path);
             return path;
         }
 
-        private void Open(string path)
-        {
-            CallFromTimer("LoadOptionFile", null, path, OptionFileType.OF1, MainWindow._ListOfPlayers, MainWindow._ListOfTeams,
-                MainWindow._ListOfStadiums, MainWindow._ListOfLeagues, MainWindow._ListOfEmblems);
-        }
-
-        private void Save() { CallFromTimer("SaveOptionFileClick", CloseBoxes, null, EventArgs.Empty); }
+        private void Save() { CallFromTimer("SaveOptionFileClick", null, EventArgs.Empty); }
 
         private static TeamPES Team(int inGameId) { return MainWindow._ListOfTeams.Find(t => t.InGameID == inGameId); }
 
@@ -199,7 +122,7 @@ namespace Tests.Editor
 
             Pole<TextBox>("PlayerNameBox0").Text = "AC Sparta Praha";
             Pole<TextBox>("PlayerNameBox17").Text = "Sparta";
-            CallFromTimer("OnSaveTeamNamesClick", CloseBoxes, null, EventArgs.Empty);
+            CallFromTimer("OnSaveTeamNamesClick", null, EventArgs.Empty);
             Save();
             Open(path);
 
@@ -222,20 +145,8 @@ namespace Tests.Editor
             try
             {
                 // Settings > Browse BIN..., the file dialog answered with the relink file.
-                DateTime otevreno = DateTime.MaxValue;
-                CallFromTimer("BrowseFile", () =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        FieldInfo vlastnik = f.GetType().GetField("owner", Soukrome);
-                        if (vlastnik == null || !(vlastnik.GetValue(f) is FileDialog)) continue;
-                        if (otevreno == DateTime.MaxValue) otevreno = DateTime.Now;
-                        if (DateTime.Now - otevreno < TimeSpan.FromMilliseconds(1200)) continue; // Mono's dialog fills its view first
-                        FileDialog dialog = (FileDialog)vlastnik.GetValue(f);
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Soukrome).GetValue(dialog)).Text = relink;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", Soukrome).GetValue(dialog)).PerformClick();
-                    }
-                }, Pole<Button>("buttonBrowseBin"), EventArgs.Empty);
+                soubor = relink;
+                CallFromTimer("BrowseFile", Pole<Button>("buttonBrowseBin"), EventArgs.Empty);
 
                 Assert.Equal(7, Assert.Single(Team(2).Chants.ChantSlots).SlotID);
                 Assert.True(Team(2).Chants.IsDefinedInRelinkFile); // what the chants dialog asks for
@@ -249,6 +160,7 @@ namespace Tests.Editor
             }
             finally
             {
+                soubor = null;
                 Nastaveni.IsAutoLoadAndSaveOfChantsRelinkFileActive = false;
                 Nastaveni.AutoLoadAndSaveOfChantsRelinkFilePath = string.Empty;
                 File.Delete(relink);
