@@ -80,9 +80,9 @@ namespace Tests.Editor
             Open(of);
             string fm = Path.GetTempFileName();
             File.WriteAllLines(fm, new[] {
-                "PlayerName;Club;Nationality;Position;StrongerFoot;Age;Height;Weight;Finishing;Pace;ST;DC",
-                "Koller, Jan;Sparta Praha;Czech Republic;ST;Right;30;202;100;15;9.5;20;1",
-                "Ujfalusi, Tomas;Fiorentina;Czech Republic;D (C);Right;28;186;80;5;14;1;20" });
+                "PlayerName;Club;Nationality;Position;StrongerFoot;Age;Height;Weight;Finishing;Pace;ST;DC;GK",
+                "Koller, Jan;Sparta Praha;Czech Republic;ST;Right;30;202;100;15;9.5;20;1;1",
+                "Ujfalusi, Tomas;Fiorentina;Czech Republic;D (C);Right;28;186;80;5;14;1;20;1" });
 
             Call("LoadFmCsv", fm);
             Assert.Equal(2, MainWindow._ListOfFMPlayers.Count);
@@ -104,6 +104,10 @@ namespace Tests.Editor
             Assert.Equal(4711L, MainWindow._ListOfPlayers[1].Id);
             Assert.Equal("Jan Koller", MainWindow._ListOfPlayers[1].PlayerName);
             Assert.Equal(202, MainWindow._ListOfPlayers[1].Height);
+            // The minimum position box shows 1: positions rated 1 stay unplayable.
+            Assert.Equal(1, Pole<NumericUpDown>("numericUpDownMinPosition").Value);
+            Assert.True(MainWindow._ListOfPlayers[1].CF);
+            Assert.False(MainWindow._ListOfPlayers[1].CB || MainWindow._ListOfPlayers[1].GK);
             Assert.Equal("Tomas Rosicky", MainWindow._ListOfPlayers[2].PlayerName);
             File.Delete(of);
             File.Delete(fm);

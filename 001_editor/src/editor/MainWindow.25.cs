@@ -664,6 +664,7 @@ namespace editor
             settingsFormatComboBox.Text = _MOD_PLATFORMA;
             textBoxRelinkPath.Text = Nastaveni.AutoLoadAndSaveOfChantsRelinkFilePath;
             comboBox_Settings_EncodingOfFiles.Text = Nastaveni.kodovaniSouboru.WebName;
+            SaveMinimalPositionValue(this, EventArgs.Empty); // the FM minimum position is the box's; a settings.cfg written before holds 0, below the box
             if (Nastaveni._CFG_pruhlednost > 0) Opacity = Nastaveni._CFG_pruhlednost;
             ApplyLanguage();
         }
