@@ -42,6 +42,7 @@ namespace editor
             TabPage Page(TabPage page, string text, params Control[] controls)
             {
                 FlowLayoutPanel flow = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
+                foreach (Control control in controls) if (control is Button) control.AutoSize = true;
                 flow.Controls.AddRange(controls);
                 page.Text = text;
                 page.Controls.Add(flow);
