@@ -27,11 +27,14 @@ namespace Tests.Editor
         {
             public readonly MainWindow Window;
             private readonly Dictionary<FieldInfo, KeyValuePair<IList, object[]>> seznamy = new Dictionary<FieldInfo, KeyValuePair<IList, object[]>>();
+            private readonly string nastaveniCfg = Path.Combine(Application.StartupPath, "settings.cfg");
+            private readonly byte[] nastaveniPred;
 
             public Okno() : this(false) { }
 
             protected Okno(bool nastaveni)
             {
+                nastaveniPred = File.Exists(nastaveniCfg) ? File.ReadAllBytes(nastaveniCfg) : null;
                 string odkud = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
                 foreach (string soubor in Directory.GetFiles(odkud, "*", SearchOption.AllDirectories))
                     if (soubor.Contains("/cfg/") || soubor.Contains("/docs/") || soubor.EndsWith("/decrypt.exe") || (nastaveni && soubor == odkud + "/settings.cfg"))
@@ -54,6 +57,9 @@ namespace Tests.Editor
             public void Dispose()
             {
                 Window.Dispose();
+                // A window writes settings.cfg when it closes: the test host's is given back as it was.
+                if (nastaveniPred != null) File.WriteAllBytes(nastaveniCfg, nastaveniPred);
+                else File.Delete(nastaveniCfg);
                 foreach (KeyValuePair<FieldInfo, KeyValuePair<IList, object[]>> s in seznamy)
                 {
                     s.Value.Key.Clear();

@@ -168,6 +168,71 @@ namespace Tests.Editor
             }
         }
 
+        // Browse BIN on a file that is no relink file: its read fails, and Save leaves the file as it was.
+        [Fact]
+        public void BrowseBinOnABinaryFileLeavesItAsItWasAfterSave()
+        {
+            string path = OpenHandMadeFile();
+            string bin = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bin");
+            byte[] bajty = { 0x00, 0x01, 0xFE, 0xFF };
+            File.WriteAllBytes(bin, bajty);
+            try
+            {
+                soubor = bin;
+                Assert.Throws<InvalidOperationException>(() => CallFromTimer("BrowseFile", Pole<Button>("buttonBrowseBin"), EventArgs.Empty));
+                Save();
+                Assert.Equal(bajty, File.ReadAllBytes(bin));
+            }
+            finally
+            {
+                soubor = null;
+                Nastaveni.IsAutoLoadAndSaveOfChantsRelinkFileActive = false;
+                Nastaveni.AutoLoadAndSaveOfChantsRelinkFilePath = string.Empty;
+                File.Delete(bin);
+                File.Delete(path);
+            }
+        }
+
+        // The program closed and started again (a second window, the settings in memory emptied):
+        // the relink file chosen with Browse BIN and the platform are read back from settings.cfg.
+        [Fact]
+        public void TheRelinkFileAndThePlatformAreKeptForTheNextStart()
+        {
+            string relink = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bin");
+            using (FileStream fs = File.Create(relink))
+                new XmlSerializer(typeof(List<ChantsRelinkFileTeamDefinition>)).Serialize(fs, new List<ChantsRelinkFileTeamDefinition>());
+            try
+            {
+                using (Okno prvni = new Okno())
+                {
+                    MainWindow w = prvni.Window;
+                    soubor = relink;
+                    FromTimer(() => typeof(MainWindow).GetMethod("BrowseFile", Soukrome).Invoke(w, new object[] { Privatni(w, "buttonBrowseBin"), EventArgs.Empty }));
+                    ((ComboBox)Privatni(w, "settingsFormatComboBox")).SelectedIndex = 1;
+                    w.Show();
+                    w.Close();
+                    Nastaveni.IsAutoLoadAndSaveOfChantsRelinkFileActive = false;
+                    Nastaveni.AutoLoadAndSaveOfChantsRelinkFilePath = string.Empty;
+                    MainWindow._MOD_PLATFORMA = "PC";
+
+                    using (Okno druhe = new Okno())
+                    {
+                        Assert.Equal(relink, ((TextBox)Privatni(druhe.Window, "textBoxRelinkPath")).Text);
+                        Assert.True(Nastaveni.IsAutoLoadAndSaveOfChantsRelinkFileActive); // Open loads it
+                        Assert.Equal("XBOX", MainWindow._MOD_PLATFORMA);
+                    }
+                }
+            }
+            finally
+            {
+                soubor = null;
+                Nastaveni.IsAutoLoadAndSaveOfChantsRelinkFileActive = false;
+                Nastaveni.AutoLoadAndSaveOfChantsRelinkFilePath = string.Empty;
+                MainWindow._MOD_PLATFORMA = "PC";
+                File.Delete(relink);
+            }
+        }
+
         [Fact]
         public void ThePcXboxSettingSetsThePlatform()
         {

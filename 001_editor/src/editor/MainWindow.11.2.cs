@@ -643,13 +643,13 @@ namespace editor
             }
             else if (sender == buttonBrowseBin)
             {
+               // The chosen file is the relink file that Open loads and Save writes, set only once
+               // it has been read: the teams already loaded get its chants now.
+               loadChantsRelinkFromFile(dialog.FileName);
                textBoxRelinkPath.Text = dialog.FileName;
                textBoxRelinkPath.Enabled = true;
-               // The chosen file is the relink file that Open loads and Save writes; the teams
-               // already loaded get its chants now.
                Nastaveni.AutoLoadAndSaveOfChantsRelinkFilePath = dialog.FileName;
                Nastaveni.IsAutoLoadAndSaveOfChantsRelinkFileActive = true;
-               loadChantsRelinkFromFile(dialog.FileName);
             }
             return;
          }

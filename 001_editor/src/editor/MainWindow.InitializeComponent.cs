@@ -751,6 +751,8 @@ namespace editor
             this.ClientSize = new Size(1200, 800);
             this.Text = "editor";
             this.MainMenuStrip = this.mainMenu;
+            // The settings are kept in settings.cfg when the window closes; LoadSettings reads them at the next start.
+            this.FormClosed += this.zapisNastaveni;
             this.Controls.Add(this.mainTabs);
             this.Controls.Add(this.logoPictureBox);
             this.Controls.Add(this.textBox_InfoLabelVMenu);
