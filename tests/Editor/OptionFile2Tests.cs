@@ -228,9 +228,6 @@ namespace Tests.Editor
             data2[0x2DEEF0 + bajt] = 0x11;
             data2[0x2DEEF0 + 0xAC4 + role] = 7;
             data2[0x2DEEF0 + 0xAC4 + bajt] = 0x22;
-            const int dresy2 = 0x2B9178 + 310;    // the second OF2 team's kit block
-            data2[dresy2 + 118] = 0x44;           // home shirt colour
-            data2[dresy2 + 300] = 1;              // away flag
             string of2 = Write(data2);
             Open(of1);
             OtevriOF2(of2);
@@ -261,7 +258,29 @@ namespace Tests.Editor
             Assert.Equal(4711L, MainWindow._ListOfPlayers[1].Id);
             Assert.Equal(7, MainWindow._ListOfTeams[0].fNormal_roleNaHristi[0]);
             Assert.Equal(0x22, MainWindow._ListOfTeams[0].arr01_Main[bajt]);
-            Assert.Equal(data2.Skip(dresy2 + 2).Take(308), MainWindow._ListOfTeams[0].arr03_Settings1.Skip(2)); // the kit block but its id
+            File.Delete(of1);
+            File.Delete(of1 + ".cfg");
+            File.Delete(of2);
+        }
+
+        [Fact]
+        public void BytesOnlyImportKeepsTheKitBlockOfOf2AfterSaveAndOpen()
+        {
+            string of1 = Write(Soubor(new object[] { 1, 4711, "Pavel Nedved", "NEDVED" }, "Sparta Praha", 4711));
+            byte[] data2 = Soubor(new object[] { 1, 4711, "Jan Koller", "KOLLER" }, "Zbrojovka Brno", 4711);
+            const int dresy = 0x2B9178;
+            data2[dresy + 118] = 0x44;   // home shirt colour
+            data2[dresy + 300] = 1;      // away flag
+            string of2 = Write(data2);
+            Open(of1);
+            OtevriOF2(of2);
+            Pole<ComboBox>("teamComboBox").SelectedIndex = 0;
+
+            ImportTymu("Second", "Bytes only ( kits )", "Zbrojovka Brno");
+            Uloz();
+            Open(of1);
+
+            Assert.Equal(data2.Skip(dresy + 2).Take(308), MainWindow._ListOfTeams[0].arr03_Settings1.Skip(2)); // the kit block but its id
             File.Delete(of1);
             File.Delete(of1 + ".cfg");
             File.Delete(of2);
