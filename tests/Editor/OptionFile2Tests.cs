@@ -264,13 +264,14 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void BytesOnlyImportKeepsTheKitBlockOfOf2AfterSaveAndOpen()
+        public void BytesOnlyImportKeepsTheKitAndTeamBytesOfOf2AfterSaveAndOpen()
         {
             string of1 = Write(Soubor(new object[] { 1, 4711, "Pavel Nedved", "NEDVED" }, "Sparta Praha", 4711));
             byte[] data2 = Soubor(new object[] { 1, 4711, "Jan Koller", "KOLLER" }, "Zbrojovka Brno", 4711);
             const int dresy = 0x2B9178;
             data2[dresy + 118] = 0x44;   // home shirt colour
             data2[dresy + 300] = 1;      // away flag
+            data2[0x2DEEF0 + 2000] = 3;  // team data: formation B's defence arrows
             string of2 = Write(data2);
             Open(of1);
             OtevriOF2(of2);
@@ -281,6 +282,7 @@ namespace Tests.Editor
             Open(of1);
 
             Assert.Equal(data2.Skip(dresy + 2).Take(308), MainWindow._ListOfTeams[0].arr03_Settings1.Skip(2)); // the kit block but its id
+            Assert.Equal(3, MainWindow._ListOfTeams[0].arr01_Main[2000]);
             File.Delete(of1);
             File.Delete(of1 + ".cfg");
             File.Delete(of2);

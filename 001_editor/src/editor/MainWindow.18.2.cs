@@ -99,6 +99,65 @@ namespace editor
         }
 
         /// <summary>
+        /// Reads the team's formation, team style, set-piece and supporter fields from the main block of
+        /// the record, as the loader and the OF2 bytes import do.
+        /// </summary>
+        void ReadFormations(TeamPES tym, TeamRecord t)
+        {
+            tym.fNormal_roleNaHristi = t.Roster.FormaceNormal_Role;
+            tym.fNormal_souradnice = t.Roster.FormaceNormal_SouradniceXY;
+            tym.fNormal_sipkyAttack = t.Roster.FormaceNormal_SipkyATT;
+            tym.fNormal_sipkyDeffence = t.Roster.FormaceNormal_SipkyDEF;
+            tym.fNormal_TeamStyle_AttackingStyle = t.Roster.FormaceNormal_AttackingStyle;
+            tym.fNormal_TeamStyle_Compactness = t.Roster.FormaceNormal_Compactness;
+            tym.fNormal_TeamStyle_DefensiveLine = t.Roster.FormaceNormal_DefensiveLine;
+            tym.fNormal_TeamStyle_DefensiveStrategy = t.Roster.FormaceNormal_DefensiveStrategy;
+            tym.fNormal_TeamStyle_PlayerSupport = t.Roster.FormaceNormal_PlayerSupport;
+            tym.fNormal_TeamStyle_PositionSwitch = t.Roster.FormaceNormal_PositionSwitch;
+            tym.fNormal_TeamStyle_Pressing = t.Roster.FormaceNormal_Pressing;
+            tym.fNormal_TeamStyle_SupportRange = t.Roster.FormaceNormal_SupportRange;
+            tym.fNormal_IndexKarty = t.Roster.FormaceNormal_IndexKartyAD;
+            tym.formaceABXY = t.Roster.QuickFormationABXY;
+            tym.cbOverlap = t.Roster.OverlappingCB;
+            tym.goUpPlayers = t.Roster.FormaceSpolecne_GoUpPlayers;
+            tym.fk2 = t.Roster.FreeKick2;
+            tym.kapitan = t.Roster.Captain;
+            tym.longFK = t.Roster.LongFK;
+            tym.penalty = t.Roster.PenaltyTaker;
+            tym.rohLevy = t.Roster.CornerLeft;
+            tym.rohPravy = t.Roster.CornerRight;
+            tym.shortFK = t.Roster.ShortFK;
+            tym.fanousciBarvy = t.Roster.ColorsOfSupporters;
+            tym.fFormaceA_roleNaHristi = t.Roster.FormaceA_Role;
+            tym.fFormaceA_sipkyAttack = t.Roster.FormaceA_SipkyATT;
+            tym.fFormaceA_sipkyDeffence = t.Roster.FormaceA_SipkyDEF;
+            tym.fFormaceA_souradnice = t.Roster.FormaceA_SouradniceXY;
+            tym.fFormaceA_TeamStyle_AttackingStyle = t.Roster.FormaceA_AttackingStyle;
+            tym.fFormaceA_TeamStyle_Compactness = t.Roster.FormaceA_Compactness;
+            tym.fFormaceA_TeamStyle_DefensiveLine = t.Roster.FormaceA_DefensiveLine;
+            tym.fFormaceA_TeamStyle_DefensiveStrategy = t.Roster.FormaceA_DefensiveStrategy;
+            tym.fFormaceA_TeamStyle_PlayerSupport = t.Roster.FormaceA_PlayerSupport;
+            tym.fFormaceA_TeamStyle_PositionSwitch = t.Roster.FormaceA_PositionSwitch;
+            tym.fFormaceA_TeamStyle_Pressing = t.Roster.FormaceA_Pressing;
+            tym.fFormaceA_TeamStyle_SupportRange = t.Roster.FormaceA_SupportRange;
+            tym.fFormaceA_IndexKarty = t.Roster.FormaceA_IndexKartyAD;
+
+            tym.fFormaceB_roleNaHristi = t.Roster.FormaceB_Role;
+            tym.fFormaceB_sipkyAttack = t.Roster.FormaceB_SipkyATT;
+            tym.fFormaceB_sipkyDeffence = t.Roster.FormaceB_SipkyDEF;
+            tym.fFormaceB_souradnice = t.Roster.FormaceB_SouradniceXY;
+            tym.fFormaceB_TeamStyle_AttackingStyle = t.Roster.FormaceB_AttackingStyle;
+            tym.fFormaceB_TeamStyle_Compactness = t.Roster.FormaceB_Compactness;
+            tym.fFormaceB_TeamStyle_DefensiveLine = t.Roster.FormaceB_DefensiveLine;
+            tym.fFormaceB_TeamStyle_DefensiveStrategy = t.Roster.FormaceB_DefensiveStrategy;
+            tym.fFormaceB_TeamStyle_PlayerSupport = t.Roster.FormaceB_PlayerSupport;
+            tym.fFormaceB_TeamStyle_PositionSwitch = t.Roster.FormaceB_PositionSwitch;
+            tym.fFormaceB_TeamStyle_Pressing = t.Roster.FormaceB_Pressing;
+            tym.fFormaceB_TeamStyle_SupportRange = t.Roster.FormaceB_SupportRange;
+            tym.fFormaceB_IndexKarty = t.Roster.FormaceB_IndexKartyAD;
+        }
+
+        /// <summary>
         /// Reads the team's kit fields from the kit block of the record, as the loader and the kit
         /// settings import do.
         /// </summary>

@@ -242,11 +242,11 @@ namespace editor
             Buffer.BlockCopy(SourceT.arr05_Chants, 2, DestinationT.arr05_Chants, 2, DestinationT.arr05_Chants.Length - 2);
             // Sets a flag on the destination team telling it to use the copied raw bytes.
             DestinationT.pouzitBajty = true;
-            // The kit fields are read from the copied bytes, as Import kit settings does (SaveData
-            // writes them back over the block); the slot ids below stay the source's.
+            // The kit and formation fields are read from the copied bytes, as the loader does (SaveData
+            // writes them back over the blocks); the slot ids below stay the source's.
             global::PesTeamData.Records.TeamRecord zBajtu = new global::PesTeamData.Records.TeamRecord(DestinationT.arr01_Main, DestinationT.arr02_Squad, DestinationT.arr03_Settings1, DestinationT.arr04_Settings2, DestinationT.arr05_Chants);
             ReadKits(DestinationT, zBajtu);
-            DestinationT.fanousciBarvy = zBajtu.Roster.ColorsOfSupporters;
+            ReadFormations(DestinationT, zBajtu);
             DestinationT.Kits.PlayerAway.SlotId = SourceT.Kits.PlayerAway.SlotId;
             DestinationT.Kits.KeeperHomeAndAway.SlotId = SourceT.Kits.KeeperHomeAndAway.SlotId;
             DestinationT.Kits.PlayerAway.SlotId = SourceT.Kits.PlayerAway.SlotId;
