@@ -207,6 +207,53 @@ namespace Tests.SquadEditor
         }
 
         [Fact]
+        public void DuplicatedByAbilitiesListsOnlyThePlayersWhoseAbilitiesAreEqual()
+        {
+            byte[] twin = Record(1003, "Karel Novy");
+            Array.Copy(Record(1001, ""), 117, twin, 117, 29); // registered position, abilities, positions, condition
+            string path = Write(OptionFile(Record(1001, "Jan Novak"), Record(1002, "Petr Cech"), twin));
+            using (MainForm form = Open(path))
+            {
+                ShowCategory(form, "Duplicated? (by abilities)");
+                Assert.Equal(new[] { "Jan Novak", "Karel Novy" }, Listed(form));
+            }
+            File.Delete(path);
+        }
+
+        // Bulk edit tab: the attribute, then its value, then Apply (all teams, all leagues).
+        private static void BulkEdit(MainForm form, string attribute, string value)
+        {
+            ComboBox attributes = Field<ComboBox>(form, "AttributeComboBox"), values = Field<ComboBox>(form, "ValueComboBox");
+            attributes.SelectedIndex = attributes.Items.IndexOf(attribute);
+            values.SelectedIndex = values.Items.IndexOf(value);
+            Answer(() => Field<Button>(form, "ApplyButton").PerformClick());
+        }
+
+        [Fact]
+        public void BulkEditOfBootsAndDribbleStyleOverAllPlayersSurvivesSaveAndOpen()
+        {
+            string path = Write(OptionFile(Record(1001, "Jan Novak"), Record(1002, "Petr Cech")));
+            int[] boots;
+            using (MainForm form = Open(path))
+            {
+                form.Show();
+                Field<TabControl>(form, "mainTabs").SelectedTab = Field<TabPage>(form, "tabPage3");
+                int[] before = MainForm.Players.Select(p => p.BootsData).ToArray();
+                BulkEdit(form, "Boots", "Random");
+                boots = MainForm.Players.Select(p => p.BootsData).ToArray();
+                Assert.NotEqual(before, boots);
+                BulkEdit(form, "Dribble Style", "4");
+                Answer(() => Field<ToolStripMenuItem>(form, "saveAsMenuItem").PerformClick());
+            }
+            using (MainForm form = Open(path))
+            {
+                Assert.Equal(boots, MainForm.Players.Select(p => p.BootsData).ToArray());
+                Assert.All(MainForm.Players, p => Assert.Equal(4, p.DribbleStyle));
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
         public void ExportCommentaryAndLinkedFacesWriteTheOpenedPlayers()
         {
             byte[] record = Record(1001, "Jan Novak");

@@ -42,7 +42,8 @@ namespace SquadEditor
         private Label DashLabel10;
         private TextBox DestinationCountBox;
         private Label DmLabel;
-        private ComboBox EoDABYA6dO;
+        // The bulk edit reads the value combo that PopulateValueOptions fills under this name.
+        private ComboBox EoDABYA6dO { get { return ValueComboBox; } }
         private TextBox ExportNameBox;
         private TextBox ExtraInputBox;
         private CheckBox FallbackMatchCheck;

@@ -245,7 +245,6 @@ namespace SquadEditor
             public string BfbP8dsN8 = "";
             public string BirthDate = "";
             public string bnobuwVQZg = "";
-            public int boots;
             public int BootsData;
             public int boUvfoDBE;
             public bool BoxToBox;
@@ -345,7 +344,6 @@ namespace SquadEditor
             public bool Dmf;
             public string DPT9xWNuo = "";
             public int dQYb9xkKe6;
-            public int dribbleStyle;
             public int DribbleStyle;
             public int DropKickStyle;
             public bool DummyRun;
@@ -354,7 +352,6 @@ namespace SquadEditor
             public bool Elastico;
             public bool EnFbhFBUqy;
             public bool Enforcer;
-            public int eUKSNb2Fo;
             public int Extra01;
             public int Extra02;
             public int Extra03;
@@ -484,7 +481,6 @@ namespace SquadEditor
             public int FirstId;
             public int FirstStat;
             public string FirstTeam = "";
-            public bool fisp8UJlQ;
             public int Fitness;
             public int Flag;
             public string Foot = "Right";
@@ -494,7 +490,6 @@ namespace SquadEditor
             public int FormFlag;
             public int FormFluctuation;
             public bool FoxInTheBox;
-            public int Fp8fKfbcI;
             public bool Fpob73cn1r;
             public int FreeKick2;
             public int FreeKicks;
@@ -518,7 +513,6 @@ namespace SquadEditor
             public int Growth05;
             public int Growth06;
             public int GrowthMode;
-            public bool gSOJTyU9l;
             public int HairId;
             public int HairType;
             public bool HasCustomFace;
@@ -536,7 +530,6 @@ namespace SquadEditor
             public int I0HwvBvV9V;
             public bool I7Bb5ecNTv;
             public int IakbEhGYLb;
-            public int id;
             public int Id;
             public byte[] IdBytes = new byte[4];
             public int Identity01;
@@ -544,7 +537,6 @@ namespace SquadEditor
             public int Identity2;
             public int Identity3;
             public int Identity4;
-            public int IGL0RWFKj;
             public bool Imported;
             public int Improvement;
             public bool IncisiveRun;
@@ -556,7 +548,6 @@ namespace SquadEditor
             public int InfoValue06;
             public int InfoValue08;
             public int Initials;
-            public string injury = "";
             public int InjuryRate;
             public int InjuryStatus;
             public string InjuryTolerance = "";
@@ -565,36 +556,25 @@ namespace SquadEditor
             public int InternationalCaps;
             public int io7g7bErd;
             public int IRgwdvWAUk;
-            public int IRvur7Npr;
             public bool IsBlank;
             public bool IsDuplicate;
             public bool IsModified;
             public bool IsReserved;
-            public bool JmlehK9jG;
             public bool jxWb1I6Pln;
             public bool K6ybwbde8C;
-            public bool KDXrT1AjC;
             public bool KeepFaceIds;
             public bool KfF4eXcpb;
             public int KfMUVjhFS;
             public string Kind = "";
             public int KObw9D3Mbq;
-            public bool Kqua0cGx3;
             public string Kv6bNKDi7e = "";
             public int Landing;
-            public int lb;
-            public int lc;
-            public int ld;
             public int le;
             public string League = "";
-            public bool lf;
-            public bool lg;
-            public bool lh;
             public bool Lhtb4lNJ2p;
             public string li = "";
             public bool LIrbUAvZqB;
             public int ListIndex;
-            public string lj = "";
             public bool lk;
             public bool ll;
             public int llkbiJx02u;
@@ -613,13 +593,11 @@ namespace SquadEditor
             public int lt;
             public int LtybHuNyVZ;
             public bool lu;
-            public int LUOMOSy5C;
             public bool lv;
             public int LvGwSXqSne;
             public int lw;
             public int lx;
             public int ly;
-            public int LZwHRI1Cp;
             public int M5Es3isBM;
             public bool M6bwwPP4ow;
             public int MainPosition;
@@ -630,11 +608,9 @@ namespace SquadEditor
             public bool Modified;
             public int Morale;
             public int MultiPosition;
-            public float myZXeHC2a;
             public int N1SwTJdXAo;
             public string Name = "";
             public int NameFlags;
-            public int nationality;
             public int Nationality;
             public int NationalityIndex;
             public string NationalTeam = "";
@@ -673,15 +649,12 @@ namespace SquadEditor
             public bool pGAwbVs9lW;
             public int Physique1;
             public int Physique2;
-            public int pI5LQbRvk;
             public int pifE94FIB;
             public bool PinpointPass;
-            public bool pjbVKQLgO;
             public int PkStyle;
             public bool PkTaker;
             public int PlayComposure;
             public int PlayingStyle;
-            public string posi = "";
             public string Position = "";
             public int Position1;
             public int Position10;
@@ -705,12 +678,8 @@ namespace SquadEditor
             public int Profile03;
             public int Profile04;
             public int Profile05;
-            public int PrqF8abmW;
-            public int PumqFHOGd;
             public int pXjw0MNrR8;
             public int q7qbgKXHZu;
-            public int QdXRpeMdJ;
-            public int qfeowSa7W;
             public int qg4woY2LIc;
             public bool qTObBEgIU9;
             public bool QTtbxl0B5U;
@@ -815,7 +784,6 @@ namespace SquadEditor
             public bool Sliding;
             public int sLj5tXo3l;
             public bool Smf;
-            public bool smO7x7DVL;
             public bool sp9bC5QoFK;
             public int Speed;
             public bool SpeedMerchant;
@@ -890,7 +858,6 @@ namespace SquadEditor
             public int State;
             public string Status = "";
             public string StrongFoot = "";
-            public int STSKmkH4T;
             public int Style1;
             public int Style2;
             public int Style3;
@@ -923,8 +890,6 @@ namespace SquadEditor
             public bool StyleTrickster;
             public bool SuperSub;
             public int SyJwiHHOfw;
-            public int t27h7Oe18;
-            public int t4cWe3779;
             public int TacticsData;
             public bool Talisman;
             public int TeamFilterIndex;
@@ -948,15 +913,9 @@ namespace SquadEditor
             public float uLsBmRV17;
             public bool untuckedShirt;
             public bool used;
-            public int UU6Y413i5;
-            public bool Uwd2kZYRV;
-            public float uZ3xK9kbx;
-            public bool V3FD7g7LA;
             public bool v3WzFt1Gd;
             public int vJywMxYoei;
-            public int VlZNPVWGZ;
             public int vmZwf5dWBj;
-            public int VpjTqLHD6;
             public int VXdbRoUkFP;
             public bool Wb;
             public int WeakFootAccuracy;
@@ -965,9 +924,6 @@ namespace SquadEditor
             public bool Wf;
             public int WxawPJMg8m;
             public string wYobqUd5ea = "";
-            public int xeelndhEE;
-            public int xHud3HPIp;
-            public int xtwZXddZV;
             public int xuIwCcMyOs;
             public int xx1wHEmpSc;
             public int YkCbvTcvLM;
@@ -1058,6 +1014,53 @@ namespace SquadEditor
             public bool cg6bKBU1bX { get { return HasCustomHair; } set { HasCustomHair = value; } }
             public int ls { get { return FaceId; } set { FaceId = value; } }
             public int ZEVbYfEIKQ { get { return HairId; } set { HairId = value; } }
+            // The names the CSV load gives (by column heading: ATTACK .. TEAM WORK, CONDITION, GK .. CF,
+            // REGISTERED POSITION) to the abilities and positions the duplicate search compares.
+            public int xHud3HPIp { get { return Attack; } set { Attack = value; } }
+            public int IGL0RWFKj { get { return Balance; } set { Balance = value; } }
+            public int IRvur7Npr { get { return TopSpeed; } set { TopSpeed = value; } }
+            public int t4cWe3779 { get { return Acceleration; } set { Acceleration = value; } }
+            public int PrqF8abmW { get { return Response; } set { Response = value; } }
+            public int eUKSNb2Fo { get { return Agility; } set { Agility = value; } }
+            public int VpjTqLHD6 { get { return DribbleAccuracy; } set { DribbleAccuracy = value; } }
+            public int pI5LQbRvk { get { return DribbleSpeed; } set { DribbleSpeed = value; } }
+            public int STSKmkH4T { get { return ShortPassAccuracy; } set { ShortPassAccuracy = value; } }
+            public int lc { get { return ShortPassSpeed; } set { ShortPassSpeed = value; } }
+            public int LZwHRI1Cp { get { return LongPassAccuracy; } set { LongPassAccuracy = value; } }
+            public int QdXRpeMdJ { get { return LongPassSpeed; } set { LongPassSpeed = value; } }
+            public int UU6Y413i5 { get { return ShotAccuracy; } set { ShotAccuracy = value; } }
+            public int t27h7Oe18 { get { return ShotPower; } set { ShotPower = value; } }
+            public int xtwZXddZV { get { return ShotTechnique; } set { ShotTechnique = value; } }
+            public int Fp8fKfbcI { get { return FreeKickAccuracy; } set { FreeKickAccuracy = value; } }
+            public int ld { get { return Swerve; } set { Swerve = value; } }
+            public int LUOMOSy5C { get { return Jump; } set { Jump = value; } }
+            public int VlZNPVWGZ { get { return Technique; } set { Technique = value; } }
+            public int lb { get { return Aggression; } set { Aggression = value; } }
+            public int xeelndhEE { get { return Mentality; } set { Mentality = value; } }
+            public int PumqFHOGd { get { return Teamwork; } set { Teamwork = value; } }
+            public int qfeowSa7W { get { return Condition; } set { Condition = value; } }
+            public float myZXeHC2a { get { return Defence; } set { Defence = (int)value; } }
+            public float uZ3xK9kbx { get { return Stamina; } set { Stamina = (int)value; } }
+            public bool lf { get { return Position1 != 0; } set { Position1 = value ? 1 : 0; } }
+            public bool V3FD7g7LA { get { return Position2 != 0; } set { Position2 = value ? 1 : 0; } }
+            public bool lg { get { return Position3 != 0; } set { Position3 = value ? 1 : 0; } }
+            public bool pjbVKQLgO { get { return Position4 != 0; } set { Position4 = value ? 1 : 0; } }
+            public bool gSOJTyU9l { get { return Position5 != 0; } set { Position5 = value ? 1 : 0; } }
+            public bool lh { get { return Position6 != 0; } set { Position6 = value ? 1 : 0; } }
+            public bool KDXrT1AjC { get { return Position7 != 0; } set { Position7 = value ? 1 : 0; } }
+            public bool JmlehK9jG { get { return Position8 != 0; } set { Position8 = value ? 1 : 0; } }
+            public bool Uwd2kZYRV { get { return Position9 != 0; } set { Position9 = value ? 1 : 0; } }
+            public bool fisp8UJlQ { get { return Position10 != 0; } set { Position10 = value ? 1 : 0; } }
+            public bool Kqua0cGx3 { get { return Position11 != 0; } set { Position11 = value ? 1 : 0; } }
+            public bool smO7x7DVL { get { return Position12 != 0; } set { Position12 = value ? 1 : 0; } }
+            public string lj { get { return RegisteredPosition.ToString(); } set { RegisteredPosition = value; } }
+            // The names the bulk edit (Apply) uses.
+            public int id { get { return Id; } set { Id = value; } }
+            public int boots { get { return BootsData; } set { BootsData = value; } }
+            public int dribbleStyle { get { return DribbleStyle; } set { DribbleStyle = value; } }
+            public string injury { get { return InjuryTolerance; } set { InjuryTolerance = value; } }
+            public int nationality { get { return Nationality; } set { Nationality = value; } }
+            public string posi { get { return League; } set { League = value; } }
         }
 
         internal class TeamRecord
@@ -1395,9 +1398,9 @@ namespace SquadEditor
         {
             public int Code;
             public int Group;
-            public int id;
             public int Index;
             public string Name;
+            public int id { get { return Code; } set { Code = value; } }
         }
 
         internal class ChantEntry

@@ -197,8 +197,6 @@ namespace SquadEditor
             AttributeComboBox.Items.AddRange(new object[] { "Injury Tolerance", "Dribble Style", "Boots", "Nationality", "Untucked Shirt" });
             ConditionComboBox = Add(tabPage2, new ComboBox { Name = "ConditionComboBox", Width = 150 });
             ConditionComboBox.Items.AddRange(new object[] { "=", "!=" });
-            EoDABYA6dO = Add(tabPage2, new ComboBox { Name = "EoDABYA6dO", Width = 150 });
-            EoDABYA6dO.Items.AddRange(new object[] { "Random" });
             GroupComboBox = Add(tabPage2, new ComboBox { Name = "GroupComboBox", Width = 150 });
             LeagueBox = Add(tabPage2, new ComboBox { Name = "LeagueBox", Width = 150 });
             LeagueBox.Items.AddRange(new object[] { "All leagues" });

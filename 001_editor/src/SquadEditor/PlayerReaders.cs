@@ -8,7 +8,8 @@ namespace PlayerData
     /// One 220-byte player record of the 2009/2010 option file. Every accessor reads or writes the
     /// record's bytes through the Fields table below. The positions of the abilities, positions,
     /// special abilities, names, ids, feet, styles, physique, age, nationality, face, hair, skin and
-    /// boots are those of the same game year's record (App.PlayerData.PlayerRecord). The position of
+    /// boots are those of the same game year's record (App.PlayerData.PlayerRecord, which also stores
+    /// the dribble style 1..4 minus 1). The position of
     /// the fields marked Unknown() is given by no file: they read as 0 or "" and are not written,
     /// so a save leaves those bytes as the file had them.
     /// On XBOX a rating is stored doubled with its flag in bit 0, on PC with the flag in bit 7.
@@ -39,6 +40,7 @@ namespace PlayerData
         private static Field Height() { return new Field { Kind = 'h' }; }
         private static Field Age() { return new Field { Kind = 'a' }; }
         private static Field Boot() { return new Field { Kind = 'b' }; }
+        private static Field Dribble() { return new Field { Kind = 'd' }; }
         private static Field Unknown() { return new Field { Kind = 'n' }; }
 
         private static readonly string[] Injuries = { "C", "B", "A" };
@@ -50,7 +52,7 @@ namespace PlayerData
             { "BirthData", Age() },
             { "FreeKickStyle", Bits(116, 1, 4) },
             { "PenaltyStyle", Bits(116, 5, 3) },
-            { "DribbleStyle", Bits(117, 0, 2) },
+            { "DribbleStyle", Dribble() },
             { "DropKickStyle", Bits(117, 2, 2) },
             { "RegisteredPosition", Bits(117, 4, 4) },
             { "Consistency", Bits(144, 0, 3) },
@@ -639,6 +641,7 @@ namespace PlayerData
                 case 'h': return BitsOf(156, 0, 6) + 148;
                 case 'a': return Data[214] + 15;
                 case 'b': return BitsOf(200, 5, 3) | BitsOf(201, 0, 1) << 3;
+                case 'd': return BitsOf(117, 0, 2) + 1;
                 case 'T': return Convert.ToInt32(GetText(key));
                 case 'n': return 0;
                 default: return BitsOf(f.Offset, f.Shift, f.Width);
@@ -685,6 +688,7 @@ namespace PlayerData
                 case 'h': SetBits(156, 0, 6, value - 148); break;
                 case 'a': Data[214] = (byte)(value - 15); break;
                 case 'b': SetBits(200, 5, 3, value); SetBits(201, 0, 1, value >> 3); break;
+                case 'd': SetBits(117, 0, 2, value - 1); break;
                 case 'T': Set(key, value.ToString()); break;
                 case 'n': break;
                 default: SetBits(f.Offset, f.Shift, f.Width, value); break;
