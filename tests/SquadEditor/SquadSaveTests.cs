@@ -206,23 +206,47 @@ namespace Tests.SquadEditor
             File.Delete(path);
         }
 
+        // The callname id 1 is the entry "1;Player" of docs\commentary.csv: the player box shows it.
         [Fact]
         public void ExportCommentaryAndLinkedFacesWriteTheOpenedPlayers()
         {
             byte[] record = Record(1001, "Jan Novak");
             record[159] = 0x10;
+            record[112] = 1; record[113] = 0;
             string path = Write(OptionFile(record));
             using (MainForm form = Open(path))
             {
+                ListView list = Field<ListView>(form, "playerList2");
+                form.Show();
+                list.FocusedItem = list.Items[0];
+                Call(form, "OnPlayerSelectionChanged", list, EventArgs.Empty);
+                Assert.Equal("Player", Field<TextBox>(form, "ThirdInputBox").Text);
                 Field<TextBox>(form, "SeparatorBox").Text = ";";
                 Field<TextBox>(form, "ExportNameBox").Text = "csv";
-                MainForm.Players[0].ClubIndex = 1;
+                string output = Path.Combine(Application.StartupPath, "output");
+                File.Delete(Path.Combine(output, "commentary.csv"));
                 Field<ToolStripMenuItem>(form, "toolStripMenuItem15").PerformClick();
                 Field<ToolStripMenuItem>(form, "toolStripMenuItem18").PerformClick();
-                string output = Path.Combine(Application.StartupPath, "output");
                 Assert.Contains("1001;Jan Novak;Player;", File.ReadAllText(Path.Combine(output, "commentary.csv")));
                 Assert.Contains("1001;Jan Novak;" + MainForm.Players[0].FaceId + ";none", File.ReadAllText(Path.Combine(output, "LinkedFacesAndHairs.csv")));
             }
+            File.Delete(path);
+        }
+
+        // Growth value 255 is the last of cfg\growth_types.cfg's LateLasting values.
+        [Fact]
+        public void ExportGrowthTypesNamesTheGrowthOfEachPlayer()
+        {
+            byte[] record = Record(1001, "Jan Novak");
+            record[149] = 0x41; record[150] = 255;
+            string path = Write(OptionFile(record));
+            string export = Path.Combine(Application.StartupPath, "output", "PlayerGrowthTypes.csv");
+            File.Delete(export);
+            using (MainForm form = Open(path))
+                Field<ToolStripMenuItem>(form, "toolStripMenuItem16").PerformClick();
+            string text = File.ReadAllText(export);
+            Assert.Contains("1001;LateLasting;255;", text);
+            Assert.Contains(";[41];Jan Novak [", text);
             File.Delete(path);
         }
 
@@ -239,7 +263,7 @@ namespace Tests.SquadEditor
                 club.FocusedItem = club.Items[0];
                 ToolStripItem details = club.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "&Details");
                 typeof(ToolStripItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(details, new object[] { EventArgs.Empty });
-                Assert.Equal(1002, MainForm.SelectedIndex2);
+                Assert.Equal(1002, MainForm.Players[MainForm.SelectedIndex2].Id);
             }
             File.Delete(path);
         }

@@ -37,8 +37,8 @@ namespace SquadEditor {
 
 				TotalLabel.Text = player.AbilityTotal.ToString();
 
-				SelectedIndex2 = player.Id;
-				// The radar is redrawn here only when auto-load is on and the id is not negative.
+				SelectedIndex2 = selectedPlayerIndex;
+				// The radar is redrawn here only when auto-load is on and the index is not negative.
 				// Otherwise the previous drawing stays.
 				if (AutoLoadEnabled && SelectedIndex2 > -1) { DrawPlayerRadars(SelectedIndex2, -1); }
 				FirstInputBox.Text = player.Name;

@@ -50,8 +50,8 @@ namespace SquadEditor
 				// throws if that text is not numeric.
 				selectedPlayerIndex = Convert.ToInt32(((ListView)sender).FocusedItem.SubItems[4].Text);
 				PlayerRecord player = Players[selectedPlayerIndex];
-				SelectedIndex2 = player.Id;
-				// Radars are redrawn right away only when auto-load is on and a valid Id was read.
+				SelectedIndex2 = selectedPlayerIndex;
+				// Radars are redrawn right away only when auto-load is on and a valid index was read.
 				if (AutoLoadEnabled && SelectedIndex2 > -1)
 				{
 					DrawPlayerRadars(SelectedIndex2, -1);

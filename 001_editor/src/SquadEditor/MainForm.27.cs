@@ -102,10 +102,10 @@ namespace SquadEditor
                 if (pl.Id > 0)
                 {
                     // GrowthType is used as an index into the combo's items, so it must lie within
-                    // that list. Data[149] is written in hex without padding, and an empty name is
-                    // shown as <unnamed>.
-                    if (pl.Name == "") s += pl.Id + ";" + growthTypeCombo.Items[pl.GrowthType].ToString() + ";" + pl.GrowthType.ToString("000") + ";" + pl.Reputation.ToString() + ";[" + pl.Data[149].ToString("X") + "];<unnamed> [ " + pl.FirstStat + "/" + pl.SecondStat + " ]\r\n";
-                    else s += pl.Id + ";" + growthTypeCombo.Items[pl.GrowthType].ToString() + ";" + pl.GrowthType.ToString("000") + ";" + pl.Reputation.ToString() + ";[" + pl.Data[149].ToString("X") + "];" + pl.Name + " [ " + pl.FirstStat + "/" + pl.SecondStat + " ]\r\n";
+                    // that list. RawData[149] (the record as read) is written in hex without padding,
+                    // and an empty name is shown as <unnamed>.
+                    if (pl.Name == "") s += pl.Id + ";" + growthTypeCombo.Items[pl.GrowthType].ToString() + ";" + pl.GrowthType.ToString("000") + ";" + pl.Reputation.ToString() + ";[" + pl.RawData[149].ToString("X") + "];<unnamed> [ " + pl.FirstStat + "/" + pl.SecondStat + " ]\r\n";
+                    else s += pl.Id + ";" + growthTypeCombo.Items[pl.GrowthType].ToString() + ";" + pl.GrowthType.ToString("000") + ";" + pl.Reputation.ToString() + ";[" + pl.RawData[149].ToString("X") + "];" + pl.Name + " [ " + pl.FirstStat + "/" + pl.SecondStat + " ]\r\n";
                 }
             }
             SaveOutputFile(Application.StartupPath + @"\output\PlayerGrowthTypes.csv", s, Encoding.UTF8);

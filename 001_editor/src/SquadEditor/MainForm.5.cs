@@ -2048,6 +2048,8 @@ namespace SquadEditor
                                 player.CallName = bundle.Info.GetCallName();
                                 player.ShirtName = bundle.Identity.GetShirtName();
                                 player.CallnameId = bundle.Identity.GetCallnameId();
+                                // The player box and Export commentary read the entry of docs\commentary.csv by its place in Clubs.
+                                foreach (ClubData commentary in Clubs) if (commentary.Id == player.CallnameId) player.ClubIndex = commentary.Index;
                                 player.NationalityId = bundle.Profile.GetNationalityId();
                                 player.Alias = bundle.Profile.GetAlias();
 

@@ -509,7 +509,7 @@ namespace SquadEditor
         private void q6LwtT8PiD(int playerIndex)
         {
             selectedPlayerIndex = playerIndex;
-            SelectedIndex2 = Players[playerIndex].Id;
+            SelectedIndex2 = playerIndex;
             DrawPlayerRadars(playerIndex, -1);
         }
 

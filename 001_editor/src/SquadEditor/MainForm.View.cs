@@ -293,6 +293,12 @@ namespace SquadEditor
             chantComboBox = Add(tabPage4, new ComboBox { Name = "chantComboBox", Width = 150 });
             flagComboBox = Add(tabPage4, new ComboBox { Name = "flagComboBox", Width = 150 });
             growthTypeCombo = Add(tabPage4, new ComboBox { Name = "growthTypeCombo", Width = 150 });
+            // Item n names growth value n: the types of the 256 values in the order of the editor's
+            // cfg\growth_types.cfg, which gives 43, 43, 42, 43, 43 and 42 values a type.
+            string[] growthTypes = { "EarlyPeak", "EarlyLasting", "StandardPeak", "StandardLasting", "LatePeak", "LateLasting" };
+            int[] growthValues = { 43, 43, 42, 43, 43, 42 };
+            for (int t = 0; t < growthTypes.Length; t++)
+                for (int n = 0; n < growthValues[t]; n++) growthTypeCombo.Items.Add(growthTypes[t]);
             thirdInputBox = Add(tabPage4, new TextBox { Name = "thirdInputBox", Width = 150 });
             maxRatingBox = Add(tabPage4, new NumericUpDown { Name = "maxRatingBox", Minimum = 0, Maximum = 99, Width = 80 });
             minRatingBox = Add(tabPage4, new NumericUpDown { Name = "minRatingBox", Minimum = 0, Maximum = 99, Width = 80 });
@@ -345,9 +351,13 @@ namespace SquadEditor
             CompareList = NewList(tabPage5, "CompareList", new ColumnHeader { Text = "Ability", Width = 80 }, new ColumnHeader { Text = "Player 1", Width = 80 }, new ColumnHeader { Text = "Player 2", Width = 80 }, new ColumnHeader { Text = "Difference", Width = 80 });
             ComparisonList = NewList(tabPage5, "ComparisonList", new ColumnHeader { Text = "Ability", Width = 80 }, new ColumnHeader { Text = "Player 1", Width = 80 }, new ColumnHeader { Text = "Player 2", Width = 80 }, new ColumnHeader { Text = "Difference", Width = 80 });
             browseButton2 = Add(tabPage5, new Button { Name = "browseButton2", AutoSize = true, Text = " &Spider chart" });
-            RadarPanel = Add(tabPage5, new Panel { Name = "RadarPanel", Size = new Size(200, 120) });
+            RadarPanel = Add(tabPage5, new Panel { Name = "RadarPanel", Size = new Size(282, 560) });
             textInfoPanel = Add(tabPage5, new Panel { Name = "textInfoPanel", Size = new Size(200, 120) });
-            RadarBox = Add(tabPage5, new GroupBox { Name = "RadarBox", Size = new Size(200, 120) });
+            // The spider chart is drawn on RadarPanel around RadarBox's place and size, its labels and
+            // gauge at fixed points of the panel (centre 141, 280): RadarBox stands at the panel's
+            // corner, 282 x 700, and the chart shows once the chart toggle hides it.
+            RadarBox = new GroupBox { Name = "RadarBox", Size = new Size(282, 700) };
+            RadarPanel.Controls.Add(RadarBox);
 
             foreach (ListView rows in new[] { CompareList, ComparisonList })
             {
