@@ -246,6 +246,7 @@ namespace FormationEditor {
                     ((ListView) sender).FocusedItem.Text = playerForm.generalSettingsOfPlayer1.PlayerName + " (" + playerForm.playerPositions1.RegisteredPosition + ")";
                     editor.Forms.frmTests.ulozHrace(player, playerForm);
                 }
+                playerForm.Dispose();
             }
         }
 

@@ -43,7 +43,10 @@ namespace SquadEditor
                 openFileDialog.Filter = Game + " database file|*" + fileFilter + "*|All files (*.*)|*.*";
 
                 if (openFileDialog.ShowDialog() != DialogResult.OK)
+                {
+                    progress.Close();
                     return;
+                }
 
                 try
                 {

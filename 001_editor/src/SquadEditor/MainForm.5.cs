@@ -51,7 +51,7 @@ namespace SquadEditor
                 {
 
                     // The progress window belongs to this form so it stays above it. It is closed
-                    // on every exit: size mismatch, success and failure.
+                    // on every exit: cancel, size mismatch, success and failure.
                     Forms2.ProgressDialog progress = new Forms2.ProgressDialog();
 
                     progress.Owner = this;
@@ -1699,6 +1699,7 @@ namespace SquadEditor
                             this.Text = Application.ProductName + " " + Application.ProductVersion + " [" + Platform + "] - " + openFileDialog.FileName;
 
                         }
+                        else progress.Close();
 
                     }
 
@@ -2356,6 +2357,7 @@ namespace SquadEditor
                             this.Text = Application.ProductName + " " + Application.ProductVersion + " [" + Platform + "] - " + openFileDialog.FileName;
 
                         }
+                        else progress.Close();
 
                     }
 

@@ -14,14 +14,14 @@ namespace SquadEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnLoadClick(object sender, System.EventArgs e)
 		{
-			Forms2.ProgressDialog progress = new Forms2.ProgressDialog();
-			progress.Owner = this;
 			if (Game == MainForm.GameVersion.UNKNOW)
 			{
 				return;
 			}
 			if (Game == MainForm.GameVersion.PES2009)
 			{
+				Forms2.ProgressDialog progress = new Forms2.ProgressDialog();
+				progress.Owner = this;
 				try
 				{
 					this.openFileDialog.FileName = this.FooterText;
@@ -686,6 +686,7 @@ namespace SquadEditor
 							progress.Close();
 						}
 					}
+					else progress.Close();
 				}
 				catch (System.Exception ex)
 				{

@@ -43,9 +43,11 @@ namespace SquadEditor {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowChildDialog(object sender, EventArgs e) {
-            Dialogs.OwnedDialog dialog = new Dialogs.OwnedDialog();
-            dialog.Owner = this;
-            dialog.ShowDialog();
+            using (Dialogs.OwnedDialog dialog = new Dialogs.OwnedDialog())
+            {
+                dialog.Owner = this;
+                dialog.ShowDialog();
+            }
         }
     }
 }

@@ -420,6 +420,7 @@ namespace editor.Forms
                 // the player.
                 zapisHrace(val_pl, ustredniOkno);  
                 ustredniOkno.ShowDialog();
+                ustredniOkno.Dispose();
                 #endregion                                         
             }
             catch (PesLibraryException pex)
