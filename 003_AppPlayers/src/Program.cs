@@ -230,17 +230,19 @@ namespace App.Players
 
 	public sealed class ZlibNative
 	{
+		// zlib's destLen is a uLong*: 4 bytes on Windows, 8 on 64-bit Linux (Mono), where a 4-byte
+		// variable let zlib write past it. An 8-byte one serves both: little-endian, its low half is the value.
 		[DllImport("zlib1.dll", CallingConvention = CallingConvention.Cdecl)]
-		private static extern int compress2(byte[] dest, ref uint destLength, byte[] source, uint sourceLength, int level);
+		private static extern int compress2(byte[] dest, ref ulong destLength, byte[] source, uint sourceLength, int level);
 
 		[DllImport("zlib1.dll", CallingConvention = CallingConvention.Cdecl)]
-		private static extern int uncompress(byte[] dest, ref uint destLength, byte[] source, uint sourceLength);
+		private static extern int uncompress(byte[] dest, ref ulong destLength, byte[] source, uint sourceLength);
 
 		public static byte[] Compress(byte[] data, int level)
 		{
 			// Output bound is len + len/4096 + len/16384 + len/2^25 + 13; for 100000 bytes that is
 			// 100043. num returns the actual size, which the result is trimmed to.
-			uint num = (uint)(data.Length + (data.Length >> 12) + (data.Length >> 14) + (data.Length >> 25) + 13);
+			ulong num = (ulong)(data.Length + (data.Length >> 12) + (data.Length >> 14) + (data.Length >> 25) + 13);
 			byte[] array = new byte[(long)((ulong)num)];
 			ZlibNative.compress2(array, ref num, data, (uint)data.Length, level);
 			byte[] array2 = new byte[(long)((ulong)num)];
@@ -250,14 +252,14 @@ namespace App.Players
 
 		public static byte[] Decompress(byte[] data, int sizeStep)
 		{
-			uint num = 0u;
+			ulong num = 0u;
 			byte[] array = new byte[0];
 			int num2;
 			do
 			{
 				// -5 is zlib's Z_BUF_ERROR, so the buffer grows by sizeStep on each retry;
 				// sizeStep must be positive for the loop to progress.
-				num = (uint)(sizeStep + array.Length);
+				num = (ulong)(sizeStep + array.Length);
 				array = new byte[(long)((ulong)num)];
 				num2 = ZlibNative.uncompress(array, ref num, data, (uint)data.Length);
 			}
