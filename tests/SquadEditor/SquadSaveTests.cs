@@ -206,7 +206,6 @@ namespace Tests.SquadEditor
             File.Delete(path);
         }
 
-        // The callname id 1 is the entry "1;Player" of docs\commentary.csv: the player box shows it.
         [Fact]
         public void DuplicatedByAbilitiesListsOnlyThePlayersWhoseAbilitiesAreEqual()
         {
@@ -254,6 +253,7 @@ namespace Tests.SquadEditor
             File.Delete(path);
         }
 
+        // The callname id 1 is the entry "1;Player" of docs\commentary.csv: the player box shows it.
         [Fact]
         public void ExportCommentaryAndLinkedFacesWriteTheOpenedPlayers()
         {
