@@ -130,6 +130,7 @@ namespace FormationEditor
 			// displays. At 144 DPI, num becomes 6.75 and num2 becomes 4.5.
 			num *= graphics.DpiX / 96.0;
 			num2 *= graphics.DpiY / 96.0;
+			graphics.Dispose();
 			// For any other formation index, positions keeps its previous array.
 			if (formationCombo.SelectedIndex == 0) positions = formationLayoutA;
 			else if (formationCombo.SelectedIndex == 1) positions = formationACoordinates;
@@ -458,6 +459,7 @@ namespace FormationEditor
 			Graphics graphics = base.CreateGraphics();
 			num *= graphics.DpiX / 96.0;
 			num2 *= graphics.DpiY / 96.0;
+			graphics.Dispose();
 			array[0, 1] = Convert.ToInt32((this.playerPanel1.Left - peX) / num2);
 			array[0, 0] = Convert.ToInt32((this.playerPanel1.Top + peY - this.fieldPanel.Height) / -num);
 			array[1, 1] = Convert.ToInt32((this.playerPanel2.Left - peX) / num2);

@@ -215,6 +215,7 @@ namespace SquadEditor
 					// The bar grows upward from the bottom of the scale.
 					tgt.DrawLine(penGr, new PointF(xpos_walk + width / 2, ypos_walk + height), new PointF(xpos_walk + width / 2, ypos_walk + height - (float)(frac * height)));
 				}
+				tgt.Dispose();
 			}
 			else
 			{
@@ -279,6 +280,7 @@ namespace SquadEditor
 					var fonte = new Font("Verdana", 6.0F);
 					tgt.DrawString(value.ToString("0000"), fonte, Brushes.Black, new PointF(13 + xpos_walk + width / 2, (float)(ypos_walk + (double)i / 10 * height - 4)));
 				}
+				tgt.Dispose();
 			}
 			// The compare outline is only drawn for an index above zero, so the player at index 0
 			// can never be overlaid.
@@ -338,6 +340,7 @@ namespace SquadEditor
 				var graphicsPath = new GraphicsPath();
 				graphicsPath.AddLines(polyg);
 				tgt.DrawPath(pen, graphicsPath);
+				tgt.Dispose();
 			}
 		}
 		/// <summary>

@@ -299,6 +299,7 @@ namespace editor
                 graf.DrawString("SPD", fontek1, Brushes.Black, (PointF)new Point(33, 223));
 
                 ///// levy graf hotov -> ziska se pozice na kterou se obrati grafika
+                graf.Dispose();
                 graf = BarChartPanel.CreateGraphics();
                 posun_x = 20;
                 posun_y = 20;
@@ -381,6 +382,7 @@ namespace editor
                     // The bar rises from the bottom of the scale, drawn as a 12 px wide line.
                     graf.DrawLine(kolicek, new PointF(posun_x + sirka / 2, posun_y + vyska), new PointF(posun_x + sirka / 2, posun_y + vyska - (float)(resultat * vyska)));
                 }
+                graf.Dispose();
             }
             else
             {
@@ -434,6 +436,7 @@ namespace editor
                 sirka_zony = 57;
                 graf.DrawEllipse(barva2u, rovX - (float)(sirka_zony * Mzp_b), rovY - (float)(sirka_zony * Mzp_b), (float)(sirka_zony * 2 * Mzp_b), (float)(sirka_zony * 2 * Mzp_b));
                 graf.DrawEllipse(bila_tenka, rovX - (float)(100 * Mzp_b), rovY - (float)(100 * Mzp_b), (float)(200 * Mzp_b), (float)(200 * Mzp_b));
+                graf.Dispose();
             }
 
             // The overlay is drawn after team 1, so its orange polygon sits on top of the white
@@ -484,6 +487,7 @@ namespace editor
 
                 graf.DrawPath(oranzovy, gp1);
 
+                graf.Dispose();
                 graf = BarChartPanel.CreateGraphics();
                 // The right-half frame starts 20 px past the middle, matching team 1's 20 px left
                 // margin.
@@ -537,6 +541,7 @@ namespace editor
                     graf.DrawString("Hi limit", fontek1, Brushes.Red, (float)(posun_x + 6), (float)(posun_y + 70));
                     // Both limit branches leave the method, since nothing else is drawn after the
                     // bar.
+                    graf.Dispose();
                     return;
                 }
                 else if (limit_lowHit == true)
@@ -548,9 +553,11 @@ namespace editor
                     vyska += 1;
                     graf.FillRectangle(Brushes.Gainsboro, posun_x, posun_y, sirka, vyska);
                     graf.DrawString("Lo limit", fontek1, Brushes.DarkGreen, (float)(posun_x + 6), (float)(posun_y + 70));
+                    graf.Dispose();
                     return;
                 }
                 graf.DrawLine(kolicek, new PointF(posun_x + sirka / 2, posun_y + vyska), new PointF(posun_x + sirka / 2, posun_y + vyska - (float)(resultat * vyska)));
+                graf.Dispose();
             }
         }
 
