@@ -1,4 +1,3 @@
-// WinForms under Mono is not thread-safe: the tests that create forms run one after another, all on the
-// one thread of xunit's runner (one thread, its default conservative algorithm starts one collection at a time),
-// not on changing thread-pool threads.
-[assembly: Xunit.CollectionBehavior(MaxParallelThreads = 1)]
+// WinForms under Mono is not thread-safe: the tests are one collection, run one after another on the one
+// worker thread of xunit's aggressive algorithm (xunit.runner.json), not on changing thread-pool threads.
+[assembly: Xunit.CollectionBehavior(Xunit.CollectionBehavior.CollectionPerAssembly, MaxParallelThreads = 1)]

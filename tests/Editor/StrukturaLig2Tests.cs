@@ -12,7 +12,6 @@ namespace Tests.Editor
     // The league structure dialog (MainWindow.OpenLeagueStructure): it reads the team ids of each
     // league slot from MainWindow.KompletniOF, names them from the team list, and Accept writes
     // the slots back.
-    [Collection("MainWindow statics")]
     public class StrukturaLig2Tests
     {
         private const BindingFlags Soukrome = BindingFlags.Instance | BindingFlags.NonPublic;
