@@ -233,22 +233,24 @@ namespace Tests.SquadEditor
         public void BulkEditOfBootsAndDribbleStyleOverAllPlayersSurvivesSaveAndOpen()
         {
             string path = Write(OptionFile(Record(1001, "Jan Novak"), Record(1002, "Petr Cech")));
-            int[] boots;
+            int[] boots, styles;
             using (MainForm form = Open(path))
             {
                 form.Show();
-                Field<TabControl>(form, "mainTabs").SelectedTab = Field<TabPage>(form, "tabPage3");
+                Field<TabControl>(form, "mainTabs").SelectedTab = Field<TabPage>(form, "tabPage2");
                 int[] before = MainForm.Players.Select(p => p.BootsData).ToArray();
                 BulkEdit(form, "Boots", "Random");
                 boots = MainForm.Players.Select(p => p.BootsData).ToArray();
                 Assert.NotEqual(before, boots);
-                BulkEdit(form, "Dribble Style", "4");
+                BulkEdit(form, "Dribble Style", "Random");
+                styles = MainForm.Players.Select(p => p.DribbleStyle).ToArray();
+                Assert.All(styles, s => Assert.InRange(s, 1, 4)); // the styles the value list offers
                 Answer(() => Field<ToolStripMenuItem>(form, "saveAsMenuItem").PerformClick());
             }
             using (MainForm form = Open(path))
             {
                 Assert.Equal(boots, MainForm.Players.Select(p => p.BootsData).ToArray());
-                Assert.All(MainForm.Players, p => Assert.Equal(4, p.DribbleStyle));
+                Assert.Equal(styles, MainForm.Players.Select(p => p.DribbleStyle).ToArray());
             }
             File.Delete(path);
         }

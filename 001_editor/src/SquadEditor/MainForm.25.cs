@@ -106,7 +106,7 @@ namespace SquadEditor
                                         else if (AttributeComboBox.Text == "Dribble Style")
                                         {
                                             if (EoDABYA6dO.Text == "Random")
-                                                player.dribbleStyle = rand.Next(0, 5);
+                                                player.dribbleStyle = rand.Next(1, 5);
                                             else
                                                 player.dribbleStyle = Convert.ToInt32(EoDABYA6dO.Text);
                                         }
@@ -157,7 +157,7 @@ namespace SquadEditor
                                                 else if (AttributeComboBox.Text == "Dribble Style")
                                                 {
                                                     if (EoDABYA6dO.Text == "Random")
-                                                        player.dribbleStyle = rand.Next(0, 5);
+                                                        player.dribbleStyle = rand.Next(1, 5);
                                                     else
                                                         player.dribbleStyle = Convert.ToInt32(EoDABYA6dO.Text);
                                                 }
@@ -200,7 +200,7 @@ namespace SquadEditor
                                                 else if (AttributeComboBox.Text == "Dribble Style")
                                                 {
                                                     if (EoDABYA6dO.Text == "Random")
-                                                        player.dribbleStyle = rand.Next(0, 5);
+                                                        player.dribbleStyle = rand.Next(1, 5);
                                                     else
                                                         player.dribbleStyle = Convert.ToInt32(EoDABYA6dO.Text);
                                                 }
@@ -253,7 +253,7 @@ namespace SquadEditor
                         else if (AttributeComboBox.Text == "Dribble Style")
                         {
                             if (EoDABYA6dO.Text == "Random")
-                                player.dribbleStyle = rand.Next(0, 5);
+                                player.dribbleStyle = rand.Next(1, 5);
                             else
                                 player.dribbleStyle = Convert.ToInt32(EoDABYA6dO.Text);
                         }
@@ -302,7 +302,7 @@ namespace SquadEditor
                                 else if (AttributeComboBox.Text == "Dribble Style")
                                 {
                                     if (EoDABYA6dO.Text == "Random")
-                                        player.dribbleStyle = rand.Next(0, 5);
+                                        player.dribbleStyle = rand.Next(1, 5);
                                     else
                                         player.dribbleStyle = Convert.ToInt32(EoDABYA6dO.Text);
                                 }
@@ -345,7 +345,7 @@ namespace SquadEditor
                                 else if (AttributeComboBox.Text == "Dribble Style")
                                 {
                                     if (EoDABYA6dO.Text == "Random")
-                                        player.dribbleStyle = rand.Next(0, 5);
+                                        player.dribbleStyle = rand.Next(1, 5);
                                     else
                                         player.dribbleStyle = Convert.ToInt32(EoDABYA6dO.Text);
                                 }
@@ -410,7 +410,7 @@ namespace SquadEditor
                                 else if (AttributeComboBox.Text == "Dribble Style")
                                 {
                                     if (EoDABYA6dO.Text == "Random")
-                                        player.dribbleStyle = rand.Next(0, 5);
+                                        player.dribbleStyle = rand.Next(1, 5);
                                     else
                                         player.dribbleStyle = Convert.ToInt32(EoDABYA6dO.Text);
                                 }
@@ -455,7 +455,7 @@ namespace SquadEditor
                                         else if (AttributeComboBox.Text == "Dribble Style")
                                         {
                                             if (EoDABYA6dO.Text == "Random")
-                                                player.dribbleStyle = rand.Next(0, 5);
+                                                player.dribbleStyle = rand.Next(1, 5);
                                             else
                                                 player.dribbleStyle = Convert.ToInt32(EoDABYA6dO.Text);
                                         }
@@ -498,7 +498,7 @@ namespace SquadEditor
                                         else if (AttributeComboBox.Text == "Dribble Style")
                                         {
                                             if (EoDABYA6dO.Text == "Random")
-                                                player.dribbleStyle = rand.Next(0, 5);
+                                                player.dribbleStyle = rand.Next(1, 5);
                                             else
                                                 player.dribbleStyle = Convert.ToInt32(EoDABYA6dO.Text);
                                         }

@@ -228,7 +228,7 @@ namespace SquadEditor
             SourceCountBox = Add(tabPage3, new TextBox { Name = "SourceCountBox", Width = 150, Text = "0" });
             ageToleranceBox = Add(tabPage3, new NumericUpDown { Name = "ageToleranceBox", Minimum = 0, Maximum = 10, Width = 80 });
             actionButton = Add(tabPage3, new Button { Name = "actionButton", AutoSize = true, Text = "Action" });
-            ApplyButton = Add(tabPage3, new Button { Name = "ApplyButton", AutoSize = true, Text = "Apply" });
+            ApplyButton = Add(tabPage2, new Button { Name = "ApplyButton", AutoSize = true, Text = "Apply" });
             browseButton = Add(tabPage3, new Button { Name = "browseButton", AutoSize = true, Text = "Browse" });
             findDuplicatesButton = Add(tabPage3, new Button { Name = "findDuplicatesButton", AutoSize = true, Text = "Find duplicates" });
             importAllButton = Add(tabPage3, new Button { Name = "importAllButton", AutoSize = true, Text = "Import all" });
@@ -409,6 +409,7 @@ namespace SquadEditor
             ApplyButton2.Click += OnApplyClick2;
             actionButton.Click += VgmjKT9tF;
             browseButton2.Click += ToggleChartView;
+            RadarPanel.Paint += (s, e) => DrawPlayerRadars(SelectedIndex2, -1);
             sortButton.Click += OnSortButtonClick;
             platformButton.Click += platformButton_Click;
             SelectHomeButton.Click += SelectTeamSide;
