@@ -194,9 +194,10 @@ namespace Tests.Editor
         }
 
         // The program closed and started again (a second window, the settings in memory emptied):
-        // the relink file chosen with Browse BIN and the platform are read back from settings.cfg.
+        // the relink file chosen with Browse BIN, the platform and the FM tab's minimum position are
+        // read back from settings.cfg.
         [Fact]
-        public void TheRelinkFileAndThePlatformAreKeptForTheNextStart()
+        public void TheRelinkFileThePlatformAndTheFmMinimumPositionAreKeptForTheNextStart()
         {
             string relink = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bin");
             using (FileStream fs = File.Create(relink))
@@ -209,17 +210,21 @@ namespace Tests.Editor
                     soubor = relink;
                     FromTimer(() => typeof(MainWindow).GetMethod("BrowseFile", Soukrome).Invoke(w, new object[] { Privatni(w, "buttonBrowseBin"), EventArgs.Empty }));
                     ((ComboBox)Privatni(w, "settingsFormatComboBox")).SelectedIndex = 1;
+                    ((NumericUpDown)Privatni(w, "numericUpDownMinPosition")).Value = 3;
                     w.Show();
                     w.Close();
                     Nastaveni.IsAutoLoadAndSaveOfChantsRelinkFileActive = false;
                     Nastaveni.AutoLoadAndSaveOfChantsRelinkFilePath = string.Empty;
                     MainWindow._MOD_PLATFORMA = "PC";
+                    Nastaveni._CFG_minimalniHodnotaProKonverziPoziceFM = 0;
 
                     using (Okno druhe = new Okno())
                     {
                         Assert.Equal(relink, ((TextBox)Privatni(druhe.Window, "textBoxRelinkPath")).Text);
                         Assert.True(Nastaveni.IsAutoLoadAndSaveOfChantsRelinkFileActive); // Open loads it
                         Assert.Equal("XBOX", MainWindow._MOD_PLATFORMA);
+                        Assert.Equal(3, ((NumericUpDown)Privatni(druhe.Window, "numericUpDownMinPosition")).Value);
+                        Assert.Equal(3, Nastaveni._CFG_minimalniHodnotaProKonverziPoziceFM); // the FM conversion's minimum
                     }
                 }
             }
@@ -229,6 +234,7 @@ namespace Tests.Editor
                 Nastaveni.IsAutoLoadAndSaveOfChantsRelinkFileActive = false;
                 Nastaveni.AutoLoadAndSaveOfChantsRelinkFilePath = string.Empty;
                 MainWindow._MOD_PLATFORMA = "PC";
+                Nastaveni._CFG_minimalniHodnotaProKonverziPoziceFM = 0;
                 File.Delete(relink);
             }
         }

@@ -664,7 +664,9 @@ namespace editor
             settingsFormatComboBox.Text = _MOD_PLATFORMA;
             textBoxRelinkPath.Text = Nastaveni.AutoLoadAndSaveOfChantsRelinkFilePath;
             comboBox_Settings_EncodingOfFiles.Text = Nastaveni.kodovaniSouboru.WebName;
-            SaveMinimalPositionValue(this, EventArgs.Empty); // the FM minimum position is the box's; a settings.cfg written before holds 0, below the box
+            // The box shows the loaded FM minimum position; one it cannot hold (0, from a settings.cfg written before) leaves its 1, and the setting follows the box.
+            if (Nastaveni._CFG_minimalniHodnotaProKonverziPoziceFM >= numericUpDownMinPosition.Minimum && Nastaveni._CFG_minimalniHodnotaProKonverziPoziceFM <= numericUpDownMinPosition.Maximum) numericUpDownMinPosition.Value = Nastaveni._CFG_minimalniHodnotaProKonverziPoziceFM;
+            SaveMinimalPositionValue(this, EventArgs.Empty);
             if (Nastaveni._CFG_pruhlednost > 0) Opacity = Nastaveni._CFG_pruhlednost;
             ApplyLanguage();
         }
