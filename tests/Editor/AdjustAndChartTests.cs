@@ -5,12 +5,14 @@ using System.Windows.Forms;
 using editor;
 using editor.Controls;
 using editor.Data;
+using editor.Forms;
 using Xunit;
 
 namespace Tests.Editor
 {
     // The Adjust tab, the abilities step of the player list menu, the player spider chart and the
-    // Tester menu of the editor's main window, on a hand-made option file (as MainWindowOptionFileTests).
+    // Tester menu of the editor's main window, on a hand-made option file (as MainWindowOptionFileTests),
+    // and the lists of the Tester.
     public class AdjustAndChartTests : EditorWindow, IClassFixture<AdjustAndChartTests.SNastavenim>
     {
         // The window of the class reads the settings file too, copied beside the program.
@@ -95,6 +97,19 @@ namespace Tests.Editor
             finally { File.Delete(soubor); }
             Open();
             Assert.False(Pole<ToolStripMenuItem>("testerSettingsMenuItem").Available);
+        }
+
+        // A read that fails shows its error box and stops, leaving its list short of the shipped entries.
+        [Fact]
+        public void TesterListsTheShippedNationalitiesAndCommentaries()
+        {
+            frmTests._ListOfNationalities.Clear();
+            frmTests._ListOfCommentaries.Clear();
+
+            FromTimer(() => new frmTests().Dispose());
+
+            Assert.Equal(new[] { "Unknown" }, frmTests._ListOfNationalities.Select(n => n.nazevStatu));
+            Assert.Equal(new[] { "<No commentary>", "Commentary 1" }, frmTests._ListOfCommentaries.Select(k => k.jmeno));
         }
     }
 }
