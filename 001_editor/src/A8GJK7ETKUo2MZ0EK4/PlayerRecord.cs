@@ -193,11 +193,11 @@ namespace A8GJK7ETKUo2MZ0EK4
                     if (GetFacing() == value)
                     {
                         // A stored "Both" (top bits 2) is changed back to 0 by taking away 128.
-                        if (Data[145] > 128)
+                        if (Data[145] >= 128)
                         {
                             Data[145] = (byte)(Data[145] - 128);
                         }
-                        else if (Data[145] > 64 && Data[145] < 128)
+                        else if (Data[145] >= 64 && Data[145] < 128)
                         {
                             Data[145] = (byte)(Data[145] - 64);
                         }
@@ -206,7 +206,7 @@ namespace A8GJK7ETKUo2MZ0EK4
                     {
                         // A stored "Both" becomes 1 by taking away 64, and a stored 0 becomes 1 by
                         // adding 64.
-                        if (Data[145] > 128)
+                        if (Data[145] >= 128)
                         {
                             Data[145] = (byte)(Data[145] - 64);
                         }
@@ -3536,11 +3536,17 @@ namespace A8GJK7ETKUo2MZ0EK4
         }
 
         /// <summary>
-        /// Writes in host byte order on both layouts.
+        /// XBOX reverses the four bytes to match GetInt32At0. The other layout writes in host
+        /// byte order.
         /// </summary>
         public void SetInt32At0(int value)
         {
-            Buffer.BlockCopy(BitConverter.GetBytes(value), 0, Data, 0, 4);
+            byte[] bytes = BitConverter.GetBytes(value);
+            if (Configuration.Appearance.pi == "XBOX")
+            {
+                Array.Reverse(bytes);
+            }
+            Buffer.BlockCopy(bytes, 0, Data, 0, 4);
         }
 
         /// <summary>
@@ -3764,11 +3770,14 @@ namespace A8GJK7ETKUo2MZ0EK4
         }
 
         /// <summary>
-        /// This setter is not gated by layout, so on XBOX it writes into the low nibble, where the
-        /// position code is.
+        /// On XBOX the low nibble holds the position code, so this setter does nothing there.
         /// </summary>
         public void SetSubLevel117(int value)
         {
+            if (Configuration.Appearance.pi == "XBOX")
+            {
+                return;
+            }
             int low = 0;
             low = Data[117] % 16;
 
@@ -3798,6 +3807,10 @@ namespace A8GJK7ETKUo2MZ0EK4
 
         public void SetSubLevelText(string value)
         {
+            if (Configuration.Appearance.pi == "XBOX")
+            {
+                return;
+            }
             int low = 0;
             low = Data[117] % 16;
 
@@ -3888,6 +3901,10 @@ namespace A8GJK7ETKUo2MZ0EK4
 
         public void SetValue148(int value)
         {
+            if (Configuration.Appearance.pi == "XBOX")
+            {
+                return;
+            }
             if (Data[148] <= 71)
             {
                 Data[148] = (byte)value;
@@ -3913,6 +3930,10 @@ namespace A8GJK7ETKUo2MZ0EK4
 
         public void SetPage116(int value)
         {
+            if (Configuration.Appearance.pi == "XBOX")
+            {
+                return;
+            }
             int page = Data[116] / 32;
             Data[116] = (byte)(Data[116] - page * 32 + (value - 1) * 32);
         }
@@ -4388,9 +4409,8 @@ namespace A8GJK7ETKUo2MZ0EK4
             int low128 = Data[201] % 128;
             int low64 = low128 % 64;
             int low32 = low64 % 32;
-            // The chain of % operations comes down to % 16, so any of bits 0..3 of byte 201 counts
-            // as the carry.
-            int carry = low32 % 16;
+            // Only bit 0 of byte 201 counts as the carry.
+            int carry = low32 % 2;
             if (carry == 0)
             {
                 return level;
@@ -4409,7 +4429,7 @@ namespace A8GJK7ETKUo2MZ0EK4
             int low128 = Data[201] % 128;
             int low64 = low128 % 64;
             int low32 = low64 % 32;
-            int carry = low32 % 16;
+            int carry = low32 % 2;
             // For levels 8..15, value * 32 is over 255. The byte cast wraps it to (value - 8) *
             // 32, and value / 8 puts 1 into byte 201.
             if (carry == 0 & value <= 7)
