@@ -101,12 +101,12 @@ namespace App.Forms
 			{
 				text += ",CB";
 			}
-			// Left and right variants share one label; when both beat the best so far, the left
-			// value is taken even if the right one is higher.
+			// Left and right variants share one label; when both beat the best so far, the
+			// higher value is taken.
 			if (lb > num || rb > num)
 			{
 				text = "SB";
-				num = ((lb > num) ? lb : rb);
+				num = Math.Max(lb, rb);
 			}
 			else if (lb == num || rb == num)
 			{
@@ -115,7 +115,7 @@ namespace App.Forms
 			if (lwb > num || rwb > num)
 			{
 				text = "WB";
-				num = ((lwb > num) ? lwb : rwb);
+				num = Math.Max(lwb, rwb);
 			}
 			else if (lwb == num || rwb == num)
 			{
@@ -142,7 +142,7 @@ namespace App.Forms
 			if (lmf > num || rmf > num)
 			{
 				text = "SMF";
-				num = ((lmf > num) ? lmf : rmf);
+				num = Math.Max(lmf, rmf);
 			}
 			else if (lmf == num || rmf == num)
 			{
@@ -173,7 +173,7 @@ namespace App.Forms
 				{
 					text = "SMF,WF";
 				}
-				num = ((lwf > num) ? lwf : rwf);
+				num = Math.Max(lwf, rwf);
 			}
 			else if (lwf == num || rwf == num)
 			{
