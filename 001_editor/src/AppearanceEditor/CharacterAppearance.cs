@@ -368,7 +368,7 @@ namespace AppearanceEditor
 					if (!UsingLinkedHair && (ScratchBuffer1[FaceProviderIndex] < 1 || ScratchBuffer1[FaceProviderIndex] > 8) && (ScratchBuffer1[FaceProviderIndex] < 129 || ScratchBuffer1[FaceProviderIndex] > 136))
 					{
 						int num4 = ScratchBuffer1[FaceProviderIndex] % 16;
-						ScratchBuffer1[FaceProviderIndex] = (byte)(64 + num4);
+						ScratchBuffer1[FaceProviderIndex] = (byte)((FaceModeValue.ToLower().Equals("build") ? 128 : 0) + num4);
 					}
 					// Bit 7 of byte 215 is the flag the FaceMode getter reads to tell Build from
 					// Default. The lower seven bits are kept as they are.
