@@ -47,7 +47,7 @@ namespace ControllerConfig
 								}
 								case 2:
 								{
-									return "CB";
+									return "SWP";
 								}
 								case 3:
 								{
@@ -105,6 +105,10 @@ namespace ControllerConfig
 								case 0:
 								{
 									return "GK";
+								}
+								case 2:
+								{
+									return "SWP";
 								}
 								case 3:
 								{
