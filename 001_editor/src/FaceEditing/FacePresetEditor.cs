@@ -287,11 +287,11 @@ namespace FaceEditing
 
         /// <summary>
         /// Bit 6 of the flags byte holds the hair link and is toggled by adding or subtracting 64.
-        /// The choice rests on HasLinkedHair, which also needs the hair slot in range.
+        /// Linking tests bit 6 itself. Unlinking rests on HasLinkedHair, which also needs the hair slot in range.
         /// </summary>
         private void SetLinkedHair(bool linkHair)
         {
-            if (linkHair && !HasLinkedHair)
+            if (linkHair && PES2011.Main.j9oukbX1K[offsets.FlagsOffset] % 128 < 64)
             {
                 PES2011.Main.j9oukbX1K[offsets.FlagsOffset] = (byte)(PES2011.Main.j9oukbX1K[offsets.FlagsOffset] + 64);
             }
