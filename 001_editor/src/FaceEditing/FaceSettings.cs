@@ -381,7 +381,7 @@ namespace FaceEditing
 				#region "DefaultMode"
 				// Default and Build both need bit 0x20 clear; Default then needs the flags byte in
 				// 0..9.
-				bool value = yxRQwE4PH[Offsets.ModeFlags] % 64 < 32;
+				bool value = yxRQwE4PH[Offsets.ModeFlags] % 64 < 32 && !IsScanFaceModeActivated;
 				if (value)
 				{
 					byte num = yxRQwE4PH[Offsets.FaceFlags];
@@ -416,7 +416,7 @@ namespace FaceEditing
             get
             {
 				#region "BuildMode"
-				bool value = yxRQwE4PH[Offsets.ModeFlags] % 64 < 32;
+				bool value = yxRQwE4PH[Offsets.ModeFlags] % 64 < 32 && !IsScanFaceModeActivated;
 				if (value)
 				{
 					byte num = yxRQwE4PH[Offsets.FaceFlags];
