@@ -57,6 +57,7 @@ public class FaceHairListForm : Form
 	{
 		InitializeComponent();
 		base.Opacity = Configuration.Appearance.FormOpacity;
+		LoadList();
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
