@@ -89,9 +89,7 @@ namespace FormationEditor
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
-                        // The message is shown first, then the same exception is rethrown to the
-                        // caller.
-                        throw;
+                        // The message is shown and the exception goes no further.
                     }
                 }
                 else
