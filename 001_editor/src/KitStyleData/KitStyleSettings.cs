@@ -184,7 +184,7 @@ namespace KitStyleData
 					{
 				    // At or below GoalThreshold the raw byte is the value. Above it, the high bit
 				    // is taken as a flag and removed. Example: 130 reads as 2.
-				    return Convert.ToInt32((ScratchBuffer1[Offsets.Goal1Offset] <= GoalThreshold) ? ScratchBuffer1[Offsets.Goal1Offset] : (ScratchBuffer1[Offsets.Goal1Offset] - 128));
+				    return Convert.ToInt32((ScratchBuffer1[Offsets.Goal1Offset] <= GoalThreshold) ? ScratchBuffer1[Offsets.Goal1Offset] : (ScratchBuffer1[Offsets.Goal1Offset] % 128));
 					}
 				}
 				return 0;
@@ -212,7 +212,7 @@ namespace KitStyleData
 				    }
 				    else
 				    {
-				      ScratchBuffer1[Offsets.Goal1Offset] = (Byte) (value + 128);
+				      ScratchBuffer1[Offsets.Goal1Offset] = (Byte) (value + (ScratchBuffer1[Offsets.Goal1Offset] & 128));
 				    }
 					}
 				}
@@ -236,7 +236,7 @@ namespace KitStyleData
 					}
 					else
 					{
-				    return Convert.ToInt32((ScratchBuffer1[Offsets.Goal2Offset] <= GoalThreshold) ? ScratchBuffer1[Offsets.Goal2Offset] : (ScratchBuffer1[Offsets.Goal2Offset] - 128));
+				    return Convert.ToInt32((ScratchBuffer1[Offsets.Goal2Offset] <= GoalThreshold) ? ScratchBuffer1[Offsets.Goal2Offset] : (ScratchBuffer1[Offsets.Goal2Offset] % 128));
 					}
 				}
 				return 0;
@@ -262,7 +262,7 @@ namespace KitStyleData
 				    }
 				    else
 				    {
-				      ScratchBuffer1[Offsets.Goal2Offset] = (Byte) (value + 128);
+				      ScratchBuffer1[Offsets.Goal2Offset] = (Byte) (value + (ScratchBuffer1[Offsets.Goal2Offset] & 128));
 				    }
 					}
 				}
