@@ -101,8 +101,8 @@ namespace MvRqikfOGPKWq4xXwQ0
 			{
 				Buffers.Data[index] = 0;
 			}
-			// The encoded title must fit in 46 bytes. Longer text runs into the label bytes.
-			Encoding.UTF8.GetBytes(title, 0, title.Length, Buffers.Data, 50);
+			// The encoded title must fit in 46 bytes. Longer text is cut at a character boundary.
+			WriteField(title, 50, 46);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -135,7 +135,18 @@ namespace MvRqikfOGPKWq4xXwQ0
 			{
 				Buffers.Data[index] = 0;
 			}
-			Encoding.UTF8.GetBytes(label, 0, label.Length, Buffers.Data, 96);
+			WriteField(label, 96, 16);
+		}
+
+		private static void WriteField(string text, int offset, int size)
+		{
+			byte[] bytes = Encoding.UTF8.GetBytes(text);
+			int count = Math.Min(bytes.Length, size);
+			while (count > 0 && count < bytes.Length && (bytes[count] & 0xC0) == 0x80)
+			{
+				count--;
+			}
+			Buffer.BlockCopy(bytes, 0, Buffers.Data, offset, count);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
