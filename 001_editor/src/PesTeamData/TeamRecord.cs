@@ -97,7 +97,7 @@ namespace PesTeamData
             set
             {
                 byte[] s = new byte[3];
-                for (int i = 0; i < value.Length; i++)
+                for (int i = 0; i < value.Length && i < s.Length; i++)
                 {
                     if (value[i] > 255)
                     {
