@@ -41,7 +41,7 @@ namespace PlatformAccessors
 					global::App.ByteUtils.ByteConverter.ScratchBuffer1[0xA0] = (byte)(value - 148 + 64);
 					break;
 				case "XBOX":
-					var b = global::App.ByteUtils.ByteConverter.ScratchBuffer1[0x9C] % 2;
+					var b = global::App.ByteUtils.ByteConverter.ScratchBuffer1[0x9C] % 4;
 					global::App.ByteUtils.ByteConverter.ScratchBuffer1[0x9C] = (byte)((value - 148) * 4 + b);
 					break;
 				}
