@@ -837,7 +837,7 @@ namespace PlatformFlags2 {
                     if (value && bit < 1)
                         Data[offsets.Slot149B] = (byte)(Data[offsets.Slot149B] + 64);
                     else if (!value && bit > 0)
-                        Data[offsets.Slot149B] = (byte)(Data[offsets.Slot149B] - 64);
+                        Data[offsets.Slot149B] = (byte)(Data[offsets.Slot149B] % 64);
                     break;
                 case "XBOX":
                     break;
