@@ -139,9 +139,9 @@ namespace PlatformSettings
                 switch (RecordStore.Platform)
                 {
                     case "PC":
-                        // Bytes up to LowThreshold are read as the plain number. Above it, 128 is
-                        // removed, so a stored 133 reads as 5.
-                        if (Data[Offsets.GoalOneIndex] <= this.LowThreshold)
+                        // Bytes up to LowThreshold, or below 128, are read as the plain number.
+                        // Otherwise 128 is removed, so a stored 133 reads as 5.
+                        if (Data[Offsets.GoalOneIndex] <= this.LowThreshold || Data[Offsets.GoalOneIndex] < 128)
                         {
                             return Data[Offsets.GoalOneIndex];
                         }
@@ -189,9 +189,9 @@ namespace PlatformSettings
                 switch (RecordStore.Platform)
                 {
                     case "PC":
-                        // Decoded the same way as Goal1: bytes up to LowThreshold are plain,
-                        // larger ones lose 128.
-                        if (Data[Offsets.GoalTwoIndex] <= this.LowThreshold)
+                        // Decoded the same way as Goal1: bytes up to LowThreshold, or below 128,
+                        // are plain; others lose 128.
+                        if (Data[Offsets.GoalTwoIndex] <= this.LowThreshold || Data[Offsets.GoalTwoIndex] < 128)
                         {
                             return Data[Offsets.GoalTwoIndex];
                         }
