@@ -53,8 +53,8 @@ namespace PlayerBodyMetrics
                                 Buffer[160] = (byte)(value - 148 + 64);
                             break;
                         case "XBOX":
-                            // Only bit 0 is kept; bit 1 is cleared on every write.
-                            int outher = Buffer[156] % 2;
+                            // The lower two bits are kept on every write.
+                            int outher = Buffer[156] % 4;
                             Buffer[156] = (byte)((value - 148) * 4 + outher);
                             break;
                     }
