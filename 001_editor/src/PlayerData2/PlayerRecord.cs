@@ -83,8 +83,9 @@ namespace PlayerData2
 				for (int i = 50; i < 96; i++)
 					App.ByteUtils.ByteConverter.ScratchBuffer1[i] = 0;
 
-				// Writes from offset 50 with no length check against the 46-byte field.
-				System.Text.Encoding.UTF8.GetBytes(value, 0, value.Length, App.ByteUtils.ByteConverter.ScratchBuffer1, 50);
+				// Writes from offset 50, cut to fit the 46-byte field.
+				byte[] nameBytes = System.Text.Encoding.UTF8.GetBytes(value);
+				System.Buffer.BlockCopy(nameBytes, 0, App.ByteUtils.ByteConverter.ScratchBuffer1, 50, FitUtf8(nameBytes, 46));
 			}
 		}
 
@@ -109,8 +110,19 @@ namespace PlayerData2
 				for (int i = 96; i <= 111; i++)
 					App.ByteUtils.ByteConverter.ScratchBuffer1[i] = 0;
 
-				System.Text.Encoding.UTF8.GetBytes(value, 0, value.Length, App.ByteUtils.ByteConverter.ScratchBuffer1, 96);
+				byte[] shirtBytes = System.Text.Encoding.UTF8.GetBytes(value);
+				System.Buffer.BlockCopy(shirtBytes, 0, App.ByteUtils.ByteConverter.ScratchBuffer1, 96, FitUtf8(shirtBytes, 16));
 			}
+		}
+
+		private static int FitUtf8(byte[] bytes, int max)
+		{
+			if (bytes.Length <= max)
+				return bytes.Length;
+			int count = max;
+			while (count > 0 && (bytes[count] & 0xC0) == 0x80)
+				count--;
+			return count;
 		}
 
 		public int Spacing
