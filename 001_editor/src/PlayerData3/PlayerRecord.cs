@@ -139,8 +139,9 @@ namespace PlayerData3
                 // after the new one.
                 for (int i = Offsets.NameOffset; i < Offsets.NameOffset + Sizes.NameLength; i++)
                     PlayerRecord.SaveBytes[i] = 0;
-                // No length check: the UTF-8 bytes of the value must fit in the 46-byte field, and
+                // The value is shortened until its UTF-8 bytes fit in the 46-byte field, since
                 // multi-byte characters take more than one byte each.
+                while (System.Text.Encoding.UTF8.GetByteCount(value) > Sizes.NameLength) value = value.Substring(0, value.Length - 1);
                 System.Text.Encoding.UTF8.GetBytes(value, 0, value.Length, PlayerRecord.SaveBytes, Offsets.NameOffset);
             }
         }
@@ -167,7 +168,8 @@ namespace PlayerData3
             {
                 for (int i = Offsets.ShirtNameOffset; i < Offsets.ShirtNameOffset + Sizes.ShirtNameLength; i++)
                     PlayerRecord.SaveBytes[i] = 0;
-                // Must fit in 16 UTF-8 bytes.
+                // Shortened until it fits in 16 UTF-8 bytes.
+                while (System.Text.Encoding.UTF8.GetByteCount(value) > Sizes.ShirtNameLength) value = value.Substring(0, value.Length - 1);
                 System.Text.Encoding.UTF8.GetBytes(value, 0, value.Length, PlayerRecord.SaveBytes, Offsets.ShirtNameOffset);
             }
         }
