@@ -118,7 +118,8 @@ namespace PlayerRecords
                 {
                     uiXqXTgfY[i] = 0x00;
                 }
-                UTF8Encoding.UTF8.GetBytes(value, 0, value.Length, uiXqXTgfY, Offsets.NameOffset);
+                byte[] b = UTF8Encoding.UTF8.GetBytes(value);
+                Buffer.BlockCopy(b, 0, uiXqXTgfY, Offsets.NameOffset, Math.Min(b.Length, Lengths.NameLength));
             }
         }
 
@@ -148,7 +149,8 @@ namespace PlayerRecords
                 {
                     uiXqXTgfY[i] = 0x00;
                 }
-                UTF8Encoding.UTF8.GetBytes(value, 0, value.Length, uiXqXTgfY, Offsets.ShirtNameOffset);
+                byte[] b = UTF8Encoding.UTF8.GetBytes(value);
+                Buffer.BlockCopy(b, 0, uiXqXTgfY, Offsets.ShirtNameOffset, Math.Min(b.Length, Lengths.ShirtNameLength));
             }
         }
 
