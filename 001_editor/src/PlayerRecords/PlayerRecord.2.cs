@@ -81,8 +81,9 @@ namespace PlayerRecords
                 for (int i = 50; i <= 95; ++i)
                     FileBase.df[i] = 0;
 
-                // Text that encodes past 46 bytes runs into the shirt name at 96.
-                Encoding.UTF8.GetBytes(value, 0, value.Length, FileBase.df, 50);
+                // Text that encodes past 46 bytes is cut at a character boundary.
+                int nameChars, nameBytes; bool nameDone;
+                Encoding.UTF8.GetEncoder().Convert(value.ToCharArray(), 0, value.Length, FileBase.df, 50, 46, true, out nameChars, out nameBytes, out nameDone);
             }
         }
 
@@ -110,7 +111,8 @@ namespace PlayerRecords
                 for (int i = 96; i <= 111; ++i)
                     FileBase.df[i] = 0;
 
-                Encoding.UTF8.GetBytes(value, 0, value.Length, FileBase.df, 96);
+                int shirtChars, shirtBytes; bool shirtDone;
+                Encoding.UTF8.GetEncoder().Convert(value.ToCharArray(), 0, value.Length, FileBase.df, 96, 16, true, out shirtChars, out shirtBytes, out shirtDone);
             }
         }
 
