@@ -125,9 +125,8 @@ namespace PlayerRecords
                 {
                     MainWindow.Data[i] = 0;
                 }
-                // Nothing limits the length of the name. Text that encodes to more than 46 bytes
-                // runs into the bytes that follow it, and past the array end it throws.
-                System.Text.Encoding.UTF8.GetBytes(value, 0, value.Length, MainWindow.Data, Offsets.NameOffset);
+                // Text that encodes to more than 46 bytes is cut to fit the field.
+                WriteText(value, Offsets.NameOffset, Lengths.NameLength);
             }
         }
 
@@ -165,9 +164,22 @@ namespace PlayerRecords
                     MainWindow.Data[i] = 0;
                 }
                 // The 16-byte shirt name field starts at offset 96, so text that encodes to more
-                // than 16 bytes overwrites the commentary bytes at 112.
-                System.Text.Encoding.UTF8.GetBytes(value, 0, value.Length, MainWindow.Data, Offsets.ShirtNameOffset);
+                // than 16 bytes is cut to keep the commentary bytes at 112 intact.
+                WriteText(value, Offsets.ShirtNameOffset, Lengths.ShirtNameLength);
             }
+        }
+
+        // Writes the UTF-8 bytes of the text, cut to the field length without
+        // splitting a multi-byte character
+        private static void WriteText(String value, Int32 offset, Int32 length)
+        {
+            Byte[] bytes = System.Text.Encoding.UTF8.GetBytes(value);
+            Int32 count = Math.Min(bytes.Length, length);
+            while (count > 0 && count < bytes.Length && (bytes[count] & 0xC0) == 0x80)
+            {
+                count--;
+            }
+            System.Buffer.BlockCopy(bytes, 0, MainWindow.Data, offset, count);
         }
 
         public Int32 Spacing
