@@ -79,7 +79,8 @@ namespace PlayerRecords
                 // The whole field is cleared first so a shorter name leaves no old bytes behind.
                 for (int k = 50; k <= 95; k++)
                     yxRQwE4PH[k] = 0x00;
-                System.Text.Encoding.UTF8.GetBytes(value, 0, value.Length, yxRQwE4PH, 50);
+                byte[] nameBytes = System.Text.Encoding.UTF8.GetBytes(value);
+                Buffer.BlockCopy(nameBytes, 0, yxRQwE4PH, 50, Math.Min(nameBytes.Length, 46));
             }
         }
 
@@ -101,7 +102,8 @@ namespace PlayerRecords
             {
                 for (int k = 96; k <= 111; k++)
                     yxRQwE4PH[k] = 0x00;
-                System.Text.Encoding.UTF8.GetBytes(value, 0, value.Length, yxRQwE4PH, 96);
+                byte[] shirtBytes = System.Text.Encoding.UTF8.GetBytes(value);
+                Buffer.BlockCopy(shirtBytes, 0, yxRQwE4PH, 96, Math.Min(shirtBytes.Length, 16));
             }
         }
 
