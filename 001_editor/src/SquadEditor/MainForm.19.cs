@@ -200,6 +200,7 @@ namespace SquadEditor
                             // import same country first
                             for (int i = next; i < 32; i++)
                             {
+                                if (Team.PlayerIds[i] == 0) continue;
                                 // if is this index linked id not zero
                                 if (Team.PlayerIds[i] != 0)
                                 {
@@ -216,12 +217,13 @@ namespace SquadEditor
                                             if (ConfigurationManager.AppSettings["playerNames"] == "FirstUp")
                                             {
                                                 // This copy block runs for at most one destination
-                                                // slot per matching CSV row: the slot at index
-                                                // `next`. The enclosing slot loop always breaks
-                                                // after its first pass. `next` moves past a slot
-                                                // only once that slot's id is found in Players.
-                                                // `found` is counted whenever a matching row reaches
-                                                // a slot index below 32. It is not counted once
+                                                // slot per matching CSV row: the first non-empty
+                                                // slot from index `next`. The enclosing slot loop
+                                                // skips empty slots and breaks after the first
+                                                // non-empty one. `next` moves past a slot only once
+                                                // that slot's id is found in Players. `found` is
+                                                // counted whenever a matching row reaches a
+                                                // non-empty slot index below 32. It is not counted once
                                                 // `next` reaches 32. A row whose Nationality equals
                                                 // the team name goes through this branch even if its
                                                 // Club also matches.
@@ -392,6 +394,7 @@ namespace SquadEditor
                             // import same club
                             for (int i = next; i < 32; i++)
                             {
+                                if (Team.PlayerIds[i] == 0) continue;
                                 // if is index linked id not zero
                                 if (Team.PlayerIds[i] != 0)
                                 {
@@ -501,6 +504,35 @@ namespace SquadEditor
                                             Players[k].Attribute58 = Player.Attribute58;
                                             Players[k].Attribute67 = Player.Attribute67;
                                             Players[k].Attribute59 = Player.Attribute59;
+                                            Players[k].Attribute73 = Player.Attribute73;
+                                            Players[k].Attribute74 = Player.Attribute74;
+                                            Players[k].Attribute75 = Player.Attribute75;
+                                            Players[k].Attribute76 = Player.Attribute76;
+                                            Players[k].Attribute77 = Player.Attribute77;
+                                            Players[k].Attribute78 = Player.Attribute78;
+                                            Players[k].Attribute79 = Player.Attribute79;
+                                            Players[k].Attribute80 = Player.Attribute80;
+                                            Players[k].Attribute81 = Player.Attribute81;
+                                            Players[k].Attribute82 = Player.Attribute82;
+                                            Players[k].Attribute83 = Player.Attribute83;
+                                            Players[k].Attribute84 = Player.Attribute84;
+                                            Players[k].Attribute85 = Player.Attribute85;
+                                            Players[k].Attribute86 = Player.Attribute86;
+                                            Players[k].Attribute87 = Player.Attribute87;
+                                            Players[k].Attribute88 = Player.Attribute88;
+                                            Players[k].Attribute89 = Player.Attribute89;
+                                            Players[k].Attribute90 = Player.Attribute90;
+                                            Players[k].Attribute91 = Player.Attribute91;
+                                            Players[k].Attribute92 = Player.Attribute92;
+                                            Players[k].Attribute93 = Player.Attribute93;
+                                            Players[k].Attribute94 = Player.Attribute94;
+                                            Players[k].Attribute95 = Player.Attribute95;
+                                            Players[k].Attribute96 = Player.Attribute96;
+                                            Players[k].Attribute97 = Player.Attribute97;
+                                            Players[k].Attribute98 = Player.Attribute98;
+                                            Players[k].Attribute99 = Player.Attribute99;
+                                            Players[k].Attribute100 = Player.Attribute100;
+                                            Players[k].Attribute101 = Player.Attribute101;
 
                                             // mark player as build
                                             if (BuildFlagCheck.Checked)
