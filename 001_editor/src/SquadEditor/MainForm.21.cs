@@ -281,6 +281,10 @@ namespace SquadEditor {
                 MessageBox.Show("File does not exist or can not be found!\n\n" + paths[ix], "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
               }
+              if (new FileInfo(paths[ix]).Length != ExpectedFileSize) {
+                MessageBox.Show("This is not " + Game + " PC Player file or corrupted file ...\n\n" + paths[ix], "Error", MessageBoxButtons.OK, (MessageBoxIcon)ErrorIcon);
+                return;
+              }
             }
             // Empty "..." slots are bubbled to the end of the list. Each pass moves every empty
             // slot at least one step down, so emptyCount passes are enough. For example, with 2
