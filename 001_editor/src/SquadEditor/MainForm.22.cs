@@ -139,7 +139,7 @@ namespace SquadEditor
                                     // non-numeric value throws and is shown by the catch below.
                                     report += jhZ1RHfrms(LookupNationId(team.DPT9xWNuo[slot]),
                                        global::System.Convert.ToInt32(item.SubItems[1].Text), false, true);
-                                    nextSlot++;
+                                    nextSlot = slot + 1;
                                     importedCount++;
                                     break;
                                 }
@@ -239,14 +239,13 @@ namespace SquadEditor
                 resultPositions.Append(",CB");
             }
             
-            // Left and right are merged into one code. The bar becomes leftBack when it beats the
-            // bar, even if rightBack is higher, so a later position equal to the larger side can
-            // still win outright.
+            // Left and right are merged into one code, and the bar becomes the higher of the two
+            // sides.
             if (leftBack > mostPositions || rightBack > mostPositions)
             {
                 resultPositions.Clear();
                 resultPositions.Append("SB");
-                if (leftBack > mostPositions)
+                if (leftBack >= rightBack)
                 {
                     mostPositions = leftBack;
                 }
@@ -265,7 +264,7 @@ namespace SquadEditor
             {
                 resultPositions.Clear();
                 resultPositions.Append("WB");
-                if (leftWingBack > mostPositions)
+                if (leftWingBack >= rightWingBack)
                 {
                     mostPositions = leftWingBack;
                 }
@@ -305,7 +304,7 @@ namespace SquadEditor
             {
                 resultPositions.Clear();
                 resultPositions.Append("SMF");
-                if (leftMid > mostPositions)
+                if (leftMid >= rightMid)
                 {
                     mostPositions = leftMid;
                 }
@@ -349,7 +348,7 @@ namespace SquadEditor
                     resultPositions.Clear();
                     resultPositions.Append("SMF,WF");
                 }
-                if (leftWing > mostPositions)
+                if (leftWing >= rightWing)
                 {
                     mostPositions = leftWing;
                 }
