@@ -227,10 +227,10 @@ namespace SquadEditor
 					} else if (ids.Length == 1) {
 
 						if (FallbackMatchCheck.Checked) {
-							// A single match is re-checked against the slot's stored ids. If that
-							// filter leaves none or several, the player is reported as NO MATCH
-							// FOUND rather than updated.
-							string filteredIds = SelectMatchingIds(player.rWObSbhXY4, Players[na].NY0bV9gbbN);
+							// A single match is re-checked through the same filter as several
+							// matches. If that filter leaves none or several, the player is
+							// reported as NO MATCH FOUND rather than updated.
+							string filteredIds = SelectMatchingIds(player.rWObSbhXY4, matchIds);
 							ids = filteredIds.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 						}
 
