@@ -35,6 +35,16 @@ namespace SquadEditor
                 return;
             }
 
+            // A shift of the injury grade takes one of the listed steps 1 to 3: a non-numeric
+            // value such as "Random" cannot be used with it, and a larger step runs past the
+            // grade table for some players only, after others were changed.
+            int shiftSteps;
+            if (AttributeComboBox.Text.StartsWith("Injury") && OperatorCombo.Text != "=" && (!int.TryParse(EoDABYA6dO.Text, out shiftSteps) || shiftSteps < 1 || shiftSteps > 3))
+            {
+                MessageBox.Show("Select a number of steps to shift by!", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
             this.Cursor = Cursors.WaitCursor;
 
             // One Random instance is shared for the whole pass. Its default clock-based seed
