@@ -28,6 +28,8 @@ namespace SquadEditor
 
             int importedCount = 0;
             string log = @"[OF] player name;club (international); << == ;[OF2];club (international)" + "\n";
+            try
+			{
             for (int i = 0; i < Players.Count; i++)
 			{
                 for (int k = 0; k < Of2Players.Count; k++)
@@ -211,8 +213,6 @@ namespace SquadEditor
                 progress.ProgressBar.Value += 1;
 			}
 
-            try
-			{
                 // Each import button switches itself off after one run, and the all button also
                 // disables every partial import, so no import can be run twice in one session.
                 if (sender == importAllButton)
@@ -382,9 +382,9 @@ namespace SquadEditor
                         if (FallbackMatchCheck.Checked)
                         {
                             // With fallback matching on, even a single hit is checked again
-                            // against the candidate ids stored on Players[slot]; if that leaves
-                            // anything but exactly one id, the player is logged as not matched.
-                            string fallbackIds = SelectMatchingIds(player.Id, Players[slot].CandidateIds);
+                            // through the same filter as several hits; if that leaves anything
+                            // but exactly one id, the player is logged as not matched.
+                            string fallbackIds = SelectMatchingIds(player.Id, matchIds);
                             ids = fallbackIds.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                         }
                         if (ids.Length == 1)
