@@ -21,6 +21,7 @@ namespace SquadEditor
 
             ProgressDialog progress = new ProgressDialog();
             progress.Owner = this;
+            bool listUpdating = false;
 
             try
             {
@@ -118,9 +119,10 @@ namespace SquadEditor
                 CategoryComboBox.Text = "ALL PLAYERS";
 
                 // The list is held in update mode and the form disabled while records load, so the
-                // user cannot act on half-cleared data; both are restored on success and the form
-                // is re-enabled in the catch.
+                // user cannot act on half-cleared data; both are restored on success and in the
+                // catch.
                 playerList2.BeginUpdate();
+                listUpdating = true;
                 detailsPanel.Visible = false;
                 DestinationCountBox.Text = nameSearchBox.Text = "";
                 SetEditorState(false);
@@ -409,6 +411,7 @@ namespace SquadEditor
                 }
 
                 playerList2.Items.AddRange(items);
+                listUpdating = false;
                 playerList2.EndUpdate();
 
                 extractMenuItem.Enabled = importMenuItem.Enabled = mainTabs.Enabled = saveMenuItem.Enabled = exportMenuItem.Enabled = toolsMenuItem.Enabled = true;
@@ -431,6 +434,8 @@ namespace SquadEditor
             }
             catch (Exception ex)
             {
+                if (listUpdating)
+                    playerList2.EndUpdate();
                 this.Cursor = Cursors.Default;
                 Enabled = true;
                 progress.Close();
