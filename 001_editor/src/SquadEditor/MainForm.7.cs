@@ -267,7 +267,7 @@ namespace SquadEditor
 									// With FaceFlag clear, 64 is added only when the face id lies
 									// in 4319-5818, the same range that guards SetFaceId further
 									// down.
-									if (!player.FaceFlag && (writer.Data[159] < 17 || writer.Data[24] > 24) && (writer.Data[145] < 145 || writer.Data[159] > 152) && (writer.Data[159] < 17 || writer.Data[159] > 24) && (writer.Data[145] < 145 || writer.Data[159] > 152) && player.FaceId >= 4319 && player.FaceId <= 5818)
+									if (!player.FaceFlag && (writer.Data[159] < 17 || writer.Data[159] > 24) && (writer.Data[159] < 145 || writer.Data[159] > 152) && (writer.Data[159] < 17 || writer.Data[159] > 24) && (writer.Data[159] < 145 || writer.Data[159] > 152) && player.FaceId >= 4319 && player.FaceId <= 5818)
 									{
 										writer.Data[159] += 64;
 									}
@@ -288,7 +288,7 @@ namespace SquadEditor
 											}
 										}
 									}
-									if (!player.FaceFlag && (writer.Data[159] < 17 || writer.Data[24] > 24) && (writer.Data[145] < 145 || writer.Data[159] > 152) && player.FaceId >= 4319 && player.FaceId <= 5818)
+									if (!player.FaceFlag && (writer.Data[159] < 17 || writer.Data[159] > 24) && (writer.Data[159] < 145 || writer.Data[159] > 152) && player.FaceId >= 4319 && player.FaceId <= 5818)
 									{
 										writer.Data[159] += 64;
 									}
