@@ -112,7 +112,7 @@ namespace SquadEditor
 		{
 			for (int row = 11; row < positionList.Items.Count; row++)
 			{
-				if (positionList.Items[row].Text.StartsWith(positionList.Items[slot].Text))
+				if (playerList.Items[row].Text != "..." && positionList.Items[row].Text.StartsWith(positionList.Items[slot].Text))
 				{
 					MoveIntoSlot(team, row, slot, playerList, teamIndex, 32);
 					return true;
