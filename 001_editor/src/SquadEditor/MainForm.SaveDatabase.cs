@@ -58,6 +58,8 @@ namespace SquadEditor
                     // ExpectedFileSize is the size of one player record and also the stride
                     // between records. One buffer is reused for every player.
                     byte[] record = new byte[ExpectedFileSize];
+                    try
+                    {
                     for (int i = 0; (i < PlayerCount); i++)
                     {
                         // DoEvents is pumped once per player so the progress bar repaints during a
@@ -183,7 +185,7 @@ namespace SquadEditor
                             reader.Physique.SetPhysique2(player.Physique2);
                             reader.Appearance.SetAppearance1(player.Appearance1);
                             // ToLower makes the face type match case-insensitive. A null FaceType
-                            // throws here, and the outer handlers do not cover this loop.
+                            // throws here, and the handler around this loop reports it.
                             if (player.FaceType.ToLower().Equals("special"))
                             {
                                 // The accepted values form eight-wide bands 64 apart: 17–24,
@@ -504,6 +506,16 @@ namespace SquadEditor
                                         + (i * ExpectedFileSize)), ExpectedFileSize);
                         reader = null;
                         progress.progressBar.Value += 1;
+                    }
+                    }
+                    catch (System.Exception error)
+                    {
+                        System.Windows.Forms.MessageBox.Show(error.Message);
+                        this.Cursor = System.Windows.Forms.Cursors.Default;
+                        this.Enabled = true;
+                        progress.Close();
+                        System.Windows.Forms.MessageBox.Show("Database saving process failed", "error", System.Windows.Forms.MessageBoxButtons.OK, (System.Windows.Forms.MessageBoxIcon)ErrorIcon);
+                        return;
                     }
                     try
                     {
