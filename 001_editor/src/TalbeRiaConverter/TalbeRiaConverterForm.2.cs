@@ -2578,6 +2578,8 @@ namespace TalbeRiaConverter {
                     PositionRatingLabel3.Text = Convert.ToString(Math.Round(MENTALITY, 0));
                     PositionRatingLabel2.Text = Convert.ToString(Math.Round(GKSKILL, 0));
                     PositionRatingLabel1.Text = Convert.ToString(Math.Round(TEAMWORK, 0));
+                    sortFieldCombo.Text = Convert.ToString(Math.Round(WEAKFOOTACC, 0));
+                    sortOrderCombo.Text = Convert.ToString(Math.Round(WEAKFOOTFREQ, 0));
 
                     // Called only after all labels hold their new text.
                     ColorRatingLabels();
