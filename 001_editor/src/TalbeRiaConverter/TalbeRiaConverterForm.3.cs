@@ -110,14 +110,13 @@ namespace TalbeRiaConverter
 				result += ",CB";
 			}
 
-			// Left and right sides count as one position; best takes the left value when it beats
-			// best, otherwise the right, so a right rating above an also-higher left one is not
-			// used.
+			// Left and right sides count as one position; best takes the higher of the left and
+			// right values.
 			if (sideBackLeft > best || sideBackRight > best)
 			{
 				result = "SB";
 
-				if (sideBackLeft > best)
+				if (sideBackLeft >= sideBackRight)
 					best = sideBackLeft;
 				else
 					best = sideBackRight;
@@ -131,7 +130,7 @@ namespace TalbeRiaConverter
 			{
 				result = "WB";
 
-				if (wingBackLeft > best)
+				if (wingBackLeft >= wingBackRight)
 					best = wingBackLeft;
 				else
 					best = wingBackRight;
@@ -165,7 +164,7 @@ namespace TalbeRiaConverter
 			{
 				result = "SMF";
 
-				if (sideMidLeft > best)
+				if (sideMidLeft >= sideMidRight)
 					best = sideMidLeft;
 				else
 					best = sideMidRight;
@@ -198,7 +197,7 @@ namespace TalbeRiaConverter
 				else
 					result = "SMF,WF";
 
-				if (wingForwardLeft > best)
+				if (wingForwardLeft >= wingForwardRight)
 					best = wingForwardLeft;
 				else
 					best = wingForwardRight;
