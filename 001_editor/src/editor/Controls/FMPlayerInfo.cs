@@ -1372,45 +1372,45 @@ namespace editor.Controls
                 IgnorujZmenunHodnotyNumericUpDownu = true;
                 try
                 {
-                    // A player value outside 1 to 20 makes the assignment throw, which leaves the
-                    // later boxes unchanged. The exception is logged and rethrown only when
+                    // A player value outside 1 to 20 is brought into that range before it is
+                    // assigned. Any other exception is logged and rethrown only when
                     // MainWindow.IsTeldarix returns true.
-                    numericUpDown_Acceleration.Value = Convert.ToInt32(value.Acceleration);
-                    numericUpDown_Aggression.Value = Convert.ToInt32(value.Aggression);
-                    numericUpDown_Agility.Value = Convert.ToInt32(value.Agility);
-                    numericUpDown_Anticipation.Value = Convert.ToInt32(value.Anticipation);
-                    numericUpDown_Balance.Value = Convert.ToInt32(value.Balance);
-                    numericUpDown_Bravery.Value = Convert.ToInt32(value.Bravery);
-                    numericUpDown_Composure.Value = Convert.ToInt32(value.Composure);
-                    numericUpDown_Concentration.Value = Convert.ToInt32(value.Concentration);
-                    numericUpDown_Corners.Value = Convert.ToInt32(value.Corners);
-                    numericUpDown_Creativity.Value = Convert.ToInt32(value.Creativity);
-                    numericUpDown_Crossing.Value = Convert.ToInt32(value.Crossing);
-                    numericUpDown_Decisions.Value = Convert.ToInt32(value.Decisions);
-                    numericUpDown_Determination.Value = Convert.ToInt32(value.Determination);
-                    numericUpDown_Dribbling.Value = Convert.ToInt32(value.Dribbling);
-                    numericUpDown_Finishing.Value = Convert.ToInt32(value.Finishing);
-                    numericUpDown_FirstTouch.Value = Convert.ToInt32(value.FirstTouch);
-                    numericUpDown_FreeKickTaking.Value = Convert.ToInt32(value.FreeKickTaking);
-                    numericUpDown_Flair.Value = Convert.ToInt32(value.Flair);
-                    numericUpDown_Heading.Value = Convert.ToInt32(value.Heading);
-                    numericUpDown_Influence.Value = Convert.ToInt32(value.Influence);
-                    numericUpDown_Jumping.Value = Convert.ToInt32(value.Jumping);
-                    numericUpDown_LongShots.Value = Convert.ToInt32(value.LongShots);
-                    numericUpDown_LongThrows.Value = Convert.ToInt32(value.LongThrows);
-                    numericUpDown_Marking.Value = Convert.ToInt32(value.Marking);
-                    numericUpDown_NaturalFitness.Value = Convert.ToInt32(value.NaturalFitness);
-                    numericUpDown_OffTheBall.Value = Convert.ToInt32(value.OffTheBall);
-                    numericUpDown_Pace.Value = Convert.ToInt32(value.Pace);
-                    numericUpDown_Passing.Value = Convert.ToInt32(value.Passing);
-                    numericUpDown_PenaltyTaking.Value = Convert.ToInt32(value.PenaltyTaking);
-                    numericUpDown_Positioning.Value = Convert.ToInt32(value.Positioning);
-                    numericUpDown_Stamina.Value = Convert.ToInt32(value.Stamina);
-                    numericUpDown_Strength.Value = Convert.ToInt32(value.Strength);
-                    numericUpDown_Tackling.Value = Convert.ToInt32(value.Tackling);
-                    numericUpDown_Teamwork.Value = Convert.ToInt32(value.Teamwork);
-                    numericUpDown_Technique.Value = Convert.ToInt32(value.Technique);
-                    numericUpDown_WorkRate.Value = Convert.ToInt32(value.Workrate);                    
+                    numericUpDown_Acceleration.Value = DoRozsahu(Convert.ToInt32(value.Acceleration));
+                    numericUpDown_Aggression.Value = DoRozsahu(Convert.ToInt32(value.Aggression));
+                    numericUpDown_Agility.Value = DoRozsahu(Convert.ToInt32(value.Agility));
+                    numericUpDown_Anticipation.Value = DoRozsahu(Convert.ToInt32(value.Anticipation));
+                    numericUpDown_Balance.Value = DoRozsahu(Convert.ToInt32(value.Balance));
+                    numericUpDown_Bravery.Value = DoRozsahu(Convert.ToInt32(value.Bravery));
+                    numericUpDown_Composure.Value = DoRozsahu(Convert.ToInt32(value.Composure));
+                    numericUpDown_Concentration.Value = DoRozsahu(Convert.ToInt32(value.Concentration));
+                    numericUpDown_Corners.Value = DoRozsahu(Convert.ToInt32(value.Corners));
+                    numericUpDown_Creativity.Value = DoRozsahu(Convert.ToInt32(value.Creativity));
+                    numericUpDown_Crossing.Value = DoRozsahu(Convert.ToInt32(value.Crossing));
+                    numericUpDown_Decisions.Value = DoRozsahu(Convert.ToInt32(value.Decisions));
+                    numericUpDown_Determination.Value = DoRozsahu(Convert.ToInt32(value.Determination));
+                    numericUpDown_Dribbling.Value = DoRozsahu(Convert.ToInt32(value.Dribbling));
+                    numericUpDown_Finishing.Value = DoRozsahu(Convert.ToInt32(value.Finishing));
+                    numericUpDown_FirstTouch.Value = DoRozsahu(Convert.ToInt32(value.FirstTouch));
+                    numericUpDown_FreeKickTaking.Value = DoRozsahu(Convert.ToInt32(value.FreeKickTaking));
+                    numericUpDown_Flair.Value = DoRozsahu(Convert.ToInt32(value.Flair));
+                    numericUpDown_Heading.Value = DoRozsahu(Convert.ToInt32(value.Heading));
+                    numericUpDown_Influence.Value = DoRozsahu(Convert.ToInt32(value.Influence));
+                    numericUpDown_Jumping.Value = DoRozsahu(Convert.ToInt32(value.Jumping));
+                    numericUpDown_LongShots.Value = DoRozsahu(Convert.ToInt32(value.LongShots));
+                    numericUpDown_LongThrows.Value = DoRozsahu(Convert.ToInt32(value.LongThrows));
+                    numericUpDown_Marking.Value = DoRozsahu(Convert.ToInt32(value.Marking));
+                    numericUpDown_NaturalFitness.Value = DoRozsahu(Convert.ToInt32(value.NaturalFitness));
+                    numericUpDown_OffTheBall.Value = DoRozsahu(Convert.ToInt32(value.OffTheBall));
+                    numericUpDown_Pace.Value = DoRozsahu(Convert.ToInt32(value.Pace));
+                    numericUpDown_Passing.Value = DoRozsahu(Convert.ToInt32(value.Passing));
+                    numericUpDown_PenaltyTaking.Value = DoRozsahu(Convert.ToInt32(value.PenaltyTaking));
+                    numericUpDown_Positioning.Value = DoRozsahu(Convert.ToInt32(value.Positioning));
+                    numericUpDown_Stamina.Value = DoRozsahu(Convert.ToInt32(value.Stamina));
+                    numericUpDown_Strength.Value = DoRozsahu(Convert.ToInt32(value.Strength));
+                    numericUpDown_Tackling.Value = DoRozsahu(Convert.ToInt32(value.Tackling));
+                    numericUpDown_Teamwork.Value = DoRozsahu(Convert.ToInt32(value.Teamwork));
+                    numericUpDown_Technique.Value = DoRozsahu(Convert.ToInt32(value.Technique));
+                    numericUpDown_WorkRate.Value = DoRozsahu(Convert.ToInt32(value.Workrate));                    
                 }
                 catch (Exception exception)
                 {
@@ -1983,6 +1983,16 @@ namespace editor.Controls
 
 
         #region Pomocne metody
+
+        /// <summary>
+        /// Bring attribute value into the 1 to 20 range
+        /// </summary>
+        /// <param name="value"></param>
+        /// <returns></returns>
+        private static int DoRozsahu(int value)
+        {
+            return Math.Max(MinAttributeValue, Math.Min(MaxAttributeValue, value));
+        }
 
         /// <summary>
         /// Convert line in FM text file to attribute value
