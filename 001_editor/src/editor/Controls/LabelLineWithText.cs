@@ -95,7 +95,6 @@ namespace editor.Controls
 
                 g.DrawLine(new Pen(this.LineColor, labelWidth), a1, a2);
                 g.DrawLine(new Pen(this.ShaddowColor, 1), b1, b2);
-                g.Dispose();
             }
         }
     }
