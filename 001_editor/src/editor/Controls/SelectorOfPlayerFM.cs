@@ -333,9 +333,9 @@ namespace editor.Controls
         {
             foreach (Control c in TableLayoutPanel1.Controls)
             {
-                // ComboBoxSearchConditions sits in this panel too, so its Text is emptied as well.
+                // ComboBoxSearchConditions sits in this panel too, but it is left as it is.
                 // The operator getter reads any index other than 0 as Or.
-                if (c is TextBox || c is ComboBox)
+                if ((c is TextBox || c is ComboBox) && c != ComboBoxSearchConditions)
                     c.Text = string.Empty;
                 else
                     if (c is NumericUpDown)
