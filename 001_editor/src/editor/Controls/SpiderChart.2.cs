@@ -55,15 +55,15 @@ namespace editor.Controls
             float cx = x + width / 2;
             float cy = y + height / 2;
 
-            // Width, height and centre are scaled by the DPI ratio to 96 and rounded to whole
-            // pixels, so at 144 DPI a 200-pixel-wide control puts cx at 150. The ring and axis
-            // sizes that follow are not DPI-scaled.
+            // Width and height are scaled by the DPI ratio to 96 and rounded to whole pixels; the
+            // centre is only rounded, as Width and Height are already in device pixels. The ring
+            // and axis sizes that follow are not DPI-scaled.
             x = Convert.ToInt32(x * (g.DpiX / 96.0));
             y = Convert.ToInt32(y * (g.DpiY / 96.0));
             width = Convert.ToInt32(width * (g.DpiX / 96.0));
             height = Convert.ToInt32(height * (g.DpiY / 96.0));
-            cx = Convert.ToInt32(cx * (g.DpiX / 96.0));
-            cy = Convert.ToInt32(cy * (g.DpiY / 96.0));
+            cx = Convert.ToInt32(cx);
+            cy = Convert.ToInt32(cy);
 
             // Background disc 3 units larger than the outermost 100 ring, so the coloured rings
             // sit on the control colour.
