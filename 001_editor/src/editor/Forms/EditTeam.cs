@@ -1718,7 +1718,7 @@ namespace editor.Forms
                 if ((hodnota < 0))
                     return;
 
-                cb.SelectedIndex = (hodnota - 1 > cb.Items.Count) ? cb.Items.Count - 1 : (hodnota - 1);
+                cb.SelectedIndex = (hodnota - 1 >= cb.Items.Count) ? cb.Items.Count - 1 : (hodnota - 1);
             }
             else
             {
@@ -2139,7 +2139,7 @@ namespace editor.Forms
             {
                 DataGridViewRow rowToMove = e.Data.GetData(typeof(DataGridViewRow)) as DataGridViewRow;
 
-                if (m_rowWhereDragDropStarted != m_rowWhereDragDropEnded)
+                if (m_rowWhereDragDropEnded != -1 && m_rowWhereDragDropStarted != m_rowWhereDragDropEnded)
                     MyExtensions.Swap(_listOfTeamPlayers, m_rowWhereDragDropStarted, m_rowWhereDragDropEnded);
 
                 // Positions follow slots, so both swapped players get their positions and overalls
@@ -2257,7 +2257,7 @@ namespace editor.Forms
                 }
             }
 
-            for (int i = 10; i >= 10 - numberOfBigCB - 1; i--)
+            for (int i = 10; i > numberOfBigCB; i--)
             {
                 int index = FindPlayerIndex(_listOfTeamPlayers[i].StartingLineupPosition, type, PlayerSearchType.Lineup);
                 if (index != Data.Hodnoty.INVALID_ID)
@@ -2636,6 +2636,7 @@ namespace editor.Forms
                 // position; a picked player is flagged so later places skip him.
                 for (int i = 11; i < _listOfTeamPlayers.Count; i++)
                 {
+                    index = Data.Hodnoty.INVALID_ID;
                     if (i - 11 < benchPositions.Count)
                         index = FindPlayerIndex(benchPositions[i - 11], type, PlayerSearchType.Bench);
 
