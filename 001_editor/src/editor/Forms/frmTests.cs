@@ -381,7 +381,7 @@ namespace editor.Forms
                 val_pl.S12_ScissorsSkills = player.body.S12_ScissorsSkills;
                 val_pl.S11_FlickingSkills = player.body.S11_FlickingSkills;
                 val_pl.S13_StepOnSkills = player.body.S13_StepOnSkills;
-                val_pl.S14_SideSteppingSkills = player.body.S13_StepOnSkills;
+                val_pl.S14_SideSteppingSkills = player.body.S14_SteppingSkills;
                 val_pl.S04_Super_Sub = player.body.S04_SuperSub;
 
                 val_pl.P04_DartingRun = player.body.P04_DartingRun;
