@@ -559,10 +559,10 @@ namespace editor.Forms
             kitBase.FrontNumberPositionUpDown = GetInt32ValueFromContentOfKitserverGdbConfigTxtFile(content, "front.number.y", kitBase.FrontNumberPositionUpDown);
             kitBase.FrontNumberSize = GetInt32ValueFromContentOfKitserverGdbConfigTxtFile(content, "front.number.size", kitBase.FrontNumberSize);
             kitBase.BackNumberSize = GetInt32ValueFromContentOfKitserverGdbConfigTxtFile(content, "number.size", kitBase.BackNumberSize);
-            kitBase.ColorAlternativeInFormationPreview = GDBManager.GetPesColorBytes(GetStringValueFromContentOfKitserverGdbConfigTxtFile(content, "second.color", kitBase.ColorAlternativeInFormationPreview));
-            kitBase.ColorShirt = GDBManager.GetPesColorBytes(GetStringValueFromContentOfKitserverGdbConfigTxtFile(content, "main.color", kitBase.ColorShirt));
-            kitBase.ColorShorts = GDBManager.GetPesColorBytes(GetStringValueFromContentOfKitserverGdbConfigTxtFile(content, "shorts.color", kitBase.ColorShorts));
-            kitBase.ColorSocks = GDBManager.GetPesColorBytes(GetStringValueFromContentOfKitserverGdbConfigTxtFile(content, "socks.color", kitBase.ColorSocks));
+            kitBase.ColorAlternativeInFormationPreview = GetColorValueFromContentOfKitserverGdbConfigTxtFile(content, "second.color", kitBase.ColorAlternativeInFormationPreview);
+            kitBase.ColorShirt = GetColorValueFromContentOfKitserverGdbConfigTxtFile(content, "main.color", kitBase.ColorShirt);
+            kitBase.ColorShorts = GetColorValueFromContentOfKitserverGdbConfigTxtFile(content, "shorts.color", kitBase.ColorShorts);
+            kitBase.ColorSocks = GetColorValueFromContentOfKitserverGdbConfigTxtFile(content, "socks.color", kitBase.ColorSocks);
             kitBase.PreviewIconType = GetInt32ValueFromContentOfKitserverGdbConfigTxtFile(content, "icon.type", kitBase.PreviewIconType);
             kitBase.Model = GetInt32ValueFromContentOfKitserverGdbConfigTxtFile(content, "model", kitBase.Model);
             kitBase.ShirtNameOnOff = GetInt32ValueFromContentOfKitserverGdbConfigTxtFile(content, "name.show", kitBase.ShirtNameOnOff);
@@ -599,6 +599,15 @@ namespace editor.Forms
         public int GetInt32ValueFromContentOfKitserverGdbConfigTxtFile(string content, string propertyKey, object propertyValue)
         {
             return int.Parse(GetStringValueFromContentOfKitserverGdbConfigTxtFile(content, propertyKey, propertyValue));
+        }
+
+        /// <summary>
+        /// A colour key absent from content keeps the kit's current bytes as they are.
+        /// </summary>
+        public byte[] GetColorValueFromContentOfKitserverGdbConfigTxtFile(string content, string propertyKey, byte[] propertyValue)
+        {
+            object value = GetObjectValueFromContentOfKitserverGdbConfigTxtFile(content, propertyKey, propertyValue);
+            return value is string ? GDBManager.GetPesColorBytes((string)value) : propertyValue;
         }
 
         public string GetStringValueFromContentOfKitserverGdbConfigTxtFile(string content, string propertyKey, object propertyValue)
