@@ -233,6 +233,11 @@ namespace editor
         {
             #region
             // Squad views keep the player list index in column 4.
+            if (LeftSquadView.FocusedItem == null)
+            {
+                textBox_InfoLabelVMenu.Text = "Select player first!";
+                return;
+            }
             Int32 index = Convert.ToInt32(LeftSquadView.FocusedItem.SubItems[4].Text);
             ExportPlayer(index);
             #endregion
@@ -405,11 +410,10 @@ namespace editor
 
                                 hrac.WriteSection(hr, typ, indexOfPlayer);
 
-                                // ind advances only after a successful import. A wrong-sized file
-                                // is therefore checked again against the next row, and its message
-                                // appears again.
-                                ind++;
                             }
+                            // ind advances for every row, so a wrong-sized file is reported once
+                            // and the next row takes the next file.
+                            ind++;
                         }
                         // After a folder import, the player list and both team combos are rebuilt
                         // so every view shows the new data.
