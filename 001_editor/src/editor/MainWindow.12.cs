@@ -266,10 +266,10 @@ namespace editor
 
         private Color PesColorValueToColor(uint value)
         {
-            var g = (byte) (value >> 4);
-            var b = (byte) (value >> 2);
-            var r = (byte) (value >> 0);
-            return Color.FromArgb(g, b, r);
+            var r = (byte) (value >> 16);
+            var g = (byte) (value >> 8);
+            var b = (byte) (value >> 0);
+            return Color.FromArgb(r, g, b);
         }
 
         public static string DecToBin(long DecVal) //binary conversion function
@@ -308,9 +308,9 @@ namespace editor
                 if (ConvertHexDigitsTest >= 0 && ConvertHexDigitsTest <= 9)
                     PartConvert = Convert.ToString(ConvertHexDigits);
                 else
-                    PartConvert = Convert.ToString((int) Math.Round(55 + ConvertHexDigits));
+                    PartConvert = Convert.ToString((char) (int) Math.Round(55 + ConvertHexDigits));
                 Hex = PartConvert + Hex;
-                Val = Convert.ToInt16(Val / 16);
+                Val = Math.Floor(Val / 16);
             } while (Val > 0);
 
             return Hex;
@@ -758,7 +758,7 @@ namespace editor
                 vav = wbl;
             }
             else if (wbl == vav)
-                vyslednePozice += "LB,LMF";
+                vyslednePozice += ",LB,LMF";
 
             if (wbr > vav)
             {
@@ -766,7 +766,7 @@ namespace editor
                 vav = wbr;
             }
             else if (wbr == vav)
-                vyslednePozice += "RB,RMF";
+                vyslednePozice += ",RB,RMF";
 
             if (dm > vav)
             {
