@@ -278,6 +278,7 @@ namespace editor
         private void ApplySelectedFlag(object sender, System.EventArgs e)
         {
             if (shirtFirstComboBox.SelectedIndex < 0) return;
+            if (listViewTeams.FocusedItem == null) return;
 
             TeamPES t_team =  _ListOfTeams[listViewTeams.FocusedItem.Index];
             t_team.FlagID = (int)shirtFirstComboBox.SelectedIndex;
@@ -298,11 +299,11 @@ namespace editor
 
         private Color UintToColor(uint uintColor)
         {
-            Byte B = (Byte)(uintColor >> 4);
-            Byte G = (Byte)(uintColor >> 2);
-            Byte R = (Byte)(uintColor);
+            Byte R = (Byte)(uintColor >> 16);
+            Byte G = (Byte)(uintColor >> 8);
+            Byte B = (Byte)(uintColor);
 
-            return Color.FromArgb(B, G, R);
+            return Color.FromArgb(R, G, B);
 
         }
         /// <summary>
@@ -848,14 +849,14 @@ namespace editor
                 P = "LB,LMF";
                 P_max = P_LMF;
             }
-            else if (P_LMF == P_max) P += "LB,LMF";
+            else if (P_LMF == P_max) P += ",LB,LMF";
 
             if (P_RMF > P_max)
             {
                 P = "RB,RMF";
                 P_max = P_RMF;
             }
-            else if (P_RMF == P_max) P += "RB,RMF";
+            else if (P_RMF == P_max) P += ",RB,RMF";
 
             if (P_DMF > P_max)
             {
