@@ -115,8 +115,7 @@ namespace editor
 
                                     if (rozsah.Length > 2)
                                     {
-                                        MessageBox.Show("Error in the team IDs!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                                        return;
+                                        throw new InvalidDataException("Error in the team IDs!");
                                     }
 
                                     int od = Convert.ToInt32(rozsah[0]);
@@ -135,8 +134,7 @@ namespace editor
                                     // stops with a warning.
                                     if (od >= TeamIdsList.Items.Count || doId >= TeamIdsList.Items.Count)
                                     {
-                                        MessageBox.Show("Too high team ID, check the XML file!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                                        return;
+                                        throw new InvalidDataException("Too high team ID, check the XML file!");
                                     }
 
                                     for (int t = od; t <= doId; t++)
@@ -326,6 +324,11 @@ namespace editor
             }
             else
             {
+                if (FirstTeamPlayersList.FocusedItem == null)
+                {
+                    return;
+                }
+
                 ErasePlayer(FirstTeamPlayersList, FirstTeamComboBox, Convert.ToInt64(FirstTeamPlayersList.FocusedItem.SubItems[1].Text), e, true);
 
                 int emptyPlace = 0;
@@ -663,6 +666,11 @@ namespace editor
             }
             else
             {
+                if (ClubPlayerList.FocusedItem == null)
+                {
+                    return;
+                }
+
                 ErasePlayer(ClubPlayerList, teamComboBox, Convert.ToInt64(ClubPlayerList.FocusedItem.SubItems[1].Text), e1, true);
 
                 int vm = 0;
@@ -698,6 +706,11 @@ namespace editor
 
         void EraseNationalPlayer(object sender2, EventArgs e2)
         {
+            if (playerListView.FocusedItem == null)
+            {
+                return;
+            }
+
             ErasePlayer(playerListView, NationalTeamCombo, Convert.ToInt64(playerListView.FocusedItem.SubItems[1].Text), e2, true);
         }
 
