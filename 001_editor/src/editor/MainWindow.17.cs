@@ -47,7 +47,7 @@ namespace editor
                         while (!streamReader.EndOfStream)
                         {
                             string line = streamReader.ReadLine();
-                            string[] splitLine = line.Split(this.comboBox_Setting_CSVoddelovac.Text[0]);
+                            string[] splitLine = line.Split(separator);
                             // Only an exact match of the whole header line is skipped, so case,
                             // spacing and separator must match. The header itself has 327 fields,
                             // so a header that fails this test reaches the parser, and
