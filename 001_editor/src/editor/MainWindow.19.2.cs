@@ -400,9 +400,8 @@ namespace editor
 
                                 #region Load and Set gata from file
                                 
-                                // SWP_counter advances only after a successful load. After a
-                                // wrong-sized file, the next non-empty slot reads that same file
-                                // again.
+                                // SWP_counter advances once per non-empty slot, so each slot
+                                // reads its own file, whether or not the load succeeds.
                                 FileInfo fileInfo = new FileInfo(player_file_paths[SWP_counter]);
                                 byte[] gataBytes_hrac_jeden = new byte[216];
 
@@ -413,6 +412,7 @@ namespace editor
                                 {
                                     this.Cursor = Cursors.Default;
                                     MessageBox.Show("This is not PES2009 PC Player file or corrupted file ...", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    SWP_counter++;
                                 }
                                 else
                                 {
