@@ -571,7 +571,7 @@ namespace editor
             ObsoleteStub();
 
             // stop is the index in the source roster where the scan for the next source player
-            // starts. It moves on by one only when a source ID is found in _ListOfPlayersOF2.
+            // starts. It moves past the used slot only when a source ID is found in _ListOfPlayersOF2.
             // Destination IDs missing from _ListOfPlayers are skipped and use up no source player.
             int stop = 0;
             for (int i = 0; i < aTym.seznamHracuArray2.Length; i++)
@@ -591,7 +591,7 @@ namespace editor
                                         if (_ListOfPlayersOF2[iiX].Id == aTymOF2.seznamHracuArray2[xx])
                                         {
                                             _ListOfPlayers[ii].WritePlayerStats(_ListOfPlayersOF2[iiX], editor.Data.PlayerImportType.Of2Vse);
-                                            stop++;
+                                            stop = xx + 1;
                                             break;
                                         }
                                     }
