@@ -168,7 +168,7 @@ namespace editor
 
             // Result order: teamwork, defence, technique, speed, attack averages, then the SUM
             // total at index 5.
-            float[] tmp = { teamplInTotal / counterTWK, defInTotal / counterDEF, techInTotal / counterTECH, speedInTotal / counterSPD, attInTotal / counterATT, averBL };
+            float[] tmp = { teamplInTotal / Math.Max(counterTWK, 1), defInTotal / Math.Max(counterDEF, 1), techInTotal / Math.Max(counterTECH, 1), speedInTotal / Math.Max(counterSPD, 1), attInTotal / Math.Max(counterATT, 1), averBL };
             return tmp;
         }
 
