@@ -129,7 +129,7 @@ namespace editor
                                             // player object, so the destination ids stay as they
                                             // are; only the player data changes.
                                             _ListOfPlayers[j].WritePlayerStats(_ListOfPlayersOF2[k], PlayerImportType.Of2Vse);
-                                            seznamHracuOF1Offset++;
+                                            seznamHracuOF1Offset = l + 1;
                                             break;
                                         }
                                     }
