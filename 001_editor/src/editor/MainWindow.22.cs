@@ -724,6 +724,7 @@ namespace editor
         //Relink chant teamu
         void EditChantsClick(Object sender, System.EventArgs e)
         {
+            if (listViewTeams.FocusedItem == null) return;
             ShowChantsDialog(listViewTeams.FocusedItem.Index);
         }
 
