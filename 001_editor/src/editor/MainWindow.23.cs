@@ -622,6 +622,7 @@ namespace editor
         }
         private void RemovePlayerNamePrefix(object sender, EventArgs e)
         {
+            if (string.IsNullOrEmpty(mO1Isug19C.Text)) { return; }
             this.Cursor = Cursors.WaitCursor;
             // The window is disabled while DoEvents runs so the user cannot start other actions
             // mid-loop.
