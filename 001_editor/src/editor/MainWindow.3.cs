@@ -225,7 +225,7 @@ namespace editor
                                         // field shifts later values left. For example, "3;;A;B" is
                                         // read as id 3, default name A and real name B.
                                         string[] _split = odcitanyRadek.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
-                                        if (_split.Length >= 2)
+                                        if (_split.Length >= 3)
                                         {
                                             //
                                             league.Id = Convert.ToInt32(_split[0]);
@@ -696,6 +696,8 @@ namespace editor
                             {
                                 FlagPES vlaj = new FlagPES();
                                 string[] vlajV = odcitanyRadek.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+                                if (vlajV.Length < 3)
+                                    continue;
 
                                 vlaj.id = Convert.ToInt32(vlajV[0]);
                                 vlaj.value = Convert.ToUInt16(vlajV[1]);
