@@ -224,6 +224,7 @@ namespace editor
                         // Setting SelectedItem is used as a lookup by text, with the value
                         // upper-cased first. It also changes the visible selection of
                         // ComboNationality for every row read.
+                        ComboNationality.SelectedIndex = -1;
                         ComboNationality.SelectedItem = nactena_radka[77].ToUpperInvariant();
                         // A nationality that is not in the list gives SelectedIndex -1. Such a
                         // value, and also the last entry of the list, falls back to
@@ -375,6 +376,7 @@ namespace editor
                         hrac.Age = Convert.ToInt32(nactena_radka[95]);
                         hrac.Weight = Convert.ToInt32(nactena_radka[96]);
 
+                        ComboNationality.SelectedIndex = -1;
                         ComboNationality.SelectedItem = nactena_radka[97].ToUpperInvariant();
                         if (ComboNationality.SelectedIndex < 0 || ComboNationality.SelectedIndex > ComboNationality.Items.Count - 2)
                         hrac.Nationality = _CFG_freeNationalityIndex;
