@@ -22,10 +22,9 @@ namespace editor {
 				_IMPORT_vybranyTymIndex = 0;
 			Cursor = Cursors.WaitCursor;
 			nahravani okno1 = new nahravani(this);
-			// An empty delimiter box makes Text[0] throw here, before the try. The caller gets the
-			// exception, the wait cursor stays, and the controls disabled above stay disabled.
-			char _oddelovac = comboBox_Setting_CSVoddelovac.Text[0];
 			try {
+				// An empty delimiter box makes Text[0] throw here, and the catch below handles it.
+				char _oddelovac = comboBox_Setting_CSVoddelovac.Text[0];
 				Nastav_PouzivaneKodovaniSouboru(Cesta_k_CSV, Nastaveni.kodovaniSouboru, ref _oddelovac);
 				// The owner is set before Show so the loading window stays above the main window.
 				okno1.Owner = this;
@@ -86,9 +85,9 @@ namespace editor {
 							if (_itemTeams[3] == "0") _p.CB = false; else _p.CB = true; //cb
 							if (_itemTeams[4] == "0") _p.LB = _p.RB = false; else _p.LB = _p.RB = true; //fb rb lb
 							if (_itemTeams[5] == "0") _p.DMF = false; else _p.DMF = true; //dmf
-							// This writes LB/RB a second time, so the WB column (6) overrides what
-							// the SB column (4) set two lines above.
-							if (_itemTeams[6] == "0") _p.LB = _p.RB = false; else _p.LB = _p.RB = true; //wb
+							// The WB column (6) can only add LB/RB to what the SB column (4) set
+							// two lines above.
+							if (_itemTeams[6] != "0") _p.LB = _p.RB = true; //wb
 							if (_itemTeams[7] == "0") _p.CMF = false; else _p.CMF = true; //cmf
 							if (_itemTeams[8] == "0") _p.LMF = _p.RMF = false; else _p.LMF = _p.RMF = true; //smf
 							if (_itemTeams[9] == "0") _p.AM = false; else _p.AM = true; //am
