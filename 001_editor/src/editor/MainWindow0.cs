@@ -27,6 +27,7 @@ namespace editor
         private void LoadOptionFile(string path, editor.Data.OptionFileType typ, ref List<PlayerPES> listHraci, ref List<TeamPES> listTymu, ref List<StadiumPES> seznamStadionu, ref List<LeaguePES> ligy, ref List<editor.Data.Grafika.Emblem> listEmblemu)
         {
             int maxHair = -1;
+            bool souborDesifrovan = false;
 
             using (nahravani zavadec = new nahravani(this))
             {
@@ -135,9 +136,10 @@ namespace editor
                         case OptionFileType.OF1:
                             // DecryptFile works on the file on disk, so it must run before
                             // ReadAllBytes. From here until EncryptFile near the end, the file on
-                            // disk holds decrypted bytes. An exception that reaches the outer
-                            // catch blocks skips the EncryptFile call.
+                            // disk holds decrypted bytes. If an exception reaches the outer
+                            // catch blocks, the finally block encrypts the file again.
                             DecryptFile(path);
+                            souborDesifrovan = true;
                             KompletniOF = File.ReadAllBytes(path);
                             // Version fields are two bytes, little-endian, scaled by a divisor.
                             // For example, bytes F4 01 give 244 + 1 * 256 = 500, which with a
@@ -149,6 +151,7 @@ namespace editor
 
                         case OptionFileType.OF2:
                             DecryptFile(path);
+                            souborDesifrovan = true;
                             KompletniOF2 = File.ReadAllBytes(path);
                             lastOpenedPath = ((KompletniOF2[Hodnoty.VERZE_OF_OFFSET] + KompletniOF2[Hodnoty.VERZE_OF_OFFSET + 1] * 256) / Hodnoty.VERZE_DELITEL).ToString(format, culture);
                             lastImportPath = ((KompletniOF2[Hodnoty.VERZE_HRY_OFFSET] + KompletniOF2[Hodnoty.VERZE_HRY_OFFSET + 1] * 256) / Hodnoty.VERZE_DELITEL).ToString(format, culture);
@@ -237,6 +240,8 @@ namespace editor
                         {
                             LOG.Exception(ex, System.Reflection.MethodBase.GetCurrentMethod().Name);
                             MessageBox.Show("Load player's data failed! Player index = " + OFIndexHrace + "\n\n\nException: " + ex.Message + "\r\n" + ex.InnerException, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            if (polozkyList[OFIndexHrace] == null) polozkyList[OFIndexHrace] = new ListViewItem();
+                            if (listHraci.Count == OFIndexHrace) listHraci.Add(new PlayerPES());
                         }
                     }
 
@@ -722,6 +727,7 @@ namespace editor
 
                     // Restores the encrypted file on disk. Placed after all parsing, since every
                     // reader above works on the in-memory copy.
+                    souborDesifrovan = false;
                     EncryptFile(path);
                     zavadec.progressBar.Visible = false;
                     zavadec.labelLoadInfo.Text = " Loading chants relink ...";
@@ -748,6 +754,11 @@ namespace editor
                 {
                     // Always runs, including after the size-check return and after any exception,
                     // so the form is never left disabled or the loader left open.
+                    if (souborDesifrovan)
+                    {
+                        try { EncryptFile(path); }
+                        catch (Exception ex) { LOG.Exception(ex, System.Reflection.MethodBase.GetCurrentMethod().Name); }
+                    }
                     Cursor = Cursors.Default;
                     Enabled = true;
                     zavadec.Close();
