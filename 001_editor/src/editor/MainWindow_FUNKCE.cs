@@ -37,7 +37,7 @@ namespace editor
                             {
                                 // Id > 0 is required because a 0 written into a slot would still
                                 // read as empty.
-                                if (!_ListOfPlayers[l].nalinkovanyNarodak && !_ListOfPlayers[l].nalinkovanyTym && _ListOfPlayers[l].Id > 0)
+                                if (!_ListOfPlayers[l].nalinkovanyNarodak && !_ListOfPlayers[l].nalinkovanyTym && _ListOfPlayers[l].Id > 0 && !JeHracVTymu(tym, _ListOfPlayers[l]))
                                 {
                                     if (_ListOfPlayers[l].PlayerName.ToLower().StartsWith("2x") || _ListOfPlayers[l].PlayerName.ToLower().StartsWith("*fake*") || _ListOfPlayers[l].PlayerName.EndsWith("^2"))
                                     {
@@ -56,7 +56,7 @@ namespace editor
                             int pocetHraczuProTeldarix = IsTeldarix() ? _ListOfPlayers.Count - 161 : _ListOfPlayers.Count - 1;
                             for (int l = pocetHraczuProTeldarix; l > 0; l--)
                             {
-                                if (!_ListOfPlayers[l].nalinkovanyNarodak && !_ListOfPlayers[l].nalinkovanyTym && _ListOfPlayers[l].Id > 0)
+                                if (!_ListOfPlayers[l].nalinkovanyNarodak && !_ListOfPlayers[l].nalinkovanyTym && _ListOfPlayers[l].Id > 0 && !JeHracVTymu(tym, _ListOfPlayers[l]))
                                 {
                                     if (_ListOfPlayers[l].PlayerName.ToLower().StartsWith("2x") || _ListOfPlayers[l].PlayerName.ToLower().StartsWith("*fake*") || _ListOfPlayers[l].PlayerName.EndsWith("^2"))
                                     {
@@ -87,7 +87,7 @@ namespace editor
                         {
                             for (int l = 0; l < _ListOfPlayers.Count; l++)
                             {
-                                if (!_ListOfPlayers[l].nalinkovanyNarodak && !_ListOfPlayers[l].nalinkovanyTym && _ListOfPlayers[l].Id > 0)
+                                if (!_ListOfPlayers[l].nalinkovanyNarodak && !_ListOfPlayers[l].nalinkovanyTym && _ListOfPlayers[l].Id > 0 && !JeHracVTymu(tym, _ListOfPlayers[l]))
                                 {
                                     tym.seznamHracuArray2[x] = _ListOfPlayers[l].Id;
                                     pridano++;
@@ -100,7 +100,7 @@ namespace editor
                             int pocetHraczuProTeldarix = IsTeldarix() ? _ListOfPlayers.Count - 161 : _ListOfPlayers.Count - 1;
                             for (int l = pocetHraczuProTeldarix; l > 0; l--)
                             {
-                                if (!_ListOfPlayers[l].nalinkovanyNarodak && !_ListOfPlayers[l].nalinkovanyTym && _ListOfPlayers[l].Id > 0)
+                                if (!_ListOfPlayers[l].nalinkovanyNarodak && !_ListOfPlayers[l].nalinkovanyTym && _ListOfPlayers[l].Id > 0 && !JeHracVTymu(tym, _ListOfPlayers[l]))
                                 {
                                     tym.seznamHracuArray2[x] = _ListOfPlayers[l].Id;
                                     pridano++;
@@ -115,6 +115,13 @@ namespace editor
 
             ObsoleteStub();
             return pridano;
+        }
+
+        private bool JeHracVTymu(TeamPES tym, PlayerPES hrac)
+        {
+            for (int k = 0; k < tym.seznamHracuArray2.Length; k++)
+                if (tym.seznamHracuArray2[k] == hrac.Id) return true;
+            return false;
         }
 
         private void OnAddPlayersClicked(object sender, EventArgs e)
@@ -521,6 +528,7 @@ namespace editor
 
         private void OnChantsRelinkClicked(object sender, EventArgs e)
         {
+            if (TeamListView.FocusedItem == null) return;
             ShowChantsRelink(TeamListView.FocusedItem.Index);
         }
 
@@ -757,6 +765,7 @@ namespace editor
 
         private void OnEditKitsClicked(object sender, EventArgs e)
         {
+            if (TeamListView.FocusedItem == null) return;
             ShowKitsSettings(TeamListView.FocusedItem.Index);
         }
 
