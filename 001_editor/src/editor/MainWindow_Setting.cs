@@ -267,10 +267,10 @@ namespace editor
         {
             double verzeTed = Hodnoty.INVALID_ID;
             // Parsed with the invariant culture, so the decimal separator is always a dot. The
-            // value is scaled by VERZE_DELITEL and truncated toward zero. Text that doesn't parse
+            // value is scaled by VERZE_DELITEL and rounded to the nearest integer. Text that doesn't parse
             // does nothing and shows no message.
             if (double.TryParse(encodingComboItem.Text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out verzeTed))
-                if (WriteDlcVersion((int)(verzeTed * Hodnoty.VERZE_DELITEL)))
+                if (WriteDlcVersion((int)Math.Round(verzeTed * Hodnoty.VERZE_DELITEL)))
                 {
                     textBox_InfoLabelVMenu.Text = "DLC (Data Pack) version succefully changed to the " + verzeTed.ToString("F", CultureInfo.InvariantCulture);
                     MessageBox.Show("DLC version succefully changed to the " + verzeTed.ToString("F", CultureInfo.InvariantCulture) + "\n\nDo not forget to save your OF to apply the change!", "DLC version changed", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -283,7 +283,7 @@ namespace editor
         {
             double verzeHry = Hodnoty.INVALID_ID;
             if (double.TryParse(encodingComboItemTwo.Text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out verzeHry))
-                if (WriteGameVersion((int)(verzeHry * Hodnoty.VERZE_DELITEL)))
+                if (WriteGameVersion((int)Math.Round(verzeHry * Hodnoty.VERZE_DELITEL)))
                 {
                     textBox_InfoLabelVMenu.Text = "Game version succefully changed to the " + verzeHry.ToString("F", CultureInfo.InvariantCulture);
                     MessageBox.Show("Information about game version succefully changed to the " + verzeHry.ToString("F", CultureInfo.InvariantCulture) + "\n\nDo not forget that this is only game info in Option File and not a patch!!!.\n\nSave your OF to apply the change!", "Game version changed", MessageBoxButtons.OK, MessageBoxIcon.Information);
