@@ -400,6 +400,10 @@ namespace editor
                     MessageBox.Show(F.Message + "\n\nHint: See example of xml file in '..\\utils' folder", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     zapisSoubor(Application.StartupPath + "\\output\\OF_tweak_" + DateTime.Now.ToString("yyyy-MM-dd_HHmm") + "_ERROR." + extensionComboBox.Text + "", Vysledky + "\n\rERROR MESSAGE:\n\r" + F.Message);
                 }
+                finally
+                {
+                    xml.Close();
+                }
 
 
                 // This also runs after the catch, so after an error an _OK file is written as
