@@ -423,9 +423,9 @@ namespace editor
                             {
                                 this.Cursor = Cursors.Default;
                                 MessageBox.Show("This is not " + edition + " PC Player file or corrupted file ...", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                // A wrong-sized file is skipped without advancing citac, so that
-                                // same file is tried again against the next occupied row and every
-                                // later row stays paired with the same file.
+                                // A wrong-sized file is skipped and citac advances, so the next
+                                // occupied row is paired with the next file.
+                                citac++;
                                 continue;
                             }
 
