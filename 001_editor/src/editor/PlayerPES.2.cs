@@ -248,7 +248,7 @@ namespace editor
                         pos++;
                         S04_Super_Sub = BooleanHelper.TrueOrFalse(line[pos]);
                         pos++;
-                        S15_KnuckleShot = (S16_JumpingVolley = (S17_ScissorKick = (S18_HeelFlick = (S19_WeightedPass = (S20_DoubleTouch = (S21_RunAround = (S22_Sombrero = (S23_180Drag = (S24_LungingTackle = (S25_DivingHeader = (S26_GKLongThrow = false)))))))))));
+                        S15_KnuckleShot = (S16_JumpingVolley = (S17_ScissorKick = (S18_HeelFlick = (S19_WeightedPass = (S20_DoubleTouch = (S21_RunAround = (S22_Sombrero = (S23_180Drag = (S25_DivingHeader = (S26_GKLongThrow = false))))))))));
                         P01_ClassicNO10 = BooleanHelper.TrueOrFalse(line[pos]);
                         pos++;
                         P02_AnchorMan = BooleanHelper.TrueOrFalse(line[pos]);
@@ -307,7 +307,8 @@ namespace editor
                         // In this layout the nationality is found by matching the cell against
                         // each entry's Name. The lambda captures pos, but FindIndex runs at once,
                         // so it reads the current column before the pos++ that follows.
-                        this.Nationality = MainWindow._ListOfNationalities.FindIndex((NationalityPES v) => v.Name.Equals(line[pos]));
+                        int nationalityIndex = MainWindow._ListOfNationalities.FindIndex((NationalityPES v) => v.Name.Equals(line[pos]));
+                        if (nationalityIndex >= 0) this.Nationality = nationalityIndex;
                         pos++;
                         // Four columns are skipped between the nationality and the awareness code.
                         pos++;
@@ -409,7 +410,8 @@ namespace editor
                         // Here, and in 2013, the nationality is matched against each entry's Index
                         // rather than its Name. As in 2011, FindIndex runs at once and reads the
                         // current pos.
-                        this.Nationality = MainWindow._ListOfNationalities.FindIndex((NationalityPES v) => v.Index.Equals(line[pos]));
+                        int nationalityIndex = MainWindow._ListOfNationalities.FindIndex((NationalityPES v) => v.Index.Equals(line[pos]));
+                        if (nationalityIndex >= 0) this.Nationality = nationalityIndex;
                         pos++;
                         StrongerFoot = (line[pos].Contains("L") ? "Left" : "Right");
                         pos++;
@@ -646,7 +648,8 @@ namespace editor
                         // This assignment runs before the lookup on the next line. That lookup
                         // reads the nationality column at the current pos.
                         Nationality = MainWindow._CFG_freeNationalityIndex;
-                        this.Nationality = MainWindow._ListOfNationalities.FindIndex((NationalityPES v) => v.Index.Equals(line[pos]));
+                        int nationalityIndex = MainWindow._ListOfNationalities.FindIndex((NationalityPES v) => v.Index.Equals(line[pos]));
+                        if (nationalityIndex >= 0) this.Nationality = nationalityIndex;
                         pos++;
                         StrongerFoot = (line[pos].Contains("L") ? "Left" : "Right");
                         pos++;
