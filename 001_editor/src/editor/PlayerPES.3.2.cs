@@ -246,12 +246,13 @@ namespace editor
                     pos++;
                     Weight = Convert.ToInt32(line[pos]);
                     pos++;
-                    // This assignment is overwritten on the next line. FindIndex returns -1 when
-                    // no list entry has the given index, so Nationality can end up as -1.
+                    // This assignment is the fallback. FindIndex returns -1 when no list entry
+                    // has the given index, and then the fallback is kept.
                     Nationality = MainWindow._CFG_freeNationalityIndex;
                     // The cell holds a nationality's own index value, not its position in the
                     // list; FindIndex turns it into the list position.
-                    Nationality = MainWindow._ListOfNationalities.FindIndex(item => item.index == Convert.ToInt32(line[pos])); //index z flags from nationality
+                    int nationalityPos = MainWindow._ListOfNationalities.FindIndex(item => item.index == Convert.ToInt32(line[pos])); //index z flags from nationality
+                    if (nationalityPos >= 0) Nationality = nationalityPos;
                     pos++;
                     // Two columns are skipped; the first of them, read again below as line[pos -
                     // 3], decides whether the club nationality is set.
