@@ -201,7 +201,10 @@ namespace editor
 						// Defence, Tenacity, Age and the rating values set above.
 						SetAttackDefenceLevelByStats();
 					}
-					catch { }
+					catch
+					{
+						throw;
+					}
 					break;
 
 				case PlayerImportType.PES2012DoPES2013Vse:
