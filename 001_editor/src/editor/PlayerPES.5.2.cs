@@ -11,7 +11,7 @@ namespace editor
             switch (it)
             {
                 case PlayerImportType.PES2011DoPES2012Vse:
-                    // Any failure inside is swallowed. The player may then be left half imported,
+                    // Any failure inside is passed on to the caller. The player may then be left half imported,
                     // with bytes copied but later fields unchanged.
                     try
                     {
@@ -124,7 +124,7 @@ namespace editor
                         long anNumber = ID;
 
                         // A negative ID cannot be split into unsigned bytes. The exception is
-                        // swallowed by the catch below, so the import just stops here.
+                        // passed on by the catch below, so the import stops here.
                         if (ID < 0)
                         {
                             throw new FormatException("Cannot convert negative number to array of bytes.");
@@ -209,7 +209,7 @@ namespace editor
                     }
                     catch
                     {
-
+                        throw;
                     }
                     break;
                 // Only the one import path exists. Any other kind throws.
