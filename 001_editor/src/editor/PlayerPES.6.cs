@@ -3069,6 +3069,9 @@ namespace editor {
             Jump = Convert.ToInt32(Math.Round(jump, 0, MidpointRounding.ToEven));
             Tenacity = Convert.ToInt32(Math.Round(tenacity, 0, MidpointRounding.ToEven));
             Teamwork = Convert.ToInt32(Math.Round(teamwork, 0, MidpointRounding.ToEven));
+            WeakFootAccuracy = Convert.ToInt32(Math.Round(weakFootAccuracy, 0, MidpointRounding.ToEven));
+            WeakFootFrequency = Convert.ToInt32(Math.Round(weakFootFrequency, 0, MidpointRounding.ToEven));
+            Condition = Convert.ToInt32(Math.Round(condition, 0, MidpointRounding.ToEven));
         }
     }
 }
