@@ -214,7 +214,7 @@ namespace editor
                 pokaptalin = "SS";
                 nejhodnota = postupna;
             }
-            else if (postupna == nejhodnota) pokaptalin += ",SS,SS";
+            else if (postupna == nejhodnota) pokaptalin += ",SS";
             //  CF
             postupna = cf;
             // CF is checked last, so a strictly higher cf replaces any wing labels added above.
