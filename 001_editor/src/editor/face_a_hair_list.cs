@@ -276,9 +276,13 @@ public class face_a_hair_list : Form {
     /// </summary>
     private void toolStripButtonFindFree_Click(object sender, EventArgs e) {
       bool flag = false;
+      if (this.listViewFaceAndHairSlot.Items.Count == 0) {
+        MessageBox.Show("Not found!");
+        return;
+      }
       if (this.listViewFaceAndHairSlot.FocusedItem == null) {
         // With nothing focused the search starts after row 0, so row 0 is only reached by the
-        // wrap-around pass. An empty list throws here.
+        // wrap-around pass.
         this.listViewFaceAndHairSlot.FocusedItem = this.listViewFaceAndHairSlot.Items[0];
       }
       for (int i = this.listViewFaceAndHairSlot.FocusedItem.Index + 1; i < this.listViewFaceAndHairSlot.Items.Count; i++) {
@@ -304,6 +308,10 @@ public class face_a_hair_list : Form {
       }
     }
     private void toolStripButtonFindFreeFaceslot_Click(object sender, EventArgs e) {
+      if (this.listViewFaceAndHairSlot.Items.Count == 0) {
+        MessageBox.Show("Not found!");
+        return;
+      }
       if (this.listViewFaceAndHairSlot.FocusedItem == null) {
         this.listViewFaceAndHairSlot.FocusedItem = this.listViewFaceAndHairSlot.Items[0];
       }
@@ -331,6 +339,10 @@ public class face_a_hair_list : Form {
       }
     }
     private void toolStripButtonFindFreeHairslot_Click(object sender, EventArgs e) {
+      if (this.listViewFaceAndHairSlot.Items.Count == 0) {
+        MessageBox.Show("Not found!");
+        return;
+      }
       if (this.listViewFaceAndHairSlot.FocusedItem == null) {
         this.listViewFaceAndHairSlot.FocusedItem = this.listViewFaceAndHairSlot.Items[0];
       }
