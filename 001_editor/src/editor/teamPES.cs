@@ -431,9 +431,9 @@ namespace editor
             {
                 case WriteType.AllEditablePropertiesAndKitsSettingsArray:
                     {
-                        this.arr03_Settings1 = new Byte[otherTeam.arr03_Settings1.Length];
-                        // The new array keeps this team's length from the source, but the first
-                        // four bytes are not copied and stay zero. The source array must hold at
+                        Array.Resize(ref this.arr03_Settings1, otherTeam.arr03_Settings1.Length);
+                        // The array takes its length from the source, and the first four bytes
+                        // keep this team's values. The source array must hold at
                         // least four bytes, or BlockCopy gets a negative count and throws.
                         Buffer.BlockCopy(otherTeam.arr03_Settings1, 4, this.arr03_Settings1, 4, otherTeam.arr03_Settings1.Length - 4);
                         this.pouzitBajty = true;
