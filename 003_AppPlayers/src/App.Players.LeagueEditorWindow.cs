@@ -94,7 +94,7 @@ namespace App.Players
 
             var selectedBook = new Binding()
             {
-                Source = new PropertyPath("Text", this),
+                Source = this,
             };
 
             selectedBook.Path = new PropertyPath(StringBlob.ReadBlobString(19946));
