@@ -104,6 +104,7 @@ namespace App.Players
                 if (!success)
                 {
                     var result = System.Windows.MessageBox.Show(Application.Current.Resources["ClipboardStringError"] as string);
+                    return;
                 }
             }
             // The field order must match CopyParameters exactly, because position is the only key.
