@@ -17,7 +17,9 @@ namespace App.Players {
         
         public KitFileReader(string fileName, PaletteCodec layout) {
             this.FileName = fileName;
-            this.Parse(layout);
+            if (!this.Parse(layout)) {
+                throw new global::System.IO.InvalidDataException("Unrecognised kit file signature or version.");
+            }
         }
         
         public bool Parse(PaletteCodec layout) {
