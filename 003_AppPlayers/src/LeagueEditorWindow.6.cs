@@ -108,6 +108,9 @@ namespace App.Players {
         }
         // //////////////////////////////////////////////////////////////////////////////////////
         private void PlayerDoubleClick(object sender, System.Windows.Input.MouseEventArgs e) {
+            if (((sender as System.Windows.Controls.ListView).SelectedItem == null)) {
+                return;
+            }
             System.Collections.Generic.List<PlayerRow> itemCollection = new System.Collections.Generic.List<PlayerRow>();
             PlayerRow selectedItem = new PlayerRow(0, "");
             LeagueEditorWindow main = this;
