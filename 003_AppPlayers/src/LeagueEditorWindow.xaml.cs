@@ -100,9 +100,9 @@ namespace App.Players
             if (targetIndex < 0 || e.Items[targetIndex] == null || e.Items[sourceIndex] == null)
                 return;
 
-            // The first eleven slots are the lineup. When a lineup player is swapped with one past
-            // index 11, their positions go to the incoming player and the outgoing one loses them.
-            if (targetIndex < 11 && sourceIndex > 11)
+            // The first eleven slots are the lineup. When a lineup player is swapped with one at
+            // index 11 or later, their positions go to the incoming player and the outgoing one loses them.
+            if (targetIndex < 11 && sourceIndex >= 11)
             {
                 if (e.Items[targetIndex].standarts != null)
                 {
