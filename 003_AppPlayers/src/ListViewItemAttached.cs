@@ -14,7 +14,7 @@ namespace App.Players
         /// </summary>
         public static readonly DependencyProperty IsHighlightedProperty =
                                         DependencyProperty.RegisterAttached(
-                                               "IsFocused",
+                                               "IsHighlighted",
                                                typeof(bool),
                                                typeof(ListViewItemAttached),
                                                new UIPropertyMetadata(false));
@@ -54,7 +54,7 @@ namespace App.Players
         /// </summary>
         public static readonly DependencyProperty IsExpandedProperty =
                                         DependencyProperty.RegisterAttached(
-                                               "IsSelectedLocked",
+                                               "IsExpanded",
                                                typeof(bool),
                                                typeof(ListViewItemAttached),
                                                new UIPropertyMetadata(false));
