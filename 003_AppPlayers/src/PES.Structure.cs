@@ -130,7 +130,6 @@ namespace App.Players {
             retRead = pesStream.Read(blockLength, 0, blockSize);
             blockLength = ZlibNative.Decompress(blockLength, uncompressedSize);
             iStream.Write(blockLength, 0, blockLength.Length);
-            pesStream.Dispose();
             return true;
 
         }
