@@ -184,13 +184,13 @@ namespace App.Players
             // A hit returns its index directly. A miss returns the negative complement of the
             // insertion point.
             int index = Array.BinarySearch(SortedLevels, value);
-            if (index > 0)
+            if (index >= 0)
             {
                 return index;
             }
 
-            index = -index;
-            if (SortedLevels[index] - value <= SortedLevels[index + 1] - value)
+            index = ~index - 1;
+            if (value - SortedLevels[index] >= SortedLevels[index + 1] - value)
             {
                 return index + 1;
             }
