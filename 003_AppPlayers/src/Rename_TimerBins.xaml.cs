@@ -110,12 +110,14 @@ namespace App.Players
 
                         String TeamFilenameWithPath = StringBlob.ReadBlobString(21305) + ResultQbThrowOrderByteArray.e_name[0] + RenamingColumnTitle;
 
-                        // There is no catch here, so a failing move ends the whole handler. Files
-                        // already moved stay in QUSTOM.
+                        // A failed move is swallowed so the other files still get processed.
+                        // Files already moved stay in QUSTOM.
                         for (int CurrentFile = 0; CurrentFile < BinsFilesArray.Length; CurrentFile++)
                         {
                             if (BinsFilesArray[CurrentFile].Length != 0)
                             {
+                                try
+                                {
                                 // The else-if chain moves each file at most once per team.
                                 if (BinsFilesArray[CurrentFile].Name == RenamingColumnTitle + PlayActionNewRealTeamsIndex + ".bin")
                                     BinsFilesArray[CurrentFile].MoveTo(QustomPath + TeamFilenameWithPath + PlayActionNewRealTeamsIndex + ".bin");
@@ -137,6 +139,8 @@ namespace App.Players
                                     BinsFilesArray[CurrentFile].MoveTo(QustomPath + TeamFilenameWithPath + EightRealTeamsIndex + ".bin");
                                 else if (BinsFilesArray[CurrentFile].Name == RenamingColumnTitle + FourRealTeamsIndex + ".bin")
                                     BinsFilesArray[CurrentFile].MoveTo(QustomPath + TeamFilenameWithPath + FourRealTeamsIndex + ".bin");
+                                }
+                                catch (System.Exception) { }
                             }//End zero-size-check
 
                         }//End "for"
