@@ -499,7 +499,7 @@ namespace App.Players
                     bW.Write(string.Concat(e_name[j], StringBlob.ReadBlobString(12357)).ToCharArray());
                 }
                 bW.BaseStream.Seek(tabla.X + num * tabla.Y + PaletteCodec.ActiveLayout.Z * PaletteCodec.ActiveLayout.Y, SeekOrigin.Begin);
-                bW.Write(e_short_name.ToCharArray());
+                bW.Write(e_short_name.PadRight(4, '\0').ToCharArray());
                 // The colours sit 4 bytes past the end of the 4-byte short name, matching the skip
                 // in ReadPlayerEntries.
                 bW.BaseStream.Seek(tabla.X + num * tabla.Y + PaletteCodec.ActiveLayout.Z * PaletteCodec.ActiveLayout.Y + 4 + 4, SeekOrigin.Begin);
