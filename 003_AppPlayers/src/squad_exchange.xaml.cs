@@ -91,7 +91,7 @@ namespace App.Players
             {
                 // With c false every squad list is rebuilt. With c true only lists already tagged
                 // with string 19578 are rebuilt, and a rebuild sets that tag again.
-                if (!c || LeftList.Tag.ToString() == StringBlob.ReadBlobString(19578))
+                if (!c || LeftList.Tag?.ToString() == StringBlob.ReadBlobString(19578))
                 {
                     BuildSeatTable(LeftList.ItemsSource as ObservableCollection<PlayerModel>, short.Parse(LeftLabel.Tag.ToString()));
                     LeftList.Tag = StringBlob.ReadBlobString(19578);
@@ -109,7 +109,7 @@ namespace App.Players
             }
             if (!skipRight)
             {
-                if (!c || HistoryList.Tag.ToString() == StringBlob.ReadBlobString(19578))
+                if (!c || HistoryList.Tag?.ToString() == StringBlob.ReadBlobString(19578))
                 {
                     BuildSeatTable(HistoryList.ItemsSource as ObservableCollection<PlayerModel>, short.Parse(InfoText.Tag.ToString()));
                     HistoryList.Tag = StringBlob.ReadBlobString(19578);
