@@ -26,7 +26,7 @@ namespace editor
         private void ApplyDlcVersionClick(object a, global::System.EventArgs b) {
             double max = editor.Data.Hodnoty.INVALID_ID;
             if (double.TryParse(this.encodingComboBoxTwo.Text, global::System.Globalization.NumberStyles.Float, global::System.Globalization.CultureInfo.InvariantCulture, out max))
-                if (this.SetDlcVersion((int)(max * editor.Data.Hodnoty.VERZE_DELITEL))) {
+                if (this.SetDlcVersion((int)global::System.Math.Round(max * editor.Data.Hodnoty.VERZE_DELITEL))) {
                     this.textBox_InfoLabelVMenu.Text = "DLC (Data Pack) version succefully changed to the " + max.ToString("F", global::System.Globalization.CultureInfo.InvariantCulture);
                     global::System.Windows.Forms.MessageBox.Show("DLC version succefully changed to the " + max.ToString("F", global::System.Globalization.CultureInfo.InvariantCulture)+"\n\nDo not forget to save your OF to apply the change!", "DLC version changed", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Asterisk);
                 } else global::System.Windows.Forms.MessageBox.Show("Error during the DLC version changing", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
@@ -35,7 +35,7 @@ namespace editor
         private void ApplyGameVersionClick(object a, global::System.EventArgs b) {
             double max = editor.Data.Hodnoty.INVALID_ID;
             if (double.TryParse(this.encodingComboBoxThree.Text, global::System.Globalization.NumberStyles.Float, global::System.Globalization.CultureInfo.InvariantCulture, out max))
-                if (this.SetGameVersion((int)(max * editor.Data.Hodnoty.VERZE_DELITEL))) {
+                if (this.SetGameVersion((int)global::System.Math.Round(max * editor.Data.Hodnoty.VERZE_DELITEL))) {
                     this.textBox_InfoLabelVMenu.Text = "Game version succefully changed to the " + max.ToString("F", global::System.Globalization.CultureInfo.InvariantCulture);
                     global::System.Windows.Forms.MessageBox.Show("Information about game version succefully changed to the " + max.ToString("F", global::System.Globalization.CultureInfo.InvariantCulture) + "\n\nDo not forget that this is only game info in Option File and not a patch!!!.\n\nSave your OF to apply the change!", "Game version changed", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Asterisk);
                 } else global::System.Windows.Forms.MessageBox.Show("Error during the game version changing", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
