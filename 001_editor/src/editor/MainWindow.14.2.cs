@@ -291,6 +291,10 @@ namespace editor
                     // written.
                     zapisSoubor(Application.StartupPath + "\\output\\OF_tweak_" + DateTime.Now.ToString("yyyy-MM-dd_HHmm") + "_ERROR." + ExtensionCombo.Text, protokol + "\n\rERROR MESSAGE:\n\r" + ex.Message);
                 }
+                finally
+                {
+                    reader.Close();
+                }
 
                 Application.DoEvents();
                 nahravaciOkno.Close();
