@@ -171,8 +171,7 @@ namespace editor
                                         // before any change is applied.
                                         if (range.Length > 2)
                                         {
-                                            MessageBox.Show("Error in the team IDs!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                                            return;
+                                            throw new InvalidDataException("Error in the team IDs!");
                                         }
 
                                         int start = Convert.ToInt32(range[0]);
@@ -190,8 +189,7 @@ namespace editor
                                         // throws and is handled by the catch below.
                                         if (start >= ListViewIndexyTymu.Items.Count || end >= ListViewIndexyTymu.Items.Count)
                                         {
-                                            MessageBox.Show("Too high team ID, check the XML file!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                                            return;
+                                            throw new InvalidDataException("Too high team ID, check the XML file!");
                                         }
 
                                         for (int x = start; x <= end; x++)
