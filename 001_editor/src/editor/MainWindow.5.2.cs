@@ -120,10 +120,9 @@ namespace editor
                         if (nactena_radka[3] == "0") hrac.CB = false; else hrac.CB = true;
                         if (nactena_radka[4] == "0") hrac.LB = hrac.RB = false; else hrac.LB = hrac.RB = true;
                         if (nactena_radka[5] == "0") hrac.DMF = false; else hrac.DMF = true;
-                        // This reads the WB column into the same LB and RB flags that the SB
-                        // column set just above. Whichever of the two columns comes last decides
-                        // the final value.
-                        if (nactena_radka[6] == "0") hrac.LB = hrac.RB = false; else hrac.LB = hrac.RB = true;
+                        // The WB column can only add LB and RB to what the SB column set just
+                        // above.
+                        if (nactena_radka[6] != "0") hrac.LB = hrac.RB = true;
                         if (nactena_radka[7] == "0") hrac.CMF = false; else hrac.CMF = true;
                         if (nactena_radka[8] == "0") hrac.LMF = hrac.RMF = false; else hrac.LMF = hrac.RMF = true;
                         if (nactena_radka[9] == "0") hrac.AM = false; else hrac.AM = true;
