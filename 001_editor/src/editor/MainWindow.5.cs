@@ -190,6 +190,7 @@ namespace editor {
 							_p.Weight = Convert.ToInt32(_itemTeams[76]);
 							// The nationality is found by selecting the uppercased name in the
 							// filter combobox, so that box's selection changes on every row read.
+							teamNationalityFilterComboBox.SelectedIndex = -1;
 							teamNationalityFilterComboBox.SelectedItem = _itemTeams[77].ToUpperInvariant();
 							// No selection and the last list entry both map to
 							// _CFG_freeNationalityIndex. With 120 items, only indices 0 to 118 are
@@ -321,6 +322,7 @@ namespace editor {
 							_p.DropKickStyle = Convert.ToInt32(_itemTeams[94]);
 							_p.Age = Convert.ToInt32(_itemTeams[95]);
 							_p.Weight = Convert.ToInt32(_itemTeams[96]);
+							teamNationalityFilterComboBox.SelectedIndex = -1;
 							teamNationalityFilterComboBox.SelectedItem = _itemTeams[97].ToUpperInvariant();
 							if (teamNationalityFilterComboBox.SelectedIndex < 0 || teamNationalityFilterComboBox.SelectedIndex > teamNationalityFilterComboBox.Items.Count - 2)
 								_p.Nationality = _CFG_freeNationalityIndex;
