@@ -346,10 +346,10 @@ namespace editor
                 string digit;
 
                 if (remainder >= 0 && remainder <= 9) digit = Convert.ToString(remainder);
-                else digit = Convert.ToString((int)Math.Round(55 + remainder));
+                else digit = Convert.ToString((char)(int)Math.Round(55 + remainder));
 
                 Hex = digit + Hex;
-                vDecVal = Convert.ToInt16(vDecVal / 16);
+                vDecVal = Math.Floor(vDecVal / 16);
             }
             while (vDecVal > 0);
 
