@@ -1069,9 +1069,9 @@ namespace editor
                                 {
                 ";"
                                 }, StringSplitOptions.RemoveEmptyEntries);
-                                // Flag lines are not length-checked. A line with fewer than three
-                                // non-empty fields throws, which is caught below and ends reading
-                                // of the rest of the file, so later flags are not loaded.
+                                // A line with fewer than three non-empty fields is skipped.
+                                if (strArray.Length < 3)
+                                    continue;
                                 flagPes.id = Convert.ToInt32(strArray[0]);
                                 flagPes.value = Convert.ToUInt16(strArray[1]);
                                 flagPes.defaultTym = strArray[2];
