@@ -61,6 +61,29 @@ namespace Tests.Editor
         }
 
         [Fact]
+        public void Pes2009CsvPlayerWithSideBackButNoWingBackKeepsLbAndRb()
+        {
+            // A PES2009 line has 82 columns: name/shirt name, the position flags (column 4 SB,
+            // column 6 WB), then numbers.
+            string[] radek = new string[82];
+            for (int i = 0; i < radek.Length; i++) radek[i] = i >= 17 && i <= 46 ? "5" : "0";
+            radek[0] = "Pavel Nedved/NEDVED";
+            radek[4] = "1";
+            radek[14] = "177";
+            radek[70] = "B";
+            radek[75] = "28";
+            radek[76] = "73";
+            string csv = Path.GetTempFileName();
+            File.WriteAllText(csv, string.Join(";", radek) + "\n");
+
+            CallFromTimer("LoadPlayersFromCsv", csv, false);
+            PlayerPES hrac = Assert.Single(MainWindow._ListOfPES6Players);
+            Assert.True(hrac.LB);
+            Assert.True(hrac.RB);
+            File.Delete(csv);
+        }
+
+        [Fact]
         public void RecordMacroWritesItsFileIntoTheOutputFolder()
         {
             string vystup = Path.Combine(Application.StartupPath, "output");
