@@ -264,6 +264,29 @@ namespace Tests.Editor
         }
 
         [Fact]
+        public void PlayersOnlyImportFromAnOf2SquadWithAnEmptyFirstSlotTakesEachPlayerOnce()
+        {
+            byte[] data1 = Soubor(new object[] { 1, 4711, "Pavel Nedved", "NEDVED", 2, 4712, "Tomas Rosicky", "ROSICKY" }, "Sparta Praha", 4711);
+            BitConverter.GetBytes(4712).CopyTo(data1, 0x2A512C + 4);
+            string of1 = Write(data1);
+            // OF2's squad: slot 0 empty, then its two players.
+            byte[] data2 = Soubor(new object[] { 1, 901, "Jan Koller", "KOLLER", 2, 902, "Milan Baros", "BAROS" }, "Banik Ostrava", 0);
+            BitConverter.GetBytes(901).CopyTo(data2, 0x2A512C + 4);
+            BitConverter.GetBytes(902).CopyTo(data2, 0x2A512C + 8);
+            string of2 = Write(data2);
+            Open(of1);
+            OtevriOF2(of2);
+            Pole<ComboBox>("teamComboBox").SelectedIndex = 0;
+
+            ImportTymu("Second", "Players only", "Banik Ostrava");
+            Assert.Equal("Jan Koller", MainWindow._ListOfPlayers[1].PlayerName);
+            Assert.Equal("Milan Baros", MainWindow._ListOfPlayers[2].PlayerName);
+            File.Delete(of1);
+            File.Delete(of1 + ".cfg");
+            File.Delete(of2);
+        }
+
+        [Fact]
         public void BytesOnlyImportKeepsTheKitAndTeamBytesOfOf2AfterSaveAndOpen()
         {
             string of1 = Write(Soubor(new object[] { 1, 4711, "Pavel Nedved", "NEDVED" }, "Sparta Praha", 4711));
