@@ -70,13 +70,13 @@ namespace editor.Controls
             float centerY = y + height / 2;
 
             // Scales to the device DPI and rounds to whole pixels. The centre is taken from the
-            // unscaled size first.
+            // unscaled size and only rounded, as Width and Height are already device pixels.
             x = (float)(Convert.ToInt32(x * (g.DpiX / 96.0)));
             y = (float)(Convert.ToInt32(y * (g.DpiY / 96.0)));
             width = (float)(Convert.ToInt32(width * (g.DpiX / 96.0)));
             height = (float)(Convert.ToInt32(height * (g.DpiY / 96.0)));
-            centerX = (float)(Convert.ToInt32(centerX * (g.DpiX / 96.0)));
-            centerY = (float)(Convert.ToInt32(centerY * (g.DpiY / 96.0)));
+            centerX = (float)(Convert.ToInt32(centerX));
+            centerY = (float)(Convert.ToInt32(centerY));
 
             // Background disc of radius 103, a little wider than the outer ring so every ring sits
             // on it.
