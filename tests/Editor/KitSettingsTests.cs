@@ -43,5 +43,24 @@ namespace Tests.Editor
                 Assert.Equal(Color.FromArgb(255, 0, 0), editor.Framework.PESColorUtils.int_2_PEScolor(venku.ColorShirt[0] + (venku.ColorShirt[1] << 8)));
             }
         }
+
+        // Import kit settings (kitserver's gdb config.txt): keys the file does not name keep the
+        // kit's values, the colours included.
+        [Fact]
+        public void AnImportedKitFileWithoutColoursKeepsTheKitColours()
+        {
+            using (var dresy = new nastaveni_dresu(0))
+            {
+                KitBase dres = Pole<KitSettings>(dresy, "kitSettingsPlayerHome").GetKitSettings();
+                dres.ColorShirt = new byte[] { 0x10, 0x02 };
+                dres.ColorShorts = new byte[] { 0x01, 0x00 };
+
+                dresy.MergeContentOfKitserverGdbConfigTxtFile(dres, "model = 3\n");
+
+                Assert.Equal(3, dres.Model);
+                Assert.Equal(new byte[] { 0x10, 0x02 }, dres.ColorShirt);
+                Assert.Equal(new byte[] { 0x01, 0x00 }, dres.ColorShorts);
+            }
+        }
     }
 }
