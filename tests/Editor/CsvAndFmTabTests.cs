@@ -84,6 +84,30 @@ namespace Tests.Editor
         }
 
         [Fact]
+        public void ACsvPlayerOf2011WhoseNationalityIsNotListedKeepsTheFreeNationality()
+        {
+            // A row of the 2011 editor's export (123 columns, read by PlayerPES.ImportPlayerFromCSV);
+            // its nationality is a value that nationality.cfg does not list.
+            string[] radek = new string[123];
+            for (int i = 0; i < radek.Length; i++) radek[i] = "1";
+            radek[1] = "Jan Koller";
+            radek[2] = "KOLLER";
+            radek[17] = "180"; // height
+            radek[96] = "25";  // age
+            radek[97] = "75";  // weight
+            radek[98] = "5";   // nationality
+            radek[99] = "0";   // international number
+            string csv = Path.GetTempFileName();
+            File.WriteAllText(csv, string.Join(";", radek) + "\n");
+
+            CallFromTimer("LoadPlayersFromCsv", csv, false);
+            PlayerPES hrac = Assert.Single(MainWindow._ListOfPES6Players);
+            Assert.Equal("Jan Koller", hrac.PlayerName);
+            Assert.Equal(MainWindow._CFG_freeNationalityIndex, hrac.Nationality);
+            File.Delete(csv);
+        }
+
+        [Fact]
         public void RecordMacroWritesItsFileIntoTheOutputFolder()
         {
             string vystup = Path.Combine(Application.StartupPath, "output");
