@@ -48,6 +48,8 @@ namespace SquadEditor
 				progress.Refresh();
 				byte[] data = DecompressedDatabase;
 				byte[] record = new byte[ExpectedFileSize];
+				try
+				{
 				for (int i = 0; i < PlayerCount; i++)
 				{
 					// DoEvents keeps the progress dialog painting during the long loop, and the
@@ -933,8 +935,6 @@ namespace SquadEditor
 						Buffer.BlockCopy(value, 0, data, modeOffset + l, 1);
 					}
 				}
-				try
-				{
 					progress.progressBar.Visible = false;
 					progress.messageLabel.Text = " Writing to disk ...";
 					progress.Refresh();
@@ -1018,6 +1018,8 @@ namespace SquadEditor
 				progress.Refresh();
 				byte[] data = DecompressedDatabase;
 				byte[] record = new byte[ExpectedFileSize];
+				try
+				{
 				for (int i = 0; i < PlayerCount; i++)
 				{
 					Application.DoEvents();
@@ -1127,8 +1129,6 @@ namespace SquadEditor
 					bundle = null;
 					progress.progressBar.Value++;
 				}
-				try
-				{
 					progress.progressBar.Visible = false;
 					progress.messageLabel.Text = " Writing to disk ...";
 					progress.Refresh();
