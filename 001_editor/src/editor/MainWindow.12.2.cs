@@ -478,6 +478,11 @@ namespace editor
                                 MessageBox.Show("File does not exist or can not be found!\n\n" + pageSourceAddresses[q], "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 return;
                             }
+                            else if (new FileInfo(pageSourceAddresses[q]).Length != Hodnoty._velikostHRAC)
+                            {
+                                MessageBox.Show("This is not " + edition.ToString() + " PC Player file or corrupted file ...\n\n" + pageSourceAddresses[q], "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                return;
+                            }
                         //{end} test existence souboru s hracem
 
                         // ************************ IMPORT HRACU *******************
