@@ -93,6 +93,12 @@ namespace editor
                     }
                     else
                     {
+                        foreach (string file in files)
+                            if (new FileInfo(file).Length != 216)
+                            {
+                                MessageBox.Show("This is not PES2009 PC Player file or corrupted file ...\n\n" + file, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                return;
+                            }
                         // Roster rows are walked in list order. The file cursor pocetSouboru only
                         // moves forward after a file has been accepted.
                         for (int index = 0; index < originList.Items.Count; index++)
