@@ -135,6 +135,7 @@ namespace PlayerSlotEditing {
                     TeamDataCore.Data[i] = 0;
                 }
                 // Letakkan
+                while (Encoding.UTF8.GetByteCount(value) > NameOffsets.NameLength) value = value.Substring(0, value.Length - 1);
                 Encoding.UTF8.GetBytes(value, 0, value.Length, TeamDataCore.Data,
                                        Offsets.NameOffset);
             }
@@ -162,6 +163,7 @@ namespace PlayerSlotEditing {
                     TeamDataCore.Data[i] = 0;
                 }
                 // Letakkan
+                while (Encoding.UTF8.GetByteCount(value) > NameOffsets.NameLength) value = value.Substring(0, value.Length - 1);
                 Encoding.UTF8.GetBytes(value, 0, value.Length, TeamDataCore.Data,
                                        Offsets.JapaneseNameOffset);
             }
@@ -198,6 +200,7 @@ namespace PlayerSlotEditing {
                     TeamDataCore.Data[i] = 0;
                 }
                 // Letakkan
+                while (Encoding.UTF8.GetByteCount(value) > NameOffsets.ShirtNameLength) value = value.Substring(0, value.Length - 1);
                 Encoding.UTF8.GetBytes(value, 0, value.Length, TeamDataCore.Data,
                                        Offsets.ShirtNameOffset);
             }
