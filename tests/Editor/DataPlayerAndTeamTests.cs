@@ -60,6 +60,21 @@ namespace Tests.Editor
         }
 
         [Fact]
+        public void SaveCutsACzechShirtNameToItsFieldAndKeepsTheCommentary()
+        {
+            byte[] bytes = PlayerRecord();
+            var record = new PesData.PlayerDataRecord(bytes, "PC");
+            record.stats.Commentary = 321;
+
+            // 15 characters (the shirt box's MaxLength), 21 UTF-8 bytes for a 16-byte field.
+            record.stats.ShirtName = "ŘEHÁČEK ŠŤASTNÝ";
+
+            var again = new PesData.PlayerDataRecord(bytes, "PC");
+            Assert.Equal(321, again.stats.Commentary);
+            Assert.Equal("ŘEHÁČEK ŠŤA", again.stats.ShirtName);
+        }
+
+        [Fact]
         public void LoadReadsTeamNameAndSquadAtTheOptionFileOffsets()
         {
             byte[] file = new byte[editor.Data.Hodnoty.VELIKOST_OF_PC];
