@@ -229,14 +229,12 @@ namespace App.PlayerData
 
                     if (StrongerFoot == value)
                     {
-                        // Exactly 64 and exactly 128 fall through every comparison, so those
-                        // values are left unchanged.
-                        if (rawData[145] > 128)
+                        if (rawData[145] >= 128)
                         {
                             rawData[145] = (Byte)(rawData[145] - 128);
                             return;
                         }
-                        if ((rawData[145] > 64) & (rawData[145] < 128))
+                        if ((rawData[145] >= 64) & (rawData[145] < 128))
                         {
                             rawData[145] = (Byte)(rawData[145] - 64);
                             return;
@@ -249,7 +247,7 @@ namespace App.PlayerData
                     }
                     else
                     {
-                        if ((rawData[145] > 128))
+                        if ((rawData[145] >= 128))
                         {
                             rawData[145] = (Byte)(rawData[145] - 64);
                             return;
@@ -3571,8 +3569,8 @@ namespace App.PlayerData
 
 
 		/// <summary>
-		/// XBOX stores the index big-endian, so bytes 0..3 are reversed before decoding. The setter
-		/// always writes little-endian, even on XBOX.
+		/// XBOX stores the index big-endian, so bytes 0..3 are reversed before decoding and after
+		/// encoding.
 		/// </summary>
 		public Int32 PlayerIndex
         {
@@ -3593,7 +3591,9 @@ namespace App.PlayerData
             }
             set
             {
-                Buffer.BlockCopy(BitConverter.GetBytes(value), 0, this.rawData, 0, 4);
+                byte[] bytes = BitConverter.GetBytes(value);
+                if (MainWindow._MOD_PLATFORMA == "XBOX") Array.Reverse(bytes);
+                Buffer.BlockCopy(bytes, 0, this.rawData, 0, 4);
             }
         }
 
@@ -3623,9 +3623,9 @@ namespace App.PlayerData
                     rawData[P] = 0;
                     P = P + 1;
                 } while (P <= 95);
-                // Encoded bytes beyond the 46-byte field go on into the shirt-name area, and past
-                // the end of rawData GetBytes throws. Multi-byte characters use more than one byte
-                // each.
+                // The value is cut until its UTF-8 bytes fit the 46-byte field. Multi-byte
+                // characters use more than one byte each.
+                while (Encoding.UTF8.GetByteCount(value) > 46) value = value.Substring(0, value.Length - 1);
                 Encoding.UTF8.GetBytes(value, 0, value.Length, rawData, 50);
             }
         }
@@ -3654,8 +3654,8 @@ namespace App.PlayerData
                     rawData[P] = 0;
                     P = P + 1;
                 } while (P <= 111);
-                // A name longer than 16 encoded bytes overwrites byte 112 onward, where Commentary
-                // lives.
+                // Cut to 16 encoded bytes, so byte 112 onward, where Commentary lives, stays.
+                while (Encoding.UTF8.GetByteCount(value) > 16) value = value.Substring(0, value.Length - 1);
                 Encoding.UTF8.GetBytes(value, 0, value.Length, rawData, 96);
             }
         }
@@ -3794,8 +3794,8 @@ namespace App.PlayerData
         }
 
         /// <summary>
-        /// Bits 0..1 of byte 117, stored minus 1, so 1..4. On XBOX reads give 1 while writes still
-        /// change the byte, which on XBOX holds Registered in its low nibble.
+        /// Bits 0..1 of byte 117, stored minus 1, so 1..4. On XBOX reads give 1 and writes do
+        /// nothing, since the byte holds Registered in its low nibble there.
         /// </summary>
         public Int32 DribbleStyle
         {
@@ -3815,6 +3815,7 @@ namespace App.PlayerData
             }
             set
             {
+                if (MainWindow._MOD_PLATFORMA == "XBOX") return;
                 Int32 WK = 0;
                 WK = this.rawData[117] % 16;
                 Int32 NNN = 4;
@@ -3841,6 +3842,7 @@ namespace App.PlayerData
             }
             set
             {
+                if (MainWindow._MOD_PLATFORMA == "XBOX") return;
                 Int32 WK = 0;
                 WK = this.rawData[117] % 16;
                 Int32 NNN = 4;
@@ -3925,6 +3927,7 @@ namespace App.PlayerData
             }
             set
             {
+                if (MainWindow._MOD_PLATFORMA == "XBOX") return;
                 if (this.rawData[148] <= 71)
                 {
                     rawData[148] = (Byte)(value);
@@ -3953,6 +3956,7 @@ namespace App.PlayerData
             }
             set
             {
+                if (MainWindow._MOD_PLATFORMA == "XBOX") return;
                 Int32 WK = 0;
                 WK = this.rawData[116] / 32;
                 this.rawData[116] = (Byte)((this.rawData[116]- WK* 32 + (value - 1) * 32));
@@ -4455,12 +4459,12 @@ namespace App.PlayerData
                 Int32 b = 0;
 
                 // Boot is 4 bits: bits 5..7 of byte 200 as the low three bits and bit 0 of byte
-                // 201 as the fourth. b is byte 201 % 16, though only 0 or 1 is handled.
+                // 201 as the fourth.
                 a = rawData[200] / 32;
                 b = rawData[201] % 128;
                 b = b % 64;
                 b = b % 32;
-                b = b % 16;
+                b = b % 2;
 
                 if ((b == 0))
                     return a;
@@ -4483,7 +4487,7 @@ namespace App.PlayerData
                 b = rawData[201] % 128;
                 b = b % 64;
                 b = b % 32;
-                b = b % 16;
+                b = b % 2;
                 // Value must be 0..15. value / 8 supplies the high bit written to byte 201.
                 if ((b == 0) & (value <= 7))
                 {
