@@ -52,8 +52,8 @@ namespace PlayerAttributes2
                         SaveBytes[Offsets.HeightIndex] = (byte) (value - 148 + 64);
                         return;
                     case "XBOX":
-                        // Only bit 0 is carried over; bit 1 is cleared.
-                        lowBit = SaveBytes[156] % 2;
+                        // The lower two bits are carried over.
+                        lowBit = SaveBytes[156] % 4;
                         SaveBytes[156] = (byte) ((((value - 148) * 4) + lowBit));
                         return;
                 }
