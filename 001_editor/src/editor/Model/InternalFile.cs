@@ -41,9 +41,9 @@ namespace editor.Model
                         else data[160] = (byte)(value - 148 + 64);
                         break;
                     case @"XBOX":
-                        // Bit 0 is kept. Height is stored above it in steps of 4: 180 with bit 0
-                        // set gives 32*4+1 = 129.
-                        var currentValue = data[156] % 2;
+                        // Bits 0..1 are kept. Height is stored above them in steps of 4: 180 with
+                        // bit 0 set gives 32*4+1 = 129.
+                        var currentValue = data[156] % 4;
                         data[156] = (byte)((value - 148) * 4 + currentValue);
                         break;
                 }
