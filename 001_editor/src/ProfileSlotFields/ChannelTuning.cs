@@ -72,8 +72,8 @@ namespace ProfileSlotFields
 					Buffers.Data[160] = (byte)(value - 148 + 64);
 					return;
 				}
-				// Bit 0 of byte 156 is kept, while bit 1 is always written as 0.
-				lowBit = Buffers.Data[156] % 2;
+				// Bits 0 and 1 of byte 156 are kept.
+				lowBit = Buffers.Data[156] % 4;
 				Buffers.Data[156] = (byte)((value - 148) * 4 + lowBit);
 			}
 		}
