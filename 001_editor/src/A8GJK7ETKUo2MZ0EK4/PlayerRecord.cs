@@ -3284,8 +3284,8 @@ namespace A8GJK7ETKUo2MZ0EK4
         {
             if (Configuration.Appearance.pi == "XBOX")
             {
-                // Only bit 0 of the old byte survives, and the value goes in from bit 2 upward.
-                int low = Data[156] % 2;
+                // Bits 0 and 1 of the old byte survive, and the value goes in from bit 2 upward.
+                int low = Data[156] % 4;
 
                 Data[156] = (byte)((value - 148) * 4 + low);
             }
@@ -3565,8 +3565,7 @@ namespace A8GJK7ETKUo2MZ0EK4
 
         /// <summary>
         /// Clears the whole field first so that bytes left from a longer old title do not remain
-        /// after the new one's end. The encoded length must fit in 46 bytes, because GetBytes is
-        /// limited only by the end of Data and would write on into the name field.
+        /// after the new one's end. The value is cut until its encoded length fits in 46 bytes.
         /// </summary>
         public void SetTitle(string value)
         {
@@ -3575,6 +3574,7 @@ namespace A8GJK7ETKUo2MZ0EK4
             {
                 Data[index] = 0;
             }
+            while (Encoding.UTF8.GetByteCount(value) > 0x2e) value = value.Substring(0, value.Length - 1);
 
             Encoding.UTF8.GetBytes(value, 0, value.Length, Data, 0x32);
         }
@@ -3599,8 +3599,7 @@ namespace A8GJK7ETKUo2MZ0EK4
         }
 
         /// <summary>
-        /// Clears the field and then writes the new name. The encoded bytes must fit in 16, or they
-        /// run into byte 112 and beyond.
+        /// Clears the field and then writes the new name, cut until its encoded bytes fit in 16.
         /// </summary>
         public void SetName(string value)
         {
@@ -3609,6 +3608,7 @@ namespace A8GJK7ETKUo2MZ0EK4
             {
                 Data[index] = 0;
             }
+            while (Encoding.UTF8.GetByteCount(value) > 0x10) value = value.Substring(0, value.Length - 1);
 
             Encoding.UTF8.GetBytes(value, 0, value.Length, Data, 0x60);
         }
