@@ -97,9 +97,9 @@ namespace TeamEditor
 			}
 			set {
 				byte[] array = new byte[3];
-				// The value may be at most 3 characters, since the array index would run past the
-				// end otherwise. A shorter value leaves the remaining bytes as zero.
-				for (int i = 0; i < value.Length; i++) {
+				// At most the first 3 characters are taken. A shorter value leaves the remaining
+				// bytes as zero.
+				for (int i = 0; i < value.Length && i < array.Length; i++) {
 					// A character that cannot fit in one byte is stored as a space.
 					if (value [i] > 255) {
 						array [i] = Convert.ToByte (' ');
