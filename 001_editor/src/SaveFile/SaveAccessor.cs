@@ -73,14 +73,14 @@ namespace SaveFile
 
         /// <summary>
         /// Writes one byte per character, and characters above 255 become a space. A name shorter
-        /// than three characters leaves the remaining bytes zero. A longer name throws
-        /// IndexOutOfRangeException before anything is written.
+        /// than three characters leaves the remaining bytes zero. A longer name keeps its first
+        /// three characters.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void WriteShortName(string name)
         {
             byte[] buffer = new byte[3];
-            for (int i = 0; i < name.Length; i++)
+            for (int i = 0; i < name.Length && i < buffer.Length; i++)
             {
                 if (name[i] > 255)
                 {
