@@ -1171,17 +1171,16 @@ namespace PlayerPositionSettings
 										{
 											// Otherwise the choice relies on StrongerFoot from
 											// PlayerSaveData and steps the byte by 64 or 128 based
-											// on its current range. Bytes of exactly 64 or 128
-											// fall through these range tests and stay as they are.
+											// on its current range.
 											if (playerData.Fitness.StrongerFoot == value)
 											{
-												if ((int)PES2011.Main.SaveBytes[this.Offsets.FavouredSideOffset] > 128)
+												if ((int)PES2011.Main.SaveBytes[this.Offsets.FavouredSideOffset] >= 128)
 												{
 													PES2011.Main.SaveBytes[this.Offsets.FavouredSideOffset] = (byte)((int)PES2011.Main.SaveBytes[this.Offsets.FavouredSideOffset] - 128);
 												}
 												else
 												{
-													if ((int)PES2011.Main.SaveBytes[this.Offsets.FavouredSideOffset] > 64 && (int)PES2011.Main.SaveBytes[this.Offsets.FavouredSideOffset] < 128)
+													if ((int)PES2011.Main.SaveBytes[this.Offsets.FavouredSideOffset] >= 64 && (int)PES2011.Main.SaveBytes[this.Offsets.FavouredSideOffset] < 128)
 													{
 														PES2011.Main.SaveBytes[this.Offsets.FavouredSideOffset] = (byte)((int)PES2011.Main.SaveBytes[this.Offsets.FavouredSideOffset] - 64);
 													}
@@ -1189,7 +1188,7 @@ namespace PlayerPositionSettings
 											}
 											else
 											{
-												if ((int)PES2011.Main.SaveBytes[this.Offsets.FavouredSideOffset] > 128)
+												if ((int)PES2011.Main.SaveBytes[this.Offsets.FavouredSideOffset] >= 128)
 												{
 													PES2011.Main.SaveBytes[this.Offsets.FavouredSideOffset] = (byte)((int)PES2011.Main.SaveBytes[this.Offsets.FavouredSideOffset] - 64);
 												}
