@@ -462,7 +462,7 @@ namespace Appearance
                             (!(dataBytes[0xA3] >= 0x81 && dataBytes[0xA3] <= 0x88)))
                         {
                             var hhggg = dataBytes[0xA3] % 0x10;
-                            dataBytes[0xA3] = Convert.ToByte(0x40 + hhggg);
+                            dataBytes[0xA3] = Convert.ToByte((faceMode.ToLower().Equals("build") ? 0x80 : 0) + hhggg);
                         }
                     }
 
