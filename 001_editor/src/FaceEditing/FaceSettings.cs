@@ -450,9 +450,9 @@ namespace FaceEditing
 		private void SetHairLinked(bool bHairLinked)
 		{
 			#region HairLinked
-			// Changes bit 0x40 only when the requested state differs from HasLinkedHair, so a
-			// repeated call doesn't add or remove 64 twice.
-			if ((bHairLinked == true & this.HasLinkedHair == false))
+			// Linking tests bit 0x40 itself; unlinking rests on HasLinkedHair. So a repeated
+			// call doesn't add or remove 64 twice.
+			if ((bHairLinked == true & yxRQwE4PH[Offsets.FaceFlags] % 128 < 64))
 			{
 					byte num = yxRQwE4PH[Offsets.FaceFlags];
 					this.yxRQwE4PH[Offsets.FaceFlags] = (byte)(num + 64); 
