@@ -260,7 +260,7 @@ namespace FaceEditing
         /// Default and Build both need bit 5 clear and differ by the flags byte. Default needs 0 to
         /// 9. Build needs 16 to 25, or 80 to 89 when bit 6 is also set.
         /// </summary>
-        private bool IsDefaultFaceModeActivated { get => (PES2011.Main.j9oukbX1K[offsets.ModeFlagsOffset] % 64) < 32 && (PES2011.Main.j9oukbX1K[offsets.FlagsOffset] >= 0 && PES2011.Main.j9oukbX1K[offsets.FlagsOffset] <= 9); }
+        private bool IsDefaultFaceModeActivated { get => (PES2011.Main.j9oukbX1K[offsets.ModeFlagsOffset] % 64) < 32 && !IsScanFaceModeActivated && (PES2011.Main.j9oukbX1K[offsets.FlagsOffset] >= 0 && PES2011.Main.j9oukbX1K[offsets.FlagsOffset] <= 9); }
         private void SetDefaultFaceMode(bool linkHair)
         {
             if (!IsDefaultFaceModeActivated)
@@ -273,7 +273,7 @@ namespace FaceEditing
             SetLinkedHair(linkHair);
         }
 
-        private bool IsBuildFaceModeActivated { get => PES2011.Main.j9oukbX1K[offsets.ModeFlagsOffset] % 64 < 32 && ((PES2011.Main.j9oukbX1K[offsets.FlagsOffset] >= 16 && PES2011.Main.j9oukbX1K[offsets.FlagsOffset] <= 25) || (PES2011.Main.j9oukbX1K[offsets.FlagsOffset] >= 80 && PES2011.Main.j9oukbX1K[offsets.FlagsOffset] <= 89)); }
+        private bool IsBuildFaceModeActivated { get => PES2011.Main.j9oukbX1K[offsets.ModeFlagsOffset] % 64 < 32 && !IsScanFaceModeActivated && ((PES2011.Main.j9oukbX1K[offsets.FlagsOffset] >= 16 && PES2011.Main.j9oukbX1K[offsets.FlagsOffset] <= 25) || (PES2011.Main.j9oukbX1K[offsets.FlagsOffset] >= 80 && PES2011.Main.j9oukbX1K[offsets.FlagsOffset] <= 89)); }
         private void SetBuildFaceMode(bool linkHair)
         {
             if (!IsBuildFaceModeActivated)
