@@ -252,10 +252,10 @@ namespace FaceEditing
       UpdateHairLink(linkHair);
     }
     /// <summary>
-    /// Default means the special bit is clear and the face-id byte is 0 to 9; any linked-hair bit
+    /// Default means the scan and special bits are clear and the face-id byte is 0 to 9; any linked-hair bit
     /// pushes it outside that range.
     /// </summary>
-    private bool IsDefaultFaceModeActivated { get { return (((SaveBytes[Offsets.ModeOffset] % 64) < 32) && ((SaveBytes[Offsets.FaceIdOffset] >= 0) && (SaveBytes[Offsets.FaceIdOffset] <= 9))); } }
+    private bool IsDefaultFaceModeActivated { get { return (((SaveBytes[Offsets.ModeOffset] % 64) < 32) && !IsScanFaceModeActivated && ((SaveBytes[Offsets.FaceIdOffset] >= 0) && (SaveBytes[Offsets.FaceIdOffset] <= 9))); } }
     private void SetDefaultMode(bool linkHair)
     {
       if (!IsDefaultFaceModeActivated)
@@ -273,7 +273,7 @@ namespace FaceEditing
       get
       {
         return
-          (((SaveBytes[Offsets.ModeOffset] % 64) < 32) && (((SaveBytes[Offsets.FaceIdOffset] >= 16) && (SaveBytes[Offsets.FaceIdOffset] <= 25)) || ((SaveBytes[Offsets.FaceIdOffset] >= 80) && (SaveBytes[Offsets.FaceIdOffset] <= 89))))
+          (((SaveBytes[Offsets.ModeOffset] % 64) < 32) && !IsScanFaceModeActivated && (((SaveBytes[Offsets.FaceIdOffset] >= 16) && (SaveBytes[Offsets.FaceIdOffset] <= 25)) || ((SaveBytes[Offsets.FaceIdOffset] >= 80) && (SaveBytes[Offsets.FaceIdOffset] <= 89))))
           ;
       }
     }
