@@ -290,7 +290,7 @@ namespace FaceEditing
     {
       // This must run after the mode is written, because the mode code may already have cleared
       // bit 6.
-      if ((linkHair) && (!HasLinkedHair)) SaveBytes[Offsets.FaceIdOffset] = (byte)(SaveBytes[Offsets.FaceIdOffset] + 64);
+      if ((linkHair) && (SaveBytes[Offsets.FaceIdOffset] % 128 < 64)) SaveBytes[Offsets.FaceIdOffset] = (byte)(SaveBytes[Offsets.FaceIdOffset] + 64);
       else if ((!linkHair) && (HasLinkedHair)) SaveBytes[Offsets.FaceIdOffset] = (byte)(SaveBytes[Offsets.FaceIdOffset] - 64);
     }
     public int JawWidth
