@@ -271,7 +271,7 @@ namespace FaceHairLinks {
             get {
                 // Default and Build are told apart by the link flag's low range: 0..9 is default,
                 // 16..25 or 80..89 is build.
-                if (Data[offsets.FaceModeOffset] % (2 * 2 * 2 * 2 * 2 * 2) < (2 * 2 * 2 * 2 * 2))
+                if (Data[offsets.FaceModeOffset] % (2 * 2 * 2 * 2 * 2 * 2) < (2 * 2 * 2 * 2 * 2) && IsScanFaceModeActivated == false)
                     return (Data[offsets.LinkFlagOffset] >= 0) && (Data[offsets.LinkFlagOffset] <= 9);
                 else
                     return false;
@@ -291,7 +291,7 @@ namespace FaceHairLinks {
 
         private bool IsBuildFaceModeActivated {
             get {
-                if (Data[offsets.FaceModeOffset] % (2 * 2 * 2 * 2 * 2 * 2) < (2 * 2 * 2 * 2 * 2)) {
+                if (Data[offsets.FaceModeOffset] % (2 * 2 * 2 * 2 * 2 * 2) < (2 * 2 * 2 * 2 * 2) && IsScanFaceModeActivated == false) {
                     if (Data[offsets.LinkFlagOffset] >= 16 && Data[offsets.LinkFlagOffset] <= 25)
                         return true;
                     else
