@@ -312,11 +312,11 @@ namespace FaceHairLinks {
         }
 
         /// <summary>
-        /// Adds or removes 64 on the link flag so HasLinkedHair matches ctx; the check reads
-        /// HairSlot first, so outside the hair range this always adds 64 when ctx is true.
+        /// Adds or removes 64 on the link flag so HasLinkedHair matches ctx; linking tests bit 6
+        /// itself, unlinking rests on HasLinkedHair, which also needs the hair slot in range.
         /// </summary>
         private void UpdateHairLink(bool ctx) {
-            if (ctx == true && HasLinkedHair == false)
+            if (ctx == true && Data[offsets.LinkFlagOffset] % 128 < 64)
                 Data[offsets.LinkFlagOffset] = (byte)(Data[offsets.LinkFlagOffset] + (2 * 2 * 2 * 2 * 2 * 2));
             else if (ctx == false && HasLinkedHair == true)
                 Data[offsets.LinkFlagOffset] = Convert.ToByte(Data[offsets.LinkFlagOffset] - (2 * 2 * 2 * 2 * 2 * 2));
