@@ -170,7 +170,7 @@ namespace PlatformSettings
                         }
                         else
                         {
-                            Data[Offsets.GoalOneIndex] = (byte)(value + 128);
+                            Data[Offsets.GoalOneIndex] = (byte)(value + (Data[Offsets.GoalOneIndex] & 128));
                         }
                         break;
                     case "XBOX":
@@ -219,7 +219,7 @@ namespace PlatformSettings
                         }
                         else
                         {
-                            Data[Offsets.GoalTwoIndex] = (byte)(value + 128);
+                            Data[Offsets.GoalTwoIndex] = (byte)(value + (Data[Offsets.GoalTwoIndex] & 128));
                         }
                         break;
                     case "XBOX":
