@@ -197,7 +197,7 @@ namespace PesDataEditor
                         return PES2011.Main.SaveBytes[this.Offsets.Goal1Offset];
                     }
 
-                    return PES2011.Main.SaveBytes[this.Offsets.Goal1Offset] - 128;
+                    return PES2011.Main.SaveBytes[this.Offsets.Goal1Offset] % 128;
                 }
 
                 return 0;
@@ -220,7 +220,7 @@ namespace PesDataEditor
                         return;
                     }
 
-                    PES2011.Main.SaveBytes[this.Offsets.Goal1Offset] = (byte)((value + 128));
+                    PES2011.Main.SaveBytes[this.Offsets.Goal1Offset] = (byte)((value + (PES2011.Main.SaveBytes[this.Offsets.Goal1Offset] & 128)));
                 }
             }
         }
@@ -248,7 +248,7 @@ namespace PesDataEditor
                         return PES2011.Main.SaveBytes[this.Offsets.Goal2Offset];
                     }
 
-                    return PES2011.Main.SaveBytes[this.Offsets.Goal2Offset] - 128;
+                    return PES2011.Main.SaveBytes[this.Offsets.Goal2Offset] % 128;
                 }
 
                 return 0;
@@ -270,7 +270,7 @@ namespace PesDataEditor
                         return;
                     }
 
-                    PES2011.Main.SaveBytes[this.Offsets.Goal2Offset] = (byte)((value + 128));
+                    PES2011.Main.SaveBytes[this.Offsets.Goal2Offset] = (byte)((value + (PES2011.Main.SaveBytes[this.Offsets.Goal2Offset] & 128)));
                 }
             }
         }
