@@ -194,7 +194,7 @@ namespace PlayerStyleEditing
 							return (byte)Data[offsets.goal1Offset];
 						}
 						// With the flag set, e.g. 0x85 reads as 133 - 128 = 5.
-						return (byte)Data[offsets.goal1Offset] - 128;
+						return (byte)Data[offsets.goal1Offset] % 128;
 					case "XBOX":
 						return 1;
 					}
@@ -221,7 +221,7 @@ namespace PlayerStyleEditing
 					}
 					else
 					{
-						Data[offsets.goal1Offset] = (byte)(value + 128);
+						Data[offsets.goal1Offset] = (byte)(value + (Data[offsets.goal1Offset] & 128));
 					}
 				}
 			}
@@ -241,7 +241,7 @@ namespace PlayerStyleEditing
 						{
 							return (byte)Data[offsets.goal2Offset];
 						}
-						return (byte)Data[offsets.goal2Offset] - 128;
+						return (byte)Data[offsets.goal2Offset] % 128;
 					case "XBOX":
 						return 1;
 					}
@@ -266,7 +266,7 @@ namespace PlayerStyleEditing
 					}
 					else
 					{
-						Data[offsets.goal2Offset] = (byte)(value + 128);
+						Data[offsets.goal2Offset] = (byte)(value + (Data[offsets.goal2Offset] & 128));
 					}
 				}
 			}
