@@ -137,7 +137,7 @@ namespace PlayerStyles
 			        if (j9oukbX1K[Offsets.Goal1Offset] <= GoalThreshold)
 				        return j9oukbX1K[Offsets.Goal1Offset];
 			        else
-				        return (j9oukbX1K[Offsets.Goal1Offset]-128);
+				        return (j9oukbX1K[Offsets.Goal1Offset]%128);
                 }
                 if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27372 ) )
 				    return ( 1 );
@@ -153,7 +153,7 @@ namespace PlayerStyles
                     if (j9oukbX1K[Offsets.Goal1Offset] <= GoalThreshold)
 				        j9oukbX1K[Offsets.Goal1Offset] =(byte)value;
 			        else						
-				        j9oukbX1K[Offsets.Goal1Offset] =(byte)(value+128);
+				        j9oukbX1K[Offsets.Goal1Offset] =(byte)(value+(j9oukbX1K[Offsets.Goal1Offset]&128));
                 }
 			}
 		}
@@ -170,7 +170,7 @@ namespace PlayerStyles
 			        if (j9oukbX1K[Offsets.Goal2Offset] <= GoalThreshold)
 				        return j9oukbX1K[Offsets.Goal2Offset];
 			        else
-				        return (j9oukbX1K[Offsets.Goal2Offset]-128);
+				        return (j9oukbX1K[Offsets.Goal2Offset]%128);
                 }
                 if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27388 ) )
 				    return ( 1 );
@@ -184,7 +184,7 @@ namespace PlayerStyles
                     if (j9oukbX1K[Offsets.Goal2Offset] <= GoalThreshold)
 				        j9oukbX1K[Offsets.Goal2Offset] = (byte)value;
 			        else						
-				        j9oukbX1K[Offsets.Goal2Offset] = (byte)(value+128);
+				        j9oukbX1K[Offsets.Goal2Offset] = (byte)(value+(j9oukbX1K[Offsets.Goal2Offset]&128));
                 }
 			}
 		}
