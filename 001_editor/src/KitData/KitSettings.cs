@@ -156,7 +156,7 @@ namespace KitData
                         }
                         // With a threshold of 86, a byte of 130 is read as goal 2, while a byte of
                         // 80 is read as goal 80.
-                        return MainWindow.Data[Offsets.Goal1Offset] - 128;
+                        return MainWindow.Data[Offsets.Goal1Offset] % 128;
                     case "XBOX":
                         return 1;
                 }
@@ -170,13 +170,12 @@ namespace KitData
                     case "PC":
                         if (MainWindow.Data[Offsets.Goal1Offset] <= GoalThreshold)
                         {
-                            // The form is chosen from the old byte. Writing a value above 86 while
-                            // the flag is clear makes the next read treat that value as flagged.
+                            // The form is chosen from the old byte; bit 7 is kept as it was.
                             MainWindow.Data[Offsets.Goal1Offset] = (Byte)value;
                         }
                         else
                         {
-                            MainWindow.Data[Offsets.Goal1Offset] = (Byte)(value + 128);
+                            MainWindow.Data[Offsets.Goal1Offset] = (Byte)(value + (MainWindow.Data[Offsets.Goal1Offset] & 128));
                         }
                         break;
                     case "XBOX":
@@ -197,7 +196,7 @@ namespace KitData
                         {
                             return MainWindow.Data[Offsets.Goal2Offset];
                         }
-                        return MainWindow.Data[Offsets.Goal2Offset] - 128;
+                        return MainWindow.Data[Offsets.Goal2Offset] % 128;
                     case "XBOX":
                         return 1;
                 }
@@ -215,7 +214,7 @@ namespace KitData
                         }
                         else
                         {
-                            MainWindow.Data[Offsets.Goal2Offset] = (Byte)(value + 128);
+                            MainWindow.Data[Offsets.Goal2Offset] = (Byte)(value + (MainWindow.Data[Offsets.Goal2Offset] & 128));
                         }
                         break;
                     case "XBOX":
