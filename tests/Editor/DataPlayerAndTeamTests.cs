@@ -60,6 +60,20 @@ namespace Tests.Editor
         }
 
         [Fact]
+        public void SaveTurnsAScanFaceBackToDefault()
+        {
+            byte[] bytes = PlayerRecord();
+            bytes[218] = 0x80; // face mode byte: scan
+            var record = new PesData.PlayerDataRecord(bytes, "PC");
+            Assert.Equal("Scan", record.face.FaceMode);
+
+            record.face.SetFaceAndHair("Default", 200, 3906, false, false);
+
+            Assert.Equal("Default", record.face.FaceMode);
+            Assert.Equal(200, record.face.FaceSlot);
+        }
+
+        [Fact]
         public void SaveCutsACzechShirtNameToItsFieldAndKeepsTheCommentary()
         {
             byte[] bytes = PlayerRecord();
