@@ -60,6 +60,18 @@ namespace Tests.Editor
         }
 
         [Fact]
+        public void SaveKeepsTheShirtNameWhenANameFillsItsField()
+        {
+            byte[] bytes = PlayerRecord();
+            var record = new PesData.PlayerDataRecord(bytes, "PC");
+
+            record.stats.PlayerName = "Jiří Řeháček-Šťastný Černohorský Žďárský"; // 40 letters, 54 bytes
+
+            Assert.Equal("NEDVED", record.stats.ShirtName);
+            Assert.StartsWith("Jiří Řeháček-Šťastný Černohorský", record.stats.PlayerName);
+        }
+
+        [Fact]
         public void SaveTurnsAScanFaceBackToDefault()
         {
             byte[] bytes = PlayerRecord();
