@@ -90,8 +90,12 @@ namespace App.Players
             Application.Current.Properties["Theme"] = style;
             if (File.Exists(ProfileArchivePath))
             {
-                // The open stream goes to PesArchive and is not closed here.
-                Application.Current.Properties["ActiveProfile"] = new PesArchive(File.Open(ProfileArchivePath, FileMode.Open), 0u, -1L);
+                // PesArchive reads the whole archive while it is built and leaves the stream to its
+                // owner, so the stream is closed here.
+                using (FileStream profile = File.Open(ProfileArchivePath, FileMode.Open))
+                {
+                    Application.Current.Properties["ActiveProfile"] = new PesArchive(profile, 0u, -1L);
+                }
             }
         }
     }
