@@ -35,6 +35,22 @@ namespace Tests.AppPlayers
         }
 
         [Fact]
+        public void ReadsAZlibSectionTwiceFromOneStream()
+        {
+            byte[] data = Encoding.ASCII.GetBytes(new string('z', 300) + "end");
+            MemoryStream packed = new MemoryStream();
+            PayloadPacker.Pack(packed, new MemoryStream(data), new ModeFlags(true, true, true));
+            MemoryStream source = new MemoryStream(packed.ToArray());
+            for (int i = 0; i < 2; i++)
+            {
+                MemoryStream unpacked = new MemoryStream();
+                ModeFlags read = new ModeFlags();
+                Assert.True(PayloadPacker.Unpack(unpacked, source, ref read));
+                Assert.Equal(data, unpacked.ToArray());
+            }
+        }
+
+        [Fact]
         public void CopiesAnUnknownBlockAsItIs()
         {
             byte[] data = Encoding.ASCII.GetBytes("no header here at all");
