@@ -509,7 +509,7 @@ namespace FaceEditing
 						{
 							if (value < -7)
 							{
-								LOG.Warn(string.Format("{0} - JawWidth value can not be set to: {1}", new PlayerHelpers.PlayerRecord(yxRQwE4PH).CfsnT3vAs.PlayerName, value));
+								LOG.Warn(string.Format("{0} - JawWidth value can not be set to: {1}", new PlayerHelpers.PlayerRecord(yxRQwE4PH).Basic.PlayerName, value));
                         		return;
 							}
 
@@ -519,7 +519,7 @@ namespace FaceEditing
 
 						if (value > 7)
 						{
-							LOG.Warn(string.Format("{0} - JawWidth value can not be set to: {1}", new PlayerHelpers.PlayerRecord(yxRQwE4PH).CfsnT3vAs.PlayerName, value));
+							LOG.Warn(string.Format("{0} - JawWidth value can not be set to: {1}", new PlayerHelpers.PlayerRecord(yxRQwE4PH).Basic.PlayerName, value));
                         	return;
 						}
 
@@ -569,7 +569,7 @@ namespace FaceEditing
 						{
 							if (value < -7)
 							{
-								LOG.Warn(string.Format("{0} - JawHeight value can not be set to: {1}", new PlayerHelpers.PlayerRecord(yxRQwE4PH).CfsnT3vAs.PlayerName, value));
+								LOG.Warn(string.Format("{0} - JawHeight value can not be set to: {1}", new PlayerHelpers.PlayerRecord(yxRQwE4PH).Basic.PlayerName, value));
                         		return;
 							}
 							yxRQwE4PH[Offsets.JawHeightOffset] = (byte)(0 + System.Math.Abs(value) * 16 + num);
@@ -578,7 +578,7 @@ namespace FaceEditing
 
 						if (value > 7)
 						{
-							LOG.Warn(string.Format("{0} - JawHeight value can not be set to: {1}", new PlayerHelpers.PlayerRecord(yxRQwE4PH).CfsnT3vAs.PlayerName, value));
+							LOG.Warn(string.Format("{0} - JawHeight value can not be set to: {1}", new PlayerHelpers.PlayerRecord(yxRQwE4PH).Basic.PlayerName, value));
                         		return;
 						}
 						yxRQwE4PH[Offsets.JawHeightOffset] = (byte)(128 + (8 - value) * 16 + num);

@@ -354,32 +354,32 @@ namespace editor
 					}
 
 
-					CommentaryIndex = MainWindow.vratIndexKomentare(fox.CfsnT3vAs.Commentary);
-					tmpComm = fox.CfsnT3vAs.Commentary;
-					this.Id = fox.CfsnT3vAs.Index;
-					SetPlayerNameByActualConfiguration(fox.CfsnT3vAs.PlayerName);
-					this.JapanesePlayerName = fox.CfsnT3vAs.JapanesePlayerName;
-					this.ShirtName = fox.CfsnT3vAs.ShirtName;
-					this.Spacing = fox.CfsnT3vAs.Spacing;
+					CommentaryIndex = MainWindow.vratIndexKomentare(fox.Basic.Commentary);
+					tmpComm = fox.Basic.Commentary;
+					this.Id = fox.Basic.Index;
+					SetPlayerNameByActualConfiguration(fox.Basic.PlayerName);
+					this.JapanesePlayerName = fox.Basic.JapanesePlayerName;
+					this.ShirtName = fox.Basic.ShirtName;
+					this.Spacing = fox.Basic.Spacing;
 
-					this.Age = fox.eCvgTkEFQ.Age;
-					this.GrowthType = fox.eCvgTkEFQ.GrowthType;
-					this.Injury = fox.eCvgTkEFQ.Injury;
-					this.Nationality = MainWindow.intNationality2IndexCB(fox.eCvgTkEFQ.Nationality);
-					this.StrongerFoot = fox.eCvgTkEFQ.StrongerFoot;
+					this.Age = fox.OtherA.Age;
+					this.GrowthType = fox.OtherA.GrowthType;
+					this.Injury = fox.OtherA.Injury;
+					this.Nationality = MainWindow.intNationality2IndexCB(fox.OtherA.Nationality);
+					this.StrongerFoot = fox.OtherA.StrongerFoot;
 
-					this.AktivovanyEditPlayer = fox.CfsnT3vAs.AktivovanyEdit;
+					this.AktivovanyEditPlayer = fox.Basic.AktivovanyEdit;
 
-					this.PlayerType = fox.CfsnT3vAs.PlayerType;
+					this.PlayerType = fox.Basic.PlayerType;
 
-					this.MarketPrice = fox.eCvgTkEFQ.MarketPrice;
+					this.MarketPrice = fox.OtherA.MarketPrice;
 
-					this.Height = fox.Mv5BRc5qQ.Height;
-					this.Weight = fox.Mv5BRc5qQ.Weight;
+					this.Height = fox.Game.Height;
+					this.Weight = fox.Game.Weight;
 
-					this.WeakFootAccuracy = fox.lcyQOrvWS.WeakFootAcc;
-					this.WeakFootFrequency = fox.lcyQOrvWS.WeakFootFreq;
-					this.Condition = fox.lcyQOrvWS.Condition;
+					this.WeakFootAccuracy = fox.OtherB.WeakFootAcc;
+					this.WeakFootFrequency = fox.OtherB.WeakFootFreq;
+					this.Condition = fox.OtherB.Condition;
 
 					// A freshly loaded record counts as unedited.
 					this.editovanyHrac = false;
@@ -407,126 +407,126 @@ namespace editor
 
 					break;
 				case WriteType.Position:
-					this.GK = fox.ZXmL9awEc.GK;
+					this.GK = fox.Positions.GK;
 					// The SWP flag is read from the record's CWP field.
-					this.SWP = fox.ZXmL9awEc.CWP;
-					this.CB = fox.ZXmL9awEc.CB;
-					this.LB = fox.ZXmL9awEc.LB;
-					this.RB = fox.ZXmL9awEc.RB;
-					this.DMF = fox.ZXmL9awEc.DMF;
-					this.CMF = fox.ZXmL9awEc.CMF;
-					this.LMF = fox.ZXmL9awEc.LMF;
-					this.RMF = fox.ZXmL9awEc.RMF;
+					this.SWP = fox.Positions.CWP;
+					this.CB = fox.Positions.CB;
+					this.LB = fox.Positions.LB;
+					this.RB = fox.Positions.RB;
+					this.DMF = fox.Positions.DMF;
+					this.CMF = fox.Positions.CMF;
+					this.LMF = fox.Positions.LMF;
+					this.RMF = fox.Positions.RMF;
 					// The AM flag is read from the record's AMF field.
-					this.AM = fox.ZXmL9awEc.AMF;
-					this.LWF = fox.ZXmL9awEc.LWF;
-					this.RWF = fox.ZXmL9awEc.RWF;
-					this.SS = fox.ZXmL9awEc.SS;
-					this.CF = fox.ZXmL9awEc.CF;
+					this.AM = fox.Positions.AMF;
+					this.LWF = fox.Positions.LWF;
+					this.RWF = fox.Positions.RWF;
+					this.SS = fox.Positions.SS;
+					this.CF = fox.Positions.CF;
 
-					this.RegisteredPosition = fox.ZXmL9awEc.Registered;
-					this.favoriteside = fox.ZXmL9awEc.FavSide;
+					this.RegisteredPosition = fox.Positions.Registered;
+					this.favoriteside = fox.Positions.FavSide;
 					break;
 				case WriteType.Abilities1To99:
 
-					this.AttackAwareness = fox.lcyQOrvWS.AttackAwareness;
-					this.DefenceAwareness = fox.lcyQOrvWS.DefenceAwareness;
-					this.ExplosivePower = fox.lcyQOrvWS.ExplosivePower;
-					this.Attack = fox.lcyQOrvWS.Attack;
-					this.BodyBalance = fox.lcyQOrvWS.BodyBalance;
-					this.Defence = fox.lcyQOrvWS.Defence;
-					this.DribbleAccuracy = fox.lcyQOrvWS.DribbleAcc;
-					this.DribbleSpeed = fox.lcyQOrvWS.DribbleSpd;
-					this.PlaceKicking = fox.lcyQOrvWS.FKAcc;
-					this.GoalKeepingSkill = fox.lcyQOrvWS.GKSkill;
-					this.HeaderAccuracy = fox.lcyQOrvWS.Heading;
-					this.Jump = fox.lcyQOrvWS.Jump;
-					this.LongPassAccuracy = fox.lcyQOrvWS.LongPassAcc;
-					this.LongPassSpeed = fox.lcyQOrvWS.LongPassSpd;
-					this.Tenacity = fox.lcyQOrvWS.Mentality;
-					this.Responsiveness = fox.lcyQOrvWS.Responsiveness;
-					this.ShortPassAccuracy = fox.lcyQOrvWS.ShortPassAcc;
-					this.ShortPassSpeed = fox.lcyQOrvWS.ShortPassSpd;
-					this.ShotAccuracy = fox.lcyQOrvWS.ShotAcc;
-					this.KickingPower = fox.lcyQOrvWS.ShotPwr;
-					this.Stamina = fox.lcyQOrvWS.Stamina;
-					this.Swerve = fox.lcyQOrvWS.Swerve;
-					this.Teamwork = fox.lcyQOrvWS.Teamwork;
-					this.BallControl = fox.lcyQOrvWS.BallControl;
-					this.TopSpeed = fox.lcyQOrvWS.TopSpeed;
+					this.AttackAwareness = fox.OtherB.AttackAwareness;
+					this.DefenceAwareness = fox.OtherB.DefenceAwareness;
+					this.ExplosivePower = fox.OtherB.ExplosivePower;
+					this.Attack = fox.OtherB.Attack;
+					this.BodyBalance = fox.OtherB.BodyBalance;
+					this.Defence = fox.OtherB.Defence;
+					this.DribbleAccuracy = fox.OtherB.DribbleAcc;
+					this.DribbleSpeed = fox.OtherB.DribbleSpd;
+					this.PlaceKicking = fox.OtherB.FKAcc;
+					this.GoalKeepingSkill = fox.OtherB.GKSkill;
+					this.HeaderAccuracy = fox.OtherB.Heading;
+					this.Jump = fox.OtherB.Jump;
+					this.LongPassAccuracy = fox.OtherB.LongPassAcc;
+					this.LongPassSpeed = fox.OtherB.LongPassSpd;
+					this.Tenacity = fox.OtherB.Mentality;
+					this.Responsiveness = fox.OtherB.Responsiveness;
+					this.ShortPassAccuracy = fox.OtherB.ShortPassAcc;
+					this.ShortPassSpeed = fox.OtherB.ShortPassSpd;
+					this.ShotAccuracy = fox.OtherB.ShotAcc;
+					this.KickingPower = fox.OtherB.ShotPwr;
+					this.Stamina = fox.OtherB.Stamina;
+					this.Swerve = fox.OtherB.Swerve;
+					this.Teamwork = fox.OtherB.Teamwork;
+					this.BallControl = fox.OtherB.BallControl;
+					this.TopSpeed = fox.OtherB.TopSpeed;
 
 					break;
 				case WriteType.SCards:
-					this.S01_OneTouchPlay = fox.A7xo7pkLj.S01_1_touchPlay;
-					this.S02_OutsideCurve = fox.A7xo7pkLj.S02_OutsideCurve;
-					this.S03_LongThrow = fox.A7xo7pkLj.S03_LongThrow;
-					this.S04_Super_Sub = fox.A7xo7pkLj.S04_SuperSub;
-					this.S05_SpeedMerchant = fox.A7xo7pkLj.S05_SpeedMerchant;
-					this.S06_LongRangeDrive = fox.A7xo7pkLj.S06_LongRangeDrive;
-					this.S07_ShoulderFeintSkills = fox.A7xo7pkLj.S07_ShoulderFeintSkills;
-					this.S08_TurningSkills = fox.A7xo7pkLj.S08_TurningSkills;
-					this.S09_RouletteSkills = fox.A7xo7pkLj.S09_RouletteSkills;
-					this.S10_FlipFlapSkills = fox.A7xo7pkLj.S10_FlipFlapSkills;
-					this.S11_FlickingSkills = fox.A7xo7pkLj.S11_FlickingSkills;
-					this.S12_ScissorsSkills = fox.A7xo7pkLj.S12_ScissorsSkills;
-					this.S13_StepOnSkills = fox.A7xo7pkLj.S13_StepOnSkills;
-					this.S14_SideSteppingSkills = fox.A7xo7pkLj.S14_SteppingSkills;
-					this.S15_KnuckleShot = fox.A7xo7pkLj.S15_KnuckleShot;
-					this.S16_JumpingVolley = fox.A7xo7pkLj.S16_JumpingVolley;
-					this.S17_ScissorKick = fox.A7xo7pkLj.S17_ScissorKick;
-					this.S18_HeelFlick = fox.A7xo7pkLj.S18_HeelFlick;
-					this.S19_WeightedPass = fox.A7xo7pkLj.S19_WeightedPass;
-					this.S20_DoubleTouch = fox.A7xo7pkLj.S20_DoubleTouch;
-					this.S21_RunAround = fox.A7xo7pkLj.S21_RunAround;
-					this.S22_Sombrero = fox.A7xo7pkLj.S22_Sombrero;
-					this.S23_180Drag = fox.A7xo7pkLj.S23_180Drag;
-					this.S24_LungingTackle = fox.A7xo7pkLj.S24_LungingTackle;
-					this.S25_DivingHeader = fox.A7xo7pkLj.S25_DivingHeader;
-					this.S26_GKLongThrow = fox.A7xo7pkLj.S26_GKLongThrow;
+					this.S01_OneTouchPlay = fox.PlaySt.S01_1_touchPlay;
+					this.S02_OutsideCurve = fox.PlaySt.S02_OutsideCurve;
+					this.S03_LongThrow = fox.PlaySt.S03_LongThrow;
+					this.S04_Super_Sub = fox.PlaySt.S04_SuperSub;
+					this.S05_SpeedMerchant = fox.PlaySt.S05_SpeedMerchant;
+					this.S06_LongRangeDrive = fox.PlaySt.S06_LongRangeDrive;
+					this.S07_ShoulderFeintSkills = fox.PlaySt.S07_ShoulderFeintSkills;
+					this.S08_TurningSkills = fox.PlaySt.S08_TurningSkills;
+					this.S09_RouletteSkills = fox.PlaySt.S09_RouletteSkills;
+					this.S10_FlipFlapSkills = fox.PlaySt.S10_FlipFlapSkills;
+					this.S11_FlickingSkills = fox.PlaySt.S11_FlickingSkills;
+					this.S12_ScissorsSkills = fox.PlaySt.S12_ScissorsSkills;
+					this.S13_StepOnSkills = fox.PlaySt.S13_StepOnSkills;
+					this.S14_SideSteppingSkills = fox.PlaySt.S14_SteppingSkills;
+					this.S15_KnuckleShot = fox.PlaySt.S15_KnuckleShot;
+					this.S16_JumpingVolley = fox.PlaySt.S16_JumpingVolley;
+					this.S17_ScissorKick = fox.PlaySt.S17_ScissorKick;
+					this.S18_HeelFlick = fox.PlaySt.S18_HeelFlick;
+					this.S19_WeightedPass = fox.PlaySt.S19_WeightedPass;
+					this.S20_DoubleTouch = fox.PlaySt.S20_DoubleTouch;
+					this.S21_RunAround = fox.PlaySt.S21_RunAround;
+					this.S22_Sombrero = fox.PlaySt.S22_Sombrero;
+					this.S23_180Drag = fox.PlaySt.S23_180Drag;
+					this.S24_LungingTackle = fox.PlaySt.S24_LungingTackle;
+					this.S25_DivingHeader = fox.PlaySt.S25_DivingHeader;
+					this.S26_GKLongThrow = fox.PlaySt.S26_GKLongThrow;
 					break;
 				case WriteType.PCards:
-					this.P01_ClassicNO10 = fox.A7xo7pkLj.P01_ClassicNO10;
-					this.P02_AnchorMan = fox.A7xo7pkLj.P02_AnchorMan;
-					this.P03_Trickster = fox.A7xo7pkLj.P03_Trickster;
-					this.P04_DartingRun = fox.A7xo7pkLj.P04_DartingRun;
-					this.P05_MazingRun = fox.A7xo7pkLj.P05_MazingRun;
-					this.P06_PinpointPass = fox.A7xo7pkLj.P06_PinpointPass;
-					this.P07_EarlyCross = fox.A7xo7pkLj.P07_EarlyCross;
-					this.P08_BoxToBox = fox.A7xo7pkLj.P08_BoxToBox;
-					this.P09_IncisiveRun = fox.A7xo7pkLj.P09_IncisiveRun;
-					this.P10_LongRanger = fox.A7xo7pkLj.P10_LongRanger;
-					this.P11_Enforcer = fox.A7xo7pkLj.P11_Enforcer;
-					this.P12_GoalPoacher = fox.A7xo7pkLj.P12_GoalPoacher;
-					this.P13_DummyRunner = fox.A7xo7pkLj.P13_DummyRun;
-					this.P14_FreeRoaming = fox.A7xo7pkLj.P14_FreeRoaming;
-					this.P15_Talisman = fox.A7xo7pkLj.P15_Talisman;
-					this.P16_FoxInTheBox = fox.A7xo7pkLj.P16_FoxInTheBox;
-					this.P17_OffensiveSideback = fox.A7xo7pkLj.P17_ExtraAttacker;
-					this.P18_TrackBack = fox.A7xo7pkLj.P18_ChasingBack;
+					this.P01_ClassicNO10 = fox.PlaySt.P01_ClassicNO10;
+					this.P02_AnchorMan = fox.PlaySt.P02_AnchorMan;
+					this.P03_Trickster = fox.PlaySt.P03_Trickster;
+					this.P04_DartingRun = fox.PlaySt.P04_DartingRun;
+					this.P05_MazingRun = fox.PlaySt.P05_MazingRun;
+					this.P06_PinpointPass = fox.PlaySt.P06_PinpointPass;
+					this.P07_EarlyCross = fox.PlaySt.P07_EarlyCross;
+					this.P08_BoxToBox = fox.PlaySt.P08_BoxToBox;
+					this.P09_IncisiveRun = fox.PlaySt.P09_IncisiveRun;
+					this.P10_LongRanger = fox.PlaySt.P10_LongRanger;
+					this.P11_Enforcer = fox.PlaySt.P11_Enforcer;
+					this.P12_GoalPoacher = fox.PlaySt.P12_GoalPoacher;
+					this.P13_DummyRunner = fox.PlaySt.P13_DummyRun;
+					this.P14_FreeRoaming = fox.PlaySt.P14_FreeRoaming;
+					this.P15_Talisman = fox.PlaySt.P15_Talisman;
+					this.P16_FoxInTheBox = fox.PlaySt.P16_FoxInTheBox;
+					this.P17_OffensiveSideback = fox.PlaySt.P17_ExtraAttacker;
+					this.P18_TrackBack = fox.PlaySt.P18_ChasingBack;
 					break;
 				case WriteType.Apperances:
-					this.SkinColor = fox.sv.SkinColor;
+					this.SkinColor = fox.SvA.SkinColor;
 					// The skin texture is always set to 1, whatever the record holds.
 					this.SkinTexture = 1;
-					this.FaceMode = fox.sv.FaceMode;
-					this.FaceSlot = fox.sv.FaceSlot;
-					this.HairSlot = fox.sv.HairSlot;
+					this.FaceMode = fox.SvA.FaceMode;
+					this.FaceSlot = fox.SvA.FaceSlot;
+					this.HairSlot = fox.SvA.HairSlot;
 
-					this.IsFaceLinked = fox.sv.HasLinkedFace;
-					this.IsHairLinked = fox.sv.HasLinkedHair;
+					this.IsFaceLinked = fox.SvA.HasLinkedFace;
+					this.IsHairLinked = fox.SvA.HasLinkedHair;
 					break;
 				case WriteType.Motion:
-					this.DropKickStyle = fox.hde3F1t5B.DKStyle;
-					this.DribbleStyle = fox.hde3F1t5B.DribbleStyle;
-					this.FreeKickStyle = fox.hde3F1t5B.FKStyle;
-					this.GoalCelebration1 = fox.hde3F1t5B.Goal1;
-					this.GoalCelebration2 = fox.hde3F1t5B.Goal2;
-					this.PenaltyKickStyle = fox.hde3F1t5B.PKStyle;
+					this.DropKickStyle = fox.Extra.DKStyle;
+					this.DribbleStyle = fox.Extra.DribbleStyle;
+					this.FreeKickStyle = fox.Extra.FKStyle;
+					this.GoalCelebration1 = fox.Extra.Goal1;
+					this.GoalCelebration2 = fox.Extra.Goal2;
+					this.PenaltyKickStyle = fox.Extra.PKStyle;
 
-					this.BootsIndex = fox.su.Boot;
-					this.IsUntuckedShirt = fox.su.UntuckedShirt;
-					this.IsTightKit = fox.su.TightKit;
-					this.IsWearingGloves = fox.su.Gloves;
+					this.BootsIndex = fox.Sv.Boot;
+					this.IsUntuckedShirt = fox.Sv.UntuckedShirt;
+					this.IsTightKit = fox.Sv.TightKit;
+					this.IsWearingGloves = fox.Sv.Gloves;
 					break;
 				// This section reads nothing, but All still calls it.
 				case WriteType.Accessories:
