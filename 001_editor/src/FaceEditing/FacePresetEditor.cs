@@ -1,8 +1,8 @@
 namespace FaceEditing
 {
     /// <summary>
-    /// Reads and writes face, hair and face-shape values as bit fields in PES2011.Main.j9oukbX1K.
-    /// Each accessor acts only when PES2011.Main.pj4xLRqa8 equals the looked-up string; otherwise
+    /// Reads and writes face, hair and face-shape values as bit fields in PES2011.Main.SaveBytes.
+    /// Each accessor acts only when PES2011.Main.Platform equals the looked-up string; otherwise
     /// getters return fixed fallbacks and setters do nothing.
     /// </summary>
     [System.ComponentModel.Browsable(false),System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -62,25 +62,25 @@ namespace FaceEditing
         {
             get
             {
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77848))
-                    return (PES2011.Main.j9oukbX1K[offsets.SkinColorOffset] / 32) + 1;
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77852))
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77848))
+                    return (PES2011.Main.SaveBytes[offsets.SkinColorOffset] / 32) + 1;
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77852))
                     return 1;
                 return 1;
             }
 
             set
             {
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77856))
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77856))
                 {
                     int i;
                     // Keep the low five bits, which belong to other fields, and put value - 1 into
                     // the top three.
-                    i = PES2011.Main.j9oukbX1K[offsets.SkinColorOffset] % 32;
+                    i = PES2011.Main.SaveBytes[offsets.SkinColorOffset] % 32;
                     i = i + ((value - 1) * 32);
                     // Only the first byte of the little-endian int is copied, so anything above
                     // 255 is dropped.
-                    System.Buffer.BlockCopy(System.BitConverter.GetBytes(i), 0, PES2011.Main.j9oukbX1K, offsets.SkinColorOffset, 1);
+                    System.Buffer.BlockCopy(System.BitConverter.GetBytes(i), 0, PES2011.Main.SaveBytes, offsets.SkinColorOffset, 1);
                 }
             }
         }
@@ -91,7 +91,7 @@ namespace FaceEditing
             {
                 // Scan is tested first, so a byte with both the scan and special bits set reads as
                 // Scan.
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77864))
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77864))
                 {
                     if (IsScanFaceModeActivated) return Localization.StringTable.UUShCN37X(77872);
                     if (IsSpecialFaceModeActivated) return Localization.StringTable.UUShCN37X(77876);
@@ -99,7 +99,7 @@ namespace FaceEditing
                     if (IsDefaultFaceModeActivated) return Localization.StringTable.UUShCN37X(77884);
                     return Localization.StringTable.UUShCN37X(77888);
                 }
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77868))
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77868))
                     return Localization.StringTable.UUShCN37X(77892);
                 return Localization.StringTable.UUShCN37X(77896);
             }
@@ -116,17 +116,17 @@ namespace FaceEditing
             {
                 byte[] scanBytes;
                 byte[] slotBytes;
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77900))
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77900))
                 {
                     if (FaceMode == Localization.StringTable.UUShCN37X(77908))
                     {
-                        scanBytes = new byte[2] { PES2011.Main.j9oukbX1K[offsets.FaceIdOffset], System.Convert.ToByte(PES2011.Main.j9oukbX1K[offsets.FaceHighOffset] % 8) };
-                        return (PES2011.Main.j9oukbX1K[offsets.FaceModeOffset] / 128) + (2 * scanBytes[0]) + (scanBytes[1] % 4 * 512) + ScanSlotOffset;
+                        scanBytes = new byte[2] { PES2011.Main.SaveBytes[offsets.FaceIdOffset], System.Convert.ToByte(PES2011.Main.SaveBytes[offsets.FaceHighOffset] % 8) };
+                        return (PES2011.Main.SaveBytes[offsets.FaceModeOffset] / 128) + (2 * scanBytes[0]) + (scanBytes[1] % 4 * 512) + ScanSlotOffset;
                     }
-                    slotBytes = new byte[2] { PES2011.Main.j9oukbX1K[offsets.FaceIdOffset], System.Convert.ToByte(PES2011.Main.j9oukbX1K[offsets.FaceHighOffset] % 8) };
-                    return (PES2011.Main.j9oukbX1K[offsets.FaceModeOffset] / 128) + (2 * slotBytes[0]) + (slotBytes[1] % 4 * 512) + DefaultSlotOffset;
+                    slotBytes = new byte[2] { PES2011.Main.SaveBytes[offsets.FaceIdOffset], System.Convert.ToByte(PES2011.Main.SaveBytes[offsets.FaceHighOffset] % 8) };
+                    return (PES2011.Main.SaveBytes[offsets.FaceModeOffset] / 128) + (2 * slotBytes[0]) + (slotBytes[1] % 4 * 512) + DefaultSlotOffset;
                 }
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77904))
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77904))
                     return 0;
                 return 0;
             }
@@ -140,12 +140,12 @@ namespace FaceEditing
         {
             get
             {
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77912))
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77912))
                 {
-                    int hairSlot = System.BitConverter.ToUInt16(new byte[2] { PES2011.Main.j9oukbX1K[offsets.HairIdOffset], System.Convert.ToByte(PES2011.Main.j9oukbX1K[offsets.FaceModeOffset] % 8) }, 0) + HairSlotOffset;
+                    int hairSlot = System.BitConverter.ToUInt16(new byte[2] { PES2011.Main.SaveBytes[offsets.HairIdOffset], System.Convert.ToByte(PES2011.Main.SaveBytes[offsets.FaceModeOffset] % 8) }, 0) + HairSlotOffset;
                     return hairSlot;
                 }
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77916))
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77916))
                     return 1;
                 return 1;
             }
@@ -155,15 +155,15 @@ namespace FaceEditing
         {
             get
             {
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77920))
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77920))
                 {
                     // A face counts as linked only when its slot lies in FaceSlotBase to
                     // FaceSlotBase + ExtraFaceCount inclusive.
                     if (!(FaceSlot >= FaceSlotBase & FaceSlot <= FaceSlotBase + ExtraFaceCount)) return false;
-                    var flags = PES2011.Main.j9oukbX1K[offsets.FlagsOffset];
+                    var flags = PES2011.Main.SaveBytes[offsets.FlagsOffset];
                     if (flags >= 0 && flags <= 121) return IsSpecialFaceModeActivated; else return false;
                 }
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77924))
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77924))
                     return false;
                 return false;
             }
@@ -173,16 +173,16 @@ namespace FaceEditing
         {
             get
             {
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77928))
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77928))
                 {
                     if (!(HairSlot >= HairSlotBase & HairSlot <= HairSlotBase + ExtraFaceCount)) return false;
-                    var flags = PES2011.Main.j9oukbX1K[offsets.FlagsOffset];
+                    var flags = PES2011.Main.SaveBytes[offsets.FlagsOffset];
                     // Values 64 to 121 of the flags byte mean bit 6 is set, which is the bit
                     // SetLinkedHair adds and removes.
                     if (flags >= 64) return (flags <= 121);
                     else return false;
                 }
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77932))
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77932))
                     return false;
                 return false;
             }
@@ -198,7 +198,7 @@ namespace FaceEditing
         /// </summary>
         public void ResetFaceBits()
         {
-            PES2011.Main.j9oukbX1K[offsets.FaceModeOffset] = (byte)(PES2011.Main.j9oukbX1K[offsets.FaceModeOffset] % 8);
+            PES2011.Main.SaveBytes[offsets.FaceModeOffset] = (byte)(PES2011.Main.SaveBytes[offsets.FaceModeOffset] % 8);
         }
 
         /// <summary>
@@ -218,41 +218,41 @@ namespace FaceEditing
             else faceSlot -= DefaultSlotOffset;
             // The lowest bit of the raw slot goes to bit 7. Bits 0 to 6 keep the hair high bits
             // and jaw height.
-            PES2011.Main.j9oukbX1K[offsets.FaceModeOffset] = (byte)(PES2011.Main.j9oukbX1K[offsets.FaceModeOffset] % 128 + 128 * ((faceSlot) % 2));
+            PES2011.Main.SaveBytes[offsets.FaceModeOffset] = (byte)(PES2011.Main.SaveBytes[offsets.FaceModeOffset] % 128 + 128 * ((faceSlot) % 2));
             // Clear the odd bit so the divisions below see an even number. Example: 533 becomes
             // 532, then i = 1 and faceId = 10.
             faceSlot -= faceSlot % 2;
             int i = faceSlot / 512;
             int faceId = (faceSlot % 512) / 2;
-            PES2011.Main.j9oukbX1K[offsets.FaceIdOffset] = (byte)faceId;
+            PES2011.Main.SaveBytes[offsets.FaceIdOffset] = (byte)faceId;
             // Replaces only the two low bits. The raw slot has to be 0 to 2047 so that i fits
             // there and the jaw width and brows bits survive.
-            PES2011.Main.j9oukbX1K[offsets.FaceHighOffset] = (byte)(PES2011.Main.j9oukbX1K[offsets.FaceHighOffset] - PES2011.Main.j9oukbX1K[offsets.FaceHighOffset] % 4 + i);
+            PES2011.Main.SaveBytes[offsets.FaceHighOffset] = (byte)(PES2011.Main.SaveBytes[offsets.FaceHighOffset] - PES2011.Main.SaveBytes[offsets.FaceHighOffset] % 4 + i);
             byte[] hairBytes;
             // Remove the offset before splitting. The high byte has to be below 8 to fit three
             // bits; MaxHairSlot 4125 gives 421, whose high byte is 1.
             hairBytes = System.BitConverter.GetBytes(hairSlot - HairSlotOffset);
-            PES2011.Main.j9oukbX1K[offsets.HairIdOffset] = hairBytes[0];
-            PES2011.Main.j9oukbX1K[offsets.FaceModeOffset] = (byte)(PES2011.Main.j9oukbX1K[offsets.FaceModeOffset] - PES2011.Main.j9oukbX1K[offsets.FaceModeOffset] % 8 + hairBytes[1]);
+            PES2011.Main.SaveBytes[offsets.HairIdOffset] = hairBytes[0];
+            PES2011.Main.SaveBytes[offsets.FaceModeOffset] = (byte)(PES2011.Main.SaveBytes[offsets.FaceModeOffset] - PES2011.Main.SaveBytes[offsets.FaceModeOffset] % 8 + hairBytes[1]);
             #endregion
         }
 
         /// <summary>
         /// Bit 7 of the mode byte marks Scan, and bit 5 marks Special.
         /// </summary>
-        private bool IsScanFaceModeActivated { get => PES2011.Main.j9oukbX1K[offsets.ModeFlagsOffset] / 128 > 0; }
+        private bool IsScanFaceModeActivated { get => PES2011.Main.SaveBytes[offsets.ModeFlagsOffset] / 128 > 0; }
         private void SetScanFaceMode(bool linkHair)
         {
             // Keeps bits 0 to 3 and sets bit 7, which also clears the Special bit.
-            if (!IsScanFaceModeActivated) PES2011.Main.j9oukbX1K[offsets.ModeFlagsOffset] = (byte)((PES2011.Main.j9oukbX1K[offsets.ModeFlagsOffset] % 16) + 128);
+            if (!IsScanFaceModeActivated) PES2011.Main.SaveBytes[offsets.ModeFlagsOffset] = (byte)((PES2011.Main.SaveBytes[offsets.ModeFlagsOffset] % 16) + 128);
             SetLinkedHair(linkHair);
         }
 
-        private bool IsSpecialFaceModeActivated { get => PES2011.Main.j9oukbX1K[offsets.ModeFlagsOffset] % 64 / 32 > 0; }
+        private bool IsSpecialFaceModeActivated { get => PES2011.Main.SaveBytes[offsets.ModeFlagsOffset] % 64 / 32 > 0; }
         private void SetSpecialFaceMode(bool linkHair)
         {
             // Keeps bits 0 to 3 and sets bit 5, which also clears the Scan bit.
-            if (!IsSpecialFaceModeActivated) PES2011.Main.j9oukbX1K[offsets.ModeFlagsOffset] = (byte)((PES2011.Main.j9oukbX1K[offsets.ModeFlagsOffset] % 16) + 32);
+            if (!IsSpecialFaceModeActivated) PES2011.Main.SaveBytes[offsets.ModeFlagsOffset] = (byte)((PES2011.Main.SaveBytes[offsets.ModeFlagsOffset] % 16) + 32);
             SetLinkedHair(linkHair);
         }
 
@@ -260,27 +260,27 @@ namespace FaceEditing
         /// Default and Build both need bit 5 clear and differ by the flags byte. Default needs 0 to
         /// 9. Build needs 16 to 25, or 80 to 89 when bit 6 is also set.
         /// </summary>
-        private bool IsDefaultFaceModeActivated { get => (PES2011.Main.j9oukbX1K[offsets.ModeFlagsOffset] % 64) < 32 && !IsScanFaceModeActivated && (PES2011.Main.j9oukbX1K[offsets.FlagsOffset] >= 0 && PES2011.Main.j9oukbX1K[offsets.FlagsOffset] <= 9); }
+        private bool IsDefaultFaceModeActivated { get => (PES2011.Main.SaveBytes[offsets.ModeFlagsOffset] % 64) < 32 && !IsScanFaceModeActivated && (PES2011.Main.SaveBytes[offsets.FlagsOffset] >= 0 && PES2011.Main.SaveBytes[offsets.FlagsOffset] <= 9); }
         private void SetDefaultFaceMode(bool linkHair)
         {
             if (!IsDefaultFaceModeActivated)
             {
                 // Clears bits 5 to 7 of the mode byte and bits 4 to 7 of the flags byte, including
                 // the hair link bit, which SetLinkedHair then sets as asked.
-                PES2011.Main.j9oukbX1K[offsets.ModeFlagsOffset] = (byte)(PES2011.Main.j9oukbX1K[offsets.ModeFlagsOffset] % 32);
-                PES2011.Main.j9oukbX1K[offsets.FlagsOffset] = (byte)(PES2011.Main.j9oukbX1K[offsets.FlagsOffset] % 16);
+                PES2011.Main.SaveBytes[offsets.ModeFlagsOffset] = (byte)(PES2011.Main.SaveBytes[offsets.ModeFlagsOffset] % 32);
+                PES2011.Main.SaveBytes[offsets.FlagsOffset] = (byte)(PES2011.Main.SaveBytes[offsets.FlagsOffset] % 16);
             }
             SetLinkedHair(linkHair);
         }
 
-        private bool IsBuildFaceModeActivated { get => PES2011.Main.j9oukbX1K[offsets.ModeFlagsOffset] % 64 < 32 && !IsScanFaceModeActivated && ((PES2011.Main.j9oukbX1K[offsets.FlagsOffset] >= 16 && PES2011.Main.j9oukbX1K[offsets.FlagsOffset] <= 25) || (PES2011.Main.j9oukbX1K[offsets.FlagsOffset] >= 80 && PES2011.Main.j9oukbX1K[offsets.FlagsOffset] <= 89)); }
+        private bool IsBuildFaceModeActivated { get => PES2011.Main.SaveBytes[offsets.ModeFlagsOffset] % 64 < 32 && !IsScanFaceModeActivated && ((PES2011.Main.SaveBytes[offsets.FlagsOffset] >= 16 && PES2011.Main.SaveBytes[offsets.FlagsOffset] <= 25) || (PES2011.Main.SaveBytes[offsets.FlagsOffset] >= 80 && PES2011.Main.SaveBytes[offsets.FlagsOffset] <= 89)); }
         private void SetBuildFaceMode(bool linkHair)
         {
             if (!IsBuildFaceModeActivated)
             {
-                PES2011.Main.j9oukbX1K[offsets.ModeFlagsOffset] = (byte)(PES2011.Main.j9oukbX1K[offsets.ModeFlagsOffset] % 32);
+                PES2011.Main.SaveBytes[offsets.ModeFlagsOffset] = (byte)(PES2011.Main.SaveBytes[offsets.ModeFlagsOffset] % 32);
                 // Keeps the low four bits and sets bit 4.
-                PES2011.Main.j9oukbX1K[offsets.FlagsOffset] = (byte)((PES2011.Main.j9oukbX1K[offsets.FlagsOffset] % 16) + 16);
+                PES2011.Main.SaveBytes[offsets.FlagsOffset] = (byte)((PES2011.Main.SaveBytes[offsets.FlagsOffset] % 16) + 16);
             }
             SetLinkedHair(linkHair);
         }
@@ -291,11 +291,11 @@ namespace FaceEditing
         /// </summary>
         private void SetLinkedHair(bool linkHair)
         {
-            if (linkHair && PES2011.Main.j9oukbX1K[offsets.FlagsOffset] % 128 < 64)
+            if (linkHair && PES2011.Main.SaveBytes[offsets.FlagsOffset] % 128 < 64)
             {
-                PES2011.Main.j9oukbX1K[offsets.FlagsOffset] = (byte)(PES2011.Main.j9oukbX1K[offsets.FlagsOffset] + 64);
+                PES2011.Main.SaveBytes[offsets.FlagsOffset] = (byte)(PES2011.Main.SaveBytes[offsets.FlagsOffset] + 64);
             }
-            else if (!linkHair && HasLinkedHair) PES2011.Main.j9oukbX1K[offsets.FlagsOffset] = (byte)(PES2011.Main.j9oukbX1K[offsets.FlagsOffset] - 64);
+            else if (!linkHair && HasLinkedHair) PES2011.Main.SaveBytes[offsets.FlagsOffset] = (byte)(PES2011.Main.SaveBytes[offsets.FlagsOffset] - 64);
         }
 
         /// <summary>
@@ -307,14 +307,14 @@ namespace FaceEditing
             get
             {
                 int raw, remainder;
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77960))
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77960))
                 {
-                    raw = PES2011.Main.j9oukbX1K[offsets.JawOffset] % 64;
+                    raw = PES2011.Main.SaveBytes[offsets.JawOffset] % 64;
                     remainder = raw % 4;
                     if (raw < 32) return (raw - remainder) / 4;
                     else return -((64 - raw + remainder) / 4);
                 }
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77964))
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77964))
                     return 0;
                 return 7;
             }
@@ -329,14 +329,14 @@ namespace FaceEditing
             get
             {
                 int raw, remainder;
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77968))
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77968))
                 {
-                    raw = PES2011.Main.j9oukbX1K[offsets.JawHeightOffset] % 128;
+                    raw = PES2011.Main.SaveBytes[offsets.JawHeightOffset] % 128;
                     remainder = raw % 8;
                     if (raw < 64) return (raw - remainder) / 8;
                     else return -((128 - raw + remainder) / 8);
                 }
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77972))
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77972))
                     return 0;
                 return 7;
             }
@@ -349,9 +349,9 @@ namespace FaceEditing
         {
             get
             {
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77976))
-                    return (PES2011.Main.j9oukbX1K[offsets.BrowsOffset] / 64) + 1;
-                if (PES2011.Main.pj4xLRqa8 == Localization.StringTable.UUShCN37X(77980))
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77976))
+                    return (PES2011.Main.SaveBytes[offsets.BrowsOffset] / 64) + 1;
+                if (PES2011.Main.Platform == Localization.StringTable.UUShCN37X(77980))
                     return 0;
                 return 7;
             }

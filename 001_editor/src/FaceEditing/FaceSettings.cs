@@ -3,8 +3,8 @@ using editor.Data;
 namespace FaceEditing
 {
 	/// <summary>
-	/// Every property decodes bit fields packed into the record yxRQwE4PH. Only the "PC" value of
-	/// c3H2MCwNg reads or writes it; other values return fixed numbers and setters do nothing.
+	/// Every property decodes bit fields packed into the record SaveBytes. Only the "PC" value of
+	/// Platform reads or writes it; other values return fixed numbers and setters do nothing.
 	/// </summary>
 	[global::System.ComponentModel.Browsable( false )]
 	[global::System.ComponentModel.EditorBrowsable( global::System.ComponentModel.EditorBrowsableState.Never )]
@@ -65,11 +65,11 @@ namespace FaceEditing
             // to another field. Example: byte 71 gives 71/32 + 1 = 3.
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
                         #region SkinColor = (skinColor + hairColor)/32 (1-8)
-                        return yxRQwE4PH[Offsets.SkinIndex] / 32 + 1;
+                        return SaveBytes[Offsets.SkinIndex] / 32 + 1;
                         #endregion
                     case "XBOX":
                         return 1;
@@ -79,16 +79,16 @@ namespace FaceEditing
             set
             {
                 int num;
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
 						#region SkinColor = (skinColor + hairColor)/32 (1-8)
-						num = (yxRQwE4PH[Offsets.SkinIndex] % 32);
+						num = (SaveBytes[Offsets.SkinIndex] % 32);
 						num += (value - 1) * 32;
                         
 						// Only one byte of num is copied, so value must be 1..8 to fit the top
 						// three bits. The low five bits were already kept in num.
-						System.Buffer.BlockCopy(System.BitConverter.GetBytes(num), 0, yxRQwE4PH, Offsets.SkinIndex, 1);
+						System.Buffer.BlockCopy(System.BitConverter.GetBytes(num), 0, SaveBytes, Offsets.SkinIndex, 1);
 						#endregion
 						break;
                     case "XBOX":
@@ -105,7 +105,7 @@ namespace FaceEditing
             // reports Default.
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
 						#region Scan
@@ -149,22 +149,22 @@ namespace FaceEditing
             // give 16 + 2*256 + 130 = 658.
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
 						#region ScanSolt
 						if (FaceMode == _Scan)
                         {
 							byte[] array = new byte[2];
-						    array[0] = yxRQwE4PH[Offsets.FaceSlotLow];
-						    array[1] = System.Convert.ToByte(yxRQwE4PH[Offsets.FaceSlotHigh] % 8);
+						    array[0] = SaveBytes[Offsets.FaceSlotLow];
+						    array[1] = System.Convert.ToByte(SaveBytes[Offsets.FaceSlotHigh] % 8);
 						    return array[0] + array[1]%8 * 256 + ScanFaceSlotOffset;
 						}
 						#endregion
 						#region DefaultSolt
 						byte[] array1 = new byte[2];
-						array1[0] = yxRQwE4PH[Offsets.FaceSlotLow];
-						array1[1] = System.Convert.ToByte(yxRQwE4PH[Offsets.FaceSlotHigh] % 8);
+						array1[0] = SaveBytes[Offsets.FaceSlotLow];
+						array1[1] = System.Convert.ToByte(SaveBytes[Offsets.FaceSlotHigh] % 8);
 						return array1[0] + array1[1]%8 * 256 + FaceSlotOffset;
 						#endregion
                     case "XBOX":
@@ -180,12 +180,12 @@ namespace FaceEditing
 		{
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
 						#region Hair
 						// Same 11-bit layout as the face slot, shifted by 4205.
-						int num = System.BitConverter.ToUInt16(new byte[]{yxRQwE4PH[Offsets.HairSlotLow], System.Convert.ToByte(yxRQwE4PH[Offsets.HairSlotHigh] % 8)}, 0) + HairSlotOffset;
+						int num = System.BitConverter.ToUInt16(new byte[]{SaveBytes[Offsets.HairSlotLow], System.Convert.ToByte(SaveBytes[Offsets.HairSlotHigh] % 8)}, 0) + HairSlotOffset;
 
 						return num;
 						#endregion
@@ -201,7 +201,7 @@ namespace FaceEditing
 		public bool HasLinkedFace
 		{
 			get{
-				switch (c3H2MCwNg)
+				switch (Platform)
                 	{
                     	case "PC":
 		    				#region "hasLinkedFace"
@@ -210,7 +210,7 @@ namespace FaceEditing
 							bool value = (FaceSlot >= LinkedFaceSlotStart & FaceSlot <= LinkedFaceSlotStart + ExtraFaceCount);
 							if (value)
 							{
-								byte num = yxRQwE4PH[Offsets.FaceFlags];
+								byte num = SaveBytes[Offsets.FaceFlags];
 								if (num >= 0 && num <= 120 + 1)
 								{
 									return IsSpecialFaceModeActivated == true;
@@ -232,14 +232,14 @@ namespace FaceEditing
 		{
 			get
 			{
-				switch (c3H2MCwNg)
+				switch (Platform)
                 	{
                     	case "PC":
 							// Needs the hair slot in the linked range and the flags byte in
 							// 64..121, which carries the 0x40 bit that SetHairLinked adds.
 							if (HairSlot >= LinkedHairSlotStart & HairSlot <= LinkedHairSlotStart + ExtraFaceCount)
 							{
-									byte num = yxRQwE4PH[Offsets.FaceFlags];
+									byte num = SaveBytes[Offsets.FaceFlags];
 									if (num >= 63 + 1)
 									{
 										// 0x40
@@ -256,7 +256,7 @@ namespace FaceEditing
 			}
 			// Writing has no effect; linked hair is set through ApplyFaceAndHair.
 			set{
-				switch (c3H2MCwNg)
+				switch (Platform)
                 	{
                     	case "PC":
 							break;
@@ -303,10 +303,10 @@ namespace FaceEditing
 			}
 			int high = faceSlot / 256;
 			int low = faceSlot % 256;
-			yxRQwE4PH[Offsets.FaceSlotLow] = (byte)low;
+			SaveBytes[Offsets.FaceSlotLow] = (byte)low;
 			// Keeps the upper five bits, which hold the jaw width, and puts the top three slot
 			// bits below them. Example: 658 outside scan leaves 528, so low is 16 and high is 2.
-			yxRQwE4PH[Offsets.FaceSlotHigh] = (byte)(yxRQwE4PH[Offsets.FaceSlotHigh] - yxRQwE4PH[Offsets.FaceSlotHigh] % 8 + high);
+			SaveBytes[Offsets.FaceSlotHigh] = (byte)(SaveBytes[Offsets.FaceSlotHigh] - SaveBytes[Offsets.FaceSlotHigh] % 8 + high);
 			#endregion
 
 			#region HairSlot
@@ -314,8 +314,8 @@ namespace FaceEditing
 			// low byte. The mode setters above already ran SetHairLinked against the hair slot
 			// stored before this write.
 			byte[] hairBytes = System.BitConverter.GetBytes(hairSlot - HairSlotOffset);
-			yxRQwE4PH[Offsets.HairSlotLow] = hairBytes[0];
-			yxRQwE4PH[Offsets.HairSlotHigh] = (byte)(yxRQwE4PH[Offsets.HairSlotHigh] - yxRQwE4PH[Offsets.HairSlotHigh] % 8 + hairBytes[1]);
+			SaveBytes[Offsets.HairSlotLow] = hairBytes[0];
+			SaveBytes[Offsets.HairSlotHigh] = (byte)(SaveBytes[Offsets.HairSlotHigh] - SaveBytes[Offsets.HairSlotHigh] % 8 + hairBytes[1]);
 			#endregion
 		}
 		
@@ -326,7 +326,7 @@ namespace FaceEditing
             {
 				#region ScanMode
 				// Scan mode is bit 0x80 of the mode byte.
-				return yxRQwE4PH[Offsets.ModeFlags] / 128 > 0;
+				return SaveBytes[Offsets.ModeFlags] / 128 > 0;
 				#endregion
             }
         }
@@ -338,7 +338,7 @@ namespace FaceEditing
 			{
 				// Keeps the low four bits and sets 0x80, clearing 0x20 so the special check no
 				// longer matches.
-				yxRQwE4PH[Offsets.ModeFlags] = (byte)((yxRQwE4PH[Offsets.ModeFlags] % (128 / 8)) + (128/8*8));
+				SaveBytes[Offsets.ModeFlags] = (byte)((SaveBytes[Offsets.ModeFlags] % (128 / 8)) + (128/8*8));
 				//hex 80h,
 
 			}			
@@ -354,7 +354,7 @@ namespace FaceEditing
             {
 				#region SpecialMode
 				// Special mode is bit 0x20.
-				return yxRQwE4PH[Offsets.ModeFlags] % 64 / 32 > 0;	
+				return SaveBytes[Offsets.ModeFlags] % 64 / 32 > 0;	
 				#endregion
             }
         }
@@ -366,7 +366,7 @@ namespace FaceEditing
 			{
 				// Keeps the low four bits, sets 0x20 and clears 0x80, so the record stops
 				// reporting Scan.
-				yxRQwE4PH[Offsets.ModeFlags] = (byte)((yxRQwE4PH[Offsets.ModeFlags] % 16) + 32);
+				SaveBytes[Offsets.ModeFlags] = (byte)((SaveBytes[Offsets.ModeFlags] % 16) + 32);
 				//0x20
 			}
 
@@ -381,10 +381,10 @@ namespace FaceEditing
 				#region "DefaultMode"
 				// Default and Build both need bit 0x20 clear; Default then needs the flags byte in
 				// 0..9.
-				bool value = yxRQwE4PH[Offsets.ModeFlags] % 64 < 32 && !IsScanFaceModeActivated;
+				bool value = SaveBytes[Offsets.ModeFlags] % 64 < 32 && !IsScanFaceModeActivated;
 				if (value)
 				{
-					byte num = yxRQwE4PH[Offsets.FaceFlags];
+					byte num = SaveBytes[Offsets.FaceFlags];
 					if ((num >= 0x0 && num <= 0x09))
 					{
 						return true;
@@ -402,9 +402,9 @@ namespace FaceEditing
 			{
 				// Clears bits 0x20 to 0x80 of the mode byte and the upper nibble of the flags
 				// byte, keeping both low nibbles.
-				yxRQwE4PH[Offsets.ModeFlags] = (byte)(yxRQwE4PH[Offsets.ModeFlags] % 32);
+				SaveBytes[Offsets.ModeFlags] = (byte)(SaveBytes[Offsets.ModeFlags] % 32);
 
-				yxRQwE4PH[Offsets.FaceFlags] = (byte)(yxRQwE4PH[Offsets.FaceFlags] % 16);
+				SaveBytes[Offsets.FaceFlags] = (byte)(SaveBytes[Offsets.FaceFlags] % 16);
 			}
 
 			SetHairLinked(bEditPart);
@@ -416,10 +416,10 @@ namespace FaceEditing
             get
             {
 				#region "BuildMode"
-				bool value = yxRQwE4PH[Offsets.ModeFlags] % 64 < 32 && !IsScanFaceModeActivated;
+				bool value = SaveBytes[Offsets.ModeFlags] % 64 < 32 && !IsScanFaceModeActivated;
 				if (value)
 				{
-					byte num = yxRQwE4PH[Offsets.FaceFlags];
+					byte num = SaveBytes[Offsets.FaceFlags];
 					// 0x50..0x59 is the Build range with the linked-hair bit 0x40 added.
 					if ((num >= 0x10 && num <= 0x19) || (num >= 0x50 && num <= 0x59))
 					{
@@ -436,11 +436,11 @@ namespace FaceEditing
 			#region Build
 			if (IsBuildFaceModeActivated == false )
 			{
-				yxRQwE4PH[Offsets.ModeFlags] = (byte)(yxRQwE4PH[Offsets.ModeFlags] % 32);
+				SaveBytes[Offsets.ModeFlags] = (byte)(SaveBytes[Offsets.ModeFlags] % 32);
 
 				// Sets the flags byte's upper nibble to 1, so a low nibble of 0..9 falls in
 				// 0x10..0x19.
-				yxRQwE4PH[Offsets.FaceFlags] = (byte)(yxRQwE4PH[Offsets.FaceFlags] % 16 + 16);
+				SaveBytes[Offsets.FaceFlags] = (byte)(SaveBytes[Offsets.FaceFlags] % 16 + 16);
 			}
 
 			SetHairLinked(bEditPart);
@@ -452,16 +452,16 @@ namespace FaceEditing
 			#region HairLinked
 			// Linking tests bit 0x40 itself; unlinking rests on HasLinkedHair. So a repeated
 			// call doesn't add or remove 64 twice.
-			if ((bHairLinked == true & yxRQwE4PH[Offsets.FaceFlags] % 128 < 64))
+			if ((bHairLinked == true & SaveBytes[Offsets.FaceFlags] % 128 < 64))
 			{
-					byte num = yxRQwE4PH[Offsets.FaceFlags];
-					this.yxRQwE4PH[Offsets.FaceFlags] = (byte)(num + 64); 
+					byte num = SaveBytes[Offsets.FaceFlags];
+					this.SaveBytes[Offsets.FaceFlags] = (byte)(num + 64); 
 			}
 			else if ((bHairLinked == false & this.HasLinkedHair == true))
 			{
 								byte num;
-				num = yxRQwE4PH[Offsets.FaceFlags];
-				this.yxRQwE4PH[Offsets.FaceFlags] = (byte)(num - 64); 
+				num = SaveBytes[Offsets.FaceFlags];
+				this.SaveBytes[Offsets.FaceFlags] = (byte)(num - 64); 
 			} 
 			#endregion
 		}				
@@ -475,19 +475,19 @@ namespace FaceEditing
             // belongs to the face slot. Example: 0x90 reads as -7.
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
 						#region "JawWidth"
 						
 						int num;
-						num = yxRQwE4PH[Offsets.JawWidthOffset] % 16;
-						if (yxRQwE4PH[Offsets.JawWidthOffset] < 128)
+						num = SaveBytes[Offsets.JawWidthOffset] % 16;
+						if (SaveBytes[Offsets.JawWidthOffset] < 128)
 						{
-							return (int)(yxRQwE4PH[Offsets.JawWidthOffset] - num) / 16;
+							return (int)(SaveBytes[Offsets.JawWidthOffset] - num) / 16;
 						}
 						
-						return (((int)yxRQwE4PH[Offsets.JawWidthOffset] - num) % 128) / 16 - (7 + 1);
+						return (((int)SaveBytes[Offsets.JawWidthOffset] - num) % 128) / 16 - (7 + 1);
 
 						#endregion
                     case "XBOX":
@@ -497,33 +497,33 @@ namespace FaceEditing
 			}
 			set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
 						#region JawWidth
 						int num;
-						num = yxRQwE4PH[Offsets.JawWidthOffset] % 16;
+						num = SaveBytes[Offsets.JawWidthOffset] % 16;
 						// Accepts -7..7; outside that a warning is logged and the byte is left
 						// unchanged. Example: -1 writes 128 + 7*16 = 0xF0.
 						if (value < 0)
 						{
 							if (value < -7)
 							{
-								LOG.Warn(string.Format("{0} - JawWidth value can not be set to: {1}", new PlayerHelpers.PlayerRecord(yxRQwE4PH).Basic.PlayerName, value));
+								LOG.Warn(string.Format("{0} - JawWidth value can not be set to: {1}", new PlayerHelpers.PlayerRecord(SaveBytes).Basic.PlayerName, value));
                         		return;
 							}
 
-							yxRQwE4PH[Offsets.JawWidthOffset] = (byte)(128 + (value + 8) * 16 + num);
+							SaveBytes[Offsets.JawWidthOffset] = (byte)(128 + (value + 8) * 16 + num);
 							return;
 						}
 
 						if (value > 7)
 						{
-							LOG.Warn(string.Format("{0} - JawWidth value can not be set to: {1}", new PlayerHelpers.PlayerRecord(yxRQwE4PH).Basic.PlayerName, value));
+							LOG.Warn(string.Format("{0} - JawWidth value can not be set to: {1}", new PlayerHelpers.PlayerRecord(SaveBytes).Basic.PlayerName, value));
                         	return;
 						}
 
-						yxRQwE4PH[Offsets.JawWidthOffset] = (byte)(value * 16 + num);
+						SaveBytes[Offsets.JawWidthOffset] = (byte)(value * 16 + num);
 						#endregion
                         break;
                     case "XBOX":
@@ -539,16 +539,16 @@ namespace FaceEditing
             // reads as 1.
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
 						#region "JawHeight"
-						int num = yxRQwE4PH[Offsets.JawHeightOffset] % 16;
-						if (yxRQwE4PH[Offsets.JawHeightOffset] < 128)
+						int num = SaveBytes[Offsets.JawHeightOffset] % 16;
+						if (SaveBytes[Offsets.JawHeightOffset] < 128)
 						{
-							return 0 - ((int)(yxRQwE4PH[Offsets.JawHeightOffset] - num) / 16);
+							return 0 - ((int)(SaveBytes[Offsets.JawHeightOffset] - num) / 16);
 						}
-						return 0 - ((((int)yxRQwE4PH[Offsets.JawHeightOffset] - num) % 128) / 16 - (7 + 1));
+						return 0 - ((((int)SaveBytes[Offsets.JawHeightOffset] - num) % 128) / 16 - (7 + 1));
 						#endregion
                     case "XBOX":
                         return 0;
@@ -557,31 +557,31 @@ namespace FaceEditing
 			}
 			set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
 						#region JawHeight
 						int num;
-						num = yxRQwE4PH[Offsets.JawHeightOffset] % 16;
+						num = SaveBytes[Offsets.JawHeightOffset] % 16;
 						// Accepts -7..7. Zero and negatives store their magnitude, positives store
 						// 16 - value in the nibble, so 1 writes 0xF0.
 						if (value <= 0)
 						{
 							if (value < -7)
 							{
-								LOG.Warn(string.Format("{0} - JawHeight value can not be set to: {1}", new PlayerHelpers.PlayerRecord(yxRQwE4PH).Basic.PlayerName, value));
+								LOG.Warn(string.Format("{0} - JawHeight value can not be set to: {1}", new PlayerHelpers.PlayerRecord(SaveBytes).Basic.PlayerName, value));
                         		return;
 							}
-							yxRQwE4PH[Offsets.JawHeightOffset] = (byte)(0 + System.Math.Abs(value) * 16 + num);
+							SaveBytes[Offsets.JawHeightOffset] = (byte)(0 + System.Math.Abs(value) * 16 + num);
 							return;
 						}
 
 						if (value > 7)
 						{
-							LOG.Warn(string.Format("{0} - JawHeight value can not be set to: {1}", new PlayerHelpers.PlayerRecord(yxRQwE4PH).Basic.PlayerName, value));
+							LOG.Warn(string.Format("{0} - JawHeight value can not be set to: {1}", new PlayerHelpers.PlayerRecord(SaveBytes).Basic.PlayerName, value));
                         		return;
 						}
-						yxRQwE4PH[Offsets.JawHeightOffset] = (byte)(128 + (8 - value) * 16 + num);
+						SaveBytes[Offsets.JawHeightOffset] = (byte)(128 + (8 - value) * 16 + num);
 						#endregion
                         break;
                     case "XBOX":
@@ -595,14 +595,14 @@ namespace FaceEditing
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
 						#region "BrowsDarkness"
 						// Darkness is bits 0x08 and 0x10, giving 1..4. Example: byte 26 gives 26/8
 						// + 1 = 4.
 						int num;
-						num = yxRQwE4PH[Offsets.BrowsOffset] % 32;				
+						num = SaveBytes[Offsets.BrowsOffset] % 32;				
 						return (num / 8) + 1;
 						#endregion
                     case "XBOX":
@@ -612,7 +612,7 @@ namespace FaceEditing
 			}
 			set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
 						#region BrowsDarkness
@@ -622,7 +622,7 @@ namespace FaceEditing
 						// Subtracts the current two-bit field and adds the new one, so other bits
 						// survive; value must be 1..4. Example: byte 26 set to 2 becomes 10.
 						num2 = (num - 1) * 8;
-						yxRQwE4PH[Offsets.BrowsOffset] = (byte)(yxRQwE4PH[Offsets.BrowsOffset] - num2 + (value - 1) * 8);
+						SaveBytes[Offsets.BrowsOffset] = (byte)(SaveBytes[Offsets.BrowsOffset] - num2 + (value - 1) * 8);
 						#endregion
                         break;
                     case "XBOX":

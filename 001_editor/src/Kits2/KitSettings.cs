@@ -39,11 +39,11 @@ namespace Kits2
         {
             get
             {
-                switch (k.EditorDataBase.c3H2MCwNg)
+                switch (k.EditorDataBase.Platform)
                 {
                     // Example: 0xB7 at BootOffset and an odd next byte give 183 / 4 + 64 = 109.
-                    case "PC": return k.EditorDataBase.yxRQwE4PH[this.Offsets.BootOffset] / 4 +
-                           k.EditorDataBase.yxRQwE4PH[this.Offsets.BootOffset + 1] % 2 * 64;
+                    case "PC": return k.EditorDataBase.SaveBytes[this.Offsets.BootOffset] / 4 +
+                           k.EditorDataBase.SaveBytes[this.Offsets.BootOffset + 1] % 2 * 64;
 
                     case "XBOX": return 0;
 
@@ -54,15 +54,15 @@ namespace Kits2
 
             set
             {
-                switch (k.EditorDataBase.c3H2MCwNg)
+                switch (k.EditorDataBase.Platform)
                 {
                     case "PC":
-                        byte[] c = k.EditorDataBase.yxRQwE4PH; int d = this.Offsets.BootOffset + 1;
-                        int e = k.EditorDataBase.yxRQwE4PH[this.Offsets.BootOffset + 1] - k.EditorDataBase.yxRQwE4PH[this.Offsets.BootOffset + 1] % 2;
+                        byte[] c = k.EditorDataBase.SaveBytes; int d = this.Offsets.BootOffset + 1;
+                        int e = k.EditorDataBase.SaveBytes[this.Offsets.BootOffset + 1] - k.EditorDataBase.SaveBytes[this.Offsets.BootOffset + 1] % 2;
                         // The high bit is taken before value %= 64 drops it.
                         int i; if (value < 64) i = 0; else i = 1; c[d] = (byte)(e + i); value %= 64;
                         // The low two bits belong to other data and are kept.
-                        k.EditorDataBase.yxRQwE4PH[this.Offsets.BootOffset] = (byte)(k.EditorDataBase.yxRQwE4PH[this.Offsets.BootOffset] % 4 + value * 4);
+                        k.EditorDataBase.SaveBytes[this.Offsets.BootOffset] = (byte)(k.EditorDataBase.SaveBytes[this.Offsets.BootOffset] % 4 + value * 4);
                         break;
 
                     case "XBOX": break;
@@ -81,9 +81,9 @@ namespace Kits2
         {
             get
             {
-                switch (k.EditorDataBase.c3H2MCwNg)
+                switch (k.EditorDataBase.Platform)
                 {
-                    case "PC": return k.EditorDataBase.yxRQwE4PH[this.Offsets.UntuckedShirtOffset] >= 0x80;
+                    case "PC": return k.EditorDataBase.SaveBytes[this.Offsets.UntuckedShirtOffset] >= 0x80;
 
                     case "XBOX": return false;
 
@@ -94,13 +94,13 @@ namespace Kits2
 
             set
             {
-                switch (k.EditorDataBase.c3H2MCwNg)
+                switch (k.EditorDataBase.Platform)
                 {
                     case "PC":
-                        if (value && k.EditorDataBase.yxRQwE4PH[this.Offsets.UntuckedShirtOffset] <= 127)
-                        { k.EditorDataBase.yxRQwE4PH[this.Offsets.UntuckedShirtOffset] += 128; }
+                        if (value && k.EditorDataBase.SaveBytes[this.Offsets.UntuckedShirtOffset] <= 127)
+                        { k.EditorDataBase.SaveBytes[this.Offsets.UntuckedShirtOffset] += 128; }
                         else
-                        { if (!value && k.EditorDataBase.yxRQwE4PH[this.Offsets.UntuckedShirtOffset] > 127) k.EditorDataBase.yxRQwE4PH[this.Offsets.UntuckedShirtOffset] -= 128; }
+                        { if (!value && k.EditorDataBase.SaveBytes[this.Offsets.UntuckedShirtOffset] > 127) k.EditorDataBase.SaveBytes[this.Offsets.UntuckedShirtOffset] -= 128; }
                         break;
 
                     case "XBOX": break;
@@ -115,9 +115,9 @@ namespace Kits2
         {
             get
             {
-                switch (k.EditorDataBase.c3H2MCwNg)
+                switch (k.EditorDataBase.Platform)
                 {
-                    case "PC": return k.EditorDataBase.yxRQwE4PH[this.Offsets.TightKitOffset] >= 0x80;
+                    case "PC": return k.EditorDataBase.SaveBytes[this.Offsets.TightKitOffset] >= 0x80;
 
                     case "XBOX": return false;
 
@@ -128,13 +128,13 @@ namespace Kits2
 
             set
             {
-                switch (k.EditorDataBase.c3H2MCwNg)
+                switch (k.EditorDataBase.Platform)
                 {
                     case "PC":
-                        if (value && k.EditorDataBase.yxRQwE4PH[this.Offsets.TightKitOffset] <= 127)
-                        { k.EditorDataBase.yxRQwE4PH[this.Offsets.TightKitOffset] += 128; }
+                        if (value && k.EditorDataBase.SaveBytes[this.Offsets.TightKitOffset] <= 127)
+                        { k.EditorDataBase.SaveBytes[this.Offsets.TightKitOffset] += 128; }
                         else
-                        { if (!value && k.EditorDataBase.yxRQwE4PH[this.Offsets.TightKitOffset] > 127) k.EditorDataBase.yxRQwE4PH[this.Offsets.TightKitOffset] -= 128; }
+                        { if (!value && k.EditorDataBase.SaveBytes[this.Offsets.TightKitOffset] > 127) k.EditorDataBase.SaveBytes[this.Offsets.TightKitOffset] -= 128; }
                         break;
 
                     case "XBOX": break;
@@ -150,7 +150,7 @@ namespace Kits2
         /// </summary>
         bool ReadFlag(int a, int b)
         {
-            return k.EditorDataBase.yxRQwE4PH[a] / b > 0;
+            return k.EditorDataBase.SaveBytes[a] / b > 0;
         }
 
         /// <summary>
@@ -158,13 +158,13 @@ namespace Kits2
         /// </summary>
         void WriteFlag(int a, int b, bool c)
         {
-            int d = k.EditorDataBase.yxRQwE4PH[a] / b;
+            int d = k.EditorDataBase.SaveBytes[a] / b;
             if (c && d < 1)
-            { k.EditorDataBase.yxRQwE4PH[a] += (byte)(b * 1); }
+            { k.EditorDataBase.SaveBytes[a] += (byte)(b * 1); }
             else
             {
                 if (!c && d > 0)
-                { k.EditorDataBase.yxRQwE4PH[a] -= (byte)(b * 1); }
+                { k.EditorDataBase.SaveBytes[a] -= (byte)(b * 1); }
             }
         }
 

@@ -26,16 +26,16 @@ namespace PlayerAttributes
         /// <summary>
         /// A byte from 0 to 99 holds the rating directly, and any byte above 99 reads as byte minus
         /// 128. Example: 208 reads 80, and bytes 100 to 127 read negative (110 gives -18). This and
-        /// the next four ratings use this rule on every platform, without looking at c3H2MCwNg.
+        /// the next four ratings use this rule on every platform, without looking at Platform.
         /// </summary>
         public int Attack
         {
             get
             {
-                if (yxRQwE4PH[this.offsets.AttackOffset] <= 99)
-                    return yxRQwE4PH[this.offsets.AttackOffset];
+                if (SaveBytes[this.offsets.AttackOffset] <= 99)
+                    return SaveBytes[this.offsets.AttackOffset];
                 else
-                    return (yxRQwE4PH[this.offsets.AttackOffset] - 128);
+                    return (SaveBytes[this.offsets.AttackOffset] - 128);
             }
             // Tests the current byte before overwriting it, so a byte above 99 gets value + 128
             // back and keeps that form. With 208 stored, writing 75 stores 203; with 50 stored,
@@ -43,10 +43,10 @@ namespace PlayerAttributes
             // read subtract 128: writing 120 reads back -8. The cast keeps only the low 8 bits.
             set
             {
-                if (yxRQwE4PH[this.offsets.AttackOffset] <= 99)
-                    yxRQwE4PH[this.offsets.AttackOffset] = (byte)value;
+                if (SaveBytes[this.offsets.AttackOffset] <= 99)
+                    SaveBytes[this.offsets.AttackOffset] = (byte)value;
                 else
-                    yxRQwE4PH[this.offsets.AttackOffset] = (byte)(value + 128);
+                    SaveBytes[this.offsets.AttackOffset] = (byte)(value + 128);
             }
         }
 
@@ -57,17 +57,17 @@ namespace PlayerAttributes
         {
             get
             {
-                if (yxRQwE4PH[this.offsets.DefenceOffset] <= 99)
-                    return yxRQwE4PH[this.offsets.DefenceOffset];
+                if (SaveBytes[this.offsets.DefenceOffset] <= 99)
+                    return SaveBytes[this.offsets.DefenceOffset];
                 else
-                    return (yxRQwE4PH[this.offsets.DefenceOffset] - 128);
+                    return (SaveBytes[this.offsets.DefenceOffset] - 128);
             }
             set
             {
-                if (yxRQwE4PH[this.offsets.DefenceOffset] <= 99)
-                    yxRQwE4PH[this.offsets.DefenceOffset] = (byte)value;
+                if (SaveBytes[this.offsets.DefenceOffset] <= 99)
+                    SaveBytes[this.offsets.DefenceOffset] = (byte)value;
                 else
-                    yxRQwE4PH[this.offsets.DefenceOffset] = (byte)(value + 128);
+                    SaveBytes[this.offsets.DefenceOffset] = (byte)(value + 128);
             }
         }
 
@@ -78,17 +78,17 @@ namespace PlayerAttributes
         {
             get
             {
-                if (yxRQwE4PH[this.offsets.BodyBalanceOffset] <= 99)
-                    return yxRQwE4PH[this.offsets.BodyBalanceOffset];
+                if (SaveBytes[this.offsets.BodyBalanceOffset] <= 99)
+                    return SaveBytes[this.offsets.BodyBalanceOffset];
                 else
-                    return (yxRQwE4PH[this.offsets.BodyBalanceOffset] - 128);
+                    return (SaveBytes[this.offsets.BodyBalanceOffset] - 128);
             }
             set
             {
-                if (yxRQwE4PH[this.offsets.BodyBalanceOffset] <= 99)
-                    yxRQwE4PH[this.offsets.BodyBalanceOffset] = (byte)value;
+                if (SaveBytes[this.offsets.BodyBalanceOffset] <= 99)
+                    SaveBytes[this.offsets.BodyBalanceOffset] = (byte)value;
                 else
-                    yxRQwE4PH[this.offsets.BodyBalanceOffset] = (byte)(value + 128);
+                    SaveBytes[this.offsets.BodyBalanceOffset] = (byte)(value + 128);
             }
         }
 
@@ -99,17 +99,17 @@ namespace PlayerAttributes
         {
             get
             {
-                if (yxRQwE4PH[this.offsets.StaminaOffset] <= 99)
-                    return yxRQwE4PH[this.offsets.StaminaOffset];
+                if (SaveBytes[this.offsets.StaminaOffset] <= 99)
+                    return SaveBytes[this.offsets.StaminaOffset];
                 else
-                    return (yxRQwE4PH[this.offsets.StaminaOffset] - 128);
+                    return (SaveBytes[this.offsets.StaminaOffset] - 128);
             }
             set
             {
-                if (yxRQwE4PH[this.offsets.StaminaOffset] <= 99)
-                    yxRQwE4PH[this.offsets.StaminaOffset] = (byte)value;
+                if (SaveBytes[this.offsets.StaminaOffset] <= 99)
+                    SaveBytes[this.offsets.StaminaOffset] = (byte)value;
                 else
-                    yxRQwE4PH[this.offsets.StaminaOffset] = (byte)(value + 128);
+                    SaveBytes[this.offsets.StaminaOffset] = (byte)(value + 128);
             }
         }
 
@@ -120,17 +120,17 @@ namespace PlayerAttributes
         {
             get
             {
-                if (yxRQwE4PH[this.offsets.TopSpeedOffset] <= 99)
-                    return yxRQwE4PH[this.offsets.TopSpeedOffset];
+                if (SaveBytes[this.offsets.TopSpeedOffset] <= 99)
+                    return SaveBytes[this.offsets.TopSpeedOffset];
                 else
-                    return (yxRQwE4PH[this.offsets.TopSpeedOffset] - 128);
+                    return (SaveBytes[this.offsets.TopSpeedOffset] - 128);
             }
             set
             {
-                if (yxRQwE4PH[this.offsets.TopSpeedOffset] <= 99)
-                    yxRQwE4PH[this.offsets.TopSpeedOffset] = (byte)value;
+                if (SaveBytes[this.offsets.TopSpeedOffset] <= 99)
+                    SaveBytes[this.offsets.TopSpeedOffset] = (byte)value;
                 else
-                    yxRQwE4PH[this.offsets.TopSpeedOffset] = (byte)(value + 128);
+                    SaveBytes[this.offsets.TopSpeedOffset] = (byte)(value + 128);
             }
         }
 
@@ -143,38 +143,38 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.ResponsivenessOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.ResponsivenessOffset];
+                        if (SaveBytes[this.offsets.ResponsivenessOffset] <= 99)
+                            return SaveBytes[this.offsets.ResponsivenessOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.ResponsivenessOffset] - 128);
+                            return (SaveBytes[this.offsets.ResponsivenessOffset] - 128);
 
                     case "XBOX":
                         // Integer division drops bit 0, so 161 reads 80.
-                        return yxRQwE4PH[this.offsets.ResponsivenessOffset] / 2;
+                        return SaveBytes[this.offsets.ResponsivenessOffset] / 2;
                 }
-                // Reached only when c3H2MCwNg is neither "PC" nor "XBOX".
+                // Reached only when Platform is neither "PC" nor "XBOX".
                 return 0;
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.ResponsivenessOffset] <= 99)
-                            yxRQwE4PH[this.offsets.ResponsivenessOffset] = (byte)value;
+                        if (SaveBytes[this.offsets.ResponsivenessOffset] <= 99)
+                            SaveBytes[this.offsets.ResponsivenessOffset] = (byte)value;
                         else
-                            yxRQwE4PH[this.offsets.ResponsivenessOffset] = (byte)(value + 128);
+                            SaveBytes[this.offsets.ResponsivenessOffset] = (byte)(value + 128);
                         return;
 
                     case "XBOX":
                         // Keeps bit 0 of the old byte and puts the rating in bits 1-7. With 161
                         // stored, writing 75 stores 151. Values above 127 wrap through the byte
                         // cast.
-                        int num = (value * 2) + (yxRQwE4PH[this.offsets.ResponsivenessOffset] % 2);
-                        yxRQwE4PH[this.offsets.ResponsivenessOffset] = (byte)num;
+                        int num = (value * 2) + (SaveBytes[this.offsets.ResponsivenessOffset] % 2);
+                        SaveBytes[this.offsets.ResponsivenessOffset] = (byte)num;
                         break;
                 }
             }
@@ -187,33 +187,33 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.ExplosivePowerOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.ExplosivePowerOffset];
+                        if (SaveBytes[this.offsets.ExplosivePowerOffset] <= 99)
+                            return SaveBytes[this.offsets.ExplosivePowerOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.ExplosivePowerOffset] - 128);
+                            return (SaveBytes[this.offsets.ExplosivePowerOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.ExplosivePowerOffset] / 2;
+                        return SaveBytes[this.offsets.ExplosivePowerOffset] / 2;
                 }
                 return 0;
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.ExplosivePowerOffset] <= 99)
-                            yxRQwE4PH[this.offsets.ExplosivePowerOffset] = (byte)value;
+                        if (SaveBytes[this.offsets.ExplosivePowerOffset] <= 99)
+                            SaveBytes[this.offsets.ExplosivePowerOffset] = (byte)value;
                         else
-                            yxRQwE4PH[this.offsets.ExplosivePowerOffset] = (byte)(value + 128);
+                            SaveBytes[this.offsets.ExplosivePowerOffset] = (byte)(value + 128);
                         return;
 
                     case "XBOX":
-                        int num = (value * 2) + (yxRQwE4PH[this.offsets.ExplosivePowerOffset] % 2);
-                        yxRQwE4PH[this.offsets.ExplosivePowerOffset] = (byte)num;
+                        int num = (value * 2) + (SaveBytes[this.offsets.ExplosivePowerOffset] % 2);
+                        SaveBytes[this.offsets.ExplosivePowerOffset] = (byte)num;
                         break;
                 }
             }
@@ -226,33 +226,33 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.DribbleAccOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.DribbleAccOffset];
+                        if (SaveBytes[this.offsets.DribbleAccOffset] <= 99)
+                            return SaveBytes[this.offsets.DribbleAccOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.DribbleAccOffset] - 128);
+                            return (SaveBytes[this.offsets.DribbleAccOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.DribbleAccOffset] / 2;
+                        return SaveBytes[this.offsets.DribbleAccOffset] / 2;
                 }
                 return 0;
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.DribbleAccOffset] <= 99)
-                            yxRQwE4PH[this.offsets.DribbleAccOffset] = (byte)value;
+                        if (SaveBytes[this.offsets.DribbleAccOffset] <= 99)
+                            SaveBytes[this.offsets.DribbleAccOffset] = (byte)value;
                         else
-                            yxRQwE4PH[this.offsets.DribbleAccOffset] = (byte)(value + 128);
+                            SaveBytes[this.offsets.DribbleAccOffset] = (byte)(value + 128);
                         return;
 
                     case "XBOX":
-                        int num = (value * 2) + (yxRQwE4PH[this.offsets.DribbleAccOffset] % 2);
-                        yxRQwE4PH[this.offsets.DribbleAccOffset] = (byte)num;
+                        int num = (value * 2) + (SaveBytes[this.offsets.DribbleAccOffset] % 2);
+                        SaveBytes[this.offsets.DribbleAccOffset] = (byte)num;
                         break;
                 }
             }
@@ -265,33 +265,33 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.DribbleSpdOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.DribbleSpdOffset];
+                        if (SaveBytes[this.offsets.DribbleSpdOffset] <= 99)
+                            return SaveBytes[this.offsets.DribbleSpdOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.DribbleSpdOffset] - 128);
+                            return (SaveBytes[this.offsets.DribbleSpdOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.DribbleSpdOffset] / 2;
+                        return SaveBytes[this.offsets.DribbleSpdOffset] / 2;
                 }
                 return 0;
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.DribbleSpdOffset] <= 99)
-                            yxRQwE4PH[this.offsets.DribbleSpdOffset] = (byte)value;
+                        if (SaveBytes[this.offsets.DribbleSpdOffset] <= 99)
+                            SaveBytes[this.offsets.DribbleSpdOffset] = (byte)value;
                         else
-                            yxRQwE4PH[this.offsets.DribbleSpdOffset] = (byte)(value + 128);
+                            SaveBytes[this.offsets.DribbleSpdOffset] = (byte)(value + 128);
                         return;
 
                     case "XBOX":
-                        int num = (value * 2) + (yxRQwE4PH[this.offsets.DribbleSpdOffset] % 2);
-                        yxRQwE4PH[this.offsets.DribbleSpdOffset] = (byte)num;
+                        int num = (value * 2) + (SaveBytes[this.offsets.DribbleSpdOffset] % 2);
+                        SaveBytes[this.offsets.DribbleSpdOffset] = (byte)num;
                         break;
                 }
             }
@@ -304,33 +304,33 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.ShortPassAccOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.ShortPassAccOffset];
+                        if (SaveBytes[this.offsets.ShortPassAccOffset] <= 99)
+                            return SaveBytes[this.offsets.ShortPassAccOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.ShortPassAccOffset] - 128);
+                            return (SaveBytes[this.offsets.ShortPassAccOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.ShortPassAccOffset] / 2;
+                        return SaveBytes[this.offsets.ShortPassAccOffset] / 2;
                 }
                 return 0;
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.ShortPassAccOffset] <= 99)
-                            yxRQwE4PH[this.offsets.ShortPassAccOffset] = (byte)value;
+                        if (SaveBytes[this.offsets.ShortPassAccOffset] <= 99)
+                            SaveBytes[this.offsets.ShortPassAccOffset] = (byte)value;
                         else
-                            yxRQwE4PH[this.offsets.ShortPassAccOffset] = (byte)(value + 128);
+                            SaveBytes[this.offsets.ShortPassAccOffset] = (byte)(value + 128);
                         return;
 
                     case "XBOX":
-                        int num = (value * 2) + (yxRQwE4PH[this.offsets.ShortPassAccOffset] % 2);
-                        yxRQwE4PH[this.offsets.ShortPassAccOffset] = (byte)num;
+                        int num = (value * 2) + (SaveBytes[this.offsets.ShortPassAccOffset] % 2);
+                        SaveBytes[this.offsets.ShortPassAccOffset] = (byte)num;
                         break;
                 }
             }
@@ -343,33 +343,33 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.ShortPassSpdOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.ShortPassSpdOffset];
+                        if (SaveBytes[this.offsets.ShortPassSpdOffset] <= 99)
+                            return SaveBytes[this.offsets.ShortPassSpdOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.ShortPassSpdOffset] - 128);
+                            return (SaveBytes[this.offsets.ShortPassSpdOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.ShortPassSpdOffset] / 2;
+                        return SaveBytes[this.offsets.ShortPassSpdOffset] / 2;
                 }
                 return 0;
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.ShortPassSpdOffset] <= 99)
-                            yxRQwE4PH[this.offsets.ShortPassSpdOffset] = (byte)value;
+                        if (SaveBytes[this.offsets.ShortPassSpdOffset] <= 99)
+                            SaveBytes[this.offsets.ShortPassSpdOffset] = (byte)value;
                         else
-                            yxRQwE4PH[this.offsets.ShortPassSpdOffset] = (byte)(value + 128);
+                            SaveBytes[this.offsets.ShortPassSpdOffset] = (byte)(value + 128);
                         return;
 
                     case "XBOX":
-                        int num = (value * 2) + (yxRQwE4PH[this.offsets.ShortPassSpdOffset] % 2);
-                        yxRQwE4PH[this.offsets.ShortPassSpdOffset] = (byte)num;
+                        int num = (value * 2) + (SaveBytes[this.offsets.ShortPassSpdOffset] % 2);
+                        SaveBytes[this.offsets.ShortPassSpdOffset] = (byte)num;
                         break;
                 }
             }
@@ -382,33 +382,33 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.LongPassAccOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.LongPassAccOffset];
+                        if (SaveBytes[this.offsets.LongPassAccOffset] <= 99)
+                            return SaveBytes[this.offsets.LongPassAccOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.LongPassAccOffset] - 128);
+                            return (SaveBytes[this.offsets.LongPassAccOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.LongPassAccOffset] / 2;
+                        return SaveBytes[this.offsets.LongPassAccOffset] / 2;
                 }
                 return 0;
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.LongPassAccOffset] <= 99)
-                            yxRQwE4PH[this.offsets.LongPassAccOffset] = (byte)value;
+                        if (SaveBytes[this.offsets.LongPassAccOffset] <= 99)
+                            SaveBytes[this.offsets.LongPassAccOffset] = (byte)value;
                         else
-                            yxRQwE4PH[this.offsets.LongPassAccOffset] = (byte)(value + 128);
+                            SaveBytes[this.offsets.LongPassAccOffset] = (byte)(value + 128);
                         return;
 
                     case "XBOX":
-                        int num = (value * 2) + (yxRQwE4PH[this.offsets.LongPassAccOffset] % 2);
-                        yxRQwE4PH[this.offsets.LongPassAccOffset] = (byte)num;
+                        int num = (value * 2) + (SaveBytes[this.offsets.LongPassAccOffset] % 2);
+                        SaveBytes[this.offsets.LongPassAccOffset] = (byte)num;
                         break;
                 }
             }
@@ -421,33 +421,33 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.LongPassSpdOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.LongPassSpdOffset];
+                        if (SaveBytes[this.offsets.LongPassSpdOffset] <= 99)
+                            return SaveBytes[this.offsets.LongPassSpdOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.LongPassSpdOffset] - 128);
+                            return (SaveBytes[this.offsets.LongPassSpdOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.LongPassSpdOffset] / 2;
+                        return SaveBytes[this.offsets.LongPassSpdOffset] / 2;
                 }
                 return 0;
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.LongPassSpdOffset] <= 99)
-                            yxRQwE4PH[this.offsets.LongPassSpdOffset] = (byte)value;
+                        if (SaveBytes[this.offsets.LongPassSpdOffset] <= 99)
+                            SaveBytes[this.offsets.LongPassSpdOffset] = (byte)value;
                         else
-                            yxRQwE4PH[this.offsets.LongPassSpdOffset] = (byte)(value + 128);
+                            SaveBytes[this.offsets.LongPassSpdOffset] = (byte)(value + 128);
                         return;
 
                     case "XBOX":
-                        int num = (value * 2) + (yxRQwE4PH[this.offsets.LongPassSpdOffset] % 2);
-                        yxRQwE4PH[this.offsets.LongPassSpdOffset] = (byte)num;
+                        int num = (value * 2) + (SaveBytes[this.offsets.LongPassSpdOffset] % 2);
+                        SaveBytes[this.offsets.LongPassSpdOffset] = (byte)num;
                         break;
                 }
             }
@@ -460,33 +460,33 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.ShotAccOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.ShotAccOffset];
+                        if (SaveBytes[this.offsets.ShotAccOffset] <= 99)
+                            return SaveBytes[this.offsets.ShotAccOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.ShotAccOffset] - 128);
+                            return (SaveBytes[this.offsets.ShotAccOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.ShotAccOffset] / 2;
+                        return SaveBytes[this.offsets.ShotAccOffset] / 2;
                 }
                 return 0;
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.ShotAccOffset] <= 99)
-                            yxRQwE4PH[this.offsets.ShotAccOffset] = (byte)value;
+                        if (SaveBytes[this.offsets.ShotAccOffset] <= 99)
+                            SaveBytes[this.offsets.ShotAccOffset] = (byte)value;
                         else
-                            yxRQwE4PH[this.offsets.ShotAccOffset] = (byte)(value + 128);
+                            SaveBytes[this.offsets.ShotAccOffset] = (byte)(value + 128);
                         return;
 
                     case "XBOX":
-                        int num = (value * 2) + (yxRQwE4PH[this.offsets.ShotAccOffset] % 2);
-                        yxRQwE4PH[this.offsets.ShotAccOffset] = (byte)num;
+                        int num = (value * 2) + (SaveBytes[this.offsets.ShotAccOffset] % 2);
+                        SaveBytes[this.offsets.ShotAccOffset] = (byte)num;
                         break;
                 }
             }
@@ -499,33 +499,33 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.ShotPwrOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.ShotPwrOffset];
+                        if (SaveBytes[this.offsets.ShotPwrOffset] <= 99)
+                            return SaveBytes[this.offsets.ShotPwrOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.ShotPwrOffset] - 128);
+                            return (SaveBytes[this.offsets.ShotPwrOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.ShotPwrOffset] / 2;
+                        return SaveBytes[this.offsets.ShotPwrOffset] / 2;
                 }
                 return 0;
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.ShotPwrOffset] <= 99)
-                            yxRQwE4PH[this.offsets.ShotPwrOffset] = (byte)value;
+                        if (SaveBytes[this.offsets.ShotPwrOffset] <= 99)
+                            SaveBytes[this.offsets.ShotPwrOffset] = (byte)value;
                         else
-                            yxRQwE4PH[this.offsets.ShotPwrOffset] = (byte)(value + 128);
+                            SaveBytes[this.offsets.ShotPwrOffset] = (byte)(value + 128);
                         return;
 
                     case "XBOX":
-                        int num = (value * 2) + (yxRQwE4PH[this.offsets.ShotPwrOffset] % 2);
-                        yxRQwE4PH[this.offsets.ShotPwrOffset] = (byte)num;
+                        int num = (value * 2) + (SaveBytes[this.offsets.ShotPwrOffset] % 2);
+                        SaveBytes[this.offsets.ShotPwrOffset] = (byte)num;
                         break;
                 }
             }
@@ -538,33 +538,33 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.FKAccOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.FKAccOffset];
+                        if (SaveBytes[this.offsets.FKAccOffset] <= 99)
+                            return SaveBytes[this.offsets.FKAccOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.FKAccOffset] - 128);
+                            return (SaveBytes[this.offsets.FKAccOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.FKAccOffset] / 2;
+                        return SaveBytes[this.offsets.FKAccOffset] / 2;
                 }
                 return 0;
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.FKAccOffset] <= 99)
-                            yxRQwE4PH[this.offsets.FKAccOffset] = (byte)value;
+                        if (SaveBytes[this.offsets.FKAccOffset] <= 99)
+                            SaveBytes[this.offsets.FKAccOffset] = (byte)value;
                         else
-                            yxRQwE4PH[this.offsets.FKAccOffset] = (byte)(value + 128);
+                            SaveBytes[this.offsets.FKAccOffset] = (byte)(value + 128);
                         return;
 
                     case "XBOX":
-                        int num = (value * 2) + (yxRQwE4PH[this.offsets.FKAccOffset] % 2);
-                        yxRQwE4PH[this.offsets.FKAccOffset] = (byte)num;
+                        int num = (value * 2) + (SaveBytes[this.offsets.FKAccOffset] % 2);
+                        SaveBytes[this.offsets.FKAccOffset] = (byte)num;
                         break;
                 }
             }
@@ -577,33 +577,33 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.SwerveOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.SwerveOffset];
+                        if (SaveBytes[this.offsets.SwerveOffset] <= 99)
+                            return SaveBytes[this.offsets.SwerveOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.SwerveOffset] - 128);
+                            return (SaveBytes[this.offsets.SwerveOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.SwerveOffset] / 2;
+                        return SaveBytes[this.offsets.SwerveOffset] / 2;
                 }
                 return 0;
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.SwerveOffset] <= 99)
-                            yxRQwE4PH[this.offsets.SwerveOffset] = (byte)value;
+                        if (SaveBytes[this.offsets.SwerveOffset] <= 99)
+                            SaveBytes[this.offsets.SwerveOffset] = (byte)value;
                         else
-                            yxRQwE4PH[this.offsets.SwerveOffset] = (byte)(value + 128);
+                            SaveBytes[this.offsets.SwerveOffset] = (byte)(value + 128);
                         return;
 
                     case "XBOX":
-                        int num = (value * 2) + (yxRQwE4PH[this.offsets.SwerveOffset] % 2);
-                        yxRQwE4PH[this.offsets.SwerveOffset] = (byte)num;
+                        int num = (value * 2) + (SaveBytes[this.offsets.SwerveOffset] % 2);
+                        SaveBytes[this.offsets.SwerveOffset] = (byte)num;
                         break;
                 }
             }
@@ -616,33 +616,33 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.HeadingOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.HeadingOffset];
+                        if (SaveBytes[this.offsets.HeadingOffset] <= 99)
+                            return SaveBytes[this.offsets.HeadingOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.HeadingOffset] - 128);
+                            return (SaveBytes[this.offsets.HeadingOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.HeadingOffset] / 2;
+                        return SaveBytes[this.offsets.HeadingOffset] / 2;
                 }
                 return 0;
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.HeadingOffset] <= 99)
-                            yxRQwE4PH[this.offsets.HeadingOffset] = (byte)value;
+                        if (SaveBytes[this.offsets.HeadingOffset] <= 99)
+                            SaveBytes[this.offsets.HeadingOffset] = (byte)value;
                         else
-                            yxRQwE4PH[this.offsets.HeadingOffset] = (byte)(value + 128);
+                            SaveBytes[this.offsets.HeadingOffset] = (byte)(value + 128);
                         return;
 
                     case "XBOX":
-                        int num = (value * 2) + (yxRQwE4PH[this.offsets.HeadingOffset] % 2);
-                        yxRQwE4PH[this.offsets.HeadingOffset] = (byte)num;
+                        int num = (value * 2) + (SaveBytes[this.offsets.HeadingOffset] % 2);
+                        SaveBytes[this.offsets.HeadingOffset] = (byte)num;
                         break;
                 }
             }
@@ -655,33 +655,33 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.JumpOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.JumpOffset];
+                        if (SaveBytes[this.offsets.JumpOffset] <= 99)
+                            return SaveBytes[this.offsets.JumpOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.JumpOffset] - 128);
+                            return (SaveBytes[this.offsets.JumpOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.JumpOffset] / 2;
+                        return SaveBytes[this.offsets.JumpOffset] / 2;
                 }
                 return 0;
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.JumpOffset] <= 99)
-                            yxRQwE4PH[this.offsets.JumpOffset] = (byte)value;
+                        if (SaveBytes[this.offsets.JumpOffset] <= 99)
+                            SaveBytes[this.offsets.JumpOffset] = (byte)value;
                         else
-                            yxRQwE4PH[this.offsets.JumpOffset] = (byte)(value + 128);
+                            SaveBytes[this.offsets.JumpOffset] = (byte)(value + 128);
                         return;
 
                     case "XBOX":
-                        int num = (value * 2) + (yxRQwE4PH[this.offsets.JumpOffset] % 2);
-                        yxRQwE4PH[this.offsets.JumpOffset] = (byte)num;
+                        int num = (value * 2) + (SaveBytes[this.offsets.JumpOffset] % 2);
+                        SaveBytes[this.offsets.JumpOffset] = (byte)num;
                         break;
                 }
             }
@@ -694,33 +694,33 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.BallControlOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.BallControlOffset];
+                        if (SaveBytes[this.offsets.BallControlOffset] <= 99)
+                            return SaveBytes[this.offsets.BallControlOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.BallControlOffset] - 128);
+                            return (SaveBytes[this.offsets.BallControlOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.BallControlOffset] / 2;
+                        return SaveBytes[this.offsets.BallControlOffset] / 2;
                 }
                 return 0;
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.BallControlOffset] <= 99)
-                            yxRQwE4PH[this.offsets.BallControlOffset] = (byte)value;
+                        if (SaveBytes[this.offsets.BallControlOffset] <= 99)
+                            SaveBytes[this.offsets.BallControlOffset] = (byte)value;
                         else
-                            yxRQwE4PH[this.offsets.BallControlOffset] = (byte)(value + 128);
+                            SaveBytes[this.offsets.BallControlOffset] = (byte)(value + 128);
                         return;
 
                     case "XBOX":
-                        int num = (value * 2) + (yxRQwE4PH[this.offsets.BallControlOffset] % 2);
-                        yxRQwE4PH[this.offsets.BallControlOffset] = (byte)num;
+                        int num = (value * 2) + (SaveBytes[this.offsets.BallControlOffset] % 2);
+                        SaveBytes[this.offsets.BallControlOffset] = (byte)num;
                         break;
                 }
             }
@@ -733,33 +733,33 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.MentalityOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.MentalityOffset];
+                        if (SaveBytes[this.offsets.MentalityOffset] <= 99)
+                            return SaveBytes[this.offsets.MentalityOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.MentalityOffset] - 128);
+                            return (SaveBytes[this.offsets.MentalityOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.MentalityOffset] / 2;
+                        return SaveBytes[this.offsets.MentalityOffset] / 2;
                 }
                 return 0;
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.MentalityOffset] <= 99)
-                            yxRQwE4PH[this.offsets.MentalityOffset] = (byte)value;
+                        if (SaveBytes[this.offsets.MentalityOffset] <= 99)
+                            SaveBytes[this.offsets.MentalityOffset] = (byte)value;
                         else
-                            yxRQwE4PH[this.offsets.MentalityOffset] = (byte)(value + 128);
+                            SaveBytes[this.offsets.MentalityOffset] = (byte)(value + 128);
                         return;
 
                     case "XBOX":
-                        int num = (value * 2) + (yxRQwE4PH[this.offsets.MentalityOffset] % 2);
-                        yxRQwE4PH[this.offsets.MentalityOffset] = (byte)num;
+                        int num = (value * 2) + (SaveBytes[this.offsets.MentalityOffset] % 2);
+                        SaveBytes[this.offsets.MentalityOffset] = (byte)num;
                         break;
                 }
             }
@@ -772,33 +772,33 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.GKSkillOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.GKSkillOffset];
+                        if (SaveBytes[this.offsets.GKSkillOffset] <= 99)
+                            return SaveBytes[this.offsets.GKSkillOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.GKSkillOffset] - 128);
+                            return (SaveBytes[this.offsets.GKSkillOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.GKSkillOffset] / 2;
+                        return SaveBytes[this.offsets.GKSkillOffset] / 2;
                 }
                 return 0;
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.GKSkillOffset] <= 99)
-                            yxRQwE4PH[this.offsets.GKSkillOffset] = (byte)value;
+                        if (SaveBytes[this.offsets.GKSkillOffset] <= 99)
+                            SaveBytes[this.offsets.GKSkillOffset] = (byte)value;
                         else
-                            yxRQwE4PH[this.offsets.GKSkillOffset] = (byte)(value + 128);
+                            SaveBytes[this.offsets.GKSkillOffset] = (byte)(value + 128);
                         return;
 
                     case "XBOX":
-                        int num = (value * 2) + (yxRQwE4PH[this.offsets.GKSkillOffset] % 2);
-                        yxRQwE4PH[this.offsets.GKSkillOffset] = (byte)num;
+                        int num = (value * 2) + (SaveBytes[this.offsets.GKSkillOffset] % 2);
+                        SaveBytes[this.offsets.GKSkillOffset] = (byte)num;
                         break;
                 }
             }
@@ -811,33 +811,33 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.TeamworkOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.TeamworkOffset];
+                        if (SaveBytes[this.offsets.TeamworkOffset] <= 99)
+                            return SaveBytes[this.offsets.TeamworkOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.TeamworkOffset] - 128);
+                            return (SaveBytes[this.offsets.TeamworkOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.TeamworkOffset] / 2;
+                        return SaveBytes[this.offsets.TeamworkOffset] / 2;
                 }
                 return 0;
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.TeamworkOffset] <= 99)
-                            yxRQwE4PH[this.offsets.TeamworkOffset] = (byte)value;
+                        if (SaveBytes[this.offsets.TeamworkOffset] <= 99)
+                            SaveBytes[this.offsets.TeamworkOffset] = (byte)value;
                         else
-                            yxRQwE4PH[this.offsets.TeamworkOffset] = (byte)(value + 128);
+                            SaveBytes[this.offsets.TeamworkOffset] = (byte)(value + 128);
                         return;
 
                     case "XBOX":
-                        int num = (value * 2) + (yxRQwE4PH[this.offsets.TeamworkOffset] % 2);
-                        yxRQwE4PH[this.offsets.TeamworkOffset] = (byte)num;
+                        int num = (value * 2) + (SaveBytes[this.offsets.TeamworkOffset] % 2);
+                        SaveBytes[this.offsets.TeamworkOffset] = (byte)num;
                         break;
                 }
             }
@@ -852,16 +852,16 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
                         {
-                            int num3 = yxRQwE4PH[this.offsets.WeakFootAccOffset] % 0x40;
+                            int num3 = SaveBytes[this.offsets.WeakFootAccOffset] % 0x40;
                             return ((num3 / 8) + 1);
                         }
                     case "XBOX":
                         {
-                            int num = yxRQwE4PH[this.offsets.WeakFootAccOffset] % 0x20;
+                            int num = SaveBytes[this.offsets.WeakFootAccOffset] % 0x20;
                             return ((num / 4) + 1);
                         }
                 }
@@ -869,25 +869,25 @@ namespace PlayerAttributes
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
                         {
-                            int num2 = yxRQwE4PH[this.offsets.WeakFootAccOffset] % 0x40;
+                            int num2 = SaveBytes[this.offsets.WeakFootAccOffset] % 0x40;
                             // Clears bits 3-5 by subtracting their current value, then adds (value
                             // - 1) * 8. Bits 0-2 (Condition) and 6-7 survive. Expects 1 to 8,
                             // because value - 1 outside 0..7 carries into or borrows from
                             // neighbouring bits. Example: 45 with value 3 gives 45 - 40 + 16 = 21,
                             // and Condition still reads 6.
-                            yxRQwE4PH[this.offsets.WeakFootAccOffset] = (byte)((yxRQwE4PH[this.offsets.WeakFootAccOffset] - ((num2 / 8) * 8)) + ((value - 1) * 8));
+                            SaveBytes[this.offsets.WeakFootAccOffset] = (byte)((SaveBytes[this.offsets.WeakFootAccOffset] - ((num2 / 8) * 8)) + ((value - 1) * 8));
                             return;
                         }
                     case "XBOX":
                         {
-                            int num = yxRQwE4PH[this.offsets.WeakFootAccOffset] % 0x20;
+                            int num = SaveBytes[this.offsets.WeakFootAccOffset] % 0x20;
                             // Same rule with bits 2-4 and a step of 4. Bits 0-1 and the Condition
                             // bits 5-7 survive. Expects 1 to 8.
-                            yxRQwE4PH[this.offsets.WeakFootAccOffset] = (byte)((yxRQwE4PH[this.offsets.WeakFootAccOffset] - ((num / 4) * 4)) + ((value - 1) * 4));
+                            SaveBytes[this.offsets.WeakFootAccOffset] = (byte)((SaveBytes[this.offsets.WeakFootAccOffset] - ((num / 4) * 4)) + ((value - 1) * 4));
                             return;
                         }
                 }
@@ -902,16 +902,16 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
                         {
-                            int num3 = yxRQwE4PH[this.offsets.WeakFootFreqOffset] % 0x40;
+                            int num3 = SaveBytes[this.offsets.WeakFootFreqOffset] % 0x40;
                             return ((num3 / 8) + 1);
                         }
                     case "XBOX":
                         {
-                            int num = yxRQwE4PH[this.offsets.WeakFootFreqOffset] % 0x20;
+                            int num = SaveBytes[this.offsets.WeakFootFreqOffset] % 0x20;
                             return ((num / 4) + 1);
                         }
                 }
@@ -919,18 +919,18 @@ namespace PlayerAttributes
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
                         {
-                            int num2 = yxRQwE4PH[this.offsets.WeakFootFreqOffset] % 0x40;
-                            yxRQwE4PH[this.offsets.WeakFootFreqOffset] = (byte)((yxRQwE4PH[this.offsets.WeakFootFreqOffset] - ((num2 / 8) * 8)) + ((value - 1) * 8));
+                            int num2 = SaveBytes[this.offsets.WeakFootFreqOffset] % 0x40;
+                            SaveBytes[this.offsets.WeakFootFreqOffset] = (byte)((SaveBytes[this.offsets.WeakFootFreqOffset] - ((num2 / 8) * 8)) + ((value - 1) * 8));
                             return;
                         }
                     case "XBOX":
                         {
-                            int num = yxRQwE4PH[this.offsets.WeakFootFreqOffset] % 0x20;
-                            yxRQwE4PH[this.offsets.WeakFootFreqOffset] = (byte)((yxRQwE4PH[this.offsets.WeakFootFreqOffset] - ((num / 4) * 4)) + ((value - 1) * 4));
+                            int num = SaveBytes[this.offsets.WeakFootFreqOffset] % 0x20;
+                            SaveBytes[this.offsets.WeakFootFreqOffset] = (byte)((SaveBytes[this.offsets.WeakFootFreqOffset] - ((num / 4) * 4)) + ((value - 1) * 4));
                             return;
                         }
                 }
@@ -947,17 +947,17 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
                         {
-                            int num3 = yxRQwE4PH[this.offsets.ConditionOffset] % 0x40;
+                            int num3 = SaveBytes[this.offsets.ConditionOffset] % 0x40;
                             num3 %= 8;
                             return (num3 + 1);
                         }
                     case "XBOX":
                         {
-                            int num = yxRQwE4PH[this.offsets.ConditionOffset] / 0x20;
+                            int num = SaveBytes[this.offsets.ConditionOffset] / 0x20;
                             return (num + 1);
                         }
                 }
@@ -965,25 +965,25 @@ namespace PlayerAttributes
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
                         {
-                            int num2 = yxRQwE4PH[this.offsets.ConditionOffset] % 0x40;
+                            int num2 = SaveBytes[this.offsets.ConditionOffset] % 0x40;
                             num2 %= 8;
                             // Subtracts the old bits 0-2 and adds value - 1. Bits 3-7 stay
                             // unchanged only for values 1 to 8; a value of 0 borrows from the
                             // WeakFootAcc bits.
-                            yxRQwE4PH[this.offsets.ConditionOffset] = (byte)((yxRQwE4PH[this.offsets.ConditionOffset] - num2) + (value - 1));
+                            SaveBytes[this.offsets.ConditionOffset] = (byte)((SaveBytes[this.offsets.ConditionOffset] - num2) + (value - 1));
                             return;
                         }
                     case "XBOX":
                         {
-                            int num = yxRQwE4PH[this.offsets.ConditionOffset] % 0x20;
+                            int num = SaveBytes[this.offsets.ConditionOffset] % 0x20;
                             // Rebuilds the byte from its low five bits plus the new top three, so
                             // WeakFootAcc (bits 2-4) and bits 0-1 are kept. Example: 45 with value
                             // 8 gives 13 + 224 = 237. Values above 8 wrap through the byte cast.
-                            yxRQwE4PH[this.offsets.ConditionOffset] = (byte)(num + ((value - 1) * 0x20));
+                            SaveBytes[this.offsets.ConditionOffset] = (byte)(num + ((value - 1) * 0x20));
                             return;
                         }
                 }
@@ -999,10 +999,10 @@ namespace PlayerAttributes
             get
             {
                 int num;
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        num = yxRQwE4PH[this.offsets.AttackAwarenessOffset] % 4;
+                        num = SaveBytes[this.offsets.AttackAwarenessOffset] % 4;
                         return (num + 1);
 
                     default:
@@ -1011,13 +1011,13 @@ namespace PlayerAttributes
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        int num = yxRQwE4PH[this.offsets.AttackAwarenessOffset] % 4;
+                        int num = SaveBytes[this.offsets.AttackAwarenessOffset] % 4;
                         // Replaces bits 0-1 and keeps bits 2-7, but only for values 1 to 4.
                         // Example: byte 146 reads 3; writing 1 stores 144.
-                        yxRQwE4PH[this.offsets.AttackAwarenessOffset] = (byte)((yxRQwE4PH[this.offsets.AttackAwarenessOffset] - num) + (value - 1));
+                        SaveBytes[this.offsets.AttackAwarenessOffset] = (byte)((SaveBytes[this.offsets.AttackAwarenessOffset] - num) + (value - 1));
                         return;
 
                     case "XBOX":
@@ -1034,10 +1034,10 @@ namespace PlayerAttributes
             get
             {
                 int num;
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        num = yxRQwE4PH[this.offsets.DefenceAwarenessOffset] % 4;
+                        num = SaveBytes[this.offsets.DefenceAwarenessOffset] % 4;
                         return (num + 1);
 
                     default:
@@ -1046,11 +1046,11 @@ namespace PlayerAttributes
             }
             set
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        int num = yxRQwE4PH[this.offsets.DefenceAwarenessOffset] % 4;
-                        yxRQwE4PH[this.offsets.DefenceAwarenessOffset] = (byte)((yxRQwE4PH[this.offsets.DefenceAwarenessOffset] - num) + (value - 1));
+                        int num = SaveBytes[this.offsets.DefenceAwarenessOffset] % 4;
+                        SaveBytes[this.offsets.DefenceAwarenessOffset] = (byte)((SaveBytes[this.offsets.DefenceAwarenessOffset] - num) + (value - 1));
                         return;
 
                     case "XBOX":
@@ -1069,16 +1069,16 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.AccelerationOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.AccelerationOffset];
+                        if (SaveBytes[this.offsets.AccelerationOffset] <= 99)
+                            return SaveBytes[this.offsets.AccelerationOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.AccelerationOffset] - 128);
+                            return (SaveBytes[this.offsets.AccelerationOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.AccelerationOffset] / 2;
+                        return SaveBytes[this.offsets.AccelerationOffset] / 2;
                 }
                 return 0;
             }
@@ -1093,16 +1093,16 @@ namespace PlayerAttributes
         {
             get
             {
-                switch (c3H2MCwNg)
+                switch (Platform)
                 {
                     case "PC":
-                        if (yxRQwE4PH[this.offsets.ShotTechOffset] <= 99)
-                            return yxRQwE4PH[this.offsets.ShotTechOffset];
+                        if (SaveBytes[this.offsets.ShotTechOffset] <= 99)
+                            return SaveBytes[this.offsets.ShotTechOffset];
                         else
-                            return (yxRQwE4PH[this.offsets.ShotTechOffset] - 128);
+                            return (SaveBytes[this.offsets.ShotTechOffset] - 128);
 
                     case "XBOX":
-                        return yxRQwE4PH[this.offsets.ShotTechOffset] / 2;
+                        return SaveBytes[this.offsets.ShotTechOffset] / 2;
                 }
                 return 0;
             }
@@ -1110,7 +1110,7 @@ namespace PlayerAttributes
         }
 
         /// <summary>
-        /// Byte positions of each rating inside yxRQwE4PH. Several ratings share a position
+        /// Byte positions of each rating inside SaveBytes. Several ratings share a position
         /// (ConditionOffset, AccelerationOffset, SpareOffset), so a write to one changes the byte
         /// the other reads.
         /// </summary>

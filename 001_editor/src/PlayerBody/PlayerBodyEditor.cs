@@ -29,34 +29,34 @@ namespace PlayerBody
         {
             get
             {
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 29320 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 29320 ) )
                 {
-                    if ( j9oukbX1K[BodyTable.HeightOffset] <= 0x39 )
-                        return j9oukbX1K[BodyTable.HeightOffset] + 148;
-                    return (j9oukbX1K[BodyTable.HeightOffset]+148-64);
+                    if ( SaveBytes[BodyTable.HeightOffset] <= 0x39 )
+                        return SaveBytes[BodyTable.HeightOffset] + 148;
+                    return (SaveBytes[BodyTable.HeightOffset]+148-64);
                 }
                 // Here height sits above bit 1 of byte 0x9c. Example: byte 0x81 gives 129 / 4 =
                 // 32, so 180 cm.
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 29324 ) )
-                    return ((j9oukbX1K[0x9c]/4) + 148);
+                if ( Platform == Localization.StringTable.UUShCN37X( 29324 ) )
+                    return ((SaveBytes[0x9c]/4) + 148);
 
                 return 0;
             }
             set
             {
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 29328 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 29328 ) )
                 {
                     // Keeps the 64 flag as it was in the current byte.
-                    if (j9oukbX1K[BodyTable.HeightOffset] <= 0x39)
-                        j9oukbX1K[BodyTable.HeightOffset] = (byte)(value-148);
+                    if (SaveBytes[BodyTable.HeightOffset] <= 0x39)
+                        SaveBytes[BodyTable.HeightOffset] = (byte)(value-148);
                     else
-                        j9oukbX1K[BodyTable.HeightOffset] = (byte)(value-148+64);
+                        SaveBytes[BodyTable.HeightOffset] = (byte)(value-148+64);
                 }
-                else if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 29332 ) )
+                else if ( Platform == Localization.StringTable.UUShCN37X( 29332 ) )
                 {
-                    int num = j9oukbX1K[0x9c]%2;
+                    int num = SaveBytes[0x9c]%2;
 				    // Keeps bit 0 and clears bit 1.
-				    j9oukbX1K[0x9c]= (byte) (((value-148)*4)+num);
+				    SaveBytes[0x9c]= (byte) (((value-148)*4)+num);
                 }
             }
         }
@@ -69,34 +69,34 @@ namespace PlayerBody
         {
             get
             {
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 29336 ) )
-				    return (( j9oukbX1K[BodyTable.WeightOffsetB] % 128 ) * 2) + (j9oukbX1K[BodyTable.WeightOffsetA] / 128);
+                if ( Platform == Localization.StringTable.UUShCN37X( 29336 ) )
+				    return (( SaveBytes[BodyTable.WeightOffsetB] % 128 ) * 2) + (SaveBytes[BodyTable.WeightOffsetA] / 128);
 
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 29340 ) )
-				    return (j9oukbX1K[0x9d]/2);
+                if ( Platform == Localization.StringTable.UUShCN37X( 29340 ) )
+				    return (SaveBytes[0x9d]/2);
 				
 				return (0);
             }
             set
             {
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 29344 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 29344 ) )
                 {
                     int num = value%2;
 				    // Sets or clears only the top bit of A so it matches the parity of value.
-				    if ( j9oukbX1K[BodyTable.WeightOffsetA] <= 127 && num > 0 )
-					    j9oukbX1K[BodyTable.WeightOffsetA] = (byte) (j9oukbX1K[BodyTable.WeightOffsetA]+128);
-				    else if (j9oukbX1K[BodyTable.WeightOffsetA] > 127 && num == 0)
-					    j9oukbX1K[BodyTable.WeightOffsetA] = (byte) (j9oukbX1K[BodyTable.WeightOffsetA]-128);
-				    int num2 = j9oukbX1K[BodyTable.WeightOffsetB] / 128;
+				    if ( SaveBytes[BodyTable.WeightOffsetA] <= 127 && num > 0 )
+					    SaveBytes[BodyTable.WeightOffsetA] = (byte) (SaveBytes[BodyTable.WeightOffsetA]+128);
+				    else if (SaveBytes[BodyTable.WeightOffsetA] > 127 && num == 0)
+					    SaveBytes[BodyTable.WeightOffsetA] = (byte) (SaveBytes[BodyTable.WeightOffsetA]-128);
+				    int num2 = SaveBytes[BodyTable.WeightOffsetB] / 128;
 				    // Keeps B's top bit. Value must be below 256.
-				    j9oukbX1K[BodyTable.WeightOffsetB] = (byte) ((num2*128)+((value-num)/2));
+				    SaveBytes[BodyTable.WeightOffsetB] = (byte) ((num2*128)+((value-num)/2));
                 }
-                else if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 29348 ) )
+                else if ( Platform == Localization.StringTable.UUShCN37X( 29348 ) )
                 {
                     // Keeps bit 0. Value must be below 128 so that value * 2 fits the byte.
-                    int num3 = j9oukbX1K[0x9d]%2;
+                    int num3 = SaveBytes[0x9d]%2;
 				    num3+=value*2;
-				    j9oukbX1K[0x9d]= (byte) num3;
+				    SaveBytes[0x9d]= (byte) num3;
                 }
             }
         }

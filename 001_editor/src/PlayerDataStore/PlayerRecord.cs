@@ -57,7 +57,7 @@ namespace PlayerDataStore
 
             // Stored on the IPlayerRecord type rather than on this instance, so every record
             // returns whatever data was passed in last.
-            IPlayerRecord.yxRQwE4PH = a;
+            IPlayerRecord.SaveBytes = a;
         }
 
         public PlayerRecord(byte[] a, string b)
@@ -65,31 +65,31 @@ namespace PlayerDataStore
             ValidateLength(a);
             InitializeParts();
 
-            IPlayerRecord.yxRQwE4PH = a;
+            IPlayerRecord.SaveBytes = a;
 
-            IPlayerRecord.c3H2MCwNg = b;
+            IPlayerRecord.Platform = b;
         }
 
         public byte[] GetData()
         {
-            return IPlayerRecord.yxRQwE4PH;
+            return IPlayerRecord.SaveBytes;
         }
 
         public void SetData(byte[] a)
         {
             this.ValidateLength(a);
 
-            IPlayerRecord.yxRQwE4PH = a;
+            IPlayerRecord.SaveBytes = a;
         }
 
         public string GetName()
         {
-            return IPlayerRecord.c3H2MCwNg.ToString();
+            return IPlayerRecord.Platform.ToString();
         }
 
         public void SetName(string a)
         {
-            IPlayerRecord.c3H2MCwNg = a;
+            IPlayerRecord.Platform = a;
         }
 
         /// <summary>

@@ -34,30 +34,30 @@ namespace PlayerStyles
         {
             get
             {
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27320 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 27320 ) )
                 {
-                    int a = j9oukbX1K[Offsets.DkStyleOffset];
+                    int a = SaveBytes[Offsets.DkStyleOffset];
                     a %= 0x10;
                     a /= 4;
                     return ( a+1 );
                 }
                 // If the second string-table entry matches, the style is fixed at 1. Any other
                 // edition reads 0.
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27324 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 27324 ) )
                     return (1);
 	
 	            return (0);
             }
             set
             {
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27328 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 27328 ) )
                 {
-                    int a = j9oukbX1K[Offsets.DkStyleOffset];
+                    int a = SaveBytes[Offsets.DkStyleOffset];
                     a %= 0x10;
                     a /= 4;
 				    // Replaces only bits 2–3 and keeps the rest, including the dribble bits in the
 				    // same byte. Value must be 1–4, or it carries into the upper bits.
-				    j9oukbX1K[Offsets.DkStyleOffset] = ( byte ) Math.Round( (double)( j9oukbX1K[Offsets.DkStyleOffset]-(a*4) + ((Convert.ToDouble(value)-1) * 4) ) );
+				    SaveBytes[Offsets.DkStyleOffset] = ( byte ) Math.Round( (double)( SaveBytes[Offsets.DkStyleOffset]-(a*4) + ((Convert.ToDouble(value)-1) * 4) ) );
                 }
             }
         }
@@ -69,27 +69,27 @@ namespace PlayerStyles
         {
             get
             {
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27336 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 27336 ) )
                 {
-                    int a = j9oukbX1K[Offsets.DribbleStyleOffset];
+                    int a = SaveBytes[Offsets.DribbleStyleOffset];
                     a %= 0x10;
                     a %= 4;
                     return ( a+1 );
                 }
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27340 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 27340 ) )
                     return (1);
 
                 return 0;
             }
             set
             {
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27344 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 27344 ) )
                 {
-                    int a = j9oukbX1K[Offsets.DribbleStyleOffset];
+                    int a = SaveBytes[Offsets.DribbleStyleOffset];
                     a %= 0x10;
                     a %= 4;
 				    // Value must be 1–4 so the write stays within bits 0–1.
-				    j9oukbX1K[Offsets.DribbleStyleOffset] = ( byte ) ( j9oukbX1K[Offsets.DribbleStyleOffset]-a+(value-1) );
+				    SaveBytes[Offsets.DribbleStyleOffset] = ( byte ) ( SaveBytes[Offsets.DribbleStyleOffset]-a+(value-1) );
                 }
             }
         }
@@ -102,26 +102,26 @@ namespace PlayerStyles
         {
             get
             {
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27352 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 27352 ) )
                 {
-                    int a = j9oukbX1K[Offsets.FkStyleOffset];
+                    int a = SaveBytes[Offsets.FkStyleOffset];
                     a %= 0x20;
                     a /= 2;
                     return ( a+1 );
                 }
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27356 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 27356 ) )
                     return (1);
 
                 return 0;
             }
             set
             {
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27360 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 27360 ) )
                 {
-                    int a = j9oukbX1K[Offsets.FkStyleOffset];
+                    int a = SaveBytes[Offsets.FkStyleOffset];
                     a %= 0x20;
                     a /= 2;
-				    j9oukbX1K[Offsets.FkStyleOffset] = ( byte ) ( j9oukbX1K[Offsets.FkStyleOffset]-(a*2)+((value-1) * 2) );
+				    SaveBytes[Offsets.FkStyleOffset] = ( byte ) ( SaveBytes[Offsets.FkStyleOffset]-(a*2)+((value-1) * 2) );
                 }
             }
         }
@@ -130,30 +130,30 @@ namespace PlayerStyles
 		{
 			get
 			{
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27368 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 27368 ) )
                 {
 			        // Strips the flag on read. Example: byte 0xC5 (197) is above 86, so it reads
 			        // as 69.
-			        if (j9oukbX1K[Offsets.Goal1Offset] <= GoalThreshold)
-				        return j9oukbX1K[Offsets.Goal1Offset];
+			        if (SaveBytes[Offsets.Goal1Offset] <= GoalThreshold)
+				        return SaveBytes[Offsets.Goal1Offset];
 			        else
-				        return (j9oukbX1K[Offsets.Goal1Offset]%128);
+				        return (SaveBytes[Offsets.Goal1Offset]%128);
                 }
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27372 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 27372 ) )
 				    return ( 1 );
 	
 				return (0);
 			}
 			set
 			{
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27376 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 27376 ) )
                 {
                     // The flag state comes from the current byte, so a write keeps it. Value plus
                     // 128 must still fit in a byte.
-                    if (j9oukbX1K[Offsets.Goal1Offset] <= GoalThreshold)
-				        j9oukbX1K[Offsets.Goal1Offset] =(byte)value;
+                    if (SaveBytes[Offsets.Goal1Offset] <= GoalThreshold)
+				        SaveBytes[Offsets.Goal1Offset] =(byte)value;
 			        else						
-				        j9oukbX1K[Offsets.Goal1Offset] =(byte)(value+(j9oukbX1K[Offsets.Goal1Offset]&128));
+				        SaveBytes[Offsets.Goal1Offset] =(byte)(value+(SaveBytes[Offsets.Goal1Offset]&128));
                 }
 			}
 		}
@@ -165,26 +165,26 @@ namespace PlayerStyles
 		{
 			get
 			{
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27384 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 27384 ) )
                 {
-			        if (j9oukbX1K[Offsets.Goal2Offset] <= GoalThreshold)
-				        return j9oukbX1K[Offsets.Goal2Offset];
+			        if (SaveBytes[Offsets.Goal2Offset] <= GoalThreshold)
+				        return SaveBytes[Offsets.Goal2Offset];
 			        else
-				        return (j9oukbX1K[Offsets.Goal2Offset]%128);
+				        return (SaveBytes[Offsets.Goal2Offset]%128);
                 }
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27388 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 27388 ) )
 				    return ( 1 );
 
 				return (0);
 			}
 			set
 			{
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27392 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 27392 ) )
                 {
-                    if (j9oukbX1K[Offsets.Goal2Offset] <= GoalThreshold)
-				        j9oukbX1K[Offsets.Goal2Offset] = (byte)value;
+                    if (SaveBytes[Offsets.Goal2Offset] <= GoalThreshold)
+				        SaveBytes[Offsets.Goal2Offset] = (byte)value;
 			        else						
-				        j9oukbX1K[Offsets.Goal2Offset] = (byte)(value+(j9oukbX1K[Offsets.Goal2Offset]&128));
+				        SaveBytes[Offsets.Goal2Offset] = (byte)(value+(SaveBytes[Offsets.Goal2Offset]&128));
                 }
 			}
 		}
@@ -197,10 +197,10 @@ namespace PlayerStyles
 		{
 			get
 			{
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27400 ) )
-				    return ( j9oukbX1K[Offsets.PkStyleOffset] / 32) + 1;
+                if ( Platform == Localization.StringTable.UUShCN37X( 27400 ) )
+				    return ( SaveBytes[Offsets.PkStyleOffset] / 32) + 1;
 
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27404 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 27404 ) )
 				    return ( 1 );
 			
 				return (0);
@@ -208,12 +208,12 @@ namespace PlayerStyles
 			
 			set
 			{
-                if ( pj4xLRqa8 == Localization.StringTable.UUShCN37X( 27408 ) )
+                if ( Platform == Localization.StringTable.UUShCN37X( 27408 ) )
                 {
-				    int num2 = j9oukbX1K[Offsets.PkStyleOffset] / 32;
+				    int num2 = SaveBytes[Offsets.PkStyleOffset] / 32;
 				    // Clears bits 5–7 and writes value − 1 there, keeping bits 0–4. Value must be
 				    // 1–8 to fit the byte.
-				    j9oukbX1K[Offsets.PkStyleOffset] = (byte)( j9oukbX1K[Offsets.PkStyleOffset]-(num2*32)+((value-1) * 32) );
+				    SaveBytes[Offsets.PkStyleOffset] = (byte)( SaveBytes[Offsets.PkStyleOffset]-(num2*32)+((value-1) * 32) );
                 }
 			}
 		}
