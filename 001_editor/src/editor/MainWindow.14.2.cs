@@ -46,7 +46,7 @@ namespace editor
 
             // When the panel shows its expanded state it is collapsed first, so the multiple-team
             // setting read below starts from a known layout.
-            if (stxNZGNpod.Text == "<<< less <<<")
+            if (moreLessButton.Text == "<<< less <<<")
             {
                 ToggleMoreLessPanel(sender, e);
             }
@@ -210,14 +210,14 @@ namespace editor
                                 TeamIndexCombo.SelectedIndex = Convert.ToInt32(reader["team_index"]);
                                 AbilityCombo.Text = reader["ability"];
                                 OperationCombo.Text = reader["operation"];
-                                app1ZwV8Ko.Value = Convert.ToDecimal(reader["value"]);
+                                adjustValueUpDown.Value = Convert.ToDecimal(reader["value"]);
 
                                 // The inputs are filled first and then the handler is called. That
                                 // handler reads the UI controls, so the order of these steps
                                 // matters.
                                 ApplyNormalAbilityAdjustment(ApplyButton, e);
 
-                                detail = AbilityCombo.Text + ";" + OperationCombo.Text + ";" + app1ZwV8Ko.Value.ToString() + ";[min: " + MinValueInput.Value.ToString() + " | max: " + MaxValueInput.Value.ToString() + "]\n";
+                                detail = AbilityCombo.Text + ";" + OperationCombo.Text + ";" + adjustValueUpDown.Value.ToString() + ";[min: " + MinValueInput.Value.ToString() + " | max: " + MaxValueInput.Value.ToString() + "]\n";
                             }
                             else if (typ == "SpecialAbility")
                             {

@@ -13,9 +13,9 @@ namespace editor
     {
         private void MenuItem_StatsAdjust_InjuryEtc_StatsSelection_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (pISjtmLSRg.Text.StartsWith("Injury"))
+            if (OtherAbilityCombo.Text.StartsWith("Injury"))
             {
-                if (lMljFOHskG.Text != "=")
+                if (OtherOperationCombo.Text != "=")
                 {
                     comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Clear();
                     comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("1");
@@ -31,7 +31,7 @@ namespace editor
                     comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("Random");
                 }
             }
-            else if (pISjtmLSRg.Text == "Dribble Style")
+            else if (OtherAbilityCombo.Text == "Dribble Style")
             {
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Clear();
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("1");
@@ -40,7 +40,7 @@ namespace editor
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("4");
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("Random");
             }
-            else if (pISjtmLSRg.Text == "Boots")
+            else if (OtherAbilityCombo.Text == "Boots")
             {
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Clear();
 
@@ -99,7 +99,7 @@ namespace editor
 
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("Random");
             }
-            else if (pISjtmLSRg.Text == "Nationality")
+            else if (OtherAbilityCombo.Text == "Nationality")
             {
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Clear();
 
@@ -108,23 +108,23 @@ namespace editor
                     comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add(_ListOfNationalities[i].nazevStatu);
                 }
             }
-            else if (pISjtmLSRg.Text == "Untucked Shirt")
+            else if (OtherAbilityCombo.Text == "Untucked Shirt")
             {
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Clear();
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("True");
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("False");
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("Random");
             }
-            else if (pISjtmLSRg.Text == "Tight Kit")
+            else if (OtherAbilityCombo.Text == "Tight Kit")
             {
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Clear();
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("True");
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("False");
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("Random");
             }
-            else if (pISjtmLSRg.Text.StartsWith("A/D Awareness"))
+            else if (OtherAbilityCombo.Text.StartsWith("A/D Awareness"))
             {
-                if (lMljFOHskG.Text != "=")
+                if (OtherOperationCombo.Text != "=")
                 {
                     comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Clear();
                     comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("1");
@@ -140,7 +140,7 @@ namespace editor
                     comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("Equal to Stats");
                 }
             }
-            else if (pISjtmLSRg.Text.StartsWith("Market Price"))
+            else if (OtherAbilityCombo.Text.StartsWith("Market Price"))
             {
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Clear();
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("1");
@@ -151,27 +151,27 @@ namespace editor
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("6");
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("7");
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("8");
-                if (lMljFOHskG.Text == "=")
+                if (OtherOperationCombo.Text == "=")
                 {
                     comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("Random");
                     comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("Equal to Stats");
                 }
             }
-            else if (pISjtmLSRg.Text.StartsWith("Goal Celebration"))
+            else if (OtherAbilityCombo.Text.StartsWith("Goal Celebration"))
             {
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Clear();
                 // With any other operator the list stays empty, so the click handler stops at its
                 // "Select conditions first!" check.
-                if (lMljFOHskG.Text == "=")
+                if (OtherOperationCombo.Text == "=")
                 {
                     comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Add("Random");
                 }
             }
-            else if (pISjtmLSRg.Text == "Growth Type")
+            else if (OtherAbilityCombo.Text == "Growth Type")
             {
                 comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Items.Clear();
 
-                if (lMljFOHskG.Text != "=")
+                if (OtherOperationCombo.Text != "=")
                 {
                     foreach (string g in Enum.GetNames(typeof(Data.GrowthType)))
                     {
@@ -215,9 +215,9 @@ namespace editor
 
         private void AdjustPlayer(PlayerPES a)
         {
-            if (pISjtmLSRg.Text.StartsWith("Injury"))
+            if (OtherAbilityCombo.Text.StartsWith("Injury"))
             {
-                if (lMljFOHskG.Text == "=")
+                if (OtherOperationCombo.Text == "=")
                 {
                     if (comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text == "Random")
                     {
@@ -232,10 +232,10 @@ namespace editor
                 {
                     // Reached only with operators other than "=", whose value list holds the steps
                     // 1..3.
-                    a.Injury = ShiftInjury(lMljFOHskG.SelectedIndex, Convert.ToInt32(comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text), a.Injury);
+                    a.Injury = ShiftInjury(OtherOperationCombo.SelectedIndex, Convert.ToInt32(comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text), a.Injury);
                 }
             }
-            else if (pISjtmLSRg.Text == "Dribble Style")
+            else if (OtherAbilityCombo.Text == "Dribble Style")
             {
                 if (comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text == "Random")
                 {
@@ -247,7 +247,7 @@ namespace editor
                     a.DribbleStyle = Convert.ToInt32(comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text);
                 }
             }
-            else if (pISjtmLSRg.Text == "Boots")
+            else if (OtherAbilityCombo.Text == "Boots")
             {
                 if (comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text == "Random")
                 {
@@ -262,13 +262,13 @@ namespace editor
                     a.BootsIndex = comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.SelectedIndex;
                 }
             }
-            else if (pISjtmLSRg.Text == "Nationality")
+            else if (OtherAbilityCombo.Text == "Nationality")
             {
                 // The combo is filled in list order, so SelectedIndex maps straight back to the
                 // nationality entry.
                 a.Nationality = _ListOfNationalities[comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.SelectedIndex].index;
             }
-            else if (pISjtmLSRg.Text == "Untucked Shirt")
+            else if (OtherAbilityCombo.Text == "Untucked Shirt")
             {
                 if (comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text == "Random")
                 {
@@ -279,7 +279,7 @@ namespace editor
                     a.IsUntuckedShirt = Convert.ToBoolean(comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text);
                 }
             }
-            else if (pISjtmLSRg.Text == "Tight Kit")
+            else if (OtherAbilityCombo.Text == "Tight Kit")
             {
                 if (comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text == "Random")
                 {
@@ -291,13 +291,13 @@ namespace editor
                     a.IsTightKit = Convert.ToBoolean(comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text);
                 }
             }
-            else if (pISjtmLSRg.Text == "A/D Awareness")
+            else if (OtherAbilityCombo.Text == "A/D Awareness")
             {
                 // Only "=" with "Random" (1..3 each) or "Equal to Stats" changes anything. Every
                 // other choice throws NotSupportedException, which the click handler does not
                 // catch. Players adjusted before the throw keep their new values, and the progress
                 // window stays open.
-                if (lMljFOHskG.Text == "=")
+                if (OtherOperationCombo.Text == "=")
                 {
                     if (comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text == "Random")
                     {
@@ -312,9 +312,9 @@ namespace editor
                 }
                 else throw new NotSupportedException("Will be implemented later into the PES Editor!");
             }
-            else if (pISjtmLSRg.Text == "Market Price")
+            else if (OtherAbilityCombo.Text == "Market Price")
             {
-                if (lMljFOHskG.Text == "=")
+                if (OtherOperationCombo.Text == "=")
                 {
                     if (comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text == "Random")
                     {
@@ -332,12 +332,12 @@ namespace editor
                 }
                 else
                 {
-                    a.MarketPrice = Qq840mdSIC(a.MarketPrice, Convert.ToInt32(comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text), lMljFOHskG.Text, 0, 7);
+                    a.MarketPrice = Qq840mdSIC(a.MarketPrice, Convert.ToInt32(comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text), OtherOperationCombo.Text, 0, 7);
                 }
             }
-            else if (pISjtmLSRg.Text == "Goal Celebration")
+            else if (OtherAbilityCombo.Text == "Goal Celebration")
             {
-                if (lMljFOHskG.Text == "=")
+                if (OtherOperationCombo.Text == "=")
                 {
                     if (comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text == "Random")
                     {
@@ -347,9 +347,9 @@ namespace editor
                     }
                 }
             }
-            else if (pISjtmLSRg.Text == "Growth Type")
+            else if (OtherAbilityCombo.Text == "Growth Type")
             {
-                if (lMljFOHskG.Text == "=")
+                if (OtherOperationCombo.Text == "=")
                 {
                     if (comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text == "Random")
                     {
@@ -391,25 +391,25 @@ namespace editor
         private void MenuItem_StatsAdjust_InjuryEtc_Click(object sender, EventArgs e)
         {
             // This also covers Goal Celebration without "=", whose value list is empty.
-            if (lMljFOHskG.Text == "" || comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text == "")
+            if (OtherOperationCombo.Text == "" || comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text == "")
             {
                 MessageBox.Show("Select conditions first!", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
-            if (aHqNkTfQDp.CheckedItems.Count <= 0 && Nastaveni._CFG__StatsAdjust_PouzitViceTymu)
+            if (TeamIdsList.CheckedItems.Count <= 0 && Nastaveni._CFG__StatsAdjust_PouzitViceTymu)
             {
                 MessageBox.Show("No team(s) selected!", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
-            if (oRnPwQmE7w.Checked) XD84Yb6M3N(XmlTweakType.Other, true);
+            if (RecordMacroCheckBox.Checked) XD84Yb6M3N(XmlTweakType.Other, true);
             this.Cursor = Cursors.WaitCursor;
 
             // The "from>>>to" pair is parsed once into shared fields before the loop because
             // AdjustPlayer reads those fields instead of the combo text. If the split yields fewer
             // than two parts, the fields keep their earlier values.
-            if (pISjtmLSRg.Text == "Growth Type" && lMljFOHskG.Text == "=")
+            if (OtherAbilityCombo.Text == "Growth Type" && OtherOperationCombo.Text == "=")
             {
                 if (comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text.Contains(">>>"))
                 {
@@ -443,7 +443,7 @@ namespace editor
                     _ListOfPlayers[i].ulozenyDoMapu = false;
                 }
 
-                foreach (ListViewItem liv in aHqNkTfQDp.Items)
+                foreach (ListViewItem liv in TeamIdsList.Items)
                 {
                     if (liv.Checked)
                     {
@@ -498,7 +498,7 @@ namespace editor
             }
             else
             {
-                if (uf.SelectedIndex == 0)
+                if (TeamIndexCombo.SelectedIndex == 0)
                 {
                     if (comboBox_StatsAdjust_Position.SelectedIndex == 0)
                     {
@@ -534,8 +534,8 @@ namespace editor
                 }
                 else
                 {
-                    // Entry 0 of uf means all players, so team entries are offset by one.
-                    TeamPES tym = _ListOfTeams[uf.SelectedIndex - 1];
+                    // Entry 0 of TeamIndexCombo means all players, so team entries are offset by one.
+                    TeamPES tym = _ListOfTeams[TeamIndexCombo.SelectedIndex - 1];
 
                     for (int i = 0; i < tym.seznamHracuArray2.Length; i++)
                     {
@@ -579,22 +579,22 @@ namespace editor
 
             if (Nastaveni._CFG__StatsAdjust_PouzitViceTymu)
             {
-                textBox_InfoLabelVMenu.Text = pISjtmLSRg.Text + " for (" + comboBox_StatsAdjust_PositionEqualOrNot.Text + ") " + comboBox_StatsAdjust_Position.Text +
+                textBox_InfoLabelVMenu.Text = OtherAbilityCombo.Text + " for (" + comboBox_StatsAdjust_PositionEqualOrNot.Text + ") " + comboBox_StatsAdjust_Position.Text +
                 " from selected teams changed to/by "
-                + lMljFOHskG.Text + " " + comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text;
+                + OtherOperationCombo.Text + " " + comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text;
             }
             else
             {
-                textBox_InfoLabelVMenu.Text = pISjtmLSRg.Text + " for (" + comboBox_StatsAdjust_PositionEqualOrNot.Text + ") " + comboBox_StatsAdjust_Position.Text +
-                " from " + uf.Text + " changed to/by "
-                + lMljFOHskG.Text + " " + comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text;
+                textBox_InfoLabelVMenu.Text = OtherAbilityCombo.Text + " for (" + comboBox_StatsAdjust_PositionEqualOrNot.Text + ") " + comboBox_StatsAdjust_Position.Text +
+                " from " + TeamIndexCombo.Text + " changed to/by "
+                + OtherOperationCombo.Text + " " + comboBox_StatsAdjust_InjuryEtc_HodnotaZmeny.Text;
             }
 
             this.Cursor = Cursors.Default;
             formB.Close();
 
-            // A call coming from wJ3jyI7dO6 skips the confirmation box.
-            if (sender != wJ3jyI7dO6)
+            // A call coming from ApplyButton skips the confirmation box.
+            if (sender != ApplyButton)
                 MessageBox.Show("Adjusting successfully", "OK", MessageBoxButtons.OK, MessageBoxIcon.Information);
         } // MenuItem_StatsAdjust_InjuryEtc_Click (End) ...
 

@@ -281,7 +281,7 @@ namespace editor
 			
 			if (_ListOfPES6Teams.Count > 0)
 			{
-				importGroup.Enabled = CPPA9PNxY9.Enabled = applyButton.Enabled = true;
+				importGroup.Enabled = importOptionsGroup.Enabled = applyButton.Enabled = true;
 				// The end value is exclusive in the import loop, so setting it to Count selects
 				// every loaded team by default.
 				endTeamUpDown.Value = endTeamUpDown.Maximum = _ListOfPES6Teams.Count;
@@ -290,7 +290,7 @@ namespace editor
 			{
 				// With nothing loaded, the import controls are disabled and both spinners are
 				// pinned to 0, so an import cannot run on an empty list.
-				importGroup.Enabled = CPPA9PNxY9.Enabled = applyButton.Enabled = false;
+				importGroup.Enabled = importOptionsGroup.Enabled = applyButton.Enabled = false;
 				kitStyleUpDownFour.Value = kitStyleUpDownFour.Maximum = 0;
 				endTeamUpDown.Value = endTeamUpDown.Maximum = 0;
 			}
@@ -323,7 +323,7 @@ namespace editor
 			{
 				// Names is assigned by reference, so the game team then shares the CSV team's
 				// array rather than holding its own copy.
-				if (tPvAvpripg.Checked)
+				if (kitStyleCheckSix.Checked)
 					_ListOfTeams[i].Names = _ListOfPES6Teams[i].Names;
 
 				if (kitStyleCheckFive.Checked)

@@ -572,7 +572,7 @@ namespace editor
             TeamPES tym1 = _ListOfTeams[listViewTeams.FocusedItem.Index];
             // Names 0..17 (the 18 names of the names block, Hodnoty.PocetJazykuVeHre) are filled
             // in from the first eighteen text boxes in order. Index 16 comes from the box named
-            // gprIRcagUc.
+            // PlayerNameBox16.
             tym1.Names[0] = this.PlayerNameBox0.Text;
             tym1.Names[1] = this.PlayerNameBox1.Text;
             tym1.Names[2] = this.PlayerNameBox2.Text;
@@ -589,7 +589,7 @@ namespace editor
             tym1.Names[13] = this.PlayerNameBox13.Text;
             tym1.Names[14] = this.PlayerNameBox14.Text;
             tym1.Names[15] = this.PlayerNameBox15.Text;
-            tym1.Names[16] = this.gprIRcagUc.Text;
+            tym1.Names[16] = this.PlayerNameBox16.Text;
             tym1.Names[17] = this.PlayerNameBox17.Text;
 
             // Focus is moved to the team selector before the list row's name column is changed.

@@ -493,17 +493,17 @@ namespace editor
         /// </summary>
         private void OnCheckAllClick(object a, EventArgs b)
         {
-            foreach (Control c in CPPA9PNxY9.Controls) if (c is CheckBox) ((CheckBox)c).Checked = true;
+            foreach (Control c in importOptionsGroup.Controls) if (c is CheckBox) ((CheckBox)c).Checked = true;
         }
 
         private void OnInvertCheckClick(object a, EventArgs b)
         {
-            foreach (Control c in CPPA9PNxY9.Controls) if (c is CheckBox) ((CheckBox)c).Checked = !((CheckBox)c).Checked;
+            foreach (Control c in importOptionsGroup.Controls) if (c is CheckBox) ((CheckBox)c).Checked = !((CheckBox)c).Checked;
         }
 
         private void OnUncheckAllClick(object a, EventArgs b)
         {
-            foreach (Control c in CPPA9PNxY9.Controls) if (c is CheckBox) ((CheckBox)c).Checked = false;
+            foreach (Control c in importOptionsGroup.Controls) if (c is CheckBox) ((CheckBox)c).Checked = false;
         }
 
         private void OnEmblemMouseEnter(object a, EventArgs e)

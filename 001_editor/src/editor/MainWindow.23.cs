@@ -65,7 +65,7 @@ namespace editor
                         // The list view row index is used as the index into the team list, so both
                         // must hold teams in the same order.
                         team = MainWindow._ListOfTeams[item.Index];
-                        switch (sovysMA1rH.Text)
+                        switch (TeamSettingCombo.Text)
                         {
                             case "Home ground (Stadium)":
                                 if (useRandom)
@@ -83,7 +83,7 @@ namespace editor
                 }
             }
             if (Nastaveni._CFG__StatsAdjust_PouzitViceTymu)
-            { this.textBox_InfoLabelVMenu.Text = sovysMA1rH.Text + " changed by/to " + comboBoxAdjustProperty.Text + " " + comboBox_TeamAdjust_Value.Text + " for selected teams."; }
+            { this.textBox_InfoLabelVMenu.Text = TeamSettingCombo.Text + " changed by/to " + comboBoxAdjustProperty.Text + " " + comboBox_TeamAdjust_Value.Text + " for selected teams."; }
             this.Cursor = Cursors.Default;
             wait.Close();
             // The confirmation box is shown only when the call does not come from the Apply
@@ -96,8 +96,8 @@ namespace editor
             // Checked only when both bounds lie within their control limits and at least one bound
             // differs from its extreme, so the full default range counts as no range.
             this.checkBoxRangeValid.Checked = ((numericUpDownMinimum.Value >= numericUpDownMinimum.Minimum
-                && JJiq46Plpu.Value <= JJiq46Plpu.Maximum)
-                && (numericUpDownMinimum.Value != numericUpDownMinimum.Minimum || JJiq46Plpu.Value != JJiq46Plpu.Maximum));
+                && numericUpDownMaximum.Value <= numericUpDownMaximum.Maximum)
+                && (numericUpDownMinimum.Value != numericUpDownMinimum.Minimum || numericUpDownMaximum.Value != numericUpDownMaximum.Maximum));
         }
         private void SaveMinimalPositionValue(object sender, EventArgs e)
         {
@@ -114,8 +114,8 @@ namespace editor
         private void TabSelectionChanged(object a, EventArgs b)
         {
             // The spider chart on the main window is drawn only while its tab is selected.
-            _TMP_ZaplySpiderChartTymuNaHlavnimOkne = this.uAnyFHEr60.SelectedTab == this.tabPageSpiderChart;
-            this.TeamNameBox.Enabled = this.uAnyFHEr60.SelectedTab != this.tabPageOther;
+            _TMP_ZaplySpiderChartTymuNaHlavnimOkne = this.teamAdjustTabs.SelectedTab == this.tabPageSpiderChart;
+            this.TeamNameBox.Enabled = this.teamAdjustTabs.SelectedTab != this.tabPageOther;
         }
         private void StoreTeamAdjustVisibility(object sender, EventArgs e)
         {

@@ -47,25 +47,6 @@ namespace editor
 
         #endregion
 
-        #region Ovladace pod druhym jmenem
-
-        private ComboBox pISjtmLSRg { get { return OtherAbilityCombo; } }
-        private ComboBox lMljFOHskG { get { return OtherOperationCombo; } }
-        private ListView aHqNkTfQDp { get { return TeamIdsList; } }
-        private ComboBox uf { get { return TeamIndexCombo; } }
-        private CheckBox oRnPwQmE7w { get { return RecordMacroCheckBox; } }
-        private Button wJ3jyI7dO6 { get { return ApplyButton; } }
-        private Button stxNZGNpod { get { return moreLessButton; } }
-        private NumericUpDown JJiq46Plpu { get { return numericUpDownMaximum; } }
-        private TextBox gprIRcagUc { get { return PlayerNameBox16; } }
-        private ComboBox sovysMA1rH { get { return TeamSettingCombo; } }
-        private NumericUpDown app1ZwV8Ko { get { return adjustValueUpDown; } }
-        private GroupBox CPPA9PNxY9 { get { return importOptionsGroup; } }
-        private CheckBox tPvAvpripg { get { return kitStyleCheckSix; } }
-        private TabControl uAnyFHEr60 { get { return teamAdjustTabs; } }
-
-        #endregion
-
         #region Soubory, procesy, texty
 
         /// <summary>
@@ -547,7 +528,7 @@ namespace editor
             string jmeno = AbilityCombo.Text == "Ball Controll" ? "BallControl" : AbilityCombo.Text == "Goal Keeping Skills" ? "GoalKeepingSkill"
                 : AbilityCombo.Text == "Response" ? "Responsiveness" : AbilityCombo.Text == "Form" ? "Condition" : AbilityCombo.Text.Replace(" ", string.Empty);
             PropertyInfo vlastnost = typeof(PlayerPES).GetProperty(jmeno);
-            int zmena = Convert.ToInt32(app1ZwV8Ko.Value);
+            int zmena = Convert.ToInt32(adjustValueUpDown.Value);
             List<long> idecka = new List<long>();
             if (Nastaveni._CFG__StatsAdjust_PouzitViceTymu)
                 foreach (ListViewItem li in TeamIdsList.CheckedItems) idecka.AddRange(_ListOfTeams[li.Index].seznamHracuArray2);
@@ -607,7 +588,7 @@ namespace editor
                 case XmlTweakType.NormalAbility:
                     MacroWriter.WriteAttributeString("ability", AbilityCombo.Text);
                     MacroWriter.WriteAttributeString("operation", OperationCombo.Text);
-                    MacroWriter.WriteAttributeString("value", app1ZwV8Ko.Value.ToString());
+                    MacroWriter.WriteAttributeString("value", adjustValueUpDown.Value.ToString());
                     break;
                 case XmlTweakType.SpecialAbility:
                     MacroWriter.WriteAttributeString("ability", SpecialAbilityCombo.Text);
