@@ -119,7 +119,7 @@ namespace FormationEditor
             {
                 HighlightPositionFlags(attackArrows[Convert.ToInt32(helpLabel1.Text)]);
                 SetMarkerColors(defenceArrows[Convert.ToInt32(helpLabel1.Text)]);
-                RAbfftHUfd.Text = GetPositionName(activeXs[Convert.ToInt32(helpLabel1.Text)]);
+                positionCombo.Text = GetPositionName(activeXs[Convert.ToInt32(helpLabel1.Text)]);
             }
         }
         /// <summary>
@@ -177,9 +177,9 @@ namespace FormationEditor
             {
                 count++;
             }
-            // S5RfrnPlsu stands in the position between panelBit16 and panelBit64 and carries
+            // panelBit32 stands in the position between panelBit16 and panelBit64 and carries
             // weight 32 in ComputeBitmask.
-            if (S5RfrnPlsu.BackColor == Color.Yellow)
+            if (panelBit32.BackColor == Color.Yellow)
             {
                 count++;
             }
@@ -290,7 +290,7 @@ namespace FormationEditor
             {
                 mask += 16;
             }
-            if (S5RfrnPlsu.BackColor == Color.Yellow)
+            if (panelBit32.BackColor == Color.Yellow)
             {
                 mask += 32;
             }
@@ -330,7 +330,7 @@ namespace FormationEditor
             {
                 // The role is stored as an index from PositionNameToIndex. The displayed name
                 // comes back through GetPositionName.
-                activeXs[Convert.ToInt32(helpLabel1.Text)] = PositionNameToIndex(RAbfftHUfd.Text);
+                activeXs[Convert.ToInt32(helpLabel1.Text)] = PositionNameToIndex(positionCombo.Text);
                 RefreshPositionLabels();
                 PopulateCbOverlapOptions();
             }

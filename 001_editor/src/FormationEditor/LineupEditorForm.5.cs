@@ -466,9 +466,9 @@ namespace FormationEditor
 				defensiveStrategyBar.Value = formationADefensiveStrategy;
 				playerSupportBar.Value = formationAPlayerSupport;
 				positionSwitchBar.Value = formationAPositionSwitch;
-				// h8C4THigi9 is the depth value for variant 1. It pairs with the write in
+				// depthSliderValue1 is the depth value for variant 1. It pairs with the write in
 				// SaveFormation.
-				depthSlider.Value = h8C4THigi9;
+				depthSlider.Value = depthSliderValue1;
 				supportRangeBar.Value = depthValue1;
 			}
 			else if (formationCombo.SelectedIndex == 2)
@@ -550,7 +550,7 @@ namespace FormationEditor
 				formationADefensiveStrategy = defensiveStrategyBar.Value;
 				formationAPlayerSupport = playerSupportBar.Value;
 				formationAPositionSwitch = positionSwitchBar.Value;
-				h8C4THigi9 = depthSlider.Value;
+				depthSliderValue1 = depthSlider.Value;
 				depthValue1 = supportRangeBar.Value;
 			}
 			else if (formationIndex == 2)

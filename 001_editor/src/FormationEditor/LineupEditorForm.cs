@@ -123,11 +123,6 @@ namespace FormationEditor
         private GroupBox formationsGroup;
         private Panel panelBit32;
         private Label shortFkLabel;
-        // The role combo, the 32 arrow panel and the variant 1 pressing value, read or written
-        // under these names in parts .4 and .5.
-        private ComboBox RAbfftHUfd { get { return positionCombo; } }
-        private Panel S5RfrnPlsu { get { return panelBit32; } }
-        private int h8C4THigi9 { get { return depthSliderValue1; } set { depthSliderValue1 = value; } }
         private ComboBox freeKickCombo;
         private Label lineupLabelA1;
         private ComboBox lineupComboA2;

@@ -34,7 +34,7 @@ namespace SquadEditor
                     // Each exported row is ID, name, face, hair, joined by the user's separator.
                     // An empty name prints as <unnamed>, and a missing face or hair prints as
                     // none.
-                    if (player.Bdx3EBMCM == "") text = text + player.n0ZbAgHaR + separator + "<unnamed>" + separator; else text = text + player.n0ZbAgHaR + separator + player.Bdx3EBMCM + separator;
+                    if (player.Name == "") text = text + player.n0ZbAgHaR + separator + "<unnamed>" + separator; else text = text + player.n0ZbAgHaR + separator + player.Name + separator;
                     if (player.fWmbZFUi07)
                         text = text + player.ls + separator;
                     else
@@ -580,7 +580,7 @@ namespace SquadEditor
                 extraPathBox.Text = "#None";
 
 
-            playerLabel.Text = player.n0ZbAgHaR + ", " + player.Bdx3EBMCM;
+            playerLabel.Text = player.n0ZbAgHaR + ", " + player.Name;
             groupLabel.Text = player.lr;
             counterLabel.Text = player.ZmPGK7y4G.ToString();
             AhJ0SLMA4Y.Text = player.rWObSbhXY4.ToString();

@@ -47,7 +47,7 @@ namespace SquadEditor
                         if (player.n0ZbAgHaR == team.DPT9xWNuo[slot])
                         {
                             report = report
-                                + player.Bdx3EBMCM
+                                + player.Name
                                 + ";"
                                 + player.lr.ToLower()
                                 + " (" + player.f7cbscx1ow.ToLower() + "); << == ;";
@@ -57,7 +57,7 @@ namespace SquadEditor
                                 // passing through We2SGmJGK, ZmPGK7y4G is equal, and EZGCpMcmD
                                 // differs by at most one; a row holding 1990 matches a player
                                 // holding 1989, 1990 or 1991.
-                                if (this.We2SGmJGK(player.Bdx3EBMCM.ToLower()) == this.We2SGmJGK(MainForm.KitexHfC8i[csvIndex].Bdx3EBMCM.ToLower())
+                                if (this.We2SGmJGK(player.Name.ToLower()) == this.We2SGmJGK(MainForm.KitexHfC8i[csvIndex].Name.ToLower())
                                     && player.ZmPGK7y4G == MainForm.KitexHfC8i[csvIndex].ZmPGK7y4G
                                     && (player.EZGCpMcmD == MainForm.KitexHfC8i[csvIndex].EZGCpMcmD
                                     || player.EZGCpMcmD == MainForm.KitexHfC8i[csvIndex].EZGCpMcmD - 1
@@ -72,7 +72,7 @@ namespace SquadEditor
                                     }
                                     PlayerRecord source = MainForm.KitexHfC8i[csvIndex];
                                     // Every field below is overwritten from the first matching CSV
-                                    // row; the player keeps only n0ZbAgHaR, Bdx3EBMCM, ZmPGK7y4G,
+                                    // row; the player keeps only n0ZbAgHaR, Name, ZmPGK7y4G,
                                     // EZGCpMcmD and the club and national-team strings.
                                     player.DPT9xWNuo = source.DPT9xWNuo.ToUpper();
                                     player.cw4Igc9N8 = source.cw4Igc9N8;
@@ -179,7 +179,7 @@ namespace SquadEditor
                                     // lower-cased form, with the same layout as the left-hand
                                     // half.
                                     report = report
-                                        + source.Bdx3EBMCM
+                                        + source.Name
                                         + ";"
                                         + source.lr.ToLower()
                                         + " ("
@@ -249,7 +249,7 @@ namespace SquadEditor
                     ArrayList target = lines;
                     string[] parts = new string[]
                     {
-                        MainForm.Players[i].Bdx3EBMCM,
+                        MainForm.Players[i].Name,
                         ", ", MainForm.Players[i].lr,
                         ", ", MainForm.Players[i].f7cbscx1ow
                     };

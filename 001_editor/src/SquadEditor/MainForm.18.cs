@@ -69,20 +69,20 @@ namespace SquadEditor
                         // passed to iJEIXwsPY.
                         if (System.Configuration.ConfigurationManager.AppSettings["playerNames"] == "FirstUp")
                         {
-                            player.Bdx3EBMCM = System.Text.RegularExpressions.Regex.Replace(
+                            player.Name = System.Text.RegularExpressions.Regex.Replace(
                                 reader.gqWf8Q29B.nw().ToLower(), @"\w+", new System.Text.RegularExpressions.MatchEvaluator(iJEIXwsPY));
                         }
                         else if (System.Configuration.ConfigurationManager.AppSettings["playerNames"] == "ToUpper")
                         {
-                            player.Bdx3EBMCM = reader.gqWf8Q29B.nw().ToUpper();
+                            player.Name = reader.gqWf8Q29B.nw().ToUpper();
                         }
                         else if (System.Configuration.ConfigurationManager.AppSettings["playerNames"] == "ToLower")
                         {
-                            player.Bdx3EBMCM = reader.gqWf8Q29B.nw().ToLower();
+                            player.Name = reader.gqWf8Q29B.nw().ToLower();
                         }
                         else
                         {
-                            player.Bdx3EBMCM = reader.gqWf8Q29B.nw();
+                            player.Name = reader.gqWf8Q29B.nw();
                         }
 
                         player.DPT9xWNuo = reader.gqWf8Q29B.NXjPgnoDL();
@@ -291,7 +291,7 @@ namespace SquadEditor
 
             if (ImportPlayer(playerIndex))
             {
-                MessageBox.Show("Player " + Players[playerIndex].Bdx3EBMCM + " imported.", "Import succesfull", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Player " + Players[playerIndex].Name + " imported.", "Import succesfull", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // After a successful import both filters and the player list are refreshed so they
                 // show the new name and values.
                 W21ow1hvB(FirstFilterCombo, e);
@@ -319,7 +319,7 @@ namespace SquadEditor
 
             if (ImportPlayer(playerIndex))
             {
-                MessageBox.Show("Player " + Players[playerIndex].Bdx3EBMCM + " imported.", "Import succesfull", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Player " + Players[playerIndex].Name + " imported.", "Import succesfull", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 W21ow1hvB(FirstFilterCombo, e);
                 W21ow1hvB(FmTeamFilter, e);
                 RebuildPlayerList(CategoryComboBox, e);
@@ -338,7 +338,7 @@ namespace SquadEditor
 
             if (ImportPlayer(playerIndex))
             {
-                MessageBox.Show("Player " + Players[playerIndex].Bdx3EBMCM + " imported.", "Import succesfull", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Player " + Players[playerIndex].Name + " imported.", "Import succesfull", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 W21ow1hvB(FirstFilterCombo, e);
                 W21ow1hvB(FmTeamFilter, e);
 
@@ -348,7 +348,7 @@ namespace SquadEditor
                 if (CategoryComboBox.Text == "ALL PLAYERS"
                     || CategoryComboBox.Text == "Free Agents" || CategoryComboBox.Text == "Free Players (with national)" || CategoryComboBox.Text == "ML Young")
                 {
-                    playerList2.FocusedItem.Text = Players[playerIndex].Bdx3EBMCM;
+                    playerList2.FocusedItem.Text = Players[playerIndex].Name;
                     playerList2.FocusedItem.SubItems[1].Text = Players[playerIndex].n0ZbAgHaR.ToString();
                     // The index is padded to six digits to match how the column is filled, and the
                     // column is parsed back to an int when the row is next used.

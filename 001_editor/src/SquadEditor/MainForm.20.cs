@@ -85,7 +85,7 @@ namespace SquadEditor
                             // Each record file is named after the player and goes into the same
                             // folder as the team file, so two listed players with the same value
                             // there overwrite each other's file.
-                            File.WriteAllBytes(folderBrowser.SelectedPath + @"\" + player.Bdx3EBMCM + "." + FileExtension, player.RILbmmy3kp);
+                            File.WriteAllBytes(folderBrowser.SelectedPath + @"\" + player.Name + "." + FileExtension, player.RILbmmy3kp);
                         }
                         writer.WriteEndElement();
                     }

@@ -476,19 +476,19 @@ namespace SquadEditor
             // Missing or unknown playerNames settings leave the formatted name as built above.
             if (System.Configuration.ConfigurationManager.AppSettings["playerNames"] == "FirstUp")
             {
-                player.Bdx3EBMCM = global::System.Text.RegularExpressions.Regex.Replace(nameParts[0].ToLower(), "\\w+", new global::System.Text.RegularExpressions.MatchEvaluator(iJEIXwsPY));
+                player.Name = global::System.Text.RegularExpressions.Regex.Replace(nameParts[0].ToLower(), "\\w+", new global::System.Text.RegularExpressions.MatchEvaluator(iJEIXwsPY));
             }
             else if (System.Configuration.ConfigurationManager.AppSettings["playerNames"] == "ToUpper")
             {
-                player.Bdx3EBMCM = nameParts[0].ToUpper();
+                player.Name = nameParts[0].ToUpper();
             }
             else if (System.Configuration.ConfigurationManager.AppSettings["playerNames"] == "ToLower")
             {
-                player.Bdx3EBMCM = nameParts[0].ToLower();
+                player.Name = nameParts[0].ToLower();
             }
             else
             {
-                player.Bdx3EBMCM = nameParts[0];
+                player.Name = nameParts[0];
             }
 
             // The search key is built from the unformatted surname, so display options never
@@ -514,7 +514,7 @@ namespace SquadEditor
             // The record follows the header columns: source name and club, the marker, then the
             // destination name, club, uppercased position and the nationality now shown in the
             // combo.
-            string text2 = player.Bdx3EBMCM + ";" + player.lr + " (" + player.f7cbscx1ow + "); << = name = ;";
+            string text2 = player.Name + ";" + player.lr + " (" + player.f7cbscx1ow + "); << = name = ;";
             string text3 = text2 + fmPlayer.hdk1mMlKa + ";" + fmPlayer.EZGCpMcmD + ";" + player.lj.ToUpper() + ";" + PlayerFilterCombo.Text + "\n";
             return text3;
         }

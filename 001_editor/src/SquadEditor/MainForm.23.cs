@@ -135,7 +135,7 @@ namespace SquadEditor
 
                     xx = LookupNationId(team.DPT9xWNuo[na]);
                     PlayerRecord player = Players[xx];
-                    progress.AqPieyPa6.Text = "Searching [ " + Players[xx].Bdx3EBMCM.ToUpper() + " ] ...";
+                    progress.AqPieyPa6.Text = "Searching [ " + Players[xx].Name.ToUpper() + " ] ...";
                     progress.Refresh();
                     
                     string matchIds = "";
@@ -164,7 +164,7 @@ namespace SquadEditor
                             // compared, and it only has to be contained in the player's
                             // transformed name, case-insensitively. The club test is likewise a
                             // substring test against the combo's current text.
-                            if (We2SGmJGK(player.Bdx3EBMCM).ToLower().Contains(We2SGmJGK(parts[0]).ToLower()) && candidate.MGFitLSu8.ToLower().Contains(PlayerFilterCombo.Text.ToLower()))
+                            if (We2SGmJGK(player.Name).ToLower().Contains(We2SGmJGK(parts[0]).ToLower()) && candidate.MGFitLSu8.ToLower().Contains(PlayerFilterCombo.Text.ToLower()))
                             {
                                 
                                 // Accepts a candidate whose value is within one of the player's,
@@ -205,7 +205,7 @@ namespace SquadEditor
 
                             PlayerFilterCombo.SelectedIndex = Players[xx].ZmPGK7y4G;
                             
-                            if (We2SGmJGK(player.Bdx3EBMCM).ToLower().Contains(We2SGmJGK(parts[0]).ToLower()) && candidate.MGFitLSu8.ToLower().Contains(PlayerFilterCombo.Text.ToLower())) {
+                            if (We2SGmJGK(player.Name).ToLower().Contains(We2SGmJGK(parts[0]).ToLower()) && candidate.MGFitLSu8.ToLower().Contains(PlayerFilterCombo.Text.ToLower())) {
                                 
                                 if (player.EZGCpMcmD == candidate.ks - 1 || player.EZGCpMcmD == candidate.ks || player.EZGCpMcmD == candidate.ks + 1) {
                                     matchIds += candidate.n0ZbAgHaR + ",";
@@ -223,7 +223,7 @@ namespace SquadEditor
                     
 					if (ids.Length == 0) {       
 
-                        output += player.Bdx3EBMCM + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
+                        output += player.Name + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
 					} else if (ids.Length == 1) {
 
 						if (FallbackMatchCheck.Checked) {
@@ -246,21 +246,21 @@ namespace SquadEditor
                                 }
 
                                 choice.cy50Clkgl.SelectedIndex = 0;
-                                choice.nv.Text = player.Bdx3EBMCM.ToUpper() + " | " + player.lr + " | " + player.lj + " [ " + player.li + " ]";
+                                choice.nv.Text = player.Name.ToUpper() + " | " + player.lr + " | " + player.lj + " [ " + player.li + " ]";
 
                                 if (choice.ShowDialog() == DialogResult.OK) {
                                     // The dialog's selected index lines up with ids because the
                                     // entries were added in the same order.
                                     output += jhZ1RHfrms(player.rWObSbhXY4, Convert.ToInt32(ids[choice.cy50Clkgl.SelectedIndex]), choice.xCOZGFhfL.Checked, false);
                                 } else {
-                                    output += player.Bdx3EBMCM + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
+                                    output += player.Name + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
                                 }
                                 
                             } else {
 			                    output += jhZ1RHfrms(player.rWObSbhXY4, Convert.ToInt32(ids[0]), false, false);
                             }
 						} else {
-                            output += player.Bdx3EBMCM + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
+                            output += player.Name + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
                         }
 					} else if (FallbackMatchCheck.Checked) {
 
@@ -268,7 +268,7 @@ namespace SquadEditor
 						ids = filteredIds.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
 						if (ids.Length == 0) {
-                            output += player.Bdx3EBMCM + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
+                            output += player.Name + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
 						} else if (ids.Length == 1) {                        
                             if (ManualSelectCheck.Checked) {
                                 ChoiceDialog choice = new ChoiceDialog();
@@ -279,12 +279,12 @@ namespace SquadEditor
                                 }
 
                                 choice.cy50Clkgl.SelectedIndex = 0;
-                                choice.nv.Text = player.Bdx3EBMCM.ToUpper() + " | " + player.lr + " | " + player.lj + " [ " + player.li + " ]";
+                                choice.nv.Text = player.Name.ToUpper() + " | " + player.lr + " | " + player.lj + " [ " + player.li + " ]";
 
                                 if (choice.ShowDialog() == DialogResult.OK) {
                                     output += jhZ1RHfrms(player.rWObSbhXY4, Convert.ToInt32(ids[choice.cy50Clkgl.SelectedIndex]), choice.xCOZGFhfL.Checked, false);
                                 } else {
-                                    output += player.Bdx3EBMCM + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
+                                    output += player.Name + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
                                 }
 
                             } else {
@@ -294,7 +294,7 @@ namespace SquadEditor
                             // Several candidates still left after fallback filtering are not
                             // guessed between; the row is logged as undecided and nothing is
                             // written for that player.
-                            output += player.Bdx3EBMCM + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NOT UPDATED [CAN'T 100% DECIDE]!\n";
+                            output += player.Name + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NOT UPDATED [CAN'T 100% DECIDE]!\n";
                         }
 					} else  {
                         // Without fallback filtering, more than one candidate always goes to the
@@ -307,12 +307,12 @@ namespace SquadEditor
 					    }
 
 						choice.cy50Clkgl.SelectedIndex = 0;
-					    choice.nv.Text = player.Bdx3EBMCM.ToUpper() + " | " + player.lr + " | " + player.lj + " [ " + player.li + " ]";
+					    choice.nv.Text = player.Name.ToUpper() + " | " + player.lr + " | " + player.lj + " [ " + player.li + " ]";
 
 					    if (choice.ShowDialog() == DialogResult.OK) {
 						    output += jhZ1RHfrms(player.rWObSbhXY4, Convert.ToInt32(ids[choice.cy50Clkgl.SelectedIndex]), choice.xCOZGFhfL.Checked, false);
 					    } else {
-						    output += player.Bdx3EBMCM + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
+						    output += player.Name + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
 					    }
 					}
                 

@@ -22,7 +22,7 @@ namespace SquadEditor
         {
             // Both the operator and the value must be chosen, because every branch below reads
             // them.
-            if (OperatorCombo.Text == "" || EoDABYA6dO.Text == "")
+            if (OperatorCombo.Text == "" || ValueComboBox.Text == "")
             {
                 MessageBox.Show("Select conditions first!", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -39,7 +39,7 @@ namespace SquadEditor
             // value such as "Random" cannot be used with it, and a larger step runs past the
             // grade table for some players only, after others were changed.
             int shiftSteps;
-            if (AttributeComboBox.Text.StartsWith("Injury") && OperatorCombo.Text != "=" && (!int.TryParse(EoDABYA6dO.Text, out shiftSteps) || shiftSteps < 1 || shiftSteps > 3))
+            if (AttributeComboBox.Text.StartsWith("Injury") && OperatorCombo.Text != "=" && (!int.TryParse(ValueComboBox.Text, out shiftSteps) || shiftSteps < 1 || shiftSteps > 3))
             {
                 MessageBox.Show("Select a number of steps to shift by!", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -105,44 +105,44 @@ namespace SquadEditor
                                         {
                                             if (OperatorCombo.Text == "=")
                                             {
-                                                if (EoDABYA6dO.Text == "Random")
+                                                if (ValueComboBox.Text == "Random")
                                                     player.injury = injury[rand.Next(0, injury.Length)];
                                                 else
-                                                    player.injury = EoDABYA6dO.Text;
+                                                    player.injury = ValueComboBox.Text;
                                             }
                                             else
-                                                player.injury = ShiftInjuryGrade(OperatorCombo.SelectedIndex, Convert.ToInt32(EoDABYA6dO.Text), player.injury);
+                                                player.injury = ShiftInjuryGrade(OperatorCombo.SelectedIndex, Convert.ToInt32(ValueComboBox.Text), player.injury);
                                         }
                                         else if (AttributeComboBox.Text == "Dribble Style")
                                         {
-                                            if (EoDABYA6dO.Text == "Random")
+                                            if (ValueComboBox.Text == "Random")
                                                 player.dribbleStyle = rand.Next(1, 5);
                                             else
-                                                player.dribbleStyle = Convert.ToInt32(EoDABYA6dO.Text);
+                                                player.dribbleStyle = Convert.ToInt32(ValueComboBox.Text);
                                         }
                                         else if (AttributeComboBox.Text == "Boots")
                                         {
                                             // A random boot is drawn from 0 up to ErrorIcon,
                                             // exclusive. A fixed boot is taken from the list
                                             // position rather than the displayed text.
-                                            if (EoDABYA6dO.Text == "Random")
+                                            if (ValueComboBox.Text == "Random")
                                                 player.boots = rand.Next(0, ErrorIcon);
                                             else
-                                                player.boots = EoDABYA6dO.SelectedIndex;
+                                                player.boots = ValueComboBox.SelectedIndex;
                                         }
                                         else if (AttributeComboBox.Text == "Nationality")
                                         {
                                             // The selected list position is used to index
                                             // Nationalities, so the value list must be in the same
                                             // order. An empty selection (-1) throws.
-                                            player.nationality = Nationalities[EoDABYA6dO.SelectedIndex].id;
+                                            player.nationality = Nationalities[ValueComboBox.SelectedIndex].id;
                                         }
                                         else if (AttributeComboBox.Text == "Untucked Shirt")
                                         {
-                                            if (EoDABYA6dO.Text == "Random")
+                                            if (ValueComboBox.Text == "Random")
                                                 player.untuckedShirt = untuckedShirt[rand.Next(0, untuckedShirt.Length)];
                                             else
-                                                player.untuckedShirt = Convert.ToBoolean(EoDABYA6dO.Text);
+                                                player.untuckedShirt = Convert.ToBoolean(ValueComboBox.Text);
                                         }
                                     }
                                     else
@@ -156,38 +156,38 @@ namespace SquadEditor
                                                 {
                                                     if (OperatorCombo.Text == "=")
                                                     {
-                                                        if (EoDABYA6dO.Text == "Random")
+                                                        if (ValueComboBox.Text == "Random")
                                                             player.injury = injury[rand.Next(0, injury.Length)];
                                                         else
-                                                            player.injury = EoDABYA6dO.Text;
+                                                            player.injury = ValueComboBox.Text;
                                                     }
                                                     else
-                                                        player.injury = ShiftInjuryGrade(OperatorCombo.SelectedIndex, Convert.ToInt32(EoDABYA6dO.Text), player.injury);
+                                                        player.injury = ShiftInjuryGrade(OperatorCombo.SelectedIndex, Convert.ToInt32(ValueComboBox.Text), player.injury);
                                                 }
                                                 else if (AttributeComboBox.Text == "Dribble Style")
                                                 {
-                                                    if (EoDABYA6dO.Text == "Random")
+                                                    if (ValueComboBox.Text == "Random")
                                                         player.dribbleStyle = rand.Next(1, 5);
                                                     else
-                                                        player.dribbleStyle = Convert.ToInt32(EoDABYA6dO.Text);
+                                                        player.dribbleStyle = Convert.ToInt32(ValueComboBox.Text);
                                                 }
                                                 else if (AttributeComboBox.Text == "Boots")
                                                 {
-                                                    if (EoDABYA6dO.Text == "Random")
+                                                    if (ValueComboBox.Text == "Random")
                                                         player.boots = rand.Next(0, ErrorIcon);
                                                     else
-                                                        player.boots = EoDABYA6dO.SelectedIndex;
+                                                        player.boots = ValueComboBox.SelectedIndex;
                                                 }
                                                 else if (AttributeComboBox.Text == "Nationality")
                                                 {
-                                                    player.nationality = Nationalities[EoDABYA6dO.SelectedIndex].id;
+                                                    player.nationality = Nationalities[ValueComboBox.SelectedIndex].id;
                                                 }
                                                 else if (AttributeComboBox.Text == "Untucked Shirt")
                                                 {
-                                                    if (EoDABYA6dO.Text == "Random")
+                                                    if (ValueComboBox.Text == "Random")
                                                         player.untuckedShirt = untuckedShirt[rand.Next(0, untuckedShirt.Length)];
                                                     else
-                                                        player.untuckedShirt = Convert.ToBoolean(EoDABYA6dO.Text);
+                                                        player.untuckedShirt = Convert.ToBoolean(ValueComboBox.Text);
                                                 }
                                             }
                                         }
@@ -199,38 +199,38 @@ namespace SquadEditor
                                                 {
                                                     if (OperatorCombo.Text == "=")
                                                     {
-                                                        if (EoDABYA6dO.Text == "Random")
+                                                        if (ValueComboBox.Text == "Random")
                                                             player.injury = injury[rand.Next(0, injury.Length)];
                                                         else
-                                                            player.injury = EoDABYA6dO.Text;
+                                                            player.injury = ValueComboBox.Text;
                                                     }
                                                     else
-                                                        player.injury = ShiftInjuryGrade(OperatorCombo.SelectedIndex, Convert.ToInt32(EoDABYA6dO.Text), player.injury);
+                                                        player.injury = ShiftInjuryGrade(OperatorCombo.SelectedIndex, Convert.ToInt32(ValueComboBox.Text), player.injury);
                                                 }
                                                 else if (AttributeComboBox.Text == "Dribble Style")
                                                 {
-                                                    if (EoDABYA6dO.Text == "Random")
+                                                    if (ValueComboBox.Text == "Random")
                                                         player.dribbleStyle = rand.Next(1, 5);
                                                     else
-                                                        player.dribbleStyle = Convert.ToInt32(EoDABYA6dO.Text);
+                                                        player.dribbleStyle = Convert.ToInt32(ValueComboBox.Text);
                                                 }
                                                 else if (AttributeComboBox.Text == "Boots")
                                                 {
-                                                    if (EoDABYA6dO.Text == "Random")
+                                                    if (ValueComboBox.Text == "Random")
                                                         player.boots = rand.Next(0, ErrorIcon);
                                                     else
-                                                        player.boots = EoDABYA6dO.SelectedIndex;
+                                                        player.boots = ValueComboBox.SelectedIndex;
                                                 }
                                                 else if (AttributeComboBox.Text == "Nationality")
                                                 {
-                                                    player.nationality = Nationalities[EoDABYA6dO.SelectedIndex].id;
+                                                    player.nationality = Nationalities[ValueComboBox.SelectedIndex].id;
                                                 }
                                                 else if (AttributeComboBox.Text == "Untucked Shirt")
                                                 {
-                                                    if (EoDABYA6dO.Text == "Random")
+                                                    if (ValueComboBox.Text == "Random")
                                                         player.untuckedShirt = untuckedShirt[rand.Next(0, untuckedShirt.Length)];
                                                     else
-                                                        player.untuckedShirt = Convert.ToBoolean(EoDABYA6dO.Text);
+                                                        player.untuckedShirt = Convert.ToBoolean(ValueComboBox.Text);
                                                 }
                                             }
                                         }
@@ -252,38 +252,38 @@ namespace SquadEditor
                         {
                             if (OperatorCombo.Text == "=")
                             {
-                                if (EoDABYA6dO.Text == "Random")
+                                if (ValueComboBox.Text == "Random")
                                     player.injury = injury[rand.Next(0, injury.Length)];
                                 else
-                                    player.injury = EoDABYA6dO.Text;
+                                    player.injury = ValueComboBox.Text;
                             }
                             else
-                                player.injury = ShiftInjuryGrade(OperatorCombo.SelectedIndex, Convert.ToInt32(EoDABYA6dO.Text), player.injury);
+                                player.injury = ShiftInjuryGrade(OperatorCombo.SelectedIndex, Convert.ToInt32(ValueComboBox.Text), player.injury);
                         }
                         else if (AttributeComboBox.Text == "Dribble Style")
                         {
-                            if (EoDABYA6dO.Text == "Random")
+                            if (ValueComboBox.Text == "Random")
                                 player.dribbleStyle = rand.Next(1, 5);
                             else
-                                player.dribbleStyle = Convert.ToInt32(EoDABYA6dO.Text);
+                                player.dribbleStyle = Convert.ToInt32(ValueComboBox.Text);
                         }
                         else if (AttributeComboBox.Text == "Boots")
                         {
-                            if (EoDABYA6dO.Text == "Random")
+                            if (ValueComboBox.Text == "Random")
                                 player.boots = rand.Next(0, ErrorIcon);
                             else
-                                player.boots = EoDABYA6dO.SelectedIndex;
+                                player.boots = ValueComboBox.SelectedIndex;
                         }
                         else if (AttributeComboBox.Text == "Nationality")
                         {
-                            player.nationality = Nationalities[EoDABYA6dO.SelectedIndex].id;
+                            player.nationality = Nationalities[ValueComboBox.SelectedIndex].id;
                         }
                         else if (AttributeComboBox.Text == "Untucked Shirt")
                         {
-                            if (EoDABYA6dO.Text == "Random")
+                            if (ValueComboBox.Text == "Random")
                                 player.untuckedShirt = untuckedShirt[rand.Next(0, untuckedShirt.Length)];
                             else
-                                player.untuckedShirt = Convert.ToBoolean(EoDABYA6dO.Text);
+                                player.untuckedShirt = Convert.ToBoolean(ValueComboBox.Text);
                         }
                     }
                 }
@@ -301,38 +301,38 @@ namespace SquadEditor
                                 {
                                     if (OperatorCombo.Text == "=")
                                     {
-                                        if (EoDABYA6dO.Text == "Random")
+                                        if (ValueComboBox.Text == "Random")
                                             player.injury = injury[rand.Next(0, injury.Length)];
                                         else
-                                            player.injury = EoDABYA6dO.Text;
+                                            player.injury = ValueComboBox.Text;
                                     }
                                     else
-                                        player.injury = ShiftInjuryGrade(OperatorCombo.SelectedIndex, Convert.ToInt32(EoDABYA6dO.Text), player.injury);
+                                        player.injury = ShiftInjuryGrade(OperatorCombo.SelectedIndex, Convert.ToInt32(ValueComboBox.Text), player.injury);
                                 }
                                 else if (AttributeComboBox.Text == "Dribble Style")
                                 {
-                                    if (EoDABYA6dO.Text == "Random")
+                                    if (ValueComboBox.Text == "Random")
                                         player.dribbleStyle = rand.Next(1, 5);
                                     else
-                                        player.dribbleStyle = Convert.ToInt32(EoDABYA6dO.Text);
+                                        player.dribbleStyle = Convert.ToInt32(ValueComboBox.Text);
                                 }
                                 else if (AttributeComboBox.Text == "Boots")
                                 {
-                                    if (EoDABYA6dO.Text == "Random")
+                                    if (ValueComboBox.Text == "Random")
                                         player.boots = rand.Next(0, ErrorIcon);
                                     else
-                                        player.boots = EoDABYA6dO.SelectedIndex;
+                                        player.boots = ValueComboBox.SelectedIndex;
                                 }
                                 else if (AttributeComboBox.Text == "Nationality")
                                 {
-                                    player.nationality = Nationalities[EoDABYA6dO.SelectedIndex].id;
+                                    player.nationality = Nationalities[ValueComboBox.SelectedIndex].id;
                                 }
                                 else if (AttributeComboBox.Text == "Untucked Shirt")
                                 {
-                                    if (EoDABYA6dO.Text == "Random")
+                                    if (ValueComboBox.Text == "Random")
                                         player.untuckedShirt = untuckedShirt[rand.Next(0, untuckedShirt.Length)];
                                     else
-                                        player.untuckedShirt = Convert.ToBoolean(EoDABYA6dO.Text);
+                                        player.untuckedShirt = Convert.ToBoolean(ValueComboBox.Text);
                                 }
                             }
                         }
@@ -344,38 +344,38 @@ namespace SquadEditor
                                 {
                                     if (OperatorCombo.Text == "=")
                                     {
-                                        if (EoDABYA6dO.Text == "Random")
+                                        if (ValueComboBox.Text == "Random")
                                             player.injury = injury[rand.Next(0, injury.Length)];
                                         else
-                                            player.injury = EoDABYA6dO.Text;
+                                            player.injury = ValueComboBox.Text;
                                     }
                                     else
-                                        player.injury = ShiftInjuryGrade(OperatorCombo.SelectedIndex, Convert.ToInt32(EoDABYA6dO.Text), player.injury);
+                                        player.injury = ShiftInjuryGrade(OperatorCombo.SelectedIndex, Convert.ToInt32(ValueComboBox.Text), player.injury);
                                 }
                                 else if (AttributeComboBox.Text == "Dribble Style")
                                 {
-                                    if (EoDABYA6dO.Text == "Random")
+                                    if (ValueComboBox.Text == "Random")
                                         player.dribbleStyle = rand.Next(1, 5);
                                     else
-                                        player.dribbleStyle = Convert.ToInt32(EoDABYA6dO.Text);
+                                        player.dribbleStyle = Convert.ToInt32(ValueComboBox.Text);
                                 }
                                 else if (AttributeComboBox.Text == "Boots")
                                 {
-                                    if (EoDABYA6dO.Text == "Random")
+                                    if (ValueComboBox.Text == "Random")
                                         player.boots = rand.Next(0, ErrorIcon);
                                     else
-                                        player.boots = EoDABYA6dO.SelectedIndex;
+                                        player.boots = ValueComboBox.SelectedIndex;
                                 }
                                 else if (AttributeComboBox.Text == "Nationality")
                                 {
-                                    player.nationality = Nationalities[EoDABYA6dO.SelectedIndex].id;
+                                    player.nationality = Nationalities[ValueComboBox.SelectedIndex].id;
                                 }
                                 else if (AttributeComboBox.Text == "Untucked Shirt")
                                 {
-                                    if (EoDABYA6dO.Text == "Random")
+                                    if (ValueComboBox.Text == "Random")
                                         player.untuckedShirt = untuckedShirt[rand.Next(0, untuckedShirt.Length)];
                                     else
-                                        player.untuckedShirt = Convert.ToBoolean(EoDABYA6dO.Text);
+                                        player.untuckedShirt = Convert.ToBoolean(ValueComboBox.Text);
                                 }
                             }
                         }
@@ -409,38 +409,38 @@ namespace SquadEditor
                                 {
                                     if (OperatorCombo.Text == "=")
                                     {
-                                        if (EoDABYA6dO.Text == "Random")
+                                        if (ValueComboBox.Text == "Random")
                                             player.injury = injury[rand.Next(0, injury.Length)];
                                         else
-                                            player.injury = EoDABYA6dO.Text;
+                                            player.injury = ValueComboBox.Text;
                                     }
                                     else
-                                        player.injury = ShiftInjuryGrade(OperatorCombo.SelectedIndex, Convert.ToInt32(EoDABYA6dO.Text), player.injury);
+                                        player.injury = ShiftInjuryGrade(OperatorCombo.SelectedIndex, Convert.ToInt32(ValueComboBox.Text), player.injury);
                                 }
                                 else if (AttributeComboBox.Text == "Dribble Style")
                                 {
-                                    if (EoDABYA6dO.Text == "Random")
+                                    if (ValueComboBox.Text == "Random")
                                         player.dribbleStyle = rand.Next(1, 5);
                                     else
-                                        player.dribbleStyle = Convert.ToInt32(EoDABYA6dO.Text);
+                                        player.dribbleStyle = Convert.ToInt32(ValueComboBox.Text);
                                 }
                                 else if (AttributeComboBox.Text == "Boots")
                                 {
-                                    if (EoDABYA6dO.Text == "Random")
+                                    if (ValueComboBox.Text == "Random")
                                         player.boots = rand.Next(0, ErrorIcon);
                                     else
-                                        player.boots = EoDABYA6dO.SelectedIndex;
+                                        player.boots = ValueComboBox.SelectedIndex;
                                 }
                                 else if (AttributeComboBox.Text == "Nationality")
                                 {
-                                    player.nationality = Nationalities[EoDABYA6dO.SelectedIndex].id;
+                                    player.nationality = Nationalities[ValueComboBox.SelectedIndex].id;
                                 }
                                 else if (AttributeComboBox.Text == "Untucked Shirt")
                                 {
-                                    if (EoDABYA6dO.Text == "Random")
+                                    if (ValueComboBox.Text == "Random")
                                         player.untuckedShirt = untuckedShirt[rand.Next(0, untuckedShirt.Length)];
                                     else
-                                        player.untuckedShirt = Convert.ToBoolean(EoDABYA6dO.Text);
+                                        player.untuckedShirt = Convert.ToBoolean(ValueComboBox.Text);
                                 }
                             }
                             else
@@ -454,38 +454,38 @@ namespace SquadEditor
                                         {
                                             if (OperatorCombo.Text == "=")
                                             {
-                                                if (EoDABYA6dO.Text == "Random")
+                                                if (ValueComboBox.Text == "Random")
                                                     player.injury = injury[rand.Next(0, injury.Length)];
                                                 else
-                                                    player.injury = EoDABYA6dO.Text;
+                                                    player.injury = ValueComboBox.Text;
                                             }
                                             else
-                                                player.injury = ShiftInjuryGrade(OperatorCombo.SelectedIndex, Convert.ToInt32(EoDABYA6dO.Text), player.injury);
+                                                player.injury = ShiftInjuryGrade(OperatorCombo.SelectedIndex, Convert.ToInt32(ValueComboBox.Text), player.injury);
                                         }
                                         else if (AttributeComboBox.Text == "Dribble Style")
                                         {
-                                            if (EoDABYA6dO.Text == "Random")
+                                            if (ValueComboBox.Text == "Random")
                                                 player.dribbleStyle = rand.Next(1, 5);
                                             else
-                                                player.dribbleStyle = Convert.ToInt32(EoDABYA6dO.Text);
+                                                player.dribbleStyle = Convert.ToInt32(ValueComboBox.Text);
                                         }
                                         else if (AttributeComboBox.Text == "Boots")
                                         {
-                                            if (EoDABYA6dO.Text == "Random")
+                                            if (ValueComboBox.Text == "Random")
                                                 player.boots = rand.Next(0, ErrorIcon);
                                             else
-                                                player.boots = EoDABYA6dO.SelectedIndex;
+                                                player.boots = ValueComboBox.SelectedIndex;
                                         }
                                         else if (AttributeComboBox.Text == "Nationality")
                                         {
-                                            player.nationality = Nationalities[EoDABYA6dO.SelectedIndex].id;
+                                            player.nationality = Nationalities[ValueComboBox.SelectedIndex].id;
                                         }
                                         else if (AttributeComboBox.Text == "Untucked Shirt")
                                         {
-                                            if (EoDABYA6dO.Text == "Random")
+                                            if (ValueComboBox.Text == "Random")
                                                 player.untuckedShirt = untuckedShirt[rand.Next(0, untuckedShirt.Length)];
                                             else
-                                                player.untuckedShirt = Convert.ToBoolean(EoDABYA6dO.Text);
+                                                player.untuckedShirt = Convert.ToBoolean(ValueComboBox.Text);
                                         }
                                     }
                                 }
@@ -497,38 +497,38 @@ namespace SquadEditor
                                         {
                                             if (OperatorCombo.Text == "=")
                                             {
-                                                if (EoDABYA6dO.Text == "Random")
+                                                if (ValueComboBox.Text == "Random")
                                                     player.injury = injury[rand.Next(0, injury.Length)];
                                                 else
-                                                    player.injury = EoDABYA6dO.Text;
+                                                    player.injury = ValueComboBox.Text;
                                             }
                                             else
-                                                player.injury = ShiftInjuryGrade(OperatorCombo.SelectedIndex, Convert.ToInt32(EoDABYA6dO.Text), player.injury);
+                                                player.injury = ShiftInjuryGrade(OperatorCombo.SelectedIndex, Convert.ToInt32(ValueComboBox.Text), player.injury);
                                         }
                                         else if (AttributeComboBox.Text == "Dribble Style")
                                         {
-                                            if (EoDABYA6dO.Text == "Random")
+                                            if (ValueComboBox.Text == "Random")
                                                 player.dribbleStyle = rand.Next(1, 5);
                                             else
-                                                player.dribbleStyle = Convert.ToInt32(EoDABYA6dO.Text);
+                                                player.dribbleStyle = Convert.ToInt32(ValueComboBox.Text);
                                         }
                                         else if (AttributeComboBox.Text == "Boots")
                                         {
-                                            if (EoDABYA6dO.Text == "Random")
+                                            if (ValueComboBox.Text == "Random")
                                                 player.boots = rand.Next(0, ErrorIcon);
                                             else
-                                                player.boots = EoDABYA6dO.SelectedIndex;
+                                                player.boots = ValueComboBox.SelectedIndex;
                                         }
                                         else if (AttributeComboBox.Text == "Nationality")
                                         {
-                                            player.nationality = Nationalities[EoDABYA6dO.SelectedIndex].id;
+                                            player.nationality = Nationalities[ValueComboBox.SelectedIndex].id;
                                         }
                                         else if (AttributeComboBox.Text == "Untucked Shirt")
                                         {
-                                            if (EoDABYA6dO.Text == "Random")
+                                            if (ValueComboBox.Text == "Random")
                                                 player.untuckedShirt = untuckedShirt[rand.Next(0, untuckedShirt.Length)];
                                             else
-                                                player.untuckedShirt = Convert.ToBoolean(EoDABYA6dO.Text);
+                                                player.untuckedShirt = Convert.ToBoolean(ValueComboBox.Text);
                                         }
                                     }
                                 }
@@ -543,9 +543,9 @@ namespace SquadEditor
             // The summary reuses the raw combo texts, so it reports the filter and value even if
             // no player matched.
             if (SelectedTeamsCheckBox.Checked)
-                StatusBox.Text = AttributeComboBox.Text + " for (" + ConditionComboBox.Text + ") " + LeagueBox.Text + " from selected teams changed to/by " + Mgh0YjMemp.Text + " " + EoDABYA6dO.Text;
+                StatusBox.Text = AttributeComboBox.Text + " for (" + ConditionComboBox.Text + ") " + LeagueBox.Text + " from selected teams changed to/by " + Mgh0YjMemp.Text + " " + ValueComboBox.Text;
             else
-                StatusBox.Text = AttributeComboBox.Text + " for (" + ConditionComboBox.Text + ") " + LeagueBox.Text + " from " + GroupComboBox.Text + " changed to/by " + Mgh0YjMemp.Text + " " + EoDABYA6dO.Text;
+                StatusBox.Text = AttributeComboBox.Text + " for (" + ConditionComboBox.Text + ") " + LeagueBox.Text + " from " + GroupComboBox.Text + " changed to/by " + Mgh0YjMemp.Text + " " + ValueComboBox.Text;
             this.Cursor = Cursors.Default;
             progressForm.Close();
             // The confirmation box is suppressed when ApplyButton2 raised the click, so that path

@@ -42,8 +42,6 @@ namespace SquadEditor
         private Label DashLabel10;
         private TextBox DestinationCountBox;
         private Label DmLabel;
-        // The bulk edit reads the value combo that PopulateValueOptions fills under this name.
-        private ComboBox EoDABYA6dO { get { return ValueComboBox; } }
         private TextBox ExportNameBox;
         private TextBox ExtraInputBox;
         private CheckBox FallbackMatchCheck;

@@ -1003,7 +1003,6 @@ namespace SquadEditor
             public int Boots { get { return BootsData; } set { BootsData = value; } }
             // The names the CSV load, the free-agent import, the duplicate search, the team scan
             // and the exports use for the fields the open fills under their plain names.
-            public string Bdx3EBMCM { get { return Name; } set { Name = value; } }
             public long n0ZbAgHaR { get { return Id; } set { Id = (int)value; } }
             public int ZmPGK7y4G { get { return Nationality; } set { Nationality = value; } }
             public bool lo { get { return IsDuplicate; } set { IsDuplicate = value; } }
