@@ -1,4 +1,4 @@
-using Ol5KDXfXJtWHxHfgrU3;
+using AddPlayers;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace Ol5KDXfXJtWHxHfgrU3
+namespace AddPlayers
 {
     /// <summary>
     /// The group box starts hidden, so only Generate and Cancel show until code makes it visible.
@@ -47,7 +47,7 @@ namespace Ol5KDXfXJtWHxHfgrU3
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Ol5KDXfXJtWHxHfgrU3.AddPlayersForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AddPlayers.AddPlayersForm));
             this.groupBoxAddPlayers = new System.Windows.Forms.GroupBox();
             this.labelWarning = new System.Windows.Forms.Label();
             this.labelMaxId = new System.Windows.Forms.Label();
