@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 
-namespace A8GJK7ETKUo2MZ0EK4
+namespace RawPlayerRecord
 {
     /// <summary>
     /// One player's raw record. Every accessor reads or writes Data in place, and the branch on
