@@ -1,4 +1,4 @@
-namespace MvRqikfOGPKWq4xXwQ0
+namespace ProfileHeaderFields
 {
 	using SaveStorage;
 	using System;
