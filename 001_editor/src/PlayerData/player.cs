@@ -10,7 +10,7 @@ namespace PlayerData
         public U12fl7qxpfJfspkMDca.AppearanceData Appearance = new U12fl7qxpfJfspkMDca.AppearanceData();
         public o.SkillData Skills = new o.SkillData();
         public ytSso1qWn8Do6UatW8e.GrowthData Growth = new ytSso1qWn8Do6UatW8e.GrowthData();
-        public u.LegacyKitSettings Options = new u.LegacyKitSettings();
+        public PlayerKitOptions.LegacyKitSettings Options = new PlayerKitOptions.LegacyKitSettings();
         public h4OxHv5lovqK2hu7JtL.TraitData Traits = new h4OxHv5lovqK2hu7JtL.TraitData();
         public RmwWQmFdCieGvRMKA9.ContractData Contracts = new RmwWQmFdCieGvRMKA9.ContractData();
 

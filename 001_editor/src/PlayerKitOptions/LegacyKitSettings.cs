@@ -1,7 +1,7 @@
 using PES2011;
 using System.ComponentModel;
 
-namespace u
+namespace PlayerKitOptions
 {
     /// <summary>
     /// COMPRISES THE PLAYER'S SETTINGS DATA
