@@ -1,4 +1,4 @@
-// STAND-IN for decrypt.exe, the outside tool that the editor runs (MainWindow.2.2.cs, DecryptFile/EncryptFile)
+// STAND-IN for decrypt.exe, the outside tool that the editor runs (MainWindow.DecryptAndZlib.cs, DecryptFile/EncryptFile)
 // as `decrypt.exe /decrypt:"path"` and `decrypt.exe /encrypt:"path"`. The real tool cannot be had; this one is
 // not the game's encryption. It rewrites the file in place with a reversible transform (XOR with a fixed,
 // never-zero key pattern), so an all-zero decrypted file has non-zero bytes at 768-771 and 790-791 once
