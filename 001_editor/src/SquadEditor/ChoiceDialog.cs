@@ -24,12 +24,9 @@ namespace SquadEditor
     {
         public ComboBox choiceBox { get { return PlayerComboBox; } }
         public ComboBox ChoiceCombo { get { return PlayerComboBox; } }
-        public ComboBox cy50Clkgl { get { return PlayerComboBox; } }
         public Label playerLabel { get { return PlayerInfoLabel; } }
         public Label TitleLabel { get { return PlayerInfoLabel; } }
-        public Label nv { get { return PlayerInfoLabel; } }
         public CheckBox OptionCheck { get { return AddFirstNameCheckBox; } }
-        public CheckBox xCOZGFhfL { get { return AddFirstNameCheckBox; } }
         public Button autoMatchButton { get { return AutomaticButton; } }
         public Button autoMatchLabel { get { return BreakButton; } }
     }

@@ -8,8 +8,8 @@ namespace Forms2
 {
     /// <summary>
     /// The modeless progress window the long jobs show: a message line, a bar and a match
-    /// counter. ProgressBar, MessageLabel, AqPieyPa6, bw3huAEDK and TNU3vRjT0 are the names other
-    /// parts of the form use for the same three controls.
+    /// counter. ProgressBar and MessageLabel are the names other
+    /// parts of the form use for the same two controls.
     /// </summary>
     internal class ProgressDialog : Form
     {
@@ -39,9 +39,6 @@ namespace Forms2
 
         public ProgressBar ProgressBar { get { return progressBar; } }
         public Label MessageLabel { get { return messageLabel; } }
-        public Label AqPieyPa6 { get { return messageLabel; } }
-        public ProgressBar bw3huAEDK { get { return progressBar; } }
-        public Label TNU3vRjT0 { get { return CountBox; } }
     }
 }
 

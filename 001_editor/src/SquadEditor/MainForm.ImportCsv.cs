@@ -21,12 +21,12 @@ namespace SquadEditor
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 Forms2.ProgressDialog progress = new Forms2.ProgressDialog();
                 progress.Owner = this;
-                progress.bw3huAEDK.Visible = true;
-                progress.bw3huAEDK.Value = (progress.bw3huAEDK.Minimum = 0);
+                progress.progressBar.Visible = true;
+                progress.progressBar.Value = (progress.progressBar.Minimum = 0);
                 // The bar counts one step per squad slot, but the loop below does not advance it,
                 // so it stays at its minimum throughout.
-                progress.bw3huAEDK.Maximum = team.DPT9xWNuo.Length;
-                progress.AqPieyPa6.Text = "Importing from CSV file ...";
+                progress.progressBar.Maximum = team.DPT9xWNuo.Length;
+                progress.messageLabel.Text = "Importing from CSV file ...";
                 progress.Show();
                 System.Windows.Forms.Application.DoEvents();
                 int importedCount = 0;

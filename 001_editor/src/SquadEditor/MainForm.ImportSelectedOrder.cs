@@ -50,10 +50,10 @@ namespace SquadEditor
 
 			// Both the bar and the counter label are shown; the bar starts at zero and is sized to
 			// the whole database.
-			progress.bw3huAEDK.Visible = (progress.TNU3vRjT0.Visible = true);
-			progress.bw3huAEDK.Value = progress.bw3huAEDK.Minimum = 0;
-            progress.bw3huAEDK.Maximum = Players2.Count;
-            progress.AqPieyPa6.Text = " Searching matches ...";
+			progress.progressBar.Visible = (progress.CountBox.Visible = true);
+			progress.progressBar.Value = progress.progressBar.Minimum = 0;
+            progress.progressBar.Maximum = Players2.Count;
+            progress.messageLabel.Text = " Searching matches ...";
 			progress.Show();
 			// Lets the progress window paint before the long loop starts.
 			Application.DoEvents();
@@ -125,17 +125,17 @@ namespace SquadEditor
                 {   
                     // The bar and counter restart for each player, so they show progress for the
                     // current search only.
-                    progress.bw3huAEDK.Value = 0;
-                    progress.TNU3vRjT0.Text = "0";
+                    progress.progressBar.Value = 0;
+                    progress.CountBox.Text = "0";
 
                     if (team.DPT9xWNuo[na] == 0) break;
 
                     int ai = 0;
-                    progress.bw3huAEDK.Focus();
+                    progress.progressBar.Focus();
 
                     xx = LookupNationId(team.DPT9xWNuo[na]);
                     PlayerRecord player = Players[xx];
-                    progress.AqPieyPa6.Text = "Searching [ " + Players[xx].Name.ToUpper() + " ] ...";
+                    progress.messageLabel.Text = "Searching [ " + Players[xx].Name.ToUpper() + " ] ...";
                     progress.Refresh();
                     
                     string matchIds = "";
@@ -150,7 +150,7 @@ namespace SquadEditor
                             // Keeps the form responsive during the long scan, but also lets other
                             // UI events run while matching.
                             Application.DoEvents();
-                            progress.bw3huAEDK.Value += 1;
+                            progress.progressBar.Value += 1;
 
                             FmPlayer candidate = Players2[i];
                             string[] parts = candidate.hdk1mMlKa.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
@@ -173,8 +173,8 @@ namespace SquadEditor
                                 if (player.EZGCpMcmD == candidate.ks - 1 || player.EZGCpMcmD == candidate.ks || player.EZGCpMcmD == candidate.ks + 1)
                                 {
                                     matchIds += candidate.n0ZbAgHaR + ",";
-                                    progress.TNU3vRjT0.Text = (++ai).ToString();
-                                    progress.bw3huAEDK.Focus();
+                                    progress.CountBox.Text = (++ai).ToString();
+                                    progress.progressBar.Focus();
                                 }
                             }
                         }
@@ -194,11 +194,11 @@ namespace SquadEditor
 
                         // The bar's maximum is reset to the list size because it was first sized
                         // for the full database.
-                        progress.bw3huAEDK.Maximum = PlayerListView.Items.Count;
+                        progress.progressBar.Maximum = PlayerListView.Items.Count;
 
                         foreach (ListViewItem item in PlayerListView.Items) {
                             Application.DoEvents();
-                            progress.bw3huAEDK.Value += 1;
+                            progress.progressBar.Value += 1;
 
                             FmPlayer candidate = Players2[Convert.ToInt32(item.SubItems[1].Text)];
                             string[] parts = candidate.hdk1mMlKa.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
@@ -209,8 +209,8 @@ namespace SquadEditor
                                 
                                 if (player.EZGCpMcmD == candidate.ks - 1 || player.EZGCpMcmD == candidate.ks || player.EZGCpMcmD == candidate.ks + 1) {
                                     matchIds += candidate.n0ZbAgHaR + ",";
-                                    progress.TNU3vRjT0.Text = (++ai).ToString();
-                                    progress.bw3huAEDK.Focus();
+                                    progress.CountBox.Text = (++ai).ToString();
+                                    progress.progressBar.Focus();
                                 } 
                             }
 
@@ -242,16 +242,16 @@ namespace SquadEditor
 
                                 for (int i = 0; i < ids.Length; i++) {
 						            FmPlayer candidate =  Players2[Convert.ToInt32(ids[i])];
-						            choice.cy50Clkgl.Items.Add(candidate.hdk1mMlKa + " || " + candidate.EZGCpMcmD + " || " + candidate.MGFitLSu8 + " || " + candidate.ZmPGK7y4G);
+						            choice.PlayerComboBox.Items.Add(candidate.hdk1mMlKa + " || " + candidate.EZGCpMcmD + " || " + candidate.MGFitLSu8 + " || " + candidate.ZmPGK7y4G);
                                 }
 
-                                choice.cy50Clkgl.SelectedIndex = 0;
-                                choice.nv.Text = player.Name.ToUpper() + " | " + player.lr + " | " + player.lj + " [ " + player.li + " ]";
+                                choice.PlayerComboBox.SelectedIndex = 0;
+                                choice.PlayerInfoLabel.Text = player.Name.ToUpper() + " | " + player.lr + " | " + player.lj + " [ " + player.li + " ]";
 
                                 if (choice.ShowDialog() == DialogResult.OK) {
                                     // The dialog's selected index lines up with ids because the
                                     // entries were added in the same order.
-                                    output += jhZ1RHfrms(player.rWObSbhXY4, Convert.ToInt32(ids[choice.cy50Clkgl.SelectedIndex]), choice.xCOZGFhfL.Checked, false);
+                                    output += jhZ1RHfrms(player.rWObSbhXY4, Convert.ToInt32(ids[choice.PlayerComboBox.SelectedIndex]), choice.AddFirstNameCheckBox.Checked, false);
                                 } else {
                                     output += player.Name + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
                                 }
@@ -275,14 +275,14 @@ namespace SquadEditor
 
                                 for (int i = 0; i < ids.Length; i++) {
 						            FmPlayer candidate =  Players2[Convert.ToInt32(ids[i])];
-						            choice.cy50Clkgl.Items.Add(candidate.hdk1mMlKa + " || " + candidate.EZGCpMcmD + " || " + candidate.MGFitLSu8 + " || " + candidate.ZmPGK7y4G);
+						            choice.PlayerComboBox.Items.Add(candidate.hdk1mMlKa + " || " + candidate.EZGCpMcmD + " || " + candidate.MGFitLSu8 + " || " + candidate.ZmPGK7y4G);
                                 }
 
-                                choice.cy50Clkgl.SelectedIndex = 0;
-                                choice.nv.Text = player.Name.ToUpper() + " | " + player.lr + " | " + player.lj + " [ " + player.li + " ]";
+                                choice.PlayerComboBox.SelectedIndex = 0;
+                                choice.PlayerInfoLabel.Text = player.Name.ToUpper() + " | " + player.lr + " | " + player.lj + " [ " + player.li + " ]";
 
                                 if (choice.ShowDialog() == DialogResult.OK) {
-                                    output += jhZ1RHfrms(player.rWObSbhXY4, Convert.ToInt32(ids[choice.cy50Clkgl.SelectedIndex]), choice.xCOZGFhfL.Checked, false);
+                                    output += jhZ1RHfrms(player.rWObSbhXY4, Convert.ToInt32(ids[choice.PlayerComboBox.SelectedIndex]), choice.AddFirstNameCheckBox.Checked, false);
                                 } else {
                                     output += player.Name + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
                                 }
@@ -303,14 +303,14 @@ namespace SquadEditor
 
 						for (int i = 0; i < ids.Length; i++) {
 						    FmPlayer candidate =  Players2[Convert.ToInt32(ids[i])];
-						    choice.cy50Clkgl.Items.Add(candidate.hdk1mMlKa + " || " + candidate.EZGCpMcmD + " || " + candidate.MGFitLSu8 + " || " + candidate.ZmPGK7y4G);
+						    choice.PlayerComboBox.Items.Add(candidate.hdk1mMlKa + " || " + candidate.EZGCpMcmD + " || " + candidate.MGFitLSu8 + " || " + candidate.ZmPGK7y4G);
 					    }
 
-						choice.cy50Clkgl.SelectedIndex = 0;
-					    choice.nv.Text = player.Name.ToUpper() + " | " + player.lr + " | " + player.lj + " [ " + player.li + " ]";
+						choice.PlayerComboBox.SelectedIndex = 0;
+					    choice.PlayerInfoLabel.Text = player.Name.ToUpper() + " | " + player.lr + " | " + player.lj + " [ " + player.li + " ]";
 
 					    if (choice.ShowDialog() == DialogResult.OK) {
-						    output += jhZ1RHfrms(player.rWObSbhXY4, Convert.ToInt32(ids[choice.cy50Clkgl.SelectedIndex]), choice.xCOZGFhfL.Checked, false);
+						    output += jhZ1RHfrms(player.rWObSbhXY4, Convert.ToInt32(ids[choice.PlayerComboBox.SelectedIndex]), choice.AddFirstNameCheckBox.Checked, false);
 					    } else {
 						    output += player.Name + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
 					    }

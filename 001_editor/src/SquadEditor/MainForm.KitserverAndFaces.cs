@@ -731,7 +731,7 @@ namespace SquadEditor
             progress.Owner = this;
             progress.Show();
             Application.DoEvents();
-            progress.AqPieyPa6.Text = "Loading, please wait ...";
+            progress.messageLabel.Text = "Loading, please wait ...";
             progress.Refresh();
 
             try
