@@ -33,7 +33,7 @@ namespace SquadEditor
                     global::System.Int64 playerId = playerIds[i];
 
                     // A zero id is an empty slot and is skipped.
-                    if ((long)playerId != 0L && !e1NVQtDyH((long)playerId))
+                    if ((long)playerId != 0L && !IsNotInNationalTeam((long)playerId))
                     {
                       
                         if (global::System.Windows.Forms.MessageBox.Show("Destination team contains player(s) linked to the nationa team!\n\nDo you want to continue with import?", "Linked international player(s)", global::System.Windows.Forms.MessageBoxButtons.YesNo, global::System.Windows.Forms.MessageBoxIcon.Question) == global::System.Windows.Forms.DialogResult.Yes)
@@ -73,7 +73,7 @@ namespace SquadEditor
                     {
                         if (global::System.Configuration.ConfigurationManager.AppSettings["teamNames"] == "FirstUp")
                         {
-                            team.sLj5tXo3l = global::System.Text.RegularExpressions.Regex.Replace(((global::System.Windows.Forms.Control)this.AwayNameCombo).Text.ToLower(), "\\w+", new global::System.Text.RegularExpressions.MatchEvaluator(iJEIXwsPY));
+                            team.sLj5tXo3l = global::System.Text.RegularExpressions.Regex.Replace(((global::System.Windows.Forms.Control)this.AwayNameCombo).Text.ToLower(), "\\w+", new global::System.Text.RegularExpressions.MatchEvaluator(CapitalizeWord));
                         }
                         else if (global::System.Configuration.ConfigurationManager.AppSettings["teamNames"] == "ToUpper")
                         {
@@ -100,7 +100,7 @@ namespace SquadEditor
                                 }
                                 else
                                 {
-                                    words[i] = global::System.Text.RegularExpressions.Regex.Replace(words[i].ToLower(), "\\w+", new global::System.Text.RegularExpressions.MatchEvaluator(iJEIXwsPY));
+                                    words[i] = global::System.Text.RegularExpressions.Regex.Replace(words[i].ToLower(), "\\w+", new global::System.Text.RegularExpressions.MatchEvaluator(CapitalizeWord));
                                 }
                                 // A space is added after every word except the last, so no
                                 // trailing space is produced.
@@ -137,7 +137,7 @@ namespace SquadEditor
                                 {
                                     // The item's second column is parsed as an int, so a
                                     // non-numeric value throws and is shown by the catch below.
-                                    report += jhZ1RHfrms(LookupNationId(team.DPT9xWNuo[slot]),
+                                    report += UpdatePlayerStats(LookupNationId(team.DPT9xWNuo[slot]),
                                        global::System.Convert.ToInt32(item.SubItems[1].Text), false, true);
                                     nextSlot = slot + 1;
                                     importedCount++;
@@ -149,11 +149,11 @@ namespace SquadEditor
                 }
 
                 RebuildPlayerList(this.playerList2, e);
-                W21ow1hvB(this.FirstFilterCombo, e);                        
-                W21ow1hvB(this.FmTeamFilter, e);
+                RefreshIfFilterCombo(this.FirstFilterCombo, e);                        
+                RefreshIfFilterCombo(this.FmTeamFilter, e);
                 if (this.ApplyTeamNameCaseCheck.Checked)
                 {                            
-                    VgmjKT9tF(this.actionButton, e);                            
+                    HandleCommonClick(this.actionButton, e);                            
                 }
 
                 // This runs even when the count check above failed. In that case nothing was
@@ -165,13 +165,13 @@ namespace SquadEditor
                     // The file name uses the team name after any case formatting above. The output
                     // folder under the startup path must already exist, otherwise the write throws
                     // into the catch.
-                    hx(((global::System.String)global::System.Windows.Forms.Application.StartupPath + "\\output\\FM_import_" + team.sLj5tXo3l.ToUpper()) + "_ERROR.csv", report, global::System.Text.Encoding.Default);
+                    SaveTextFile(((global::System.String)global::System.Windows.Forms.Application.StartupPath + "\\output\\FM_import_" + team.sLj5tXo3l.ToUpper()) + "_ERROR.csv", report, global::System.Text.Encoding.Default);
                     ((global::System.Windows.Forms.Control)this.StatusBox).Text = "Count of imported players is not the same as source ...";
                 }
                 else
                 {
                     this.Cursor = global::System.Windows.Forms.Cursors.Default;
-                    hx(((global::System.String)global::System.Windows.Forms.Application.StartupPath + "\\output\\FM_import_" + team.sLj5tXo3l.ToUpper()) + "_OK.csv", report, global::System.Text.Encoding.Default);
+                    SaveTextFile(((global::System.String)global::System.Windows.Forms.Application.StartupPath + "\\output\\FM_import_" + team.sLj5tXo3l.ToUpper()) + "_OK.csv", report, global::System.Text.Encoding.Default);
                     ((global::System.Windows.Forms.Control)this.StatusBox).Text = sourceCount.ToString() + " player(s) imported succesfully ...";
                 }
             }
@@ -476,7 +476,7 @@ namespace SquadEditor
             // Missing or unknown playerNames settings leave the formatted name as built above.
             if (System.Configuration.ConfigurationManager.AppSettings["playerNames"] == "FirstUp")
             {
-                player.Name = global::System.Text.RegularExpressions.Regex.Replace(nameParts[0].ToLower(), "\\w+", new global::System.Text.RegularExpressions.MatchEvaluator(iJEIXwsPY));
+                player.Name = global::System.Text.RegularExpressions.Regex.Replace(nameParts[0].ToLower(), "\\w+", new global::System.Text.RegularExpressions.MatchEvaluator(CapitalizeWord));
             }
             else if (System.Configuration.ConfigurationManager.AppSettings["playerNames"] == "ToUpper")
             {
@@ -494,7 +494,7 @@ namespace SquadEditor
             // The search key is built from the unformatted surname, so display options never
             // change it.
             nameParts[0] = originalName;
-            player.DPT9xWNuo = We2SGmJGK(nameParts[0].ToUpper());
+            player.DPT9xWNuo = NormalizeName(nameParts[0].ToUpper());
             // Apostrophes are removed, and Æ and ß are expanded to AE and SS, so the key uses
             // plain letters. Each replacement is uppercased again.
             if (player.DPT9xWNuo.Contains("'"))

@@ -51,26 +51,26 @@ namespace SquadEditor
                                 + ";"
                                 + player.lr.ToLower()
                                 + " (" + player.f7cbscx1ow.ToLower() + "); << == ;";
-                            for (int csvIndex = 0; csvIndex < MainForm.KitexHfC8i.Count; csvIndex++)
+                            for (int csvIndex = 0; csvIndex < MainForm.autoloadCsvPlayers.Count; csvIndex++)
                             {
                                 // A CSV row matches when the names agree after lower-casing and
-                                // passing through We2SGmJGK, ZmPGK7y4G is equal, and EZGCpMcmD
+                                // passing through NormalizeName, ZmPGK7y4G is equal, and EZGCpMcmD
                                 // differs by at most one; a row holding 1990 matches a player
                                 // holding 1989, 1990 or 1991.
-                                if (this.We2SGmJGK(player.Name.ToLower()) == this.We2SGmJGK(MainForm.KitexHfC8i[csvIndex].Name.ToLower())
-                                    && player.ZmPGK7y4G == MainForm.KitexHfC8i[csvIndex].ZmPGK7y4G
-                                    && (player.EZGCpMcmD == MainForm.KitexHfC8i[csvIndex].EZGCpMcmD
-                                    || player.EZGCpMcmD == MainForm.KitexHfC8i[csvIndex].EZGCpMcmD - 1
-                                    || player.EZGCpMcmD == MainForm.KitexHfC8i[csvIndex].EZGCpMcmD + 1))
+                                if (this.NormalizeName(player.Name.ToLower()) == this.NormalizeName(MainForm.autoloadCsvPlayers[csvIndex].Name.ToLower())
+                                    && player.ZmPGK7y4G == MainForm.autoloadCsvPlayers[csvIndex].ZmPGK7y4G
+                                    && (player.EZGCpMcmD == MainForm.autoloadCsvPlayers[csvIndex].EZGCpMcmD
+                                    || player.EZGCpMcmD == MainForm.autoloadCsvPlayers[csvIndex].EZGCpMcmD - 1
+                                    || player.EZGCpMcmD == MainForm.autoloadCsvPlayers[csvIndex].EZGCpMcmD + 1))
                                 {
                                     // With MatchByLeague set, a mismatch on lj ends the whole CSV
                                     // search for this player instead of moving on to the next row,
                                     // so a later row that would match is never tried.
-                                    if (MainForm.MatchByLeague && player.lj != MainForm.KitexHfC8i[csvIndex].lj)
+                                    if (MainForm.MatchByLeague && player.lj != MainForm.autoloadCsvPlayers[csvIndex].lj)
                                     {
                                         break;
                                     }
-                                    PlayerRecord source = MainForm.KitexHfC8i[csvIndex];
+                                    PlayerRecord source = MainForm.autoloadCsvPlayers[csvIndex];
                                     // Every field below is overwritten from the first matching CSV
                                     // row; the player keeps only n0ZbAgHaR, Name, ZmPGK7y4G,
                                     // EZGCpMcmD and the club and national-team strings.
@@ -207,14 +207,14 @@ namespace SquadEditor
                     // The lists and both filter combos are rebuilt so the imported values show at
                     // once.
                     this.RebuildPlayerList(this.playerList2, e);
-                    this.W21ow1hvB(this.FirstFilterCombo, e);
-                    this.W21ow1hvB(this.FmTeamFilter, e);
+                    this.RefreshIfFilterCombo(this.FirstFilterCombo, e);
+                    this.RefreshIfFilterCombo(this.FmTeamFilter, e);
                     progress.Close();
                     this.Cursor = System.Windows.Forms.Cursors.Default;
-                    // The file name is the team name passed through We2SGmJGK and upper-cased, so
+                    // The file name is the team name passed through NormalizeName and upper-cased, so
                     // importing the same team again overwrites the earlier report.
-                    this.hx(System.Windows.Forms.Application.StartupPath
-                        + "\\output\\CSV_import_" + this.We2SGmJGK(team.sLj5tXo3l).ToUpper() + ".csv", report,
+                    this.SaveTextFile(System.Windows.Forms.Application.StartupPath
+                        + "\\output\\CSV_import_" + this.NormalizeName(team.sLj5tXo3l).ToUpper() + ".csv", report,
                         Encoding.Default);
                     StatusBox.Text = importedCount
                         + " player(s) reckognized and imported ...";
@@ -281,7 +281,7 @@ namespace SquadEditor
         /// <summary>
         /// Rebuilds each player's club (lr) and national team (f7cbscx1ow) from the squad slots of
         /// every team in TynedE9OiM. The team list is split into three ranges: national teams
-        /// before ButtonWidth, clubs up to SesvMOeaiS + AwayListCount, then more national teams for
+        /// before ButtonWidth, clubs up to ClubListEnd + AwayListCount, then more national teams for
         /// FooterOffset entries, as far as the list holds teams (a 2010 open loads none).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -328,7 +328,7 @@ namespace SquadEditor
                             }
                         }
                     }
-                    for (int t = MainForm.ButtonWidth; t < MainForm.SesvMOeaiS + MainForm.AwayListCount && t < MainForm.TynedE9OiM.Count; t++)
+                    for (int t = MainForm.ButtonWidth; t < MainForm.ClubListEnd + MainForm.AwayListCount && t < MainForm.TynedE9OiM.Count; t++)
                     {
                         Hseq1bAPWN9gqvadyS club = MainForm.TynedE9OiM[t];
                         // Clubs are searched in a fixed 32 slots, not MinAge.
@@ -353,7 +353,7 @@ namespace SquadEditor
                     }
                     // The second national-team range feeds the same fields as the first, so a
                     // player listed in both ranges also gets a joined name.
-                    for (int t = MainForm.SesvMOeaiS + MainForm.AwayListCount; t < MainForm.SesvMOeaiS + MainForm.AwayListCount + MainForm.FooterOffset && t < MainForm.TynedE9OiM.Count; t++)
+                    for (int t = MainForm.ClubListEnd + MainForm.AwayListCount; t < MainForm.ClubListEnd + MainForm.AwayListCount + MainForm.FooterOffset && t < MainForm.TynedE9OiM.Count; t++)
                     {
                         Hseq1bAPWN9gqvadyS team = MainForm.TynedE9OiM[t];
                         for (int slot = 0; slot < MainForm.MinAge; slot++)

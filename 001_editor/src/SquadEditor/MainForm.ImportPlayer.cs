@@ -66,11 +66,11 @@ namespace SquadEditor
                         // The playerNames app setting picks the name casing. Comparisons are exact
                         // and case-sensitive, and a missing or unknown value keeps the name as
                         // stored. In "FirstUp" the name is lowercased first and each word is then
-                        // passed to iJEIXwsPY.
+                        // passed to CapitalizeWord.
                         if (System.Configuration.ConfigurationManager.AppSettings["playerNames"] == "FirstUp")
                         {
                             player.Name = System.Text.RegularExpressions.Regex.Replace(
-                                reader.gqWf8Q29B.nw().ToLower(), @"\w+", new System.Text.RegularExpressions.MatchEvaluator(iJEIXwsPY));
+                                reader.gqWf8Q29B.nw().ToLower(), @"\w+", new System.Text.RegularExpressions.MatchEvaluator(CapitalizeWord));
                         }
                         else if (System.Configuration.ConfigurationManager.AppSettings["playerNames"] == "ToUpper")
                         {
@@ -245,7 +245,7 @@ namespace SquadEditor
             // Column 4 of this list holds the player's index into Players. Text that is not an
             // integer throws FormatException, which is not caught here.
             Int32 playerIndex = Convert.ToInt32(ClubList.FocusedItem.SubItems[4].Text);
-            q6LwtT8PiD(playerIndex);
+            ShowPlayerDetails(playerIndex);
         }
 
         private void ShowBenchPlayerDetails(object sender, EventArgs e)
@@ -256,7 +256,7 @@ namespace SquadEditor
                 return;
             }
             Int32 playerIndex = Convert.ToInt32(BenchList.FocusedItem.SubItems[4].Text);
-            q6LwtT8PiD(playerIndex);
+            ShowPlayerDetails(playerIndex);
         }
 
         private void ShowRosterPlayerDetails(object sender, EventArgs e)
@@ -269,7 +269,7 @@ namespace SquadEditor
             // In the roster list the index sits in column 2, not column 4 as in the club and bench
             // lists.
             Int32 playerIndex = Convert.ToInt32(playerList2.FocusedItem.SubItems[2].Text);
-            q6LwtT8PiD(playerIndex);
+            ShowPlayerDetails(playerIndex);
         }
 
         private void ImportFromBench(object sender, EventArgs e)
@@ -294,8 +294,8 @@ namespace SquadEditor
                 MessageBox.Show("Player " + Players[playerIndex].Name + " imported.", "Import succesfull", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // After a successful import both filters and the player list are refreshed so they
                 // show the new name and values.
-                W21ow1hvB(FirstFilterCombo, e);
-                W21ow1hvB(FmTeamFilter, e);
+                RefreshIfFilterCombo(FirstFilterCombo, e);
+                RefreshIfFilterCombo(FmTeamFilter, e);
                 RebuildPlayerList(CategoryComboBox, e);
             }
 
@@ -320,8 +320,8 @@ namespace SquadEditor
             if (ImportPlayer(playerIndex))
             {
                 MessageBox.Show("Player " + Players[playerIndex].Name + " imported.", "Import succesfull", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                W21ow1hvB(FirstFilterCombo, e);
-                W21ow1hvB(FmTeamFilter, e);
+                RefreshIfFilterCombo(FirstFilterCombo, e);
+                RefreshIfFilterCombo(FmTeamFilter, e);
                 RebuildPlayerList(CategoryComboBox, e);
             }
         }
@@ -339,8 +339,8 @@ namespace SquadEditor
             if (ImportPlayer(playerIndex))
             {
                 MessageBox.Show("Player " + Players[playerIndex].Name + " imported.", "Import succesfull", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                W21ow1hvB(FirstFilterCombo, e);
-                W21ow1hvB(FmTeamFilter, e);
+                RefreshIfFilterCombo(FirstFilterCombo, e);
+                RefreshIfFilterCombo(FmTeamFilter, e);
 
                 // For these categories only the focused row is updated in place, keeping its
                 // position. Any other category gets a full rebuild, since the imported player may

@@ -73,7 +73,7 @@ namespace SquadEditor
 
                     if (ConfigurationManager.AppSettings["teamNames"] == "FirstUp")
                     {
-                        team.sLj5tXo3l = Regex.Replace(teamName.ToLower(), @"\w+", new MatchEvaluator(iJEIXwsPY));
+                        team.sLj5tXo3l = Regex.Replace(teamName.ToLower(), @"\w+", new MatchEvaluator(CapitalizeWord));
                     }
                     else if (ConfigurationManager.AppSettings["teamNames"] == "ToUpper")
                     {
@@ -97,7 +97,7 @@ namespace SquadEditor
                             if (words[i].Length < 4) {
                                 words[i] = words[i].ToUpper();
                             } else {
-                                words[i] = Regex.Replace(words[i].ToLower(), @"\w+", new MatchEvaluator(iJEIXwsPY));
+                                words[i] = Regex.Replace(words[i].ToLower(), @"\w+", new MatchEvaluator(CapitalizeWord));
                             }
 
                             // No space is added after the last word, so the name gets no trailing
@@ -164,7 +164,7 @@ namespace SquadEditor
                             // compared, and it only has to be contained in the player's
                             // transformed name, case-insensitively. The club test is likewise a
                             // substring test against the combo's current text.
-                            if (We2SGmJGK(player.Name).ToLower().Contains(We2SGmJGK(parts[0]).ToLower()) && candidate.MGFitLSu8.ToLower().Contains(PlayerFilterCombo.Text.ToLower()))
+                            if (NormalizeName(player.Name).ToLower().Contains(NormalizeName(parts[0]).ToLower()) && candidate.MGFitLSu8.ToLower().Contains(PlayerFilterCombo.Text.ToLower()))
                             {
                                 
                                 // Accepts a candidate whose value is within one of the player's,
@@ -185,10 +185,10 @@ namespace SquadEditor
                         // belongs to; indexes below ButtonWidth, or at or past the away range,
                         // count as home.
                         if (PlayerListView.Items.Count <= 0) {
-                            if (OfTeamList.FocusedItem.Index < ButtonWidth || OfTeamList.FocusedItem.Index >= SesvMOeaiS + AwayListCount) {
-                                x7e1JbdGsd(SelectHomeButton, e);
+                            if (OfTeamList.FocusedItem.Index < ButtonWidth || OfTeamList.FocusedItem.Index >= ClubListEnd + AwayListCount) {
+                                SelectTeamSide(SelectHomeButton, e);
                             } else {
-                                x7e1JbdGsd(SelectAwayButton, e);
+                                SelectTeamSide(SelectAwayButton, e);
                             }
                         }
 
@@ -205,7 +205,7 @@ namespace SquadEditor
 
                             PlayerFilterCombo.SelectedIndex = Players[xx].ZmPGK7y4G;
                             
-                            if (We2SGmJGK(player.Name).ToLower().Contains(We2SGmJGK(parts[0]).ToLower()) && candidate.MGFitLSu8.ToLower().Contains(PlayerFilterCombo.Text.ToLower())) {
+                            if (NormalizeName(player.Name).ToLower().Contains(NormalizeName(parts[0]).ToLower()) && candidate.MGFitLSu8.ToLower().Contains(PlayerFilterCombo.Text.ToLower())) {
                                 
                                 if (player.EZGCpMcmD == candidate.ks - 1 || player.EZGCpMcmD == candidate.ks || player.EZGCpMcmD == candidate.ks + 1) {
                                     matchIds += candidate.n0ZbAgHaR + ",";
@@ -251,13 +251,13 @@ namespace SquadEditor
                                 if (choice.ShowDialog() == DialogResult.OK) {
                                     // The dialog's selected index lines up with ids because the
                                     // entries were added in the same order.
-                                    output += jhZ1RHfrms(player.rWObSbhXY4, Convert.ToInt32(ids[choice.PlayerComboBox.SelectedIndex]), choice.AddFirstNameCheckBox.Checked, false);
+                                    output += UpdatePlayerStats(player.rWObSbhXY4, Convert.ToInt32(ids[choice.PlayerComboBox.SelectedIndex]), choice.AddFirstNameCheckBox.Checked, false);
                                 } else {
                                     output += player.Name + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
                                 }
                                 
                             } else {
-			                    output += jhZ1RHfrms(player.rWObSbhXY4, Convert.ToInt32(ids[0]), false, false);
+			                    output += UpdatePlayerStats(player.rWObSbhXY4, Convert.ToInt32(ids[0]), false, false);
                             }
 						} else {
                             output += player.Name + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
@@ -282,13 +282,13 @@ namespace SquadEditor
                                 choice.PlayerInfoLabel.Text = player.Name.ToUpper() + " | " + player.lr + " | " + player.lj + " [ " + player.li + " ]";
 
                                 if (choice.ShowDialog() == DialogResult.OK) {
-                                    output += jhZ1RHfrms(player.rWObSbhXY4, Convert.ToInt32(ids[choice.PlayerComboBox.SelectedIndex]), choice.AddFirstNameCheckBox.Checked, false);
+                                    output += UpdatePlayerStats(player.rWObSbhXY4, Convert.ToInt32(ids[choice.PlayerComboBox.SelectedIndex]), choice.AddFirstNameCheckBox.Checked, false);
                                 } else {
                                     output += player.Name + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
                                 }
 
                             } else {
-                                output += jhZ1RHfrms(player.rWObSbhXY4, Convert.ToInt32(ids[0]), false, false);
+                                output += UpdatePlayerStats(player.rWObSbhXY4, Convert.ToInt32(ids[0]), false, false);
                             }
 					    } else {
                             // Several candidates still left after fallback filtering are not
@@ -310,7 +310,7 @@ namespace SquadEditor
 					    choice.PlayerInfoLabel.Text = player.Name.ToUpper() + " | " + player.lr + " | " + player.lj + " [ " + player.li + " ]";
 
 					    if (choice.ShowDialog() == DialogResult.OK) {
-						    output += jhZ1RHfrms(player.rWObSbhXY4, Convert.ToInt32(ids[choice.PlayerComboBox.SelectedIndex]), choice.AddFirstNameCheckBox.Checked, false);
+						    output += UpdatePlayerStats(player.rWObSbhXY4, Convert.ToInt32(ids[choice.PlayerComboBox.SelectedIndex]), choice.AddFirstNameCheckBox.Checked, false);
 					    } else {
 						    output += player.Name + ";" + player.lr + " (" + player.f7cbscx1ow + "); << == ; NO MATCH FOUND!\n";
 					    }
@@ -321,7 +321,7 @@ namespace SquadEditor
 				// Applying runs only after a rename, so the new team name is written along with
 				// the matches.
 				if (ApplyTeamNameCaseCheck.Checked) {
-                    VgmjKT9tF(ApplyButton, e);
+                    HandleCommonClick(ApplyButton, e);
                 }
 
 			}
@@ -334,7 +334,7 @@ namespace SquadEditor
                 output = output.Replace(" ()", "");
                 // On failure the rows gathered so far are still saved, under an _ERROR name, so
                 // the work done before the exception is not lost.
-                hx(Application.StartupPath + "\\output\\FM_import_" + team.sLj5tXo3l.ToUpper() + "_ERROR.csv", output, Encoding.Default);
+                SaveTextFile(Application.StartupPath + "\\output\\FM_import_" + team.sLj5tXo3l.ToUpper() + "_ERROR.csv", output, Encoding.Default);
                 return;
 			}
 
@@ -344,14 +344,14 @@ namespace SquadEditor
             // reflects the updated players.
             RebuildPlayerList(playerList2, e);
 
-            W21ow1hvB(FirstFilterCombo, e);
-            W21ow1hvB(FmTeamFilter, e);
+            RefreshIfFilterCombo(FirstFilterCombo, e);
+            RefreshIfFilterCombo(FmTeamFilter, e);
 
             this.Cursor = Cursors.Default;
             output = output.Replace(" ()", "");
             // The report file name uses the team name after any rename, so renaming changes which
             // file is written.
-            hx(Application.StartupPath + "\\output\\FM_import_" + team.sLj5tXo3l.ToUpper() + "_OK.csv", output, Encoding.Default);
+            SaveTextFile(Application.StartupPath + "\\output\\FM_import_" + team.sLj5tXo3l.ToUpper() + "_OK.csv", output, Encoding.Default);
 
 		}
 

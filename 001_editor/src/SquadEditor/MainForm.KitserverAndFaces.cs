@@ -48,7 +48,7 @@ namespace SquadEditor
             }
             // The file extension comes from ExportNameBox, so "csv" gives
             // output\LinkedFacesAndHairs.csv under the program folder.
-            hx(System.Windows.Forms.Application.StartupPath + "\\output\\LinkedFacesAndHairs." + ExportNameBox.Text, text, System.Text.Encoding.UTF8);
+            SaveTextFile(System.Windows.Forms.Application.StartupPath + "\\output\\LinkedFacesAndHairs." + ExportNameBox.Text, text, System.Text.Encoding.UTF8);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -60,7 +60,7 @@ namespace SquadEditor
             {
                 if (System.IO.File.Exists(readmePath))
                 {
-                    YQhbsBfWWG(readmePath);
+                    OpenFile(readmePath);
                 }
                 else
                 {
@@ -116,7 +116,7 @@ namespace SquadEditor
                         return;
 
                     mapPathBox.Text = MapFilePath;
-                    Gc2wZCQDc3();
+                    RefreshFromKitBox();
                 }
                 catch (System.Exception ex)
                 {
@@ -127,7 +127,7 @@ namespace SquadEditor
             {
                 mapPathBox.Text = MapFilePath;
                 ReadMapFile();
-                W21ow1hvB(kitBox, e);
+                RefreshIfFilterCombo(kitBox, e);
                 // The written flags are cleared after loading, so the first grouped save starts
                 // with no player marked.
                 for (int i = 0; i < Players.Count; i++)
@@ -245,7 +245,7 @@ namespace SquadEditor
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
-            Gc2wZCQDc3();
+            RefreshFromKitBox();
             StatusBox.Text = recognized + " line(s) recognized and asigned ...";
         }
 
@@ -264,7 +264,7 @@ namespace SquadEditor
                 player.bnobuwVQZg = "";
             }
 
-            if (File.Exists(LptDowt5Z5) == false)
+            if (File.Exists(MapFilePath) == false)
             {
                 MessageBox.Show("File doesn't exists.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -273,10 +273,10 @@ namespace SquadEditor
             try
             {
                 extraProgress.Minimum = extraProgress.Value = 0;
-                string[] allLines = File.ReadAllLines(LptDowt5Z5);
+                string[] allLines = File.ReadAllLines(MapFilePath);
                 extraProgress.Maximum = allLines.Length;
 
-                using (StreamReader reader = new StreamReader(LptDowt5Z5, System.Text.Encoding.UTF8))
+                using (StreamReader reader = new StreamReader(MapFilePath, System.Text.Encoding.UTF8))
                 {
                     string line;
                     string[] parts;
@@ -329,7 +329,7 @@ namespace SquadEditor
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
-            ZXpw0mJd6L();
+            RefreshFromKitBox();
             StatusBox.Text = recognized + " line(s) recognized and asigned ...";
         }
 
@@ -368,7 +368,7 @@ namespace SquadEditor
                     MapFilePath = fileDialog.FileName;
                     mapPathBox.Text = MapFilePath;
                     ReadMapFile();
-                    W21ow1hvB(kitBox, e);
+                    RefreshIfFilterCombo(kitBox, e);
                     // Splitting on the suffix keeps everything before it, so
                     // C:\Game\kitserver\GDB\faces\map.txt gives InstallDir C:\Game\ with its
                     // trailing backslash.

@@ -27,18 +27,15 @@ namespace SquadEditor
         /// </summary>
         private int ClubTeamCount = 226, AwayListStart = 226, ClubTeamEnd = 226;
 
-        private static int SesvMOeaiS = 226;
+        private static int ClubListEnd = 226;
 
         private int TeamCount { get { return ClubTeamCount + AwayListCount + FooterOffset; } }
 
         public List<TeamRecord> Teams = new List<TeamRecord>();
         public List<PlayerRecord> Of2Players = new List<PlayerRecord>();
         public static List<PlayerRecord> csvPlayers = new List<PlayerRecord>();
-        public static List<PlayerRecord> KitexHfC8i = new List<PlayerRecord>();
+        public static List<PlayerRecord> autoloadCsvPlayers = new List<PlayerRecord>();
         public static List<Hseq1bAPWN9gqvadyS> TynedE9OiM = new List<Hseq1bAPWN9gqvadyS>();
-        public static List<ClubData> ppte9C7F7g { get { return Clubs; } }
-        private static string LptDowt5Z5 { get { return MapFilePath; } }
-        private static double qLevigheat { get { return MinimumBudget; } }
 
         /// <summary>
         /// The option file as read by Open OF2; OnLoadClick slices its players and teams from it.
@@ -49,11 +46,6 @@ namespace SquadEditor
         {
             string text = word.ToString();
             return char.ToUpper(text[0]) + text.Substring(1);
-        }
-
-        private static string iJEIXwsPY(Match word)
-        {
-            return CapitalizeWord(word);
         }
 
         private string RemoveDiacritics(string text)
@@ -73,11 +65,6 @@ namespace SquadEditor
         private string NormalizeName(string name)
         {
             return RemoveDiacritics(name).Replace("-", " ").Replace("'", "").Trim();
-        }
-
-        private string We2SGmJGK(string name)
-        {
-            return NormalizeName(name);
         }
 
         private string CleanText(string text)
@@ -100,11 +87,6 @@ namespace SquadEditor
         private bool IntToFlag(int value)
         {
             return value != 0;
-        }
-
-        private bool j60GAIWuL(int value)
-        {
-            return IntToFlag(value);
         }
 
         private bool ToFlag(ushort value)
@@ -214,12 +196,7 @@ namespace SquadEditor
             SaveTextFile(path, text, encoding);
         }
 
-        private void hx(string path, string text, Encoding encoding)
-        {
-            SaveTextFile(path, text, encoding);
-        }
-
-        private void YQhbsBfWWG(string path)
+        private void OpenFile(string path)
         {
             System.Diagnostics.Process.Start(path);
         }
@@ -299,11 +276,6 @@ namespace SquadEditor
                 if (Array.IndexOf(Teams[t].PlayerIds, playerId) >= 0) return false;
             }
             return true;
-        }
-
-        private bool e1NVQtDyH(long playerId)
-        {
-            return IsNotInNationalTeam(playerId);
         }
 
         private string GetPlayerName(long playerId)
@@ -437,7 +409,7 @@ namespace SquadEditor
             RefreshFilter(sender, e);
         }
 
-        private void W21ow1hvB(object sender, EventArgs e)
+        private void RefreshIfFilterCombo(object sender, EventArgs e)
         {
             if (sender == FirstFilterCombo || sender == FmTeamFilter) RefreshFilter(sender, e);
         }
@@ -481,32 +453,12 @@ namespace SquadEditor
             PlayerFilterCombo.Text = (sender == SelectHomeButton ? HomeNameCombo : AwayNameCombo).Text;
         }
 
-        private void x7e1JbdGsd(object sender, EventArgs e)
+        private void RefreshFromKitBox()
         {
-            SelectTeamSide(sender, e);
+            RefreshIfFilterCombo(kitBox, EventArgs.Empty);
         }
 
-        private void VgmjKT9tF(object sender, EventArgs e)
-        {
-            HandleCommonClick(sender, e);
-        }
-
-        private void KSxm4OjWg(object sender, EventArgs e)
-        {
-            ResizeTopColumns(sender, e);
-        }
-
-        private void Gc2wZCQDc3()
-        {
-            W21ow1hvB(kitBox, EventArgs.Empty);
-        }
-
-        private void ZXpw0mJd6L()
-        {
-            Gc2wZCQDc3();
-        }
-
-        private void q6LwtT8PiD(int playerIndex)
+        private void ShowPlayerDetails(int playerIndex)
         {
             selectedPlayerIndex = playerIndex;
             SelectedIndex2 = playerIndex;
@@ -586,11 +538,6 @@ namespace SquadEditor
         private string UpdatePlayerStats(long playerIndex, long fmIndex, bool applyNameFormat, bool keepSurname)
         {
             return BuildPlayerRecord(playerIndex, fmIndex, applyNameFormat, keepSurname, false);
-        }
-
-        private string jhZ1RHfrms(long playerIndex, long fmIndex, bool applyNameFormat, bool keepSurname)
-        {
-            return UpdatePlayerStats(playerIndex, fmIndex, applyNameFormat, keepSurname);
         }
     }
 }

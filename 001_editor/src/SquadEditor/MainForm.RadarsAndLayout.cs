@@ -141,7 +141,7 @@ namespace SquadEditor
 				// This ratio is replaced at line 141 before it is used.
 				double frac = currency / Me;
 				var maxValue = MaximumBudget;
-				var minValue = qLevigheat;
+				var minValue = MinimumBudget;
 				// Eleven ticks, from maxValue at the top (i = 0) to minValue at the bottom. For
 				// example, with min 1000 and max 2000 the labels step down by 100.
 				for (int i = 0; i <= 10; i++)
@@ -272,7 +272,7 @@ namespace SquadEditor
 				height = 120;
 				tgt.DrawLine(penn1, new PointF(xpos_walk + width / 2, ypos_walk), new PointF(xpos_walk + width / 2, ypos_walk + height));
 				var maxValue = MaximumBudget;
-				var minValue = qLevigheat;
+				var minValue = MinimumBudget;
 				for (int i = 0; i <= 10; i++)
 				{
 					double value = maxValue - i * ((maxValue - minValue) / 10);
@@ -345,7 +345,7 @@ namespace SquadEditor
 		}
 		/// <summary>
 		/// Writes a header row, then one row per player whose la is above zero. la is used as an
-		/// index into ppte9C7F7g to get the commentary text.
+		/// index into Clubs to get the commentary text.
 		/// </summary>
 		private void ExportCommentary(object sender, EventArgs e)
 		{
@@ -361,12 +361,12 @@ namespace SquadEditor
 				PlayerRecord ax = Players[player_a];
 				if (ax.la > 0)
 				{
-					htm_table = (htm_table + ax.n0ZbAgHaR + rfmode + ax.Name + rfmode + ppte9C7F7g[ax.la].hdk1mMlKa + rfmode + ax.lr + rfmode + ax.f7cbscx1ow + "\r\n");
+					htm_table = (htm_table + ax.n0ZbAgHaR + rfmode + ax.Name + rfmode + Clubs[ax.la].hdk1mMlKa + rfmode + ax.lr + rfmode + ax.f7cbscx1ow + "\r\n");
 				}
 			}
 			// The file goes to the output folder under the startup path. Its extension is taken
 			// from ExportNameBox, and it is written as UTF-8.
-			hx((Application.StartupPath + "\\output\\commentary." + ExportNameBox.Text), htm_table, Encoding.UTF8);
+			SaveTextFile((Application.StartupPath + "\\output\\commentary." + ExportNameBox.Text), htm_table, Encoding.UTF8);
 		}
 		private void ResizeTopColumns(object sender, EventArgs e)
 		{
@@ -377,8 +377,8 @@ namespace SquadEditor
 		}
 		private void RefreshLayout(object sender, EventArgs e)
 		{
-			// Passes the same sender and event args straight through to KSxm4OjWg.
-			KSxm4OjWg(sender, e);
+			// Passes the same sender and event args straight through to ResizeTopColumns.
+			ResizeTopColumns(sender, e);
 		}
 		private void ResizeSquadColumns(object sender, EventArgs e)
 		{

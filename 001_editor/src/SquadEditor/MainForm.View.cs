@@ -387,7 +387,7 @@ namespace SquadEditor
             CategoryComboBox.SelectedIndexChanged += OnCategoryChanged;
             FirstFilterCombo.SelectedIndexChanged += RefreshFilter;
             FmTeamFilter.SelectedIndexChanged += RefreshFilter;
-            kitBox.SelectedIndexChanged += W21ow1hvB;
+            kitBox.SelectedIndexChanged += RefreshIfFilterCombo;
             AttributeComboBox.SelectedIndexChanged += OnCategoryChanged2;
             OperatorCombo.SelectedIndexChanged += PopulateValueOptions;
             LeagueBox.SelectedIndexChanged += ToggleEqualsButton;
@@ -407,7 +407,7 @@ namespace SquadEditor
             }
             ApplyButton.Click += OnApplyClick;
             ApplyButton2.Click += OnApplyClick2;
-            actionButton.Click += VgmjKT9tF;
+            actionButton.Click += HandleCommonClick;
             browseButton2.Click += ToggleChartView;
             RadarPanel.Paint += (s, e) => DrawPlayerRadars(SelectedIndex2, -1);
             sortButton.Click += OnSortButtonClick;
