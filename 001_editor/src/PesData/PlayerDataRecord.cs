@@ -62,11 +62,11 @@ namespace PesData
         }
 
         /// <summary>
-        /// Throws if no name has been set and Platform is null.
+        /// Throws if no platform has been set and Platform is null.
         /// </summary>
-        public string GetName() => Platform.ToString();
+        public string GetPlatform() => Platform.ToString();
 
-        public void SetName(string name) => Platform = name;
+        public void SetPlatform(string name) => Platform = name;
 
         /// <summary>
         /// Never returns false: a wrong length throws, so the result is always true. A null array

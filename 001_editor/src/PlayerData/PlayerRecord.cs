@@ -65,13 +65,13 @@ namespace PlayerData
             App.ByteUtils.ByteConverter.ScratchBuffer1 = data;
         }
 
-        public string GetName()
+        public string GetPlatform()
         {
-            // Throws if no name has been set yet, since PlatformCode is then null.
+            // Throws if no platform has been set yet, since PlatformCode is then null.
             return App.ByteUtils.ByteConverter.PlatformCode.ToString();
         }
 
-        public void SetName(string name)
+        public void SetPlatform(string name)
         {
             App.ByteUtils.ByteConverter.PlatformCode = name;
         }

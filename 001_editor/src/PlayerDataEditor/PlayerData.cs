@@ -29,7 +29,7 @@ namespace PlayerDataEditor
 			// PesLibraryException and stores nothing.
 			this.ValidateDataLength(data);
 			this.InitializeParts();
-			PES2011.Main.uiXqXTgfY = data;
+			PES2011.Main.SaveBytes = data;
 		}
 
 
@@ -38,8 +38,8 @@ namespace PlayerDataEditor
 		{
 			this.ValidateDataLength(data);
 			this.InitializeParts();
-			PES2011.Main.uiXqXTgfY = data;
-			PES2011.Main.qYBjeZ59E = name;
+			PES2011.Main.SaveBytes = data;
+			PES2011.Main.Platform = name;
 		}
 
 
@@ -65,7 +65,7 @@ namespace PlayerDataEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public byte[] GetData()
 		{
-			return PES2011.Main.uiXqXTgfY;
+			return PES2011.Main.SaveBytes;
 		}
 
 
@@ -74,23 +74,23 @@ namespace PlayerDataEditor
 		{
 			// A rejected array throws here and leaves the previously stored data in place.
 			this.ValidateDataLength(data);
-			PES2011.Main.uiXqXTgfY = data;
+			PES2011.Main.SaveBytes = data;
 		}
 
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string GetName()
+		public string GetPlatform()
 		{
-			// Calling ToString on the stored name throws NullReferenceException when no name was
+			// Calling ToString on the stored platform throws NullReferenceException when no platform was
 			// set or null was passed.
-			return PES2011.Main.qYBjeZ59E.ToString();
+			return PES2011.Main.Platform.ToString();
 		}
 
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void SetName(string name)
+		public void SetPlatform(string name)
 		{
-			PES2011.Main.qYBjeZ59E = name;
+			PES2011.Main.Platform = name;
 		}
 
 

@@ -82,12 +82,12 @@ namespace PlayerDataStore
             IPlayerRecord.SaveBytes = a;
         }
 
-        public string GetName()
+        public string GetPlatform()
         {
             return IPlayerRecord.Platform.ToString();
         }
 
-        public void SetName(string a)
+        public void SetPlatform(string a)
         {
             IPlayerRecord.Platform = a;
         }

@@ -24,22 +24,22 @@ namespace PlayerRecords
             {
                 // The record's byte order depends on the platform string. Any value other than PC
                 // or XBOX reads as -1 and ignores writes.
-                switch (qYBjeZ59E)
+                switch (Platform)
                 {
                     case "PC":
                         // On PC the index is read at IndexOffset, but the Xbox branch always uses
                         // bytes 0 to 3.
-                        return BitConverter.ToInt32(uiXqXTgfY, Offsets.IndexOffset);
+                        return BitConverter.ToInt32(SaveBytes, Offsets.IndexOffset);
 
                     case "XBOX":
                         // On Xbox the first four record bytes are reversed before BitConverter
                         // reads them. For example, bytes 00 00 01 2C give 300 on a little-endian
                         // machine.
                         byte[] x = new byte[4];
-                        Buffer.BlockCopy(uiXqXTgfY, 0, x, 3, 1);
-                        Buffer.BlockCopy(uiXqXTgfY, 1, x, 2, 1);
-                        Buffer.BlockCopy(uiXqXTgfY, 2, x, 1, 1);
-                        Buffer.BlockCopy(uiXqXTgfY, 3, x, 0, 1);
+                        Buffer.BlockCopy(SaveBytes, 0, x, 3, 1);
+                        Buffer.BlockCopy(SaveBytes, 1, x, 2, 1);
+                        Buffer.BlockCopy(SaveBytes, 2, x, 1, 1);
+                        Buffer.BlockCopy(SaveBytes, 3, x, 0, 1);
                         return BitConverter.ToInt32(x, 0);
 
                     default:
@@ -48,19 +48,19 @@ namespace PlayerRecords
             }
             set
             {
-                switch (qYBjeZ59E)
+                switch (Platform)
                 {
                     case "PC":
-                        Buffer.BlockCopy(BitConverter.GetBytes(value), 0, uiXqXTgfY, Offsets.IndexOffset, 4);                        
+                        Buffer.BlockCopy(BitConverter.GetBytes(value), 0, SaveBytes, Offsets.IndexOffset, 4);                        
                         break;
 
                     case "XBOX":
                         byte[] y = new byte[4];
                         Buffer.BlockCopy(BitConverter.GetBytes(value), 0, y, Offsets.IndexOffset, 4);
-                        Buffer.BlockCopy(y, 0, uiXqXTgfY, 3, 1);
-                        Buffer.BlockCopy(y, 1, uiXqXTgfY, 2, 1);
-                        Buffer.BlockCopy(y, 2, uiXqXTgfY, 1, 1);
-                        Buffer.BlockCopy(y, 3, uiXqXTgfY, 0, 1);
+                        Buffer.BlockCopy(y, 0, SaveBytes, 3, 1);
+                        Buffer.BlockCopy(y, 1, SaveBytes, 2, 1);
+                        Buffer.BlockCopy(y, 2, SaveBytes, 1, 1);
+                        Buffer.BlockCopy(y, 3, SaveBytes, 0, 1);
                         break;
                 }
             }
@@ -101,7 +101,7 @@ namespace PlayerRecords
         {
             get
             {
-                return (new UTF8Encoding().GetString(uiXqXTgfY, Offsets.NameOffset, Lengths.NameLength)).Split('\0')[0];
+                return (new UTF8Encoding().GetString(SaveBytes, Offsets.NameOffset, Lengths.NameLength)).Split('\0')[0];
             }
             set
             {
@@ -116,10 +116,10 @@ namespace PlayerRecords
                 // behind. The getter stops at the first zero byte.
                 for (int i = Offsets.NameOffset; i < Offsets.NameOffset + Lengths.NameLength; i++)
                 {
-                    uiXqXTgfY[i] = 0x00;
+                    SaveBytes[i] = 0x00;
                 }
                 byte[] b = UTF8Encoding.UTF8.GetBytes(value);
-                Buffer.BlockCopy(b, 0, uiXqXTgfY, Offsets.NameOffset, Math.Min(b.Length, Lengths.NameLength));
+                Buffer.BlockCopy(b, 0, SaveBytes, Offsets.NameOffset, Math.Min(b.Length, Lengths.NameLength));
             }
         }
 
@@ -127,11 +127,11 @@ namespace PlayerRecords
         {
             get
             {
-                return BitConverter.ToInt32(uiXqXTgfY, Offsets.CommentaryOffset);
+                return BitConverter.ToInt32(SaveBytes, Offsets.CommentaryOffset);
             }
             set
             {
-                Buffer.BlockCopy(BitConverter.GetBytes(value), 0, uiXqXTgfY, Offsets.CommentaryOffset, 4);
+                Buffer.BlockCopy(BitConverter.GetBytes(value), 0, SaveBytes, Offsets.CommentaryOffset, 4);
             }
         }
 
@@ -141,16 +141,16 @@ namespace PlayerRecords
             {
                 // The shirt name is cut at the first zero byte and then trimmed of spaces, so
                 // padding never shows up in the editor.
-                return (new UTF8Encoding().GetString(uiXqXTgfY, Offsets.ShirtNameOffset, Lengths.ShirtNameLength)).Split('\0')[0].Trim(' ');
+                return (new UTF8Encoding().GetString(SaveBytes, Offsets.ShirtNameOffset, Lengths.ShirtNameLength)).Split('\0')[0].Trim(' ');
             }
             set
             {
                 for (int i = Offsets.ShirtNameOffset; i < Offsets.ShirtNameOffset + Lengths.ShirtNameLength; i++)
                 {
-                    uiXqXTgfY[i] = 0x00;
+                    SaveBytes[i] = 0x00;
                 }
                 byte[] b = UTF8Encoding.UTF8.GetBytes(value);
-                Buffer.BlockCopy(b, 0, uiXqXTgfY, Offsets.ShirtNameOffset, Math.Min(b.Length, Lengths.ShirtNameLength));
+                Buffer.BlockCopy(b, 0, SaveBytes, Offsets.ShirtNameOffset, Math.Min(b.Length, Lengths.ShirtNameLength));
             }
         }
 
@@ -158,13 +158,13 @@ namespace PlayerRecords
         {
             get
             {
-                switch (qYBjeZ59E)
+                switch (Platform)
                 {
                     case "PC":
                         // On PC the stored byte is one less than the shown spacing: a byte of 2
                         // reads as 3, and setting 3 writes 2. Xbox always reads 0 and ignores
                         // writes.
-                        return uiXqXTgfY[Offsets.SpacingOffset] + 1;
+                        return SaveBytes[Offsets.SpacingOffset] + 1;
                     
                     case "XBOX":
                         return 0;
@@ -175,10 +175,10 @@ namespace PlayerRecords
             }
             set
             {
-                switch (qYBjeZ59E)
+                switch (Platform)
                 {
                     case "PC":
-                        uiXqXTgfY[Offsets.SpacingOffset] = (byte)(value - 1);
+                        SaveBytes[Offsets.SpacingOffset] = (byte)(value - 1);
                         break;
                 }
             }
@@ -188,15 +188,15 @@ namespace PlayerRecords
         {
             get
             {
-                return uiXqXTgfY[Offsets.EditFlagOffset];
+                return SaveBytes[Offsets.EditFlagOffset];
             }
             set
             {
                 // The setter ignores its value. An Edit player with a name and a flag of 0 gets 7
                 // added to the flag.
-                if (PlayerType == "Edit" && !string.IsNullOrEmpty(PlayerName) && uiXqXTgfY[Offsets.EditFlagOffset] == 0)
+                if (PlayerType == "Edit" && !string.IsNullOrEmpty(PlayerName) && SaveBytes[Offsets.EditFlagOffset] == 0)
                 {
-                    uiXqXTgfY[Offsets.EditFlagOffset] += 7;
+                    SaveBytes[Offsets.EditFlagOffset] += 7;
                 }
                 else if (PlayerType == "Edit")
                 {
@@ -204,9 +204,9 @@ namespace PlayerRecords
                     // when the flag's low three bits are all set.
                     if (string.IsNullOrEmpty(PlayerName) || PlayerName.Trim().ToLower().StartsWith("<unnamed_"))
                     {
-                        if (uiXqXTgfY[Offsets.EditFlagOffset] % 8 >= 7)
+                        if (SaveBytes[Offsets.EditFlagOffset] % 8 >= 7)
                         {
-                            uiXqXTgfY[Offsets.EditFlagOffset] = 0;
+                            SaveBytes[Offsets.EditFlagOffset] = 0;
                         }
                     }
                 }
