@@ -54,11 +54,11 @@ namespace SquadEditor
                             for (int csvIndex = 0; csvIndex < MainForm.autoloadCsvPlayers.Count; csvIndex++)
                             {
                                 // A CSV row matches when the names agree after lower-casing and
-                                // passing through NormalizeName, ZmPGK7y4G is equal, and EZGCpMcmD
+                                // passing through NormalizeName, Nationality is equal, and EZGCpMcmD
                                 // differs by at most one; a row holding 1990 matches a player
                                 // holding 1989, 1990 or 1991.
                                 if (this.NormalizeName(player.Name.ToLower()) == this.NormalizeName(MainForm.autoloadCsvPlayers[csvIndex].Name.ToLower())
-                                    && player.ZmPGK7y4G == MainForm.autoloadCsvPlayers[csvIndex].ZmPGK7y4G
+                                    && player.Nationality == MainForm.autoloadCsvPlayers[csvIndex].Nationality
                                     && (player.EZGCpMcmD == MainForm.autoloadCsvPlayers[csvIndex].EZGCpMcmD
                                     || player.EZGCpMcmD == MainForm.autoloadCsvPlayers[csvIndex].EZGCpMcmD - 1
                                     || player.EZGCpMcmD == MainForm.autoloadCsvPlayers[csvIndex].EZGCpMcmD + 1))
@@ -72,7 +72,7 @@ namespace SquadEditor
                                     }
                                     PlayerRecord source = MainForm.autoloadCsvPlayers[csvIndex];
                                     // Every field below is overwritten from the first matching CSV
-                                    // row; the player keeps only n0ZbAgHaR, Name, ZmPGK7y4G,
+                                    // row; the player keeps only n0ZbAgHaR, Name, Nationality,
                                     // EZGCpMcmD and the club and national-team strings.
                                     player.DPT9xWNuo = source.DPT9xWNuo.ToUpper();
                                     player.cw4Igc9N8 = source.cw4Igc9N8;
@@ -295,7 +295,7 @@ namespace SquadEditor
                 PlayerRecord player = MainForm.Players[i];
                 // The flags and strings are reset first, so a player found in no team ends with
                 // empty strings and both flags false.
-                player.arJbTO1nju = (player.lq = false);
+                player.InNationalTeam = (player.InClub = false);
                 player.lr = (player.f7cbscx1ow = "");
                 // An id of zero marks an empty slot, so it is never looked up; matching it would
                 // tie the player to every team.
@@ -321,7 +321,7 @@ namespace SquadEditor
                                 {
                                     player.f7cbscx1ow = player.f7cbscx1ow + " + " + team.sLj5tXo3l;
                                 }
-                                player.arJbTO1nju = true;
+                                player.InNationalTeam = true;
                                 // One match per team is enough; the search moves on to the next
                                 // team.
                                 break;
@@ -346,7 +346,7 @@ namespace SquadEditor
                                 {
                                     player.lr = player.lr + " + " + club.sLj5tXo3l;
                                 }
-                                player.lq = true;
+                                player.InClub = true;
                                 break;
                             }
                         }
@@ -369,7 +369,7 @@ namespace SquadEditor
                                 {
                                     player.f7cbscx1ow = player.f7cbscx1ow + " + " + team.sLj5tXo3l;
                                 }
-                                player.arJbTO1nju = true;
+                                player.InNationalTeam = true;
                                 break;
                             }
                         }

@@ -58,7 +58,7 @@ namespace SquadEditor
                         // sees.
                         Encoding2.PlayerBundleReader reader = new Encoding2.PlayerBundleReader(player.RILbmmy3kp, Platform);
 
-                        player.la = doDbgg9W14(reader.gqWf8Q29B.aGPgrVbA9());
+                        player.ClubIndex = doDbgg9W14(reader.gqWf8Q29B.aGPgrVbA9());
                         // This replaces the slot's number with the one in the file. That new value
                         // is what gets written out as bytes further down.
                         player.n0ZbAgHaR = reader.gqWf8Q29B.KiTbqL8qX();
@@ -90,7 +90,7 @@ namespace SquadEditor
                         player.EZGCpMcmD = reader.XyV3QSsK5.KiTbqL8qX();
                         player.sLj5tXo3l = reader.XyV3QSsK5.LEaJuYCgD();
                         player.BfbP8dsN8 = reader.XyV3QSsK5.gqWf8Q29B();
-                        player.ZmPGK7y4G = VQCbEqkFaZ(reader.XyV3QSsK5.TviKN34hR());
+                        player.Nationality = VQCbEqkFaZ(reader.XyV3QSsK5.TviKN34hR());
                         player.cw4Igc9N8 = reader.XyV3QSsK5.OKsi8FF2F();
                         player.t4cWe3779 = reader.OKsi8FF2F.og();
                         player.lb = reader.OKsi8FF2F.HfQbFuIJKB();
@@ -182,10 +182,10 @@ namespace SquadEditor
                         // This field is always set to 1 on import, whatever the file contains.
                         player.VXdbRoUkFP = 1;
                         player.sFrbl1fCTd = reader.UDR7uyq3F.XS2H83hBK();
-                        player.ls = reader.UDR7uyq3F.OAxf7C5HU();
-                        player.ZEVbYfEIKQ = reader.UDR7uyq3F.uS0kUoE1M();
-                        player.fWmbZFUi07 = reader.UDR7uyq3F.mc();
-                        player.cg6bKBU1bX = reader.UDR7uyq3F.fwcmPHS2u();
+                        player.FaceId = reader.UDR7uyq3F.OAxf7C5HU();
+                        player.HairId = reader.UDR7uyq3F.uS0kUoE1M();
+                        player.HasCustomFace = reader.UDR7uyq3F.mc();
+                        player.HasCustomHair = reader.UDR7uyq3F.fwcmPHS2u();
                         player.lt = reader.TviKN34hR.XS2H83hBK();
                         player.KfF4eXcpb = reader.LoRtWY8j4.cQnbFKh7Fv();
                         player.lk = reader.LoRtWY8j4.td();
@@ -353,7 +353,7 @@ namespace SquadEditor
                     // The index is padded to six digits to match how the column is filled, and the
                     // column is parsed back to an int when the row is next used.
                     playerList2.FocusedItem.SubItems[2].Text = Players[playerIndex].rWObSbhXY4.ToString("000000");
-                    playerList2.FocusedItem.SubItems[3].Text = Players[playerIndex].ZmPGK7y4G.ToString();
+                    playerList2.FocusedItem.SubItems[3].Text = Players[playerIndex].Nationality.ToString();
                 }
                 else
                 {

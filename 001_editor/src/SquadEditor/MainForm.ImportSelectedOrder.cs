@@ -158,7 +158,7 @@ namespace SquadEditor
                             // Selecting the player's index puts its text into PlayerFilterCombo,
                             // which the club test below reads. This has to happen before that
                             // test.
-                            PlayerFilterCombo.SelectedIndex = Players[xx].ZmPGK7y4G;
+                            PlayerFilterCombo.SelectedIndex = Players[xx].Nationality;
                             
                             // Only the first comma-separated part of the candidate's name is
                             // compared, and it only has to be contained in the player's
@@ -203,7 +203,7 @@ namespace SquadEditor
                             FmPlayer candidate = Players2[Convert.ToInt32(item.SubItems[1].Text)];
                             string[] parts = candidate.hdk1mMlKa.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
-                            PlayerFilterCombo.SelectedIndex = Players[xx].ZmPGK7y4G;
+                            PlayerFilterCombo.SelectedIndex = Players[xx].Nationality;
                             
                             if (NormalizeName(player.Name).ToLower().Contains(NormalizeName(parts[0]).ToLower()) && candidate.MGFitLSu8.ToLower().Contains(PlayerFilterCombo.Text.ToLower())) {
                                 

@@ -28,20 +28,20 @@ namespace SquadEditor
                 player = Players[i];
 
                 // Only players with a face or a hair are exported, and the flags here are
-                // fWmbZFUi07 and cg6bKBU1bX rather than the ones ReadMapFile sets.
-                if (player.fWmbZFUi07 || player.cg6bKBU1bX)
+                // HasCustomFace and HasCustomHair rather than the ones ReadMapFile sets.
+                if (player.HasCustomFace || player.HasCustomHair)
                 {
                     // Each exported row is ID, name, face, hair, joined by the user's separator.
                     // An empty name prints as <unnamed>, and a missing face or hair prints as
                     // none.
                     if (player.Name == "") text = text + player.n0ZbAgHaR + separator + "<unnamed>" + separator; else text = text + player.n0ZbAgHaR + separator + player.Name + separator;
-                    if (player.fWmbZFUi07)
-                        text = text + player.ls + separator;
+                    if (player.HasCustomFace)
+                        text = text + player.FaceId + separator;
                     else
                         text = text + "none" + separator;
 
-                    if (player.cg6bKBU1bX)
-                        text = text + player.ZEVbYfEIKQ + "\r\n";
+                    if (player.HasCustomHair)
+                        text = text + player.HairId + "\r\n";
                     else
                         text = text + "none\r\n";
                 }
@@ -582,7 +582,7 @@ namespace SquadEditor
 
             playerLabel.Text = player.n0ZbAgHaR + ", " + player.Name;
             groupLabel.Text = player.lr;
-            counterLabel.Text = player.ZmPGK7y4G.ToString();
+            counterLabel.Text = player.Nationality.ToString();
             AhJ0SLMA4Y.Text = player.rWObSbhXY4.ToString();
         }
 

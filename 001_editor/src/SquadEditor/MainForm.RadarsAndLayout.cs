@@ -344,7 +344,7 @@ namespace SquadEditor
 			}
 		}
 		/// <summary>
-		/// Writes a header row, then one row per player whose la is above zero. la is used as an
+		/// Writes a header row, then one row per player whose ClubIndex is above zero. ClubIndex is used as an
 		/// index into Clubs to get the commentary text.
 		/// </summary>
 		private void ExportCommentary(object sender, EventArgs e)
@@ -359,9 +359,9 @@ namespace SquadEditor
 			for (player_a = 0; player_a < Players.Count; player_a++)
 			{
 				PlayerRecord ax = Players[player_a];
-				if (ax.la > 0)
+				if (ax.ClubIndex > 0)
 				{
-					htm_table = (htm_table + ax.n0ZbAgHaR + rfmode + ax.Name + rfmode + Clubs[ax.la].hdk1mMlKa + rfmode + ax.lr + rfmode + ax.f7cbscx1ow + "\r\n");
+					htm_table = (htm_table + ax.n0ZbAgHaR + rfmode + ax.Name + rfmode + Clubs[ax.ClubIndex].hdk1mMlKa + rfmode + ax.lr + rfmode + ax.f7cbscx1ow + "\r\n");
 				}
 			}
 			// The file goes to the output folder under the startup path. Its extension is taken

@@ -1004,15 +1004,6 @@ namespace SquadEditor
             // The names the CSV load, the free-agent import, the duplicate search, the team scan
             // and the exports use for the fields the open fills under their plain names.
             public long n0ZbAgHaR { get { return Id; } set { Id = (int)value; } }
-            public int ZmPGK7y4G { get { return Nationality; } set { Nationality = value; } }
-            public bool lo { get { return IsDuplicate; } set { IsDuplicate = value; } }
-            public bool lq { get { return InClub; } set { InClub = value; } }
-            public bool arJbTO1nju { get { return InNationalTeam; } set { InNationalTeam = value; } }
-            public int la { get { return ClubIndex; } set { ClubIndex = value; } }
-            public bool fWmbZFUi07 { get { return HasCustomFace; } set { HasCustomFace = value; } }
-            public bool cg6bKBU1bX { get { return HasCustomHair; } set { HasCustomHair = value; } }
-            public int ls { get { return FaceId; } set { FaceId = value; } }
-            public int ZEVbYfEIKQ { get { return HairId; } set { HairId = value; } }
             // The names the CSV load gives (by column heading: ATTACK .. TEAM WORK, CONDITION, GK .. CF,
             // REGISTERED POSITION) to the abilities and positions the duplicate search compares.
             public int xHud3HPIp { get { return Attack; } set { Attack = value; } }
