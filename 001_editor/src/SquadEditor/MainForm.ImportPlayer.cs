@@ -92,45 +92,45 @@ namespace SquadEditor
                         player.BfbP8dsN8 = reader.XyV3QSsK5.gqWf8Q29B();
                         player.Nationality = VQCbEqkFaZ(reader.XyV3QSsK5.TviKN34hR());
                         player.cw4Igc9N8 = reader.XyV3QSsK5.OKsi8FF2F();
-                        player.t4cWe3779 = reader.OKsi8FF2F.og();
-                        player.lb = reader.OKsi8FF2F.HfQbFuIJKB();
-                        player.eUKSNb2Fo = reader.OKsi8FF2F.bLo9XFWr8();
-                        player.xHud3HPIp = reader.OKsi8FF2F.kZDb4Bhpa();
-                        player.IGL0RWFKj = reader.OKsi8FF2F.elJikCjZ4();
+                        player.Acceleration = reader.OKsi8FF2F.og();
+                        player.Aggression = reader.OKsi8FF2F.HfQbFuIJKB();
+                        player.Agility = reader.OKsi8FF2F.bLo9XFWr8();
+                        player.Attack = reader.OKsi8FF2F.kZDb4Bhpa();
+                        player.Balance = reader.OKsi8FF2F.elJikCjZ4();
                         player.myZXeHC2a = reader.OKsi8FF2F.XS2H83hBK();
-                        player.VpjTqLHD6 = reader.OKsi8FF2F.eGyprbAYM();
-                        player.pI5LQbRvk = reader.OKsi8FF2F.oi();
-                        player.Fp8fKfbcI = reader.OKsi8FF2F.nAnsAdwho();
+                        player.DribbleAccuracy = reader.OKsi8FF2F.eGyprbAYM();
+                        player.DribbleSpeed = reader.OKsi8FF2F.oi();
+                        player.FreeKickAccuracy = reader.OKsi8FF2F.nAnsAdwho();
                         player.M5Es3isBM = reader.OKsi8FF2F.XGpbPwPbfy();
                         player.boUvfoDBE = reader.OKsi8FF2F.ytTDSEv3V();
-                        player.LUOMOSy5C = reader.OKsi8FF2F.L9tz5ARsW();
-                        player.LZwHRI1Cp = reader.OKsi8FF2F.lkM5Zl93E();
-                        player.QdXRpeMdJ = reader.OKsi8FF2F.oj();
-                        player.xeelndhEE = reader.OKsi8FF2F.Fjeb3CAsre();
-                        player.PrqF8abmW = reader.OKsi8FF2F.jHuKtN1hq();
-                        player.STSKmkH4T = reader.OKsi8FF2F.hofWPkhhu();
-                        player.lc = reader.OKsi8FF2F.Fo7yTbKa0();
-                        player.UU6Y413i5 = reader.OKsi8FF2F.sMx7QyXIe();
-                        player.t27h7Oe18 = reader.OKsi8FF2F.elSedTr2v();
-                        player.xtwZXddZV = reader.OKsi8FF2F.C7ZhT5HEg();
+                        player.Jump = reader.OKsi8FF2F.L9tz5ARsW();
+                        player.LongPassAccuracy = reader.OKsi8FF2F.lkM5Zl93E();
+                        player.LongPassSpeed = reader.OKsi8FF2F.oj();
+                        player.Mentality = reader.OKsi8FF2F.Fjeb3CAsre();
+                        player.Response = reader.OKsi8FF2F.jHuKtN1hq();
+                        player.ShortPassAccuracy = reader.OKsi8FF2F.hofWPkhhu();
+                        player.ShortPassSpeed = reader.OKsi8FF2F.Fo7yTbKa0();
+                        player.ShotAccuracy = reader.OKsi8FF2F.sMx7QyXIe();
+                        player.ShotPower = reader.OKsi8FF2F.elSedTr2v();
+                        player.ShotTechnique = reader.OKsi8FF2F.C7ZhT5HEg();
                         player.uZ3xK9kbx = reader.OKsi8FF2F.X7cgWi0tg();
-                        player.ld = reader.OKsi8FF2F.yYn4DcxZ4();
-                        player.PumqFHOGd = reader.OKsi8FF2F.om();
-                        player.VlZNPVWGZ = reader.OKsi8FF2F.bG8bwaliLQ();
-                        player.IRvur7Npr = reader.OKsi8FF2F.of();
+                        player.Swerve = reader.OKsi8FF2F.yYn4DcxZ4();
+                        player.Teamwork = reader.OKsi8FF2F.om();
+                        player.Technique = reader.OKsi8FF2F.bG8bwaliLQ();
+                        player.TopSpeed = reader.OKsi8FF2F.of();
 
                         // This total is the plain sum of 26 of the attribute values read above. It
                         // must be recomputed whenever one of those fields is added or removed.
-                        player.uLsBmRV17 = player.xHud3HPIp + player.myZXeHC2a + player.IGL0RWFKj + player.uZ3xK9kbx + player.IRvur7Npr + player.t4cWe3779 +
-                                player.PrqF8abmW + player.eUKSNb2Fo + player.VpjTqLHD6 + player.pI5LQbRvk + player.STSKmkH4T +
-                                player.lc + player.LZwHRI1Cp + player.QdXRpeMdJ + player.UU6Y413i5 + player.t27h7Oe18 + player.xtwZXddZV +
-                                player.Fp8fKfbcI + player.ld + player.boUvfoDBE + player.LUOMOSy5C + player.VlZNPVWGZ + player.lb + player.xeelndhEE + player.M5Es3isBM + player.PumqFHOGd;
+                        player.uLsBmRV17 = player.Attack + player.myZXeHC2a + player.Balance + player.uZ3xK9kbx + player.TopSpeed + player.Acceleration +
+                                player.Response + player.Agility + player.DribbleAccuracy + player.DribbleSpeed + player.ShortPassAccuracy +
+                                player.ShortPassSpeed + player.LongPassAccuracy + player.LongPassSpeed + player.ShotAccuracy + player.ShotPower + player.ShotTechnique +
+                                player.FreeKickAccuracy + player.Swerve + player.boUvfoDBE + player.Jump + player.Technique + player.Aggression + player.Mentality + player.M5Es3isBM + player.Teamwork;
 
                         player.io7g7bErd = reader.aGPgrVbA9.KiTbqL8qX();
                         player.pifE94FIB = reader.aGPgrVbA9.LEaJuYCgD();
                         player.KfMUVjhFS = reader.OKsi8FF2F.xICbN0Kn5l();
                         player.le = reader.OKsi8FF2F.sr5bLlkKbT();
-                        player.qfeowSa7W = reader.OKsi8FF2F.LoybYM3NgJ();
+                        player.Condition = reader.OKsi8FF2F.LoybYM3NgJ();
                         player.lf = reader.NXjPgnoDL.LEaJuYCgD();
                         player.V3FD7g7LA = reader.NXjPgnoDL.OKsi8FF2F();
                         player.lg = reader.NXjPgnoDL.gqWf8Q29B();

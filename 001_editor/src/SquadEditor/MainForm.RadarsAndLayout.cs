@@ -38,12 +38,12 @@ namespace SquadEditor
 				double scaleG = 1;
 				// Each axis value is a weighted blend of stats. The weights on each axis add up to
 				// 1, so the blend stays in the range of its input stats.
-				float w0 = (float)(0.8 * gg.xHud3HPIp + 0.2 * gg.UU6Y413i5);
-				float w1 = (float)(0.4 * gg.VlZNPVWGZ + 0.2 * gg.VpjTqLHD6 + 0.1 * gg.STSKmkH4T + 0.1 * gg.LZwHRI1Cp + 0.1 * gg.Fp8fKfbcI + 0.1 * gg.ld);
+				float w0 = (float)(0.8 * gg.Attack + 0.2 * gg.ShotAccuracy);
+				float w1 = (float)(0.4 * gg.Technique + 0.2 * gg.DribbleAccuracy + 0.1 * gg.ShortPassAccuracy + 0.1 * gg.LongPassAccuracy + 0.1 * gg.FreeKickAccuracy + 0.1 * gg.Swerve);
 				float w2 = gg.uZ3xK9kbx;
 				float w3 = gg.myZXeHC2a;
-				float w4 = (float)(0.7 * gg.IGL0RWFKj + 0.2 * gg.t27h7Oe18 + 0.1 * gg.LUOMOSy5C);
-				float w5 = (float)(0.15 * gg.IRvur7Npr + 0.35 * gg.pI5LQbRvk + 0.35 * gg.t4cWe3779 + 0.15 * gg.PrqF8abmW);
+				float w4 = (float)(0.7 * gg.Balance + 0.2 * gg.ShotPower + 0.1 * gg.Jump);
+				float w5 = (float)(0.15 * gg.TopSpeed + 0.35 * gg.DribbleSpeed + 0.35 * gg.Acceleration + 0.15 * gg.Response);
 				// Scaling by 0.101 and then squaring maps a stat of 99 to about 99.98 pixels,
 				// which lands on the white 100-pixel circle. A stat of 57 gives about 33 pixels,
 				// so low values shrink faster than high ones.
@@ -299,12 +299,12 @@ namespace SquadEditor
 				double scaleG = 1;
 				// The same blend and squaring rules as the main chart, so both outlines share one
 				// scale.
-				float w0 = (float)(0.8 * gg.xHud3HPIp + 0.2 * gg.UU6Y413i5);
-				float w1 = (float)(0.4 * gg.VlZNPVWGZ + 0.2 * gg.VpjTqLHD6 + 0.1 * gg.STSKmkH4T + 0.1 * gg.LZwHRI1Cp + 0.1 * gg.Fp8fKfbcI + 0.1 * gg.ld);
+				float w0 = (float)(0.8 * gg.Attack + 0.2 * gg.ShotAccuracy);
+				float w1 = (float)(0.4 * gg.Technique + 0.2 * gg.DribbleAccuracy + 0.1 * gg.ShortPassAccuracy + 0.1 * gg.LongPassAccuracy + 0.1 * gg.FreeKickAccuracy + 0.1 * gg.Swerve);
 				float w2 = gg.uZ3xK9kbx;
 				float w3 = gg.myZXeHC2a;
-				float w4 = (float)(0.7 * gg.IGL0RWFKj + 0.2 * gg.t27h7Oe18 + 0.1 * gg.LUOMOSy5C);
-				float w5 = (float)(0.15 * gg.IRvur7Npr + 0.35 * gg.pI5LQbRvk + 0.35 * gg.t4cWe3779 + 0.15 * gg.PrqF8abmW);
+				float w4 = (float)(0.7 * gg.Balance + 0.2 * gg.ShotPower + 0.1 * gg.Jump);
+				float w5 = (float)(0.15 * gg.TopSpeed + 0.35 * gg.DribbleSpeed + 0.35 * gg.Acceleration + 0.15 * gg.Response);
 				w0 = (float)(w0 * importance);
 				w0 *= w0;
 				w1 = (float)(w1 * importance);

@@ -1006,29 +1006,6 @@ namespace SquadEditor
             public long n0ZbAgHaR { get { return Id; } set { Id = (int)value; } }
             // The names the CSV load gives (by column heading: ATTACK .. TEAM WORK, CONDITION, GK .. CF,
             // REGISTERED POSITION) to the abilities and positions the duplicate search compares.
-            public int xHud3HPIp { get { return Attack; } set { Attack = value; } }
-            public int IGL0RWFKj { get { return Balance; } set { Balance = value; } }
-            public int IRvur7Npr { get { return TopSpeed; } set { TopSpeed = value; } }
-            public int t4cWe3779 { get { return Acceleration; } set { Acceleration = value; } }
-            public int PrqF8abmW { get { return Response; } set { Response = value; } }
-            public int eUKSNb2Fo { get { return Agility; } set { Agility = value; } }
-            public int VpjTqLHD6 { get { return DribbleAccuracy; } set { DribbleAccuracy = value; } }
-            public int pI5LQbRvk { get { return DribbleSpeed; } set { DribbleSpeed = value; } }
-            public int STSKmkH4T { get { return ShortPassAccuracy; } set { ShortPassAccuracy = value; } }
-            public int lc { get { return ShortPassSpeed; } set { ShortPassSpeed = value; } }
-            public int LZwHRI1Cp { get { return LongPassAccuracy; } set { LongPassAccuracy = value; } }
-            public int QdXRpeMdJ { get { return LongPassSpeed; } set { LongPassSpeed = value; } }
-            public int UU6Y413i5 { get { return ShotAccuracy; } set { ShotAccuracy = value; } }
-            public int t27h7Oe18 { get { return ShotPower; } set { ShotPower = value; } }
-            public int xtwZXddZV { get { return ShotTechnique; } set { ShotTechnique = value; } }
-            public int Fp8fKfbcI { get { return FreeKickAccuracy; } set { FreeKickAccuracy = value; } }
-            public int ld { get { return Swerve; } set { Swerve = value; } }
-            public int LUOMOSy5C { get { return Jump; } set { Jump = value; } }
-            public int VlZNPVWGZ { get { return Technique; } set { Technique = value; } }
-            public int lb { get { return Aggression; } set { Aggression = value; } }
-            public int xeelndhEE { get { return Mentality; } set { Mentality = value; } }
-            public int PumqFHOGd { get { return Teamwork; } set { Teamwork = value; } }
-            public int qfeowSa7W { get { return Condition; } set { Condition = value; } }
             public float myZXeHC2a { get { return Defence; } set { Defence = (int)value; } }
             public float uZ3xK9kbx { get { return Stamina; } set { Stamina = (int)value; } }
             public bool lf { get { return Position1 != 0; } set { Position1 = value ? 1 : 0; } }
