@@ -361,7 +361,7 @@ namespace SquadEditor
 				PlayerRecord ax = Players[player_a];
 				if (ax.ClubIndex > 0)
 				{
-					htm_table = (htm_table + ax.n0ZbAgHaR + rfmode + ax.Name + rfmode + Clubs[ax.ClubIndex].hdk1mMlKa + rfmode + ax.lr + rfmode + ax.f7cbscx1ow + "\r\n");
+					htm_table = (htm_table + ax.n0ZbAgHaR + rfmode + ax.Name + rfmode + Clubs[ax.ClubIndex].Description + rfmode + ax.lr + rfmode + ax.f7cbscx1ow + "\r\n");
 				}
 			}
 			// The file goes to the output folder under the startup path. Its extension is taken

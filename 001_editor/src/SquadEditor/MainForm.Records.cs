@@ -1358,7 +1358,6 @@ namespace SquadEditor
             public short Id;
             public int Index;
             public string Name;
-            public string hdk1mMlKa { get { return Description; } set { Description = value; } }
         }
 
         internal class NationalityEntry
