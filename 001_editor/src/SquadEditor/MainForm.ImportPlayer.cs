@@ -58,7 +58,7 @@ namespace SquadEditor
                         // sees.
                         Encoding2.PlayerBundleReader reader = new Encoding2.PlayerBundleReader(player.RILbmmy3kp, Platform);
 
-                        player.ClubIndex = doDbgg9W14(reader.gqWf8Q29B.aGPgrVbA9());
+                        player.ClubIndex = ToClubIndex(reader.gqWf8Q29B.aGPgrVbA9());
                         // This replaces the slot's number with the one in the file. That new value
                         // is what gets written out as bytes further down.
                         player.n0ZbAgHaR = reader.gqWf8Q29B.KiTbqL8qX();
@@ -90,7 +90,7 @@ namespace SquadEditor
                         player.EZGCpMcmD = reader.XyV3QSsK5.KiTbqL8qX();
                         player.sLj5tXo3l = reader.XyV3QSsK5.LEaJuYCgD();
                         player.BfbP8dsN8 = reader.XyV3QSsK5.gqWf8Q29B();
-                        player.Nationality = VQCbEqkFaZ(reader.XyV3QSsK5.TviKN34hR());
+                        player.Nationality = ToNationality(reader.XyV3QSsK5.TviKN34hR());
                         player.cw4Igc9N8 = reader.XyV3QSsK5.OKsi8FF2F();
                         player.Acceleration = reader.OKsi8FF2F.og();
                         player.Aggression = reader.OKsi8FF2F.HfQbFuIJKB();

@@ -170,12 +170,12 @@ namespace SquadEditor
             return colors;
         }
 
-        private int doDbgg9W14(int value)
+        private int ToClubIndex(int value)
         {
             return value;
         }
 
-        private int VQCbEqkFaZ(int value)
+        private int ToNationality(int value)
         {
             return value;
         }
