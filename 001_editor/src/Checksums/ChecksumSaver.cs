@@ -36,7 +36,7 @@ namespace Checksums
                 {
                     if ((temp & 1) == 1)
                     {
-                        temp = (UInt32)((temp >> 1) ^ poly);
+                        temp = (temp >> 1) ^ poly;
                     }
                     else
                     {
@@ -58,7 +58,7 @@ namespace Checksums
             for (int i = offset; i < bytes.Length; ++i)
             {
                 byte index = (byte)(((crc) & 0xff) ^ bytes[i]);
-                crc = (uint)((crc >> 8) ^ table[index]);
+                crc = (crc >> 8) ^ table[index];
             }
             bytes = null;
             return ~crc;

@@ -43,7 +43,7 @@ namespace FaceEditing
         {
           case "PC":
             // The top three bits hold skin colour minus one, giving colours 1 to 8.
-            return (int)((SaveBytes[Offsets.SkinOffset] / 32) + 1);
+            return (SaveBytes[Offsets.SkinOffset] / 32) + 1;
           case "XBOX":
             return 1;
           default:
@@ -113,14 +113,14 @@ namespace FaceEditing
               // The face slot is 11 bits: bit 7 of the flags byte, then the slot byte times 2,
               // then the low two bits of the high byte times 512. With bytes 1, 10 and 1 the scan
               // slot is 1 + 20 + 512 + 1 = 534.
-              return (int)((SaveBytes[Offsets.SlotFlagsOffset] / 128) + 2 * facesBytes[0] + (facesBytes[1] % 4) * 512 + FaceSlotOffset);
+              return (SaveBytes[Offsets.SlotFlagsOffset] / 128) + 2 * facesBytes[0] + (facesBytes[1] % 4) * 512 + FaceSlotOffset;
             }
             else
             {
               hairBytes = new byte[2];
               hairBytes[0] = SaveBytes[Offsets.FaceSlotByteOffset];
               hairBytes[1] = Convert.ToByte(SaveBytes[Offsets.FaceSlotHighOffset] % 8);
-              return (int)((SaveBytes[Offsets.SlotFlagsOffset] / 128) + 2 * hairBytes[0] + (hairBytes[1] % 4) * 512 + FaceSlotBase);
+              return (SaveBytes[Offsets.SlotFlagsOffset] / 128) + 2 * hairBytes[0] + (hairBytes[1] % 4) * 512 + FaceSlotBase;
             }
           case "XBOX":
             return 0;
@@ -339,7 +339,7 @@ namespace FaceEditing
         switch (Platform)
         {
           case "PC":
-            return (int)((SaveBytes[Offsets.BrowsOffset] / 64) + 1);
+            return (SaveBytes[Offsets.BrowsOffset] / 64) + 1;
           case "XBOX":
             return 0;
           default:

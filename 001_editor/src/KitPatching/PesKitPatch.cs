@@ -37,7 +37,7 @@ namespace KitPatching {
 						// The boot type sits in the upper six bits of the byte; the lower two bits
 						// belong to something else and are left out by the division. A byte of 13
 						// gives boot 3.
-						return (int)(Main.SaveBytes[this.Offsets.BootOffset] / 4);
+						return Main.SaveBytes[this.Offsets.BootOffset] / 4;
 					case "XBOX":
 						return 0;
 				}

@@ -292,7 +292,7 @@ namespace PlayerAttributes {
                         // is above 2000 or negative. Otherwise both bytes are overwritten whole.
                         if (((System.BitConverter.ToInt16(Data, this.Offsets.NationalityLowOffset) > 2000) 
                                     || (System.BitConverter.ToInt16(Data, this.Offsets.NationalityLowOffset) < 0))) {
-                            valueBytes[1] = ((byte)((valueBytes[1] + (int)(((int)((Data[this.Offsets.NationalityHighOffset] / 16))) 
+                            valueBytes[1] = ((byte)((valueBytes[1] + ((Data[this.Offsets.NationalityHighOffset] / 16) 
                                             * 16))));
                             System.Buffer.BlockCopy(valueBytes, 0, Data, this.Offsets.NationalityLowOffset, 2);
                         }
@@ -306,7 +306,7 @@ namespace PlayerAttributes {
                         int keptLowBits;
                         // The low 3 bits of byte 213 are not part of nationality and must survive
                         // the write.
-                        keptLowBits = ((int)(Data[213] % 8));
+                        keptLowBits = (Data[213] % 8);
                         int lowByte;
                         int highBits;
                         byte[] valueBytes;
@@ -317,7 +317,7 @@ namespace PlayerAttributes {
                         // + 1 = 9, and byte 213 = 12 * 8 plus the kept bits, which reads back as
                         // 300.
                         highBits = (lowByte / 32);
-                        lowByte = ((int)((lowByte % 32)));
+                        lowByte = (lowByte % 32);
                         Data[212] = ((byte)(((valueBytes[1] * 8) + highBits)));
                         Data[213] = ((byte)(((lowByte * 8) + keptLowBits)));
                     }

@@ -53,7 +53,7 @@ namespace PlayerStyleEditing
 					{
 						// Bits 2-3 of the low nibble, so style runs 1-4; e.g. byte 0x0D gives 13 /
 						// 4 = 3, style 4.
-						int num = (byte)Data[offsets.dkStyleOffset] % 16;
+						int num = Data[offsets.dkStyleOffset] % 16;
 						num /= 4;
 						return num + 1;
 					}
@@ -79,7 +79,7 @@ namespace PlayerStyleEditing
 					}
 					else
 					{
-						b = (byte)Data[offsets.dkStyleOffset] % 16;
+						b = Data[offsets.dkStyleOffset] % 16;
 						b /= 4;
 						// Clears the old two-bit field and adds the new one; value 1 to 4 keeps it
 						// inside bits 2-3.
@@ -98,7 +98,7 @@ namespace PlayerStyleEditing
 				{
 					if (text == "PC")
 					{
-						int num = (byte)Data[offsets.dribbleStyleOffset] % 16;
+						int num = Data[offsets.dribbleStyleOffset] % 16;
 						// Bits 0-1 of the byte; e.g. 0x0D gives 13 % 4 = 1, style 2.
 						num %= 4;
 						return num + 1;
@@ -125,7 +125,7 @@ namespace PlayerStyleEditing
 					}
 					else
 					{
-						b = (byte)Data[offsets.dribbleStyleOffset] % 16;
+						b = Data[offsets.dribbleStyleOffset] % 16;
 						b %= 4;
 						Data[offsets.dribbleStyleOffset] = (byte)((int)Data[offsets.dribbleStyleOffset] - b + (value - 1));
 					}
@@ -144,7 +144,7 @@ namespace PlayerStyleEditing
 					{
 						// Bits 1-4 of the byte, so style runs 1-16; e.g. 0x2A gives 10 / 2 = 5,
 						// style 6.
-						int num = (byte)Data[offsets.fkStyleOffset] % 32;
+						int num = Data[offsets.fkStyleOffset] % 32;
 						num /= 2;
 						return num + 1;
 					}
@@ -170,7 +170,7 @@ namespace PlayerStyleEditing
 					}
 					else
 					{
-						b = (byte)Data[offsets.fkStyleOffset] % 32;
+						b = Data[offsets.fkStyleOffset] % 32;
 						b /= 2;
 						// Bit 0 and bits 5-7 are kept; values outside 1-16 spill into the PK bits.
 						Data[offsets.fkStyleOffset] = (byte)((int)Data[offsets.fkStyleOffset] - b * 2 + (value - 1) * 2);
@@ -189,12 +189,12 @@ namespace PlayerStyleEditing
 					switch (text)
 					{
 					case "PC":
-						if ((byte)Data[offsets.goal1Offset] <= goalThreshold)
+						if (Data[offsets.goal1Offset] <= goalThreshold)
 						{
-							return (byte)Data[offsets.goal1Offset];
+							return Data[offsets.goal1Offset];
 						}
 						// With the flag set, e.g. 0x85 reads as 133 - 128 = 5.
-						return (byte)Data[offsets.goal1Offset] % 128;
+						return Data[offsets.goal1Offset] % 128;
 					case "XBOX":
 						return 1;
 					}
@@ -213,7 +213,7 @@ namespace PlayerStyleEditing
 							return;
 						}
 					}
-					else if ((byte)Data[offsets.goal1Offset] <= goalThreshold)
+					else if (Data[offsets.goal1Offset] <= goalThreshold)
 					{
 						// The current byte decides whether the flag bit is kept, so a write never
 						// sets or clears it.
@@ -237,11 +237,11 @@ namespace PlayerStyleEditing
 					switch (text)
 					{
 					case "PC":
-						if ((byte)Data[offsets.goal2Offset] <= goalThreshold)
+						if (Data[offsets.goal2Offset] <= goalThreshold)
 						{
-							return (byte)Data[offsets.goal2Offset];
+							return Data[offsets.goal2Offset];
 						}
-						return (byte)Data[offsets.goal2Offset] % 128;
+						return Data[offsets.goal2Offset] % 128;
 					case "XBOX":
 						return 1;
 					}
@@ -260,7 +260,7 @@ namespace PlayerStyleEditing
 							return;
 						}
 					}
-					else if ((byte)Data[offsets.goal2Offset] <= goalThreshold)
+					else if (Data[offsets.goal2Offset] <= goalThreshold)
 					{
 						Data[offsets.goal2Offset] = (byte)value;
 					}
@@ -283,7 +283,7 @@ namespace PlayerStyleEditing
 					{
 						// Top three bits, so style runs 1-8; e.g. 0xA0 gives 160 / 32 = 5, style
 						// 6.
-						return (byte)Data[offsets.pkStyleOffset] / 32 + 1;
+						return Data[offsets.pkStyleOffset] / 32 + 1;
 					}
 					if (text == "XBOX")
 					{
@@ -307,7 +307,7 @@ namespace PlayerStyleEditing
 					}
 					else
 					{
-						b = (byte)((uint)(byte)Data[offsets.pkStyleOffset] / 32u);
+						b = (byte)((uint)Data[offsets.pkStyleOffset] / 32u);
 						// Values above 8 overflow past bit 7 and are cut off by the byte cast.
 						Data[offsets.pkStyleOffset] = (byte)((int)Data[offsets.pkStyleOffset] - b * 32 + (value - 1) * 32);
 					}

@@ -32,7 +32,7 @@ namespace App.ByteUtils
 
 		public static int ReadByteAt(byte[] data, int index)
 		{
-			return (int)(data[index] & byte.MaxValue);
+			return data[index] & byte.MaxValue;
 		}
 
 		public static byte[] LongToBytes(long value)

@@ -4525,11 +4525,11 @@ namespace App.PlayerData
         public static Int32 ReadBytePair(byte[] ll, Int32 KK)
         {
             
-            Int32 Nm = (Int32)(ll[KK] & 0xFF);
-            Int32 Vm = (Int32)(ll[KK + 1] & 0xFF);
-            Int32 dm = (Int32)((Vm << 8 | Nm));
+            Int32 Nm = ll[KK] & 0xFF;
+            Int32 Vm = ll[KK + 1] & 0xFF;
+            Int32 dm = (Vm << 8 | Nm);
 
-            return (Int32)(Nm| dm);
+            return Nm| dm;
         }
 
     }
