@@ -276,16 +276,16 @@ namespace FormationEditor {
                     value = ((editor.controls.TrackBarEdit) control).Value;
                     // The buttons add, subtract, set, scale up or scale down by numericCount,
                     // applied to every TrackBarEdit in the group.
-                    if (sender == (object) this.actionButton5) value += Convert.ToInt32(this.numericCount.Value);
-                    else if (sender == (object) this.actionButton4) value -= Convert.ToInt32(this.numericCount.Value);
-                    else if (sender == (object) this.actionButton1) value = Convert.ToInt32(this.numericCount.Value);
-                    else if (sender == (object) this.actionButton3) {
+                    if (sender == this.actionButton5) value += Convert.ToInt32(this.numericCount.Value);
+                    else if (sender == this.actionButton4) value -= Convert.ToInt32(this.numericCount.Value);
+                    else if (sender == this.actionButton1) value = Convert.ToInt32(this.numericCount.Value);
+                    else if (sender == this.actionButton3) {
                         // Scale up: count 10 and value 50 gives 1.10 × 50 = 55.
                         factor = 100 + Convert.ToDouble(this.numericCount.Value);
                         factor /= 100;
                         factor *= Convert.ToDouble(value);
                         value = Convert.ToInt32(factor);
-                    } else if (sender == (object) this.actionButton2) {
+                    } else if (sender == this.actionButton2) {
                         // Scale down divides by the same factor: count 10 and value 55 gives 100 /
                         // 110 × 55 = 50. Convert.ToInt32 rounds halves to the nearest even number.
                         divisor = 100 + Convert.ToDouble(this.numericCount.Value);
@@ -407,7 +407,7 @@ namespace FormationEditor {
             // include an empty row are never swapped.
             for (sortPass = 11; sortPass < benchCount + 11; sortPass++) {
                 int j = 11;
-                for (; j < (benchCount + 10); j++) if (playerList.Items[j].Text != "..." && playerList.Items[j + 1].Text != "..." && ShortCodeToIndex(editor.MainWindow._ListOfPlayers[Convert.ToInt32(playerList.Items[j].SubItems[4].Text)].RegisteredPosition) > ShortCodeToIndex(editor.MainWindow._ListOfPlayers[Convert.ToInt32(playerList.Items[(int) (j + 1)].SubItems[4].Text)].RegisteredPosition)) SwapItemData(j + 1, j);
+                for (; j < (benchCount + 10); j++) if (playerList.Items[j].Text != "..." && playerList.Items[j + 1].Text != "..." && ShortCodeToIndex(editor.MainWindow._ListOfPlayers[Convert.ToInt32(playerList.Items[j].SubItems[4].Text)].RegisteredPosition) > ShortCodeToIndex(editor.MainWindow._ListOfPlayers[Convert.ToInt32(playerList.Items[j + 1].SubItems[4].Text)].RegisteredPosition)) SwapItemData(j + 1, j);
             }
         }
 

@@ -524,7 +524,7 @@ namespace TalbeRiaConverter
             foreach (Control c in nameModeGroup.Controls)
             {
                 if (c.Text == editor.MainWindow._FM_vybranyModJmena
-                    && (object)c is RadioButton)
+                    && c is RadioButton)
                 {
                     ((RadioButton)(object)c).Checked = true;
                 }

@@ -281,7 +281,7 @@ namespace editor
             if (listViewTeams.FocusedItem == null) return;
 
             TeamPES t_team =  _ListOfTeams[listViewTeams.FocusedItem.Index];
-            t_team.FlagID = (int)shirtFirstComboBox.SelectedIndex;
+            t_team.FlagID = shirtFirstComboBox.SelectedIndex;
         }
 
         /// <summary>

@@ -312,7 +312,7 @@ namespace editor
                         // A table of 2-byte team indices starts at 0x2deef0, one entry every 2756
                         // bytes. Team 2 reads the bytes at 0x2deef0 + 5512. BitConverter uses
                         // machine byte order, which is little-endian on Windows x86 and x64.
-                        Buffer.BlockCopy(KompletniSoubor, (int)(0x2deef0 + (teamIter * 2756)), targetTeamIndexBytesZero_125, 0, targetTeamIndexBytesZero_125.Length);
+                        Buffer.BlockCopy(KompletniSoubor, 0x2deef0 + (teamIter * 2756), targetTeamIndexBytesZero_125, 0, targetTeamIndexBytesZero_125.Length);
                         Int16 targetTeamIndexZero_125 = BitConverter.ToInt16(targetTeamIndexBytesZero_125, 0);
 
                         byte[] ulozTym = new byte[0x0ac4];

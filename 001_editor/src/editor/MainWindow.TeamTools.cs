@@ -236,8 +236,8 @@ namespace editor
             int limit = aTym.seznamHracuArray2.Length;
             switch (aTym.TeamType)
             {
-                case TeamType.National: { limit = (int)_TYM_narodak_pocetHracu; break; }
-                case TeamType.Classic: { limit = (int)_TYM_narodak_pocetHracu; break; }
+                case TeamType.National: { limit = _TYM_narodak_pocetHracu; break; }
+                case TeamType.Classic: { limit = _TYM_narodak_pocetHracu; break; }
             }
             //Zjisti kolik sloty hrace jsou prazdne
             int vybranoK = 0;

@@ -136,7 +136,7 @@ namespace editor
             nahravaniVar.labelLoadInfo.Text = "  Looking for free IDs ...";
             nahravaniVar.Show();
             global::System.Windows.Forms.Application.DoEvents();
-            for (int i = 1; i < (decimal)this.exportCountUpDown.Value; ++i) {
+            for (int i = 1; i < this.exportCountUpDown.Value; ++i) {
                 nahravaniVar.progressBar.Value += 1;
                 global::System.Windows.Forms.Application.DoEvents();
                 if (MainWindow._ListOfPlayers[i].Id == 0L) {

@@ -179,7 +179,7 @@ namespace editor
                         // property copy above. The raw bytes are the last word, and this record
                         // keeps its own first 4 bytes. pouzitByte then marks the byte buffer as
                         // the data to use.
-                        Buffer.BlockCopy(p2.celyHracBajty, 4, this.celyHracBajty, 4, (int)editor.Data.Hodnoty._velikostHRAC - 4);
+                        Buffer.BlockCopy(p2.celyHracBajty, 4, this.celyHracBajty, 4, editor.Data.Hodnoty._velikostHRAC - 4);
                         pouzitByte = true;
 
                         return;

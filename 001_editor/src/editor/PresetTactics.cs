@@ -52,7 +52,7 @@ namespace editor
             if (Nastaveni.CFG_LoadExtraTeamsWitInGameIdEqaulsToZero || PES2013.OptionFileHelper.Team.CountOfExtraTeamsInOptionFile > 0)
                 return;
             else if (MainWindow.IsTeldarix())
-                if (valueToThrow < 0 || valueToThrow > 20) throw new ArgumentOutOfRangeException(string.Format("'{0}' must be set between {1} and {2}!", name, (Int32)0, (Int32)20));
+                if (valueToThrow < 0 || valueToThrow > 20) throw new ArgumentOutOfRangeException(string.Format("'{0}' must be set between {1} and {2}!", name, 0, 20));
         }
 
         public int PlayerSupport

@@ -506,13 +506,13 @@ namespace editor.Forms
             int destHeight = size.Height;
 
 			Bitmap b = new Bitmap(destWidth, destHeight);
-			Graphics g = Graphics.FromImage((Image)b);
+			Graphics g = Graphics.FromImage(b);
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
             g.DrawImage(imgToResize, 0, 0, destWidth, destHeight);
             g.Dispose();
 
-			return (Bitmap)b;
+			return b;
 		}
 	}
 }

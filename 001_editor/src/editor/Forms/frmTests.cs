@@ -333,7 +333,7 @@ namespace editor.Forms
                 val_pl.editovanyHrac = false;
                 val_pl.indexHraceOF = 0;
                 // Widened to long so the sign check and the division below work on the full Id.
-                long valSetHodnotaId = (long)val_pl.Id;
+                long valSetHodnotaId = val_pl.Id;
 
                 #region IntagerToByteArray
                 if (valSetHodnotaId < 0)
