@@ -159,7 +159,7 @@ namespace SquadEditor
 			progress.Close();
 			// When triggered from ApplyButton2, only the status box is updated and no confirmation
 			// box is shown.
-			if (sender != (object)ApplyButton2)
+			if (sender != ApplyButton2)
 			{
 				MessageBox.Show("Adjusting successfully", "OK", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}

@@ -23,7 +23,7 @@ namespace SquadEditor {
             base.Opacity = 0.7;
 
             if (MessageBox.Show("Do you want to finish your work?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK) {
-                ((CancelEventArgs)e).Cancel = false;
+                e.Cancel = false;
                 try {
                     // A missing or locked temp file must not stop the window from closing, so any
                     // failure here is ignored.
@@ -34,7 +34,7 @@ namespace SquadEditor {
 
             else
             {
-                ((CancelEventArgs)e).Cancel = true;
+                e.Cancel = true;
                 // Staying in the editor cancels the close and undoes the dimming.
                 base.Opacity = RestoredOpacity;
                 StatusBox.Text = "Welcome back " + Environment.UserName + "!";

@@ -152,7 +152,7 @@ namespace SquadEditor
 		{
 			if (disposing && this.components != null)
 			{
-				((System.IDisposable)this.components).Dispose();
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

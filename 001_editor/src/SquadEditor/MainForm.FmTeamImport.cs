@@ -12,7 +12,7 @@ namespace SquadEditor
         private void OnImportClick(object sender, global::System.EventArgs e)
         {
             HandleCommonClick(sender, e);
-            ((global::System.Windows.Forms.Control)this.StatusBox).Text = "";
+            this.StatusBox.Text = "";
             // Each result line later appended by the record builder follows this
             // semicolon-separated header layout.
             global::System.String report = "[OF] player name;club (international); << == ;[FM] name;club;reg. position\n";
@@ -48,8 +48,8 @@ namespace SquadEditor
             {
                 // Convert.ToInt16 throws on empty or non-numeric text and on values outside the
                 // short range. The catch below reports this as a message box.
-                int sourceCount = global::System.Convert.ToInt16(((global::System.Windows.Forms.Control)this.MatchCountBox).Text);
-                int destinationCount = global::System.Convert.ToInt16(((global::System.Windows.Forms.Control)this.destinationPlayerCountBox).Text);
+                int sourceCount = global::System.Convert.ToInt16(this.MatchCountBox.Text);
+                int destinationCount = global::System.Convert.ToInt16(this.destinationPlayerCountBox.Text);
                 int importedCount = 0;
                 int nextSlot = 0;
 
@@ -87,7 +87,7 @@ namespace SquadEditor
                         {
                             // The split keeps empty entries, so repeated spaces are preserved as
                             // empty words in the rebuilt name.
-                            global::System.String[] words = ((global::System.Windows.Forms.Control)this.AwayNameCombo).Text.Split(new char[] { ' ' });
+                            global::System.String[] words = this.AwayNameCombo.Text.Split(new char[] { ' ' });
                             team.sLj5tXo3l = "";
                             for (int i = 0; i < words.Length; i++)
                             {
@@ -166,13 +166,13 @@ namespace SquadEditor
                     // folder under the startup path must already exist, otherwise the write throws
                     // into the catch.
                     SaveTextFile(((global::System.String)global::System.Windows.Forms.Application.StartupPath + "\\output\\FM_import_" + team.sLj5tXo3l.ToUpper()) + "_ERROR.csv", report, global::System.Text.Encoding.Default);
-                    ((global::System.Windows.Forms.Control)this.StatusBox).Text = "Count of imported players is not the same as source ...";
+                    this.StatusBox.Text = "Count of imported players is not the same as source ...";
                 }
                 else
                 {
                     this.Cursor = global::System.Windows.Forms.Cursors.Default;
                     SaveTextFile(((global::System.String)global::System.Windows.Forms.Application.StartupPath + "\\output\\FM_import_" + team.sLj5tXo3l.ToUpper()) + "_OK.csv", report, global::System.Text.Encoding.Default);
-                    ((global::System.Windows.Forms.Control)this.StatusBox).Text = sourceCount.ToString() + " player(s) imported succesfully ...";
+                    this.StatusBox.Text = sourceCount.ToString() + " player(s) imported succesfully ...";
                 }
             }
             catch (global::System.Exception ex)

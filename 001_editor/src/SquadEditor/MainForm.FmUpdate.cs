@@ -365,18 +365,18 @@ namespace SquadEditor
 
                 // A candidate is kept only if the checkbox for the option-file player's own
                 // position is set; positions not listed here never match.
-                if (player.Position == "GK" && sGPANTxted.Checked == true) { result = result + ((object)ids[i]).ToString() + ","; }
-                else if (player.Position == "SWP" && SwpCheck.Checked == true) { result = result + ((object)ids[i]).ToString() + ","; }
-                else if (player.Position == "CB" && CbCheck.Checked == true) { result = result + ((object)ids[i]).ToString() + ",";  }
-                else if (player.Position == "SB" && SbCheck.Checked == true) { result = result + ((object)ids[i]).ToString() + ",";  }
-                else if (player.Position == "DMF" && DmfCheck.Checked == true) { result = result + ((object)ids[i]).ToString() + ",";  }
-                else if (player.Position == "WB" && WbCheck.Checked == true) { result = result + ((object)ids[i]).ToString() + ",";  }
-                else if (player.Position == "CMF" && CmfCheck.Checked == true) { result = result + ((object)ids[i]).ToString() + ",";  }
-                else if (player.Position == "SMF" && SmfCheck.Checked == true) { result = result + ((object)ids[i]).ToString() + ","; }
-                else if (player.Position == "AMF" && AmfCheck.Checked == true) { result = result + ((object)ids[i]).ToString() + ","; }
-                else if (player.Position == "WF" && WfCheck.Checked == true) { result = result + ((object)ids[i]).ToString() + ",";  }
-                else if (player.Position == "SS" && SsCheck.Checked == true) { result = result + ((object)ids[i]).ToString() + ",";  }
-                else if (player.Position == "CF" && CfCheck.Checked == true) { result = result + ((object)ids[i]).ToString() + ",";  }
+                if (player.Position == "GK" && sGPANTxted.Checked == true) { result = result + ids[i].ToString() + ","; }
+                else if (player.Position == "SWP" && SwpCheck.Checked == true) { result = result + ids[i].ToString() + ","; }
+                else if (player.Position == "CB" && CbCheck.Checked == true) { result = result + ids[i].ToString() + ",";  }
+                else if (player.Position == "SB" && SbCheck.Checked == true) { result = result + ids[i].ToString() + ",";  }
+                else if (player.Position == "DMF" && DmfCheck.Checked == true) { result = result + ids[i].ToString() + ",";  }
+                else if (player.Position == "WB" && WbCheck.Checked == true) { result = result + ids[i].ToString() + ",";  }
+                else if (player.Position == "CMF" && CmfCheck.Checked == true) { result = result + ids[i].ToString() + ",";  }
+                else if (player.Position == "SMF" && SmfCheck.Checked == true) { result = result + ids[i].ToString() + ","; }
+                else if (player.Position == "AMF" && AmfCheck.Checked == true) { result = result + ids[i].ToString() + ","; }
+                else if (player.Position == "WF" && WfCheck.Checked == true) { result = result + ids[i].ToString() + ",";  }
+                else if (player.Position == "SS" && SsCheck.Checked == true) { result = result + ids[i].ToString() + ",";  }
+                else if (player.Position == "CF" && CfCheck.Checked == true) { result = result + ids[i].ToString() + ",";  }
             }
 
             // Exact-group filter, stricter than the plus-or-minus one group used in the search
@@ -389,7 +389,7 @@ namespace SquadEditor
                 for (int k = 0; k < ids.Length; k++)
                 {
                     FmPlayer candidate = Players2[Convert.ToInt32(ids[k])];
-                    if (player.Group == candidate.Group) { result = result + ((object)ids[k]).ToString() + ","; }
+                    if (player.Group == candidate.Group) { result = result + ids[k].ToString() + ","; }
                 }
             }
 
@@ -407,9 +407,9 @@ namespace SquadEditor
                     {
                         // Inclusive window: with tolerance 2 and database age 25, option-file ages
                         // 23 to 27 pass.
-                        if (player.Age >= candidate.Age - Convert.ToInt32(ageToleranceBox.Value) && player.Age <= candidate.Age + Convert.ToInt32(ageToleranceBox.Value)) { result = result + ((object)ids[k]).ToString() + ","; }
+                        if (player.Age >= candidate.Age - Convert.ToInt32(ageToleranceBox.Value) && player.Age <= candidate.Age + Convert.ToInt32(ageToleranceBox.Value)) { result = result + ids[k].ToString() + ","; }
                     }
-                    else { result = result + ((object)ids[k]).ToString() + ","; }
+                    else { result = result + ids[k].ToString() + ","; }
                 }
             }
 

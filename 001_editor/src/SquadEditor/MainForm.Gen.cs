@@ -17,19 +17,19 @@ namespace SquadEditor {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnLoadCsvClick(object sender, System.EventArgs e) {
-            ((Control)findDuplicatesButton).Enabled = ((Control)searchButton).Enabled = ((Control)browseButton).Enabled = ((Control)SourceTeamCombo).Enabled = ((Control)ApplyButton).Enabled = false;
-            ((FileDialog)openCsvDialog).FileName = GetCaptionText();
-            ((FileDialog)openCsvDialog).Title = "Select CSV File ...";
+            findDuplicatesButton.Enabled = searchButton.Enabled = browseButton.Enabled = SourceTeamCombo.Enabled = ApplyButton.Enabled = false;
+            openCsvDialog.FileName = GetCaptionText();
+            openCsvDialog.Title = "Select CSV File ...";
             
-            (((FileDialog)openCsvDialog)).Filter = "PES6-2010 CSV file|*.csv|All files|*.*"; 
+            openCsvDialog.Filter = "PES6-2010 CSV file|*.csv|All files|*.*"; 
             
             // Everything from the file read to the progress dialog runs only when the user
             // confirms a file; on cancel the code skips straight to the team-list rebuild below.
-            if (((CommonDialog)openCsvDialog).ShowDialog() == DialogResult.OK) {
+            if (openCsvDialog.ShowDialog() == DialogResult.OK) {
                 // The chosen path is stored in the caption and then read back from there when the
                 // file is opened, so the caption text must hold the full path at the moment the
                 // reader is created.
-                SetCaptionText(((FileDialog)openCsvDialog).FileName);
+                SetCaptionText(openCsvDialog.FileName);
                 // The previous import is dropped before reading, so a file that fails part-way
                 // leaves only the players read before the exception, not a mix of old and new.
                 csvPlayers.RemoveRange(0, csvPlayers.Count);
@@ -44,25 +44,25 @@ namespace SquadEditor {
                 this.Cursor = Cursors.WaitCursor;
                 Forms2.ProgressDialog progressDialog = new Forms2.ProgressDialog();
                 progressDialog.Owner = this;
-                ((Control)progressDialog).Show();
+                progressDialog.Show();
                 // Lets the form process pending paint messages so the progress dialog appears
                 // before the read loop, which blocks the UI thread, starts.
                 Application.DoEvents();
                 // Only the first character of the separator box is used. An empty box makes this
                 // indexer throw before the try block, so the exception is not caught by the
                 // handler below.
-                char separator = ((Control)SeparatorBox).Text[0];
+                char separator = SeparatorBox.Text[0];
                 try {
                     // Encoding.Default is the system ANSI code page, so a file saved as UTF-8 with
                     // accented names will be read with wrong characters on most systems.
                     using (System.IO.StreamReader reader = new System.IO.StreamReader(GetCaptionText(), System.Text.Encoding.Default)) {
                     while (!reader.EndOfStream) {
-                        string line = ((System.IO.TextReader)reader).ReadLine();
+                        string line = reader.ReadLine();
                         // The line is split on the separator box's first character, the same
                         // character used to build the header strings below, so the split and the
                         // header comparison agree only while the box is not edited during the
                         // read.
-                        string[] fields = line.Split(((Control)SeparatorBox).Text[0]);
+                        string[] fields = line.Split(SeparatorBox.Text[0]);
                         
                         
                         // A line equal to the 82-column header is skipped. The match is exact, so
@@ -339,11 +339,11 @@ namespace SquadEditor {
                                     // SelectedIndex at -1.
                                     nationalityBox.SelectedItem = fields[77].ToUpperInvariant();
                                     // Indexes below 0 or above 131 fall back to nationality 130.
-                                    if (((ListControl)nationalityBox).SelectedIndex < 0 || ((ListControl)nationalityBox).SelectedIndex > 131) {
+                                    if (nationalityBox.SelectedIndex < 0 || nationalityBox.SelectedIndex > 131) {
                                         player.Nationality = 130;
                                     }
                                     else {
-                                        player.Nationality = ((ListControl)nationalityBox).SelectedIndex;
+                                        player.Nationality = nationalityBox.SelectedIndex;
                                     }
                                     // Any nationality text containing "serbia", in any case, is
                                     // forced to index 75 regardless of what the list lookup found.
@@ -357,7 +357,7 @@ namespace SquadEditor {
                                     // selection. The fallback to 130 and the Serbia override both
                                     // break that equality unless the selected index happens to
                                     // match, so those players get no national team.
-                                    if ((System.Convert.ToInt32(fields[78]) > 0) && player.Nationality == ((ListControl)nationalityBox).SelectedIndex) {
+                                    if ((System.Convert.ToInt32(fields[78]) > 0) && player.Nationality == nationalityBox.SelectedIndex) {
                                         player.NationalTeam = nationalityBox.SelectedItem.ToString();
                                     }
                                     // Semicolons are stripped from the club number before
@@ -617,11 +617,11 @@ namespace SquadEditor {
                                     nationalityBox.SelectedItem = fields[97].ToUpperInvariant();
 
 
-                                    if (((ListControl)nationalityBox).SelectedIndex < 0 || ((ListControl)nationalityBox).SelectedIndex > 131) {
+                                    if (nationalityBox.SelectedIndex < 0 || nationalityBox.SelectedIndex > 131) {
                                         player.Nationality = 130;
                                     }
                                     else {
-                                        player.Nationality = ((ListControl)nationalityBox).SelectedIndex;
+                                        player.Nationality = nationalityBox.SelectedIndex;
                                     }
                                     if (fields[97].ToLower().Contains("serbia")) {
                                         player.Nationality = 75;
@@ -629,7 +629,7 @@ namespace SquadEditor {
 
                                     player.ClubTeam = fields[100];
                                     player.NationalTeam = "";
-                                    if ((System.Convert.ToInt32(fields[98]) > 0) && player.Nationality == ((ListControl)nationalityBox).SelectedIndex) {
+                                    if ((System.Convert.ToInt32(fields[98]) > 0) && player.Nationality == nationalityBox.SelectedIndex) {
                                         player.NationalTeam = nationalityBox.SelectedItem.ToString();
                                     }
                                     player.ClubNumber = System.Convert.ToInt32(RemoveChar(fields[101], ';'));
@@ -646,7 +646,7 @@ namespace SquadEditor {
                     }
                     }
 
-                    ((Control)StatusBox).Text = "CSV file loaded";
+                    StatusBox.Text = "CSV file loaded";
                     // Reached only after the whole file is read without an exception.
                     this.Cursor = Cursors.Default;
                     progressDialog.Close();
@@ -686,17 +686,17 @@ namespace SquadEditor {
                 SourceTeamCombo.Items.Add(UndoHistory[n]);
             }
             if (SourceTeamCombo.Items.Count > 0) {
-                ((ListControl)SourceTeamCombo).SelectedIndex = 0;
+                SourceTeamCombo.SelectedIndex = 0;
             }
             // The editing controls are enabled only when at least one player was read. A file with
             // no 82- or 105-column rows leaves them disabled and reports 0 players.
             if (csvPlayers.Count > 0) {
-                ((Control)findDuplicatesButton).Enabled = ((Control)searchButton).Enabled = ((Control)browseButton).Enabled = ((Control)SourceTeamCombo).Enabled = ((Control)ApplyButton).Enabled = true;
+                findDuplicatesButton.Enabled = searchButton.Enabled = browseButton.Enabled = SourceTeamCombo.Enabled = ApplyButton.Enabled = true;
             }
             else {
-                ((Control)findDuplicatesButton).Enabled = ((Control)searchButton).Enabled = ((Control)browseButton).Enabled = ((Control)SourceTeamCombo).Enabled = ((Control)ApplyButton).Enabled = false;
+                findDuplicatesButton.Enabled = searchButton.Enabled = browseButton.Enabled = SourceTeamCombo.Enabled = ApplyButton.Enabled = false;
             }
-            ((Control)StatusBox).Text = csvPlayers.Count + " player(s) loaded ...";
+            StatusBox.Text = csvPlayers.Count + " player(s) loaded ...";
         }
 
 

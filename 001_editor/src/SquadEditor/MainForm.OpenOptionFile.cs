@@ -1531,7 +1531,7 @@ namespace SquadEditor
                                     // first NUL. An empty name falls back to SquadNames at the
                                     // same index, which must therefore have at least
                                     // DefaultSquadSize entries.
-                                    stadium.Name = (new UTF8Encoding()).GetString(DecompressedDatabase, baseOffset + stadiumIndex * recordSize, (int)nameLength).Split('\0')[0];
+                                    stadium.Name = (new UTF8Encoding()).GetString(DecompressedDatabase, baseOffset + stadiumIndex * recordSize, nameLength).Split('\0')[0];
 
                                     Stadiums.Add(stadium);
 
@@ -1592,7 +1592,7 @@ namespace SquadEditor
 
                                 int recordSize = FontSize, nameLength = 26, baseOffset = ContractFeeBase;
 
-                                league.Name = (new UTF8Encoding()).GetString(DecompressedDatabase, baseOffset + leagueIndex * recordSize, (int)nameLength).Split('\0')[0]; league.Id = leagueIndex;
+                                league.Name = (new UTF8Encoding()).GetString(DecompressedDatabase, baseOffset + leagueIndex * recordSize, nameLength).Split('\0')[0]; league.Id = leagueIndex;
 
                                 Leagues.Add(league);
 

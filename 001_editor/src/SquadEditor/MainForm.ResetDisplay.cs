@@ -25,10 +25,10 @@ namespace SquadEditor
 			// run without losing typed text.
 			if(clearInputs)
 			{
-				((System.Windows.Forms.Control)FirstInputBox).Text = ((System.Windows.Forms.Control)SecondInputBox).Text = "";
-				((System.Windows.Forms.Control)ThirdInputBox).Text = "";
+				FirstInputBox.Text = SecondInputBox.Text = "";
+				ThirdInputBox.Text = "";
 			}
-			((System.Windows.Forms.Control)TotalLabel).Text = "0";
+			TotalLabel.Text = "0";
 
 			// Only direct children of RadarBox are visited; labels nested inside another container
 			// there are not reached.

@@ -149,7 +149,7 @@ namespace SquadEditor
 					}
 					else
 					{
-						writer.SetId((int)player.Id);
+						writer.SetId(player.Id);
 						writer.SetName(player.Name);
 						writer.SetShirtName(player.ShirtName);
 						writer.SetCallnameId(player.CallnameId);
@@ -334,7 +334,7 @@ namespace SquadEditor
 								// Values outside the scan bands are rebuilt from their remainder
 								// modulo ErrorIcon, placed on base 96 when FaceFlag is set and on
 								// base 32 otherwise.
-								int lowBits = (int)(writer.Data[159] % (byte)ErrorIcon);
+								int lowBits = writer.Data[159] % (byte)ErrorIcon;
 								if (player.FaceFlag)
 								{
 									writer.Data[159] = (byte)(96 + lowBits);
@@ -385,7 +385,7 @@ namespace SquadEditor
 								}
 								// This keeps the low seven bits of byte 211 and sets the top bit.
 								// For example 5 becomes 133, and 200 becomes 128 + 72 = 200.
-								int flagBits = (int)(writer.Data[211] % 128);
+								int flagBits = writer.Data[211] % 128;
 								writer.Data[211] = Convert.ToByte(128 + flagBits);
 							}
 							else
@@ -407,7 +407,7 @@ namespace SquadEditor
 										}
 									}
 								}
-								int flagBits = (int)(writer.Data[211] % 128);
+								int flagBits = writer.Data[211] % 128;
 								writer.Data[211] = Convert.ToByte(128 + flagBits);
 							}
 						}
@@ -1037,7 +1037,7 @@ namespace SquadEditor
 					// the record, or the player's raw data, is written back unchanged.
 					if (!(Platform == "XBOX") && Platform == "PC")
 					{
-						bundle.Identity.SetId((int)player.Id);
+						bundle.Identity.SetId(player.Id);
 						bundle.Identity.SetName(player.Name);
 						bundle.Identity.SetShirtName(player.ShirtName);
 						bundle.Identity.SetCallnameId(player.CallnameId);

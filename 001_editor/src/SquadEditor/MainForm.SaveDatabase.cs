@@ -87,7 +87,7 @@ namespace SquadEditor
                         // unchanged, or with only its raw data applied.
                         if ((Platform == "PC"))
                         {
-                            reader.Identity.SetId((int)player.Id);
+                            reader.Identity.SetId(player.Id);
                             reader.Identity.SetIdentity2(player.Identity2);
                             reader.Identity.SetIdentity3(player.Identity3);
                             reader.Identity.SetIdentity4(player.Identity4);
