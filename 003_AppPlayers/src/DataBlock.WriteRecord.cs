@@ -96,7 +96,7 @@ namespace App.Players
             writer.BaseStream.Seek(-4L, global::System.IO.SeekOrigin.Current);
             int packed = System.BitConverter.ToInt32(buffer, 0);
             packed = (int)((uint)packed & 4026593280U | this.Code01);
-            packed = (int)((uint)packed & 4026597375U | (int)(this.Code02 << 16));
+            packed = (int)((uint)packed & 4026597375U | (this.Code02 << 16));
             writer.Write(packed);
             current = (byte)writer.BaseStream.ReadByte();
             writer.BaseStream.Seek(-1L, global::System.IO.SeekOrigin.Current);
@@ -118,12 +118,12 @@ namespace App.Players
             writer.BaseStream.Seek(-2L, global::System.IO.SeekOrigin.Current);
             word = System.BitConverter.ToUInt16(buffer, 0);
             global::System.Windows.Media.Color color2 = this.hair_color;
-            writer.Write((ushort)((PaletteCodec.FindNearestLevel(color2.G) << 3) | (int)(word & 65031)));
+            writer.Write((ushort)((PaletteCodec.FindNearestLevel(color2.G) << 3) | (word & 65031)));
             writer.BaseStream.Read(buffer, 0, 2);
             writer.BaseStream.Seek(-2L, global::System.IO.SeekOrigin.Current);
             word = System.BitConverter.ToUInt16(buffer, 0);
             global::System.Windows.Media.Color color3 = this.hair_color;
-            writer.Write((ushort)((PaletteCodec.FindNearestLevel(color3.B) << 4) | (int)(word & 64527)));
+            writer.Write((ushort)((PaletteCodec.FindNearestLevel(color3.B) << 4) | (word & 64527)));
             writer.BaseStream.Seek(5L, global::System.IO.SeekOrigin.Current);
             current = (byte)writer.BaseStream.ReadByte();
             writer.BaseStream.Seek(-1L, global::System.IO.SeekOrigin.Current);

@@ -143,7 +143,7 @@ namespace App.Players
         // through the dispatcher.
         private void SaveWorker()
         {
-            ((PaletteCodec)Dispatcher.Invoke(new Func<PaletteCodec>(() => Codec))).OnLoading();
+            Dispatcher.Invoke(new Func<PaletteCodec>(() => Codec)).OnLoading();
             Dispatcher.BeginInvoke(new Action(() => ProgressBorder.Visibility = Visibility.Collapsed));
         }
 

@@ -67,7 +67,7 @@ namespace App.Players
                             Application.Current.Properties["ProfilePath"] = line.Split(';').Last();
                     }
                     // The clamp runs only when the ini exists; otherwise style stays 0.
-                    style = style < 0 ? 0 : style > (int)PaletteCodec.ActiveLayout.LastTheme ? (int)PaletteCodec.ActiveLayout.LastTheme : style;
+                    style = style < 0 ? 0 : style > PaletteCodec.ActiveLayout.LastTheme ? PaletteCodec.ActiveLayout.LastTheme : style;
                 }
             }
             // Every nonzero language picks TR.

@@ -46,7 +46,7 @@ namespace App.Players
             // refreshed.
             if (state.kindCode > 0)
             {
-                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)this.Codec.EntriesById.Values).Where(new Func<DataBlock, bool>(state.MatchesKindCode));
+                IEnumerable<DataBlock> matches = this.Codec.EntriesById.Values.Where(new Func<DataBlock, bool>(state.MatchesKindCode));
                 // The selector is a static cached on first use and reused on later edits.
                 if (LeagueEditorWindow.firstListNameSelector == null)
                 {
@@ -56,7 +56,7 @@ namespace App.Players
             }
             if (state.typeCode > 0)
             {
-                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)this.Codec.EntriesById.Values).Where(new Func<DataBlock, bool>(state.MatchesTypeCode));
+                IEnumerable<DataBlock> matches = this.Codec.EntriesById.Values.Where(new Func<DataBlock, bool>(state.MatchesTypeCode));
                 if (LeagueEditorWindow.secondListNameSelector == null)
                 {
                     LeagueEditorWindow.secondListNameSelector = new Func<DataBlock, string>(SecondListName);
@@ -67,7 +67,7 @@ namespace App.Players
             // the flag set.
             if (kindChanged && edited.Option11)
             {
-                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)this.Codec.EntriesById.Values).Where(new Func<DataBlock, bool>(this.MatchesEditedKindCode));
+                IEnumerable<DataBlock> matches = this.Codec.EntriesById.Values.Where(new Func<DataBlock, bool>(this.MatchesEditedKindCode));
                 if (LeagueEditorWindow.selectPlayerPosition == null)
                 {
                     LeagueEditorWindow.selectPlayerPosition = new Func<DataBlock, string>(ThirdListName);
@@ -76,7 +76,7 @@ namespace App.Players
             }
             if (typeChanged && edited.Option01)
             {
-                IEnumerable<DataBlock> matches = ((IEnumerable<DataBlock>)this.Codec.EntriesById.Values).Where(new Func<DataBlock, bool>(this.MatchesEditedTypeCode));
+                IEnumerable<DataBlock> matches = this.Codec.EntriesById.Values.Where(new Func<DataBlock, bool>(this.MatchesEditedTypeCode));
                 if (LeagueEditorWindow.fourthListNameSelector == null)
                 {
                     LeagueEditorWindow.fourthListNameSelector = new Func<DataBlock, string>(FourthListName);
@@ -107,7 +107,7 @@ namespace App.Players
                 }
                 // Ids missing from the player table are skipped, so later players move up in the
                 // list.
-                if (((IEnumerable<int>)this.Codec.EntriesById.Keys).Contains(num2))
+                if (this.Codec.EntriesById.Keys.Contains(num2))
                 {
                     PlayerModel player = new PlayerModel(this.Codec.EntriesById[num2]);
                     player.Number = team.header[team.trailer[i]];

@@ -44,7 +44,7 @@ namespace App.Players {
 
         public static int CheckSignature(byte[] b, int offset) {
             MemoryStream ms = new MemoryStream(b);
-            int i = CheckSignature((Stream)ms, offset);
+            int i = CheckSignature(ms, offset);
             ms.Dispose();
             return i;
         }

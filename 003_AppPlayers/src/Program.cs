@@ -243,9 +243,9 @@ namespace App.Players
 			// Output bound is len + len/4096 + len/16384 + len/2^25 + 13; for 100000 bytes that is
 			// 100043. num returns the actual size, which the result is trimmed to.
 			ulong num = (ulong)(data.Length + (data.Length >> 12) + (data.Length >> 14) + (data.Length >> 25) + 13);
-			byte[] array = new byte[(long)((ulong)num)];
+			byte[] array = new byte[(long)num];
 			ZlibNative.compress2(array, ref num, data, (uint)data.Length, level);
-			byte[] array2 = new byte[(long)((ulong)num)];
+			byte[] array2 = new byte[(long)num];
 			Array.Copy(array, 0, array2, 0, array2.Length);
 			return array2;
 		}
@@ -260,7 +260,7 @@ namespace App.Players
 				// -5 is zlib's Z_BUF_ERROR, so the buffer grows by sizeStep on each retry;
 				// sizeStep must be positive for the loop to progress.
 				num = (ulong)(sizeStep + array.Length);
-				array = new byte[(long)((ulong)num)];
+				array = new byte[(long)num];
 				num2 = ZlibNative.uncompress(array, ref num, data, (uint)data.Length);
 			}
 			while (num2 == -5);
@@ -272,7 +272,7 @@ namespace App.Players
 					num2
 				}));
 			}
-			byte[] array2 = new byte[(long)((ulong)num)];
+			byte[] array2 = new byte[(long)num];
 			Array.Copy(array, 0, array2, 0, array2.Length);
 			return array2;
 		}
