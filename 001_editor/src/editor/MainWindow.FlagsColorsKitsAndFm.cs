@@ -437,9 +437,7 @@ namespace editor
             string monadic_hex;
             monadic_hex = BinToHex(monadic_bin);
 
-            Color x = Color.FromArgb(R5, G5, B5);
-
-            return x;
+            return Color.FromArgb(R5, G5, B5);
         }
 
 

@@ -171,22 +171,19 @@ namespace editor
                                 // returns.
                                 if (Roles.Length != 11)
                                 {
-                                    int num7 = Roles.Length;
-                                    MessageBox.Show("Error #1002 - " + num7.ToString() + "\n\nBad count of roles!",
+                                    MessageBox.Show("Error #1002 - " + Roles.Length.ToString() + "\n\nBad count of roles!",
                                     "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     return;
                                 }
                                 if (Attack_arrows.Length != 11)
                                 {
-                                    int num8 = Attack_arrows.Length;
-                                    MessageBox.Show("Error #1003 - " + num8.ToString() + "\n\nBad count of attack arrows!",
+                                    MessageBox.Show("Error #1003 - " + Attack_arrows.Length.ToString() + "\n\nBad count of attack arrows!",
                                     "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     return;
                                 }
                                 if (Defence_arrows.Length != 11)
                                 {
-                                    int num9 = Defence_arrows.Length;
-                                    MessageBox.Show("Error #1004 - " + num9.ToString() + "\n\nBad count of defence arrows!",
+                                    MessageBox.Show("Error #1004 - " + Defence_arrows.Length.ToString() + "\n\nBad count of defence arrows!",
                                     "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     return;
                                 }
@@ -208,8 +205,7 @@ namespace editor
                                 // per list. Only the error numbers differ.
                                 if (strArray4.Length != 10)
                                 {
-                                    int num60 = strArray4.Length;
-                                    MessageBox.Show("Error #1005 - " + num60.ToString() + "\n\nBad nr. of coordinates!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    MessageBox.Show("Error #1005 - " + strArray4.Length.ToString() + "\n\nBad nr. of coordinates!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     return;
                                 }
                                 for (int i = 0; i < strArray4.Length; i++)
@@ -217,8 +213,7 @@ namespace editor
                                     string[] strArray5 = strArray4[i].Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
                                     if (strArray5.Length != 2)
                                     {
-                                        int num62 = strArray5.Length;
-                                        MessageBox.Show("Error #1006 - " + num62.ToString() + "\n\nBad coordinates!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                        MessageBox.Show("Error #1006 - " + strArray5.Length.ToString() + "\n\nBad coordinates!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                         return;
                                     }
                                     team_from_XML.fFormaceA_souradnice[i, 0] = Convert.ToInt32(strArray5[0]);
@@ -229,20 +224,17 @@ namespace editor
                                 string[] strArray8 = textReader["defence_arrows"].Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
                                 if (strArray6.Length != 11)
                                 {
-                                    int num70 = strArray6.Length;
-                                    MessageBox.Show("Error #1007 - " + num70.ToString() + "\n\nBad count of roles!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    MessageBox.Show("Error #1007 - " + strArray6.Length.ToString() + "\n\nBad count of roles!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     return;
                                 }
                                 if (strArray7.Length != 11)
                                 {
-                                    int num72 = strArray7.Length;
-                                    MessageBox.Show("Error #1008 - " + num72.ToString() + "\n\nBad count of attack arrows!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    MessageBox.Show("Error #1008 - " + strArray7.Length.ToString() + "\n\nBad count of attack arrows!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     return;
                                 }
                                 if (strArray8.Length != 11)
                                 {
-                                    int num74 = strArray8.Length;
-                                    MessageBox.Show("Error #1009 - " + num74.ToString() + "\n\nBad count of defence arrows!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    MessageBox.Show("Error #1009 - " + strArray8.Length.ToString() + "\n\nBad count of defence arrows!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     return;
                                 }
                                 for (int i = 0; i < 11; i++)
@@ -261,8 +253,7 @@ namespace editor
                                 // per list. Only the error numbers differ.
                                 if (strArray9.Length != 10)
                                 {
-                                    int num83 = strArray9.Length;
-                                    MessageBox.Show("Error #1010 - " + num83.ToString() + "\n\nBad nr. of coordinates!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    MessageBox.Show("Error #1010 - " + strArray9.Length.ToString() + "\n\nBad nr. of coordinates!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     return;
                                 }
                                 for (int i = 0; i < strArray9.Length; i++)
@@ -270,8 +261,7 @@ namespace editor
                                     string[] strArray10 = strArray9[i].Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
                                     if (strArray10.Length != 2)
                                     {
-                                        int num85 = strArray10.Length;
-                                        MessageBox.Show("Error #1011 - " + num85.ToString() + "\n\nBad coordinates!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                        MessageBox.Show("Error #1011 - " + strArray10.Length.ToString() + "\n\nBad coordinates!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                         return;
                                     }
                                     team_from_XML.fFormaceB_souradnice[i, 0] = Convert.ToInt32(strArray10[0]);
@@ -282,20 +272,17 @@ namespace editor
                                 string[] strArray13 = textReader["defence_arrows"].Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
                                 if (strArray11.Length != 11)
                                 {
-                                    int num93 = strArray11.Length;
-                                    MessageBox.Show("Error #1012 - " + num93.ToString() + "\n\nBad count of roles!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    MessageBox.Show("Error #1012 - " + strArray11.Length.ToString() + "\n\nBad count of roles!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     return;
                                 }
                                 if (strArray12.Length != 11)
                                 {
-                                    int num95 = strArray12.Length;
-                                    MessageBox.Show("Error #1013 - " + num95.ToString() + "\n\nBad count of attack arrows!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    MessageBox.Show("Error #1013 - " + strArray12.Length.ToString() + "\n\nBad count of attack arrows!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     return;
                                 }
                                 if (strArray13.Length != 11)
                                 {
-                                    int num97 = strArray13.Length;
-                                    MessageBox.Show("Error #1014 - " + num97.ToString() + "\n\nBad count of defence arrows!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    MessageBox.Show("Error #1014 - " + strArray13.Length.ToString() + "\n\nBad count of defence arrows!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     return;
                                 }
                                 for (int i = 0; i < 11; i++)
@@ -326,8 +313,7 @@ namespace editor
                                 // filled.
                                 if (strArray28.Length != 3)
                                 {
-                                    int num125 = strArray28.Length;
-                                    MessageBox.Show("Error #1015 - " + num125.ToString() + "\n\nBad count of Go Up Players!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    MessageBox.Show("Error #1015 - " + strArray28.Length.ToString() + "\n\nBad count of Go Up Players!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     return;
                                 }
                                 if (strArray29.Length != 4)

@@ -269,8 +269,7 @@ namespace editor
             for (int i = 0; i < MainWindow._ListOfTeams.Count; i++)
             {
                 TeamPES teamPES = MainWindow._ListOfTeams[i];
-                object obj = str;
-                str = string.Concat(new object[] { obj, i, ";", teamPES.fanousciBarvy[0], ";", teamPES.fanousciBarvy[1], ";", teamPES.fanousciBarvy[0].ToString("X"), ";", teamPES.fanousciBarvy[1].ToString("X"), ";", teamPES.Names[Nastaveni._CFG_zvolenyJazyk], "\r\n" });
+                str = string.Concat(new object[] { str, i, ";", teamPES.fanousciBarvy[0], ";", teamPES.fanousciBarvy[1], ";", teamPES.fanousciBarvy[0].ToString("X"), ";", teamPES.fanousciBarvy[1].ToString("X"), ";", teamPES.Names[Nastaveni._CFG_zvolenyJazyk], "\r\n" });
             }
             string dateTime = global::System.DateTime.Now.Year.ToString("0000") + '-' + global::System.DateTime.Now.Month.ToString("00") + '-' + global::System.DateTime.Now.Day.ToString("00");
             zapisSoubor(global::System.Windows.Forms.Application.StartupPath + "\\docs\\fans_" + dateTime + ".csv", str);
