@@ -28,12 +28,9 @@ namespace App.Players
 		/// </summary>
 		public void ReadHeader(BinaryReader c)
 		{
-			Stream output = c.BaseStream;
-			long d = output.Position;
-			Stream input = c.BaseStream;
-			long position = input.Seek(Offset, SeekOrigin.Begin);
-			ArchiveEntry archiveEntry = this;
-			byte[] array = archiveEntry.Data = c.ReadBytes((int)Length);
+			long d = c.BaseStream.Position;
+			long position = c.BaseStream.Seek(Offset, SeekOrigin.Begin);
+			byte[] array = Data = c.ReadBytes((int)Length);
 			// Only data longer than 8 bytes is checked for a packed signature.
 			if (Data.Length > 8)
 			{
@@ -48,8 +45,7 @@ namespace App.Players
 						MemoryStream fromStream = memoryStream;
 						MemoryStream toStream = new MemoryStream(Data);
 						bool num2 = PayloadPacker.Unpack(fromStream, toStream, ref KeyState);
-						ArchiveEntry archiveEntry2 = this;
-						byte[] array2 = archiveEntry2.Data = stream.ToArray();
+						byte[] array2 = Data = stream.ToArray();
 					}
 					catch (Exception)
 					{
@@ -58,14 +54,12 @@ namespace App.Players
 				}
 			}
 			ulong num3 = DataLimit;
-			Stream input2 = c.BaseStream;
-			long num4 = input2.Length;
+			long num4 = c.BaseStream.Length;
 			// A name is read only when DataLimit lies inside the stream. It stops at the first
 			// zero byte or at 50 bytes.
 			if ((long)num3 < num4)
 			{
-				Stream input3 = c.BaseStream;
-				long position2 = input3.Seek(DataLimit, SeekOrigin.Begin);
+				long position2 = c.BaseStream.Seek(DataLimit, SeekOrigin.Begin);
 				byte[] array3 = new byte[50];
 				for (int i = 0; i < array3.Length; i++)
 				{
@@ -81,8 +75,7 @@ namespace App.Players
 			{
 				Name = string.Concat(StringBlob.ReadBlobString(10), Index, StringBlob.ReadBlobString(21505));
 			}
-			Stream input4 = c.BaseStream;
-			long position3 = input4.Seek(d, SeekOrigin.Begin);
+			long position3 = c.BaseStream.Seek(d, SeekOrigin.Begin);
 		}
 		/// <summary>
 		/// Packed entries are repacked with their own KeyState on every call.

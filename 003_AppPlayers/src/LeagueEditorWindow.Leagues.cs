@@ -123,8 +123,7 @@ namespace App.Players
             }
             // Teams are sorted by name, and IDs with no team entry go to the end in their current
             // order.
-            List<PageItem> tmp = ls2;
-            ls2 = tmp.OrderBy(n => n.Name).ToList();
+            ls2 = ls2.OrderBy(n => n.Name).ToList();
             ls2.AddRange(ls1);
             // A new collection replaces ItemsSource, so later adds and removes act on the sorted
             // list.

@@ -119,8 +119,7 @@ namespace App.Players
 
         private ProgressReporter CreateFilter()
         {
-            ProgressReporter reporter = new ProgressReporter(new Func<string, bool>(SetStatus), new Func<int, bool>(SetProgress), new Func<int, bool>(SetMaximum));
-            return reporter;
+            return new ProgressReporter(new Func<string, bool>(SetStatus), new Func<int, bool>(SetProgress), new Func<int, bool>(SetMaximum));
         }
 
         private void ImportPages(int pageIndex, string title)

@@ -92,8 +92,7 @@ namespace App.Players
             {
                 return;
             }
-            short num = short.Parse(((this.TeamTree.SelectedItem as TreeViewItem).Tag).ToString());
-            var team = this.Codec.ObjectsByKey[num];
+            var team = this.Codec.ObjectsByKey[short.Parse(((this.TeamTree.SelectedItem as TreeViewItem).Tag).ToString())];
             this.SelectedTeam = (TeamData)team.Clone();
             ObservableCollection<PlayerModel> observableCollection = new ObservableCollection<PlayerModel>();
             for (int i = 0; i < 32; i++)
