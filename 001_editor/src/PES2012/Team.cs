@@ -57,7 +57,7 @@ namespace PES2012
             /// </summary>
             public static Int32 CountOfStandardTeamsInOptionFile
             {
-                get { return 354; }
+                get { return STANDARD_TEAMS_COUNT; }
             }
 
             /// <summary>
@@ -119,7 +119,7 @@ namespace PES2012
 
                 // This scans 50 slots beyond the current team count. No slot is read if no ID
                 // matches in that range.
-                for (int i = 0; i < CountOfTeamsInOptionFile + 50; i++) // 50 - pro tým odstranených 50 hráčů
+                for (int i = 0; i < CountOfTeamsInOptionFile + ADDITIONAL_TEAM_SLOTS; i++) // 50 - pro tým odstranených 50 hráčů
                 {
                     teamIDBytes[0]  = 0x00;
                     teamIDBytes[1]  = 0x00;
@@ -148,7 +148,7 @@ namespace PES2012
             {
                 Byte[] bytesOfIDTeam = new Byte[NumberConst.TwoInt32];
 
-                for (int i = 0; i < CountOfTeamsInOptionFile + 50; i++) // 50 - pro tým odstranených 50 hráčů
+                for (int i = 0; i < CountOfTeamsInOptionFile + ADDITIONAL_TEAM_SLOTS; i++) // 50 - pro tým odstranených 50 hráčů
                 {
                     bytesOfIDTeam[0] = 0x00;
                     bytesOfIDTeam[1] = 0x00;
@@ -174,13 +174,13 @@ namespace PES2012
             {
                 Byte[] bytesOfIDTeam = new Byte[NumberConst.TwoInt32];
                 Byte[] bytes = new Byte[TEAM_NAMES_HOMESTADIUM_ETC_ARRAY_SIZE];
-                for (int i = 0; i < CountOfTeamsInOptionFile + 50; i++) // 50 - pro tým odstranených 50 hráčů
+                for (int i = 0; i < CountOfTeamsInOptionFile + ADDITIONAL_TEAM_SLOTS; i++) // 50 - pro tým odstranených 50 hráčů
                 {
                     bytesOfIDTeam[0] = 0x00;
                     bytesOfIDTeam[1] = 0x00;
                     // In this block the ID sits in its last 4 bytes (offset + 0x5B4 - 4), unlike
                     // the chants, team data and kit blocks, which start with it.
-                    Buffer.BlockCopy(optionFileWorkingCopy, TEAM_NAMES_HOMESTADIUM_ETC_ARRAY_OFFSET + i * TEAM_NAMES_HOMESTADIUM_ETC_ARRAY_SIZE + 0x5B4 - 4, bytesOfIDTeam, 0, bytesOfIDTeam.Length); // načtení ID týmu ze souboru option file
+                    Buffer.BlockCopy(optionFileWorkingCopy, TEAM_NAMES_HOMESTADIUM_ETC_ARRAY_OFFSET + i * TEAM_NAMES_HOMESTADIUM_ETC_ARRAY_SIZE + TEAM_NAMES_HOMESTADIUM_ETC_ARRAY_SIZE - 4, bytesOfIDTeam, 0, bytesOfIDTeam.Length); // načtení ID týmu ze souboru option file
                     if (teamID == BitConverter.ToInt16(bytesOfIDTeam, 0)) // pokud jsou shodna ID týmu - načtení bytu pro tým - jinak načíst byty pro další tým
                     {
                         Buffer.BlockCopy(optionFileWorkingCopy, TEAM_NAMES_HOMESTADIUM_ETC_ARRAY_OFFSET + i * TEAM_NAMES_HOMESTADIUM_ETC_ARRAY_SIZE, // s adresou i přičítám velikost jednoho pole dat pro team v 'data' souboru option file
@@ -199,11 +199,11 @@ namespace PES2012
             {
                 Byte[] IDteamBytes = new Byte[NumberConst.TwoInt32];
 
-                for (int i = 0; i < CountOfTeamsInOptionFile + 50; i++) // 50 - pro tým odstranených 50 hráčů
+                for (int i = 0; i < CountOfTeamsInOptionFile + ADDITIONAL_TEAM_SLOTS; i++) // 50 - pro tým odstranených 50 hráčů
                 {
                     IDteamBytes[0] = 0x00;
                     IDteamBytes[1] = 0x00;
-                    Buffer.BlockCopy(optionFileWorkingCopy, TEAM_NAMES_HOMESTADIUM_ETC_ARRAY_OFFSET + i * TEAM_NAMES_HOMESTADIUM_ETC_ARRAY_SIZE + 0x5B4 - 4, IDteamBytes, 0, IDteamBytes.Length); // načtení ID týmu ze souboru option file
+                    Buffer.BlockCopy(optionFileWorkingCopy, TEAM_NAMES_HOMESTADIUM_ETC_ARRAY_OFFSET + i * TEAM_NAMES_HOMESTADIUM_ETC_ARRAY_SIZE + TEAM_NAMES_HOMESTADIUM_ETC_ARRAY_SIZE - 4, IDteamBytes, 0, IDteamBytes.Length); // načtení ID týmu ze souboru option file
                     if (teamID == BitConverter.ToInt16(IDteamBytes, 0)) // pokud jsou shodna ID týmu - načtení bytu pro tým - jinak načíst byty pro další tým
                     {
                         Buffer.BlockCopy(teamNamesStadiumsEtc, 0, optionFileWorkingCopy, TEAM_NAMES_HOMESTADIUM_ETC_ARRAY_OFFSET + i * TEAM_NAMES_HOMESTADIUM_ETC_ARRAY_SIZE, TEAM_NAMES_HOMESTADIUM_ETC_ARRAY_SIZE);
@@ -226,7 +226,7 @@ namespace PES2012
                 Byte[] bytesOfIDTeam = new Byte[NumberConst.TwoInt32];
                 Byte[] bytes = new Byte[TEAM_CHANTS_ARRAY_SIZE];
 
-                for (int i = 0; i < CountOfTeamsInOptionFile + 50; i++) // 50 - pro tým odstranených 50 hráčů
+                for (int i = 0; i < CountOfTeamsInOptionFile + ADDITIONAL_TEAM_SLOTS; i++) // 50 - pro tým odstranených 50 hráčů
                 {
                     bytesOfIDTeam[0] = 0x00;
                     bytesOfIDTeam[1] = 0x00;
@@ -252,7 +252,7 @@ namespace PES2012
             {
                 Byte[] bytesOfIDTeam = new Byte[NumberConst.TwoInt32];
 
-                for (int i = 0; i < CountOfTeamsInOptionFile + 50; i++) // 50 - pro tým odstranených 50 hráčů
+                for (int i = 0; i < CountOfTeamsInOptionFile + ADDITIONAL_TEAM_SLOTS; i++) // 50 - pro tým odstranených 50 hráčů
                 {
                     bytesOfIDTeam[0] = 0x00;
                     bytesOfIDTeam[1] = 0x00;
@@ -276,7 +276,7 @@ namespace PES2012
                 Byte[] bytesOfIDTeam = new Byte[NumberConst.TwoInt32];
                 Byte[] bytes = new Byte[TEAM_TEAMDATA_ARRAY_SIZE];
 
-                for (int i = 0; i < CountOfTeamsInOptionFile + 50; i++) // 50 - pro tým odstranených 50 hráčů
+                for (int i = 0; i < CountOfTeamsInOptionFile + ADDITIONAL_TEAM_SLOTS; i++) // 50 - pro tým odstranených 50 hráčů
                 {
                     bytesOfIDTeam[0] = 0x00;
                     bytesOfIDTeam[1] = 0x00;
@@ -300,7 +300,7 @@ namespace PES2012
             {
                 Byte[] bytesOfIDTeam = new Byte[NumberConst.TwoInt32];
 
-                for (int i = 0; i < CountOfTeamsInOptionFile + 50; i++) // 50 - pro tým odstranených 50 hráčů
+                for (int i = 0; i < CountOfTeamsInOptionFile + ADDITIONAL_TEAM_SLOTS; i++) // 50 - pro tým odstranených 50 hráčů
                 {
                     bytesOfIDTeam[0] = 0x00;
                     bytesOfIDTeam[1] = 0x00;
@@ -325,7 +325,7 @@ namespace PES2012
             {
                 Byte[] bytesOfIDTeam = new Byte[NumberConst.TwoInt32];
                 Byte[] bytes = new Byte[TEAM_KITS_SETTINGS_ARRAY_SIZE];
-                for (int i = 0; i < CountOfTeamsInOptionFile + 50; i++) // 50 - pro tým odstranených 50 hráčů
+                for (int i = 0; i < CountOfTeamsInOptionFile + ADDITIONAL_TEAM_SLOTS; i++) // 50 - pro tým odstranených 50 hráčů
                 {
                     bytesOfIDTeam[0] = 0x00;
                     bytesOfIDTeam[1] = 0x00;
@@ -349,7 +349,7 @@ namespace PES2012
             {
                 Byte[] bytesOfIDTeam = new Byte[NumberConst.TwoInt32];
 
-                for (int i = 0; i < CountOfTeamsInOptionFile + 50; i++) // 50 - pro tým odstranených 50 hráčů
+                for (int i = 0; i < CountOfTeamsInOptionFile + ADDITIONAL_TEAM_SLOTS; i++) // 50 - pro tým odstranených 50 hráčů
                 {
                     bytesOfIDTeam[0] = 0x00;
                     bytesOfIDTeam[1] = 0x00;
