@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests.SquadEditor
 {
-    // The jobs of issue 17 through the form's own handlers, on hand-made 2010 PC option files.
+    // The squad editor's jobs through the form's own handlers, on hand-made 2010 PC option files.
     public class SquadSaveTests : IClassFixture<MainFormTests.Folder>
     {
         // Two players whose every byte carries a value (names and feet as the game writes them).
