@@ -38,7 +38,8 @@ namespace Handlers
             MessageBox.Show(e.Exception.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         /// <summary>
-        /// Runs on every exit, so this error box also appears when the editor closes normally.
+        /// Runs on exit until the main window's constructor removes it once loading is done, so this
+        /// error box appears only when the start failed.
         /// </summary>
         public static void OnApplicationExit(object sender, EventArgs e)
         {
