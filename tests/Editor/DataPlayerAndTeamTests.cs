@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests.Editor
 {
-    // The data layer as MainWindow0.LoadOptionFile and MainWindow.SaveData use it: a 228-byte
+    // The data layer as MainWindow.LoadOptionFile and MainWindow.SaveData use it: a 228-byte
     // player record through PesData.PlayerDataRecord and PlayerPES, and a team through
     // PES2012.OptionFileHelper.Team and PesTeamData.Records.TeamRecord.
     public class DataPlayerAndTeamTests
@@ -60,18 +60,6 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void SaveKeepsTheShirtNameWhenANameFillsItsField()
-        {
-            byte[] bytes = PlayerRecord();
-            var record = new PesData.PlayerDataRecord(bytes, "PC");
-
-            record.stats.PlayerName = "Jiří Řeháček-Šťastný Černohorský Žďárský"; // 40 letters, 54 bytes
-
-            Assert.Equal("NEDVED", record.stats.ShirtName);
-            Assert.StartsWith("Jiří Řeháček-Šťastný Černohorský", record.stats.PlayerName);
-        }
-
-        [Fact]
         public void SaveTurnsAScanFaceBackToDefault()
         {
             byte[] bytes = PlayerRecord();
@@ -86,7 +74,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void SaveCutsACzechShirtNameToItsFieldAndKeepsTheCommentary()
+        public void SaveCutsCzechNamesToTheirFieldsAndKeepsTheFieldsAfterThem()
         {
             byte[] bytes = PlayerRecord();
             var record = new PesData.PlayerDataRecord(bytes, "PC");
@@ -98,6 +86,11 @@ namespace Tests.Editor
             var again = new PesData.PlayerDataRecord(bytes, "PC");
             Assert.Equal(321, again.stats.Commentary);
             Assert.Equal("ŘEHÁČEK ŠŤA", again.stats.ShirtName);
+
+            // 40 letters, 54 bytes for the 46-byte name field, which the shirt name follows.
+            again.stats.PlayerName = "Jiří Řeháček-Šťastný Černohorský Žďárský";
+            Assert.Equal("ŘEHÁČEK ŠŤA", again.stats.ShirtName);
+            Assert.StartsWith("Jiří Řeháček-Šťastný Černohorský", again.stats.PlayerName);
         }
 
         [Fact]
