@@ -4486,17 +4486,16 @@ namespace App.Forms
                 }
                 double weakFootAccuracy = 4, weakFootFrequency = 4;
                 // The rating reads the opposite foot's attribute: a right-footed player is rated
-                // from LeftFoot only when PreferredFoot is not exactly "Right". "Both" and any
-                // other value fall through to LeftFoot.
+                // from LeftFoot. "Both" and any other value fall through to RightFoot.
                 if (player.PreferredFoot == "Right")
                 {
                     // Multiplying by 0.4 maps a foot value onto the 1–8 scale before clamping, so
                     // 15 gives 6.
-                    weakFootAccuracy = 0.4 * player.RightFoot;
+                    weakFootAccuracy = 0.4 * player.LeftFoot;
                 }
                 else
                 {
-                    weakFootAccuracy = 0.4 * player.LeftFoot;
+                    weakFootAccuracy = 0.4 * player.RightFoot;
                 }
                 if (positionBox.Text == "GK")
                 {
