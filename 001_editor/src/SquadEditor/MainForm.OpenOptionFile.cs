@@ -1630,7 +1630,7 @@ namespace SquadEditor
 
                                 Buffer.BlockCopy(DecompressedDatabase, flagsOffset + i, valueByte, 0, 1);
 
-                                league.ExtraValue = ToByteValue(valueByte, 0);
+                                league.Mode = ToByteValue(valueByte, 0);
 
                             }
 

@@ -931,7 +931,7 @@ namespace SquadEditor
 					else
 					{
 						byte[] value = new byte[1];
-						value[0] = Convert.ToByte(0);
+						value[0] = Convert.ToByte(league.Mode);
 						Buffer.BlockCopy(value, 0, data, modeOffset + l, 1);
 					}
 				}
