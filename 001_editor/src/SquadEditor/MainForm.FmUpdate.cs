@@ -327,10 +327,10 @@ namespace SquadEditor
                     fmPlayer.LeftWinger, fmPlayer.RightWinger, fmPlayer.Striker);
                 string[] positionList = positions.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 // One playable position is taken directly; with several, one is picked at random,
-                // so repeated runs can choose differently. If none pass the threshold,
-                // positionList is empty and Next(0) returns 0, which throws on indexing.
+                // so repeated runs can choose differently. If no rating is above 10,
+                // positionList is empty and the position box keeps its last choice.
                 if (positionList.Length < 2 && positionList.Length > 0) { PositionBox.SelectedItem = positionList[0]; }
-                else { System.Random random = new Random(); string position = positionList[random.Next(positionList.Length)]; PositionBox.SelectedItem = position; }
+                else if (positionList.Length > 1) { System.Random random = new Random(); string position = positionList[random.Next(positionList.Length)]; PositionBox.SelectedItem = position; }
 
                 // Attacking players who also rate as strikers count as SS, and secondary roles
                 // rated below 15 are dropped unless they are the chosen position.
