@@ -100,8 +100,8 @@ namespace App.Players {
                 return;
             }
             int index = ((sender as System.Windows.Controls.ComboBox).SelectedIndex - 1);
-            //Is it the instructions? Yes.
-            if (index < 0) {
+            //Is it the instructions? Yes. With fewer than 11 players no line-up positions are applied.
+            if (index < 0 || PlayerList.Items.Count < 11) {
                 return;
             }
             PlayerField.Positions = PaletteCodec.Sections[index].Points;
@@ -112,7 +112,7 @@ namespace App.Players {
         
         private void setStandartTaker(object sender, System.Windows.RoutedEventArgs e) {
             if ((PlayerList.Items.Count < 11) 
-                        || (PlayerList.SelectedIndex > 10)) {
+                        || (PlayerList.SelectedIndex > 10) || (PlayerList.SelectedIndex < 0)) {
                 return;
             }
             TeamData ctrlPostions = DataContext as TeamData;
@@ -121,14 +121,14 @@ namespace App.Players {
             PlayerModel pl = (PlayerList.Items[ctrlPostions.nibbles[value]] as PlayerModel);
             pl.standarts[value] = false; //Removes the previous player from standard taker
             PlayerModel pl2 = (PlayerList.SelectedItem as PlayerModel);
-            pl2.standarts[value] = false;
+            pl2.standarts[value] = true;
             ctrlPostions.nibbles[value] = ((byte)(PlayerList.SelectedIndex));
             ctrlPostions.NotifyPropertiesChanged();
         }
         
         private void setPlayerGoUp(object sender, System.Windows.RoutedEventArgs e) {
             if ((PlayerList.Items.Count < 11) 
-                        || (PlayerList.SelectedIndex > 10)) {
+                        || (PlayerList.SelectedIndex > 10) || (PlayerList.SelectedIndex < 0)) {
                 return;
             }
             TeamData ctrlPostions = DataContext as TeamData;
