@@ -38,7 +38,7 @@ namespace editor
             textBox_InfoLabelVMenu.Text = "";
 
             // For a club team, the roster is scanned before any file dialog opens. If any non-zero
-            // id fails isInternational, the user is asked once whether to go on. Answering No ends
+            // id is listed by a national team, the user is asked once whether to go on. Answering No ends
             // the import with nothing changed.
             var importTeam = _ListOfTeams[importIndex];
             if (importTeam.IsClubTeam)
