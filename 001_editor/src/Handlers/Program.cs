@@ -38,8 +38,9 @@ namespace Handlers
             MessageBox.Show(e.Exception.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         /// <summary>
-        /// Runs on exit until the main window's constructor removes it once loading is done, so this
-        /// error box appears only when the start failed.
+        /// Runs on exit until the main window's constructor removes it once loading is done, and the
+        /// constructor calls it when a required file is missing, so this error box appears only when
+        /// the start failed.
         /// </summary>
         public static void OnApplicationExit(object sender, EventArgs e)
         {

@@ -102,10 +102,7 @@ namespace editor
                     else
                     {
                         MessageBox.Show("File " + Path.GetFileName(KonfiguracniSoubory.Kopacky) + " is missing!", "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        // Application.Exit returns normally, so this constructor keeps running all
-                        // the loading steps below without these boot names. The same holds for
-                        // every other Exit call in this constructor.
-                        Application.Exit();
+                        EditorLauncher.Program.OnApplicationExit(this, EventArgs.Empty);
                     }
                     //
                     Application.DoEvents();
@@ -202,7 +199,7 @@ namespace editor
                     else
                     {
                         MessageBox.Show("File " + Path.GetFileName(KonfiguracniSoubory.Stadion) + " is missing!", "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        Application.Exit();
+                        EditorLauncher.Program.OnApplicationExit(this, EventArgs.Empty);
                     }
                     //
                     Application.DoEvents();
@@ -257,7 +254,7 @@ namespace editor
                     else
                     {
                         MessageBox.Show("File " + Path.GetFileName(KonfiguracniSoubory.League) + " is missing!", "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        Application.Exit();
+                        EditorLauncher.Program.OnApplicationExit(this, EventArgs.Empty);
                     }
                     //
                     Application.DoEvents();
@@ -325,7 +322,7 @@ namespace editor
                     else
                     {
                         MessageBox.Show(string.Format("File {0} is missing!", Path.GetFileName(KonfiguracniSoubory.Kit)), "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        Application.Exit();
+                        EditorLauncher.Program.OnApplicationExit(this, EventArgs.Empty);
                     }
                     //
                     Application.DoEvents();
@@ -365,7 +362,7 @@ namespace editor
                     else
                     {
                         MessageBox.Show("File " + Path.GetFileName(KonfiguracniSoubory.TeamsOrder) + " is missing!", "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        Application.Exit();
+                        EditorLauncher.Program.OnApplicationExit(this, EventArgs.Empty);
                     }
                     //
                     break;
@@ -647,7 +644,7 @@ namespace editor
             else
             {
                 MessageBox.Show("File " + Path.GetFileName(KonfiguracniSoubory.Narodnost) + " is missing!", "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Application.Exit();
+                EditorLauncher.Program.OnApplicationExit(this, EventArgs.Empty);
             }
             //
             Application.DoEvents();
@@ -723,7 +720,7 @@ namespace editor
             else
             {
                 MessageBox.Show("File " + Path.GetFileName(KonfiguracniSoubory.Vlajka) + " is missing!", "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Application.Exit();
+                EditorLauncher.Program.OnApplicationExit(this, EventArgs.Empty);
             }
             //
             Application.DoEvents();
@@ -818,24 +815,22 @@ namespace editor
                     {
                         LOG.Error(_ListOfGrowthTypes.Count + " growth types loaded, but there MUST be 256 types!");
                         MessageBox.Show(_ListOfGrowthTypes.Count + " growth types loaded, but there MUST be 256 types!", "Bad count of growth types ...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        // Exit does not stop the constructor here either. Loading goes on with the
-                        // wrong number of growth types in the list.
-                        Application.Exit();
+                        EditorLauncher.Program.OnApplicationExit(this, EventArgs.Empty);
                     }
                 }
                 catch (Exception ex)
                 {
                     LOG.Exception(ex, "hlavni_okno().KonfiguracniSoubory.ProgresHrace");
                     MessageBox.Show(ex.Message);
-                    // Unlike most readers above, a read error here also calls Application.Exit.
-                    Application.Exit();
+                    // Unlike most readers above, a read error here also ends the start.
+                    EditorLauncher.Program.OnApplicationExit(this, EventArgs.Empty);
                 }
             }
             else
             {
                 LOG.Error(string.Format("File {0} is missing!", Path.GetFileName(KonfiguracniSoubory.ProgresHrace)));
                 MessageBox.Show(string.Format("File {0} is missing!", Path.GetFileName(KonfiguracniSoubory.ProgresHrace)), "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Application.Exit();
+                EditorLauncher.Program.OnApplicationExit(this, EventArgs.Empty);
             }
             //
             Application.DoEvents();

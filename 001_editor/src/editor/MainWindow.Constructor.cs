@@ -90,10 +90,10 @@ namespace editor
                     }
                     else
                     {
-                        // The missing-file handlers call Application.Exit, which does not leave
-                        // the constructor. The lines after it still run.
+                        // The missing-file handlers end the start through the start's exit
+                        // handler, which shows the failure box and ends the process.
                         MessageBox.Show("File " + Path.GetFileName(KonfiguracniSoubory.Kopacky) + " is missing!", "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        Application.Exit();
+                        Bootstrap2.OnApplicationExit(this, EventArgs.Empty);
                     }
                     Application.DoEvents();
                     if (System.IO.File.Exists(KonfiguracniSoubory.Stadion))
@@ -178,7 +178,7 @@ namespace editor
                     else
                     {
                         MessageBox.Show("File " + Path.GetFileName(KonfiguracniSoubory.Stadion) + " is missing!", "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        Application.Exit();
+                        Bootstrap2.OnApplicationExit(this, EventArgs.Empty);
                     }
                     Application.DoEvents();
                     if (System.IO.File.Exists(KonfiguracniSoubory.League))
@@ -233,7 +233,7 @@ namespace editor
                     else
                     {
                         MessageBox.Show("File " + Path.GetFileName(KonfiguracniSoubory.League) + " is missing!", "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        Application.Exit();
+                        Bootstrap2.OnApplicationExit(this, EventArgs.Empty);
                     }
                     Application.DoEvents();
                     if (System.IO.File.Exists(KonfiguracniSoubory.Kit))
@@ -299,7 +299,7 @@ namespace editor
                     else
                     {
                         MessageBox.Show(string.Format("File {0} is missing!", Path.GetFileName(KonfiguracniSoubory.Kit)), "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        Application.Exit();
+                        Bootstrap2.OnApplicationExit(this, EventArgs.Empty);
                     }
                     Application.DoEvents();
                     if (System.IO.File.Exists(KonfiguracniSoubory.TeamsOrder))
@@ -343,7 +343,7 @@ namespace editor
                     else
                     {
                         MessageBox.Show("File " + Path.GetFileName(KonfiguracniSoubory.TeamsOrder) + " is missing!", "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        Application.Exit();
+                        Bootstrap2.OnApplicationExit(this, EventArgs.Empty);
                     }
                     break;
             }
@@ -1018,7 +1018,7 @@ namespace editor
             else
             {
                 MessageBox.Show("File " + Path.GetFileName(KonfiguracniSoubory.Narodnost) + " is missing!", "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                Application.Exit();
+                Bootstrap2.OnApplicationExit(this, EventArgs.Empty);
             }
             Application.DoEvents();
             // The three nationality combos are cleared and refilled from the same list, so their
@@ -1095,7 +1095,7 @@ namespace editor
             else
             {
                 MessageBox.Show("File " + Path.GetFileName(KonfiguracniSoubory.Vlajka) + " is missing!", "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                Application.Exit();
+                Bootstrap2.OnApplicationExit(this, EventArgs.Empty);
             }
             Application.DoEvents();
             if (System.IO.File.Exists(KonfiguracniSoubory.Komentar))
@@ -1148,7 +1148,7 @@ namespace editor
             else
             {
                 // A missing commentary file still leaves the single "<No commentary>" entry. This
-                // is the only list whose absence does not lead to Application.Exit.
+                // is the only list whose absence does not end the start.
                 CommentaryPES commentaryPes1 = new CommentaryPES();
                 commentaryPes1.index = 0;
                 commentaryPes1.hodnota = 0;
@@ -1188,28 +1188,28 @@ namespace editor
                     }
                     // The growth type list must hold exactly 256 entries. Any other count,
                     // including zero from a file with only comment lines, is logged and reported
-                    // before Application.Exit is called.
+                    // before the start is ended.
                     if (MainWindow._ListOfGrowthTypes.Count != 256)
                     {
                         LOG.Error(string.Concat(MainWindow._ListOfGrowthTypes.Count) + " growth types loaded, but there MUST be 256 types!");
                         MessageBox.Show(string.Concat(MainWindow._ListOfGrowthTypes.Count) + " growth types loaded, but there MUST be 256 types!", "Bad count of growth types ...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        Application.Exit();
+                        Bootstrap2.OnApplicationExit(this, EventArgs.Empty);
                     }
                 }
                 catch (Exception ex)
                 {
-                    // A failure here also calls Application.Exit, unlike the earlier lists, which
+                    // A failure here also ends the start, unlike the earlier lists, which
                     // only log the error and show it.
                     LOG.Exception(ex, "MainWindow().KonfiguracniSoubory.ProgresHrace");
                     MessageBox.Show(ex.Message);
-                    Application.Exit();
+                    Bootstrap2.OnApplicationExit(this, EventArgs.Empty);
                 }
             }
             else
             {
                 LOG.Error("File " + Path.GetFileName(KonfiguracniSoubory.ProgresHrace) + " is missing!");
                 MessageBox.Show("File " + Path.GetFileName(KonfiguracniSoubory.ProgresHrace) + " is missing!", "File missing ...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                Application.Exit();
+                Bootstrap2.OnApplicationExit(this, EventArgs.Empty);
             }
             Application.DoEvents();
             // Twelve ChangeFM entries are created, one per position code from GK to CF. Their list
